@@ -1,0 +1,9 @@
+namespace Com.Torsatra.ServiceManager.BizLogic.Interfaces
+{
+    public interface IDistributeQuerySupport
+    {
+        bool IsDistributeQuerySupport { get; }
+
+        void SetQuery(string queryId);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Com.Torsatra.ServiceManager.BizLogic.Interfaces
+{
+    public interface IExplorable
+    {
+        string DefaultExplorer { get; }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+
+namespace Com.Torsatra.ServiceManager.BaseUI
+{
+    /// <summary>
+    /// Splitter field; the name stays empty when not given.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public class SplitterFieldAttribute : Attribute
+    {
+        private readonly string name = string.Empty;
+
+        public SplitterFieldAttribute()
+        {
+        }
+
+        public SplitterFieldAttribute(string name)
+        {
+            this.name = name;
+        }
+
+        public string Name
+        {
+            get { return name; }
+        }
+    }
+}

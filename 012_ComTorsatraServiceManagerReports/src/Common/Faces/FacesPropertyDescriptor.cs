@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Base.Property;
+using Com.Torsatra.ServiceManager.Reports.Properties;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common.Faces
+{
+	internal partial class FacesPropertyDescriptor : ReportPropertyDescriptor<IReadOnlyList<string>>
+	{
+		/// <summary>
+		/// Formats a brand list, using the ALL resource as the label for the all case.
+		/// </summary>
+		public FacesPropertyDescriptor()
+		{
+			HasValueFormatter(Format, Resources.ALL);
+		}
+	}
+}

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.BizLogic.DictionaryService;
+using Com.Torsatra.ServiceManager.UIComponents.WPF.Items;
+using Com.Torsatra.ServiceManager.UIComponents.WPF.ViewModel;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
+{
+    /// <summary>
+    /// Builds WPF item view models, all editable and enabled, from entity lists or dictionaries.
+    /// </summary>
+    internal static class ComboUtils
+    {
+        public static ObservableCollection<GuidItemViewModel> GetGuidItemViewModels<T>(IReadOnlyList<T> entityItems)
+            where T : BLEntityItem
+        {
+            // A null list gives an empty collection, so bindings always get a non-null source.
+            if (entityItems == null)
+                return new ObservableCollection<GuidItemViewModel>();
+
+            return new ObservableCollection<GuidItemViewModel>(
+                entityItems.Select(structure => new GuidItemViewModel(structure.Guid, structure.Name, true, true)));
+        }
+
+        public static ObservableCollection<GuidItemViewModel> GetGuidItemViewModels(
+            IDictionary<BLBaseGUID, string> dictionary)
+        {
+            // Unlike the list overload, a null dictionary throws here.
+            return
+                new ObservableCollection<GuidItemViewModel>(
+                    dictionary.Select(pair => new GuidItemViewModel(pair.Key, pair.Value, true, true)));
+        }
+
+        public static ObservableCollection<GuidItemViewModel> GetGuidItemViewModels(
+            IReadOnlyDictionary<BLBaseGUID, string> dictionary)
+        {
+            return
+                new ObservableCollection<GuidItemViewModel>(
+                    dictionary.Select(pair => new GuidItemViewModel(pair.Key, pair.Value, true, true)));
+        }
+
+        public static ObservableCollection<ItemViewModel<T>> GetItemViewModels<T>(IDictionary<T, string> dictionary)
+        {
+            return new ObservableCollection<ItemViewModel<T>>(
+                dictionary.Select(pair => new ItemViewModel<T>(pair.Key, pair.Value, true, true)));
+        }
+
+        public static ObservableCollection<ItemViewModel<T>> GetItemViewModels<T>(
+            IReadOnlyDictionary<T, string> dictionary)
+        {
+            return new ObservableCollection<ItemViewModel<T>>(dictionary.Select(pair =>
+                new ItemViewModel<T>(pair.Key, pair.Value, true, true)));
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.UIComponents.WPF.Items;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
+{
+    /// <summary>
+    /// ItemViewModel specialised to BLBaseGUID keys, editable and enabled by default.
+    /// </summary>
+    internal class GuidItemViewModel : ItemViewModel<BLBaseGUID>
+    {
+        public GuidItemViewModel(BLBaseGUID key, string value, bool editable = true, bool enabled = true)
+            : base(key, value, editable, enabled)
+        {
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
+{
+    /// <summary>
+    /// Ids for the three states of a clan transfer. These are separate objects from the joining
+    /// request ids even when the numbers match.
+    /// </summary>
+    public class ClanTransferStatusesIds
+    {
+        public ClanTransferStatusesIds(TClanTransferStatuses transport)
+        {
+            Approved = new BLBaseGUID(0, transport.APPROVED);
+            Declined = new BLBaseGUID(0, transport.DECLINED);
+            Pending = new BLBaseGUID(0, transport.PENDING);
+        }
+
+        public BLBaseGUID Approved { get; }
+
+        public BLBaseGUID Declined { get; }
+
+        public BLBaseGUID Pending { get; }
+    }
+}

@@ -1,0 +1,20 @@
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+
+using Com.Torsatra.ServiceManager.Reports.Base.TableDescriptors.Banded.LaunchActions;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardTransaction;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PrepaidCards
+{
+    /// <summary>
+    /// This folder groups the prepaid card reports. Array order sets their order in the tree:
+    /// series, then cards, then transactions.
+    /// </summary>
+    public class PrepaidCardsFolder : ReportFolder
+    {
+        public PrepaidCardsFolder() :
+            base("Prepaid cards", new ITreeConfigReportItem[] { new PrepaidCardsSeriesDescriptor(), new PrepaidCardDescriptor(), 
+                new PrepaidCardTransactionDescriptor() })
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Text;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.CaptionData;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common.Leaderboards {
+    internal class ContestTotalPaidTicketToTournamentSettingsRowFormatter : ContestTotalPaidRowFormatter<ContestTotalPaidTicketToTournamentSettingsRow> {
+        protected override void Format(ContestTotalPaidTicketToTournamentSettingsRow contestTotalPaidRow, IServer server, StringBuilder builder) {
+            BLSessionData sessionData = SessionDataCache.Instance[server];
+            // The count is formatted with the current culture. The caption is formatted with the
+            // server's format provider.
+            builder.Append( string.Format( "{0:N0} Ticket to ", contestTotalPaidRow.TicketsCount ) );
+            builder.Append( TournamentSettingsCaptionDataFormatter.Format( contestTotalPaidRow.Caption, sessionData.ServerFormatProvider ) );
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory.Table.Cells
+{
+    /// <summary>
+    /// Carries only the inherited Amount.
+    /// </summary>
+    internal class BLRakeCell : BLAmountCell
+    {
+        public BLRakeCell(TRakeCell cell) : base(cell)
+        {
+        }
+    }
+}

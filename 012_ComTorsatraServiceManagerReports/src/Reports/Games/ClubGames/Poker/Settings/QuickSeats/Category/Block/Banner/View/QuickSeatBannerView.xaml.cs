@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+
+#nullable enable
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.QuickSeats.Category.Block.Banner.View
+{
+    public partial class QuickSeatBannerView : UserControl
+    {
+        /// <summary>
+        /// Code-behind only loads the XAML.
+        /// </summary>
+        public QuickSeatBannerView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.QuickSeats.Category.Block.Filters.View;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.QuickSeats.Category.Block.Filters.Wizard.View
+{
+    internal class TournamentWizardQuickSeatBlockTypeToVisibilityConverter : QuickSeatBlockTypeToVisibilityConverter
+    {
+        protected override bool Check(QuickSeatBlockType quickSeatBlockType) => QuickSeatBlockTypes.IsTournamentWizardType(quickSeatBlockType);
+    }
+}

@@ -1,0 +1,18 @@
+using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
+using Com.Torsatra.ServiceManager.Reports.Helper;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo
+{
+    internal partial class TournamentPasswordWindow : BaseWindow
+    {
+        /// <summary>
+        /// Hands the view model to BaseWindow, then builds the controls from the XAML markup.
+        /// </summary>
+        public TournamentPasswordWindow(ChangeTournamentPasswordViewModel viewModel)
+            : base(viewModel)
+        {
+            InitializeComponent();
+        }
+    }
+}

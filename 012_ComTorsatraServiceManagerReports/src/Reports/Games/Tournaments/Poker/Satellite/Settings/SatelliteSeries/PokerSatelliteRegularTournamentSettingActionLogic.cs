@@ -1,0 +1,21 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.PayoutTable;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Satellite.Settings.SatelliteSeries
+{
+    /// <summary>
+    /// Satellite setting editor fixed to regular tournaments.
+    /// </summary>
+    class PokerSatelliteRegularTournamentSettingActionLogic : PokerSatelliteTournamentSettingActionLogic
+    {
+        public PokerSatelliteRegularTournamentSettingActionLogic(
+            PokerPayoutTableNavigationService payoutTableNavigationService, IServer server)
+            : base(payoutTableNavigationService, server)
+        {
+        }
+
+        protected override TourneyTypes TourneyType => TourneyTypes.Regular;
+    }
+}

@@ -1,0 +1,69 @@
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.LiveTournaments;
+
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
+
+/// <summary>
+/// One player's result line in a tournament: place, prize and knockouts.
+/// </summary>
+internal class BLTournamentPlayerSettings : BLBaseSMObject
+{
+  private int? place;
+  private readonly BLUser user;
+  private Money prize;
+  private Money knockoutPrize;
+  private int knockoutCount;
+
+  protected BLTournamentPlayerSettings(TTournamentPlayer obj, IServer server)
+    : base((TBaseTransportObject) obj, server)
+  {
+    BLWalletPocket walletPocket = SessionDataCache.Instance[server].Constants.WalletPocket;
+    // A place of -1 means the player has no place, and that is shown as empty.
+    this.place = obj.place.from == -1 ? new int?() : obj.place.from;
+    this.user = TLConverter.GetUser(obj.user, server);
+    this.prize = TLConverter.GetMoney(obj.prize, walletPocket, false);
+    this.knockoutCount = obj.knockoutCount;
+    this.knockoutPrize = TLConverter.GetMoney(obj.knockoutBounty, walletPocket, false);
+  }
+
+  public int? Place
+  {
+    get => this.place;
+    set => this.place = value;
+  }
+
+  public Money Prize
+  {
+    get => this.prize;
+    set => this.prize = value;
+  }
+
+  public Money KnockoutPrize
+  {
+    get => this.knockoutPrize;
+    set => this.knockoutPrize = value;
+  }
+
+  public int KnockoutCount
+  {
+    get => this.knockoutCount;
+    set => this.knockoutCount = value;
+  }
+
+  /// <summary>
+  /// A new link is built on every read. The flag passed in is true only for users of the Player
+  /// type.
+  /// </summary>
+  public UserExplorerLink NickName
+  {
+    get
+    {
+      return new UserExplorerLink(this.user, object.Equals((object) this.user.UserType, (object) SessionDataCache.Instance[this.Server].Constants.UserTypes.Player));
+    }
+  }
+}

@@ -1,0 +1,7 @@
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Captcha.Ask
+{
+    internal abstract class AskCaptchaTableAction : AskCaptchaAction
+    {
+        protected override string Permission => "Ask CAPTCHA on table";
+    }
+}

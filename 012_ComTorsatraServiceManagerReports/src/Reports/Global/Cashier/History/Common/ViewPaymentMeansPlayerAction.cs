@@ -1,0 +1,18 @@
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Common
+{
+	internal class ViewPaymentMeansPlayerAction : Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Common.ViewPaymentMeansAction
+	{
+		/// <summary>
+		/// Reports the Player Explorer view and edit permissions. Everything else is inherited from
+		/// ViewPaymentMeansAction.
+		/// </summary>
+		public override Com.Torsatra.ServiceManager.ReportsBase.Permissions.PermissionsInfo GetPermissions()
+		{
+			return new Com.Torsatra.ServiceManager.ReportsBase.Permissions.PermissionsInfo(new string[2]
+			{
+				"View payment means (Player Explorer)",
+				"Edit payment means (Player Explorer)"
+			});
+		}
+	}
+}

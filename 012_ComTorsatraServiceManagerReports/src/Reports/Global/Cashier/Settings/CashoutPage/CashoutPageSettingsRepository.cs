@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CashoutPage.Transport;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CashoutPage
+{
+  public class CashoutPageSettingsRepository : BaseRepository
+  {
+    public CashoutPageSettingsRepository( IServer server )
+      : base( server )
+    {
+    }
+
+    /// <summary>
+    /// Reads the settings of every face for editing; a failed call gives an empty list rather than
+    /// an error, so callers cannot tell failure from no data.
+    /// </summary>
+    public async Task<ListCallResult<CashoutPageSettings>> GetSettings()
+    {
+      AsyncCallEventArgs callEventArgs =
+        await SimplifiedServiceCall.AsyncCallTask( MethodIdCM.GET_CASHOUT_PAGE_SETTINGS_FOR_EDIT,
+                                                   ( object )this.server,
+                                                   typeof( CashoutPageSettingsTransportConverter ) );
+      return !callEventArgs.IsLoaded
+               ? ListCallResult<CashoutPageSettings>.EmptyList
+               : new ListCallResult<CashoutPageSettings>( ( IReadOnlyList<CashoutPageSettings> )callEventArgs.Objects
+                  .Cast<CashoutPageSettingsTransportConverter>()
+                  .Select<CashoutPageSettingsTransportConverter, CashoutPageSettings>(
+                     ( Func<CashoutPageSettingsTransportConverter, CashoutPageSettings> ) (
+                       converter => converter.Value ) ).ToList<CashoutPageSettings>() );
+    }
+
+    /// <summary>
+    /// Sends all given settings in a single call and returns only whether it loaded; converting
+    /// each entry needs its PaymentMethods and text blocks to be set.
+    /// </summary>
+    public async Task<bool> SetSettings( IEnumerable<CashoutPageSettings> settings ) =>
+      ( await SimplifiedServiceCall.AsyncCallTask( MethodIdCM.SET_CASHOUT_PAGE_SETTINGS,
+                                                   ( object )this.server,
+                                                   new object[1]
+                                                   {
+                                                     ( object )settings
+                                                     .Select<CashoutPageSettings, TCashoutPageSettings>(
+                                                        new System.Func<CashoutPageSettings, TCashoutPageSettings>(
+                                                          CashoutPageSettingsTransportConverter
+                                                            .ConvertToTransport ) ).ToArray<TCashoutPageSettings>()
+                                                   } ) ).IsLoaded;
+  }
+}

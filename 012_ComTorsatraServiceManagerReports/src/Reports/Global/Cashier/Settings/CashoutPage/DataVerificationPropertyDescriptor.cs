@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using System.Drawing;
+using Com.Torsatra.ServiceManager.Reports.Base.Property;
+using Com.Torsatra.ServiceManager.UIComponents;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CashoutPage
+{
+  internal class DataVerificationPropertyDescriptor : ReportPropertyDescriptor<DataVerification>
+  {
+    public DataVerificationPropertyDescriptor()
+    {
+      this.HasValueFormatter<string>( new System.Func<DataVerification, string>( DataVerificationPropertyDescriptor.FormatValue ), ( string )null );
+      this.HasColorFormatter( new System.Func<DataVerification, Color?>( DataVerificationPropertyDescriptor.FormatColor ), new Color?() );
+    }
+
+    /// <summary>
+    /// Lists the enabled checks in fixed order, for example Email and SSN give "Email, SSN".
+    /// </summary>
+    private static string FormatValue( DataVerification verification )
+    {
+      if ( !verification.Any )
+        return "Disabled";
+      List<string> strList = new List<string>();
+      if ( verification.Address )
+        strList.Add( "Address" );
+      if ( verification.Email )
+        strList.Add( "Email" );
+      if ( verification.Phone )
+        strList.Add( "Phone" );
+      if ( verification.Ssn )
+        strList.Add( "SSN" );
+      return string.Join( ", ", ( IEnumerable<string> )strList );
+    }
+
+    private static Color? FormatColor( DataVerification verification )
+    {
+      // A null color keeps the default; all-off rows are greyed.
+      return verification.Any ? new Color?() : new Color?( UserColors.GrayColor );
+    }
+  }
+}

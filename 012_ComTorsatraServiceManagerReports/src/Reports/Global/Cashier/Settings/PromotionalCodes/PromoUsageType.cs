@@ -1,0 +1,24 @@
+using Com.Torsatra.ServiceManager.Reports.Common;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PromotionalCodes
+{
+    using Transport = Com.Torsatra.ServiceManager.TransportLayer.Systems.Cashier.Data.PromoUsage.Enums.PromoUsageType;
+
+    enum PromoUsageType
+    {
+        /// <summary>
+        /// Each entry is tied to a transport value through between:, so the mapping does not rely
+        /// on member order.
+        /// </summary>
+        [EnumDescription("PromoUsageType_NewUser", between: Transport.NewUser)]
+        NewUser,
+        [EnumDescription("PromoUsageType_ExistingUserAndDeposit", between: Transport.ExistingUserNoDeposit)]
+        ExistingUserAndDeposit,
+        /// <summary>
+        /// This entry reuses the ExistingUserAndDeposit resource key, and the two entries above map
+        /// to a differently named transport member.
+        /// </summary>
+        [EnumDescription("PromoUsageType_ExistingUserAndDeposit", between: Transport.ExistingUserAndDeposit)]
+        ExistingUser,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
+{
+    internal interface IBonusSettingContainer
+    {
+        BLBaseBonusSetting BonusSetting { get; set; }
+    }
+}

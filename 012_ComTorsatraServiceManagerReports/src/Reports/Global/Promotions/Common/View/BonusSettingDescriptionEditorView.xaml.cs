@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.View
+{
+	public partial class BonusSettingDescriptionEditorView : UserControl
+	{
+		public BonusSettingDescriptionEditorView()
+		{
+			InitializeComponent();
+		}
+	}
+}

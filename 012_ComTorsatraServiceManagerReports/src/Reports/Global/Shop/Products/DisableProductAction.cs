@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Threading;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.Utils;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products
+{
+    /// <summary>
+    /// Sets selected active products to Disabled with one status update.
+    /// </summary>
+    internal class DisableProductAction : SimpleReportAction<ProductReport>
+    {
+        protected override string Permission
+        {
+            get { return "Disable product"; }
+        }
+
+        public override string GetCaption()
+        {
+            return "Disable product";
+        }
+
+        protected override IReadOnlyList<ProductReport> GetExecutableObjects(
+            IEnumerable<ProductReport> objects, IServer server)
+        {
+            // Only active products can be disabled. Products already disabled in the selection are
+            // skipped.
+            return objects.Where(product => product.Status == ProductStatus.Active).ToList();
+        }
+
+        protected override string GetSingleMessage(ProductReport singleObject)
+        {
+            return "Disable product?";
+        }
+
+        protected override string GetMultiMessage(IReadOnlyList<ProductReport> objects)
+        {
+            return $"Disable {objects.Count} selected products?";
+        }
+
+        /// <summary>
+        /// All executable ids go in one call, and the returned task completes with it.
+        /// </summary>
+        protected override Task Execute(IReadOnlyList<ProductReport> objects, IServer server)
+        {
+            var bean = new ShopRepository(server);
+            return bean.UpdateProductStatus(objects.GetIdList(), ProductStatus.Disabled);
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.Validation;
+using Com.Torsatra.ServiceManager.Reports.Common.ViewModels;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Dao;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.ViewModels;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Webdocs;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.InternalLinks;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+using Com.Torsatra.ServiceManager.TransportLayer.Systems.Tools.News.Content.IconText;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News.Content.IconText
+{
+    using Transport = TransportLayer.Systems.Tools.News.Content.IconText.IconType;
+    using EnumDescription = EnumDescriptionAttribute;
+
+    /// <summary>
+    /// The local values 0 to 8 are separate from the transport numbers in the attributes; both must
+    /// keep lining up.
+    /// </summary>
+    internal enum NewsIconType
+    {
+        [EnumDescription("NewsIconType_StandartInfo", (int)Transport.StandartInfo)]
+        StandartInfo = 0,
+        [EnumDescription("NewsIconType_TimeBonus", (int)Transport.TimeBonus)]
+        TimeBonus = 1,
+        [EnumDescription("NewsIconType_Construction", (int)Transport.Construction)]
+        Construction = 2,
+        [EnumDescription("NewsIconType_Info", (int)Transport.Info)]
+        Info = 3,
+        [EnumDescription("NewsIconType_Alert", (int)Transport.Alert)]
+        Alert = 4,
+        [EnumDescription("NewsIconType_LargeWin", (int)Transport.LargeWin)]
+        LargeWin = 5,
+        [EnumDescription("NewsIconType_SmallWin", (int)Transport.SmallWin)]
+        SmallWin = 6,
+        [EnumDescription("NewsIconType_Facebook", (int)Transport.Facebook)]
+        Facebook = 7,
+        [EnumDescription("NewsIconType_BreakingNews", (int)Transport.BreakingNews)]
+        BreakingNews = 8,
+    }
+}

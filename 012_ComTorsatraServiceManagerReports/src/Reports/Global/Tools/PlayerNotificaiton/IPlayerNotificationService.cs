@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.CommManagers.DictionaryService;
+using Com.Torsatra.ServiceManager.CommManagers.Systems.Player.Language;
+using Com.Torsatra.ServiceManager.Common.Clc.Localization.SmsMessage;
+using Com.Torsatra.ServiceManager.Config;
+using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Common.Clc.Setup.Tools;
+using Com.Torsatra.ServiceManager.Reports.Common.Languages;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.User;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.PlayerNotificaiton;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Search.Setting;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Search.Tournament;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Data;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Multi;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.WebDoc;
+using Com.Torsatra.ServiceManager.Reports.CommTransform;
+using Com.Torsatra.ServiceManager.Reports.ReportResults.General.Games.Tournaments.Poker.History.Common;
+using Com.Torsatra.ServiceManager.Reports.ReportResults.Users.Common;
+using Com.Torsatra.ServiceManager.Reports.ReportResults.Users.Users.Common;
+using Com.Torsatra.ServiceManager.Reports.ReportResults.Users.Users.Common.ObjectsFinder;
+using Com.Torsatra.ServiceManager.Reports.ReportResults.Users.Users.Common.Rule;
+using Com.Torsatra.ServiceManager.ReportsBase.Respond;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Ban.Search.ViewResult.View;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Common.Data;
+using Com.Torsatra.ServiceManager.BizLogic.Fields.Tournament.StagesFields.Setting;
+using Com.Torsatra.ServiceManager.BizLogic.Systems.AccessRule;
+using Com.Torsatra.ServiceManager.BizLogic.Systems.Tourneys;
+using Com.Torsatra.ServiceManager.CommManagers.Systems.Tournaments.Collections.Settings;
+using Com.Torsatra.ServiceManager.CommManagers.Systems.Tournaments.Collections.Tournaments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.TransportLayer.Systems.Localization.Language.GetLanguages;
+using Com.Torsatra.ServiceManager.TransportLayer.Systems.Users.AccessRule.ReadAccessRules;
+using Action = System.Action;
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.PlayerNotificaiton
+{
+    interface IPlayerNotificationService
+    {
+        IServer Server { get; }
+        LanguageCode DefaultLanguageCode { get; }
+        IDictionary<LanguageCode, string> GetLanguages();
+        bool ResendEnabled { get; }
+        IFindMultiUsersService FindPlayersService { get; }
+        AccessRuleNavigationService AccessRuleNavigationService { get; }
+        IFindSingleObjectService<FoundTournamentRow> FindTournamentService { get; }
+        IFindSingleObjectService<FoundTournamentSettingRow> FindTournamentSettingService { get; }
+        BLPlayerNotification PlayerNotification { get; }
+        IDictionary<BLBaseGUID, FoundTournamentRow> Tournaments { get; }
+        IDictionary<BLBaseGUID, FoundTournamentSettingRow> TournamentSettings { get; }
+        bool SmsNotificationEnabled { get; }
+        bool SmsTemplateIdFeatureEnabled { get; }
+        /// <summary>
+        /// These status lists narrow the tournament and setting searches used to pick a
+        /// notification target.
+        /// </summary>
+        TournamentStatus[] TournamentStatuses { get; }
+        TourneySettingStatus[] TourneySettingsStatusIds { get; }
+        void Load();
+        /// <summary>
+        /// Load and Save report their result through these write-only callbacks, with a bool for
+        /// success.
+        /// </summary>
+        Action<bool> OnLoad { set; }
+
+        /// <summary>
+        /// Unlike Load and Save, this returns a task rather than using a callback.
+        /// </summary>
+        Task<DictionaryServiceResult<BLAccessRuleItem>> GetAccessRules();
+        void Save();
+        Action<bool> OnSave { set; }
+        WebDocPageUrl WebDocPageUrl { get; }
+    }
+}

@@ -1,0 +1,29 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.Reports.Common;
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Authorization
+{
+	/// <summary>
+	/// Opens a one-time sign-in as the selected user acting as an affiliate; the affiliate maps to
+	/// the Webmaster user type.
+	/// </summary>
+	internal class AuthorizationViaAffiliateAction : SingleSelectionAction
+	{
+		public override string GetCaption()
+		{
+			return "Authorization via affiliate";
+		}
+		protected override string Permission
+		{
+			get
+			{
+				return "Authorization via affiliate";
+			}
+		}
+		protected override void Execute(BLBase selectedObject)
+		{
+			ServerConstants.BLUserTypes userTypes = SessionDataCache.Instance[selectedObject.Server].Constants.UserTypes;
+			new AuthorizationViaUserActionLogic(selectedObject.Server, userTypes.Webmaster, (BLBaseGUID)selectedObject.Guid).Call();
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.Reports.Common;
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Authorization
+{
+	/// <summary>
+	/// Opens a one-time sign-in as the selected user acting as an agent, using the Agent user type.
+	/// </summary>
+	internal class AuthorizationViaAgentAction : SingleSelectionAction
+	{
+		public override string GetCaption()
+		{
+			return "Authorization via agent";
+		}
+		protected override string Permission
+		{
+			get
+			{
+				return "Authorization via agent";
+			}
+		}
+		protected override void Execute(BLBase selectedObject)
+		{
+			ServerConstants.BLUserTypes userTypes = SessionDataCache.Instance[selectedObject.Server].Constants.UserTypes;
+			new AuthorizationViaUserActionLogic(selectedObject.Server, userTypes.Agent, (BLBaseGUID)selectedObject.Guid).Call();
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using Com.Torsatra.ServiceManager.Reports.Common;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Pack
+{
+    using Transport = TransportLayer.Systems.Users.Avatars.Pack.AssemblyStatus;
+
+    /// <summary>
+    /// The member is Unpublished while the transport member is NotPublished; the mapping goes by
+    /// the attribute.
+    /// </summary>
+    public enum AvatarsPackStatus
+    {
+        [EnumDescription("AvatarsPackStatus_Not Published", (int)Transport.NotPublished)]
+        Unpublished,
+
+        [EnumDescription("AvatarsPackStatus_Published", (int)Transport.Published)]
+        Published,
+
+        [EnumDescription("AvatarsPackStatus_Archived", (int)Transport.Archived)]
+        Archived,
+
+        [EnumDescription("AvatarsPackStatus_Deleted", (int)Transport.Deleted)]
+        Deleted
+    }
+}

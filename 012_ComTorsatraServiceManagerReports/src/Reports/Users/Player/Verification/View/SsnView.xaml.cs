@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Verification.View
+{
+    public partial class SsnView : UserControl
+    {
+        /// <summary>
+        /// Code-behind only; layout lives in XAML.
+        /// </summary>
+        public SsnView()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+    /// <summary>
+    /// Paging filter plus an explicit id list.
+    /// </summary>
+    public class TIdListFilter : TBaseFilter
+    {
+        public TGuid[] idList;
+    }
+}

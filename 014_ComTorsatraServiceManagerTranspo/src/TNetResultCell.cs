@@ -1,0 +1,9 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+    /// <summary>
+    /// Amount cell for net result.
+    /// </summary>
+    public class TNetResultCell : TAmountCell
+    {
+    }
+}

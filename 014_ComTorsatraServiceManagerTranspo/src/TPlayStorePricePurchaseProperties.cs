@@ -1,0 +1,13 @@
+using Com.Torsatra.ServiceManager.TransportLayer;
+#nullable enable
+
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+    /// <summary>
+    /// Adds no fields; it keeps the price type distinct.
+    /// </summary>
+    public class TPlayStorePricePurchaseProperties : TPricePurchaseProperties
+    {
+    }
+
+}

@@ -1,0 +1,9 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+    /// <summary>
+    /// Points shown as an integer cell.
+    /// </summary>
+    public class TPointsCell : TIntegerCell
+    {
+    }
+}

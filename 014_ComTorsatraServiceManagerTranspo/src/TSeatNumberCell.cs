@@ -1,0 +1,9 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+    /// <summary>
+    /// Marker subtype of TIntegerCell for seat numbers.
+    /// </summary>
+    public class TSeatNumberCell: TIntegerCell
+    {
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+    /// <summary>
+    /// Stored form of the table games statistics filter, with the same fields as the request.
+    /// </summary>
+    public class TTableGamesStatisticsFilterView
+        : TReportFilterView
+    {
+        /// <summary>
+        /// Filtering by annotations
+        /// </summary>
+        public TAttributeState[] attributes;
+
+        /// <summary>
+        /// Begin and end dates of reporting period. Can be empty
+        /// </summary>
+        public TDateRange datePeriod;
+
+        /// <summary>
+        /// Games names which should be included in report. If empty all games are included
+        /// </summary>
+        public String[] gameNames;
+
+        /// <summary>
+        /// Filtering by high stakes. Can be empty
+        /// </summary>
+        public TDecimalRange highStake;
+
+        /// <summary>
+        /// Guids of pre defined reporting periods
+        /// </summary>
+        public TGuid reportPeriod;
+    }
+}

@@ -1,0 +1,10 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+    /// <summary>
+    /// Text format applied to one tag.
+    /// </summary>
+    public class TTagAppearance: TGameClientTextFormat
+    {
+        public string tag;
+    }
+}

@@ -1,0 +1,47 @@
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using Com.Torsatra.ServiceManager.UIComponents.Annotations;
+
+namespace Com.Torsatra.ServiceManager.UIComponents.WPF
+{
+    /// <summary>
+    /// Base class for models using for databinding that used by views
+    /// </summary>
+    public abstract class BaseViewModel : INotifyPropertyChanged
+    {
+        private bool isReadOnly;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        [NotifyPropertyChangedInvocator]
+        protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// Uses object.Equals, so value types compare by value and others by their Equals override.
+        /// Returns false with no notification when the values are equal, which the validating
+        /// override relies on to skip validation.
+        /// </summary>
+        protected virtual bool SetPropertyValue<T>(ref T currentValue, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (Equals(value, currentValue))
+            {
+                return false;
+            }
+
+            currentValue = value;
+            OnPropertyChanged(propertyName);
+            return true;
+        }
+
+        public bool IsReadOnly
+        {
+            get { return isReadOnly; }
+            // Not pushed to existing child view models. MultiSelectionViewModel.AddItems copies it
+            // onto items only at the time they are added.
+            set { SetPropertyValue(ref isReadOnly, value); }
+        }
+    }
+}

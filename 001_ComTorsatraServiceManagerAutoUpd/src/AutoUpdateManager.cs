@@ -408,7 +408,7 @@ namespace Com.Torsatra.ServiceManager.AutoUpdater
                        ),
                        Resources.SERVICE_MANAGER_UPDATE,
                        MessageBoxIcon.Question,
-                       checkLaterOption: true,
+                       canEscape: true,
                        new[] {Resources.DOWNLOAD, Resources.CANCEL},
                        null,
                        true) == Resources.DOWNLOAD;
@@ -426,7 +426,7 @@ namespace Com.Torsatra.ServiceManager.AutoUpdater
                     ),
                     Resources.SERVICE_MANAGER_UPDATE,
                     MessageBoxIcon.Question,
-                    checkLaterOption: false,
+                    canEscape: false,
                     new[] { Resources.DOWNLOAD, Resources.CANCEL },
                     downgrade? Resources.CANCEL : null) == Resources.DOWNLOAD;
         }

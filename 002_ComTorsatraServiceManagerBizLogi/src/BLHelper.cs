@@ -19,7 +19,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             return result;
         }
 
-        public static TGuid[] ConvertBLGUIDArray(ICollection<BLBaseGUID> list)
+        public static TGuid[] ConvertBLGUIDArray(this ICollection<BLBaseGUID> list)
         {
             // Converts the identifiers with the empty-identifier check turned on.
             return ConvertBLGUIDArray(list, true);

@@ -107,6 +107,13 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         string FormatPocketCode(IMoney money);
     }
     /// <summary>
+    /// Says which summable values can be combined; keys are compared with Equals.
+    /// </summary>
+    public interface ISummableValueKey
+    {
+    }
+
+    /// <summary>
     /// A value that can be summed and averaged. Key says which values can be combined.
     /// </summary>
     public interface ISummableValue : IComparable, IFormattable

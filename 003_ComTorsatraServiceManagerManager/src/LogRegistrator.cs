@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Com.Torsatra.ServiceManager.Logging;
 using Com.Torsatra.ServiceManager.Logging.Logs;
 using Com.Torsatra.ServiceManager.Config.Settings.Logs;
@@ -16,9 +17,9 @@ namespace Com.Torsatra.ServiceManager.Managers
                 // Register call replace it instead of registering the same name twice.
                 logger.UnRegisterLog(logName);
                 string directory = AppDomain.CurrentDomain.BaseDirectory;
-                // BaseDirectory usually ends with a separator, so plain concatenation places the
-                // file in the application folder.
-                ILog log = new FileLog(logName, directory + logInfo.FileName);
+                // BaseDirectory does not always end with a separator, so the file name is
+                // combined with it.
+                ILog log = new FileLog(logName, Path.Combine(directory, logInfo.FileName));
                 log.Level = logInfo.Level;
                 log.ShowStackTrace = logInfo.ShowStacktrace;
                 logger.RegisterLog(log);

@@ -16,7 +16,7 @@ namespace Com.Torsatra.ServiceManager.Utils
         }
 
         // ReSharper disable once InconsistentNaming
-        public static T GetFirstElement<T>(IEnumerable collection)
+        public static T GetFirstElement<T>(this IEnumerable collection)
         {
             var enumerator = collection.GetEnumerator();
             if (enumerator.MoveNext())
@@ -28,7 +28,7 @@ namespace Com.Torsatra.ServiceManager.Utils
         }
 
         // ReSharper disable once InconsistentNaming
-        public static T GetFirstElement<T>(IEnumerable<T> collection)
+        public static T GetFirstElement<T>(this IEnumerable<T> collection)
         {
             var enumerator = collection.GetEnumerator();
             enumerator.MoveNext();
@@ -44,7 +44,7 @@ namespace Com.Torsatra.ServiceManager.Utils
             return new List<T>(collection).TrueForAll(item => item.Equals(firstElement));
 		}
 
-		public static bool IsEmpty<T>(ICollection<T> collection)
+		public static bool IsEmpty<T>(this ICollection<T> collection)
 		{
 			return collection == null || collection.Count == 0;
 		}
@@ -137,10 +137,43 @@ namespace Com.Torsatra.ServiceManager.Utils
 		}
 
 		/// <summary>
+		/// Compares counts and membership only, as the non-generic overload does.
+		/// </summary>
+		public static bool AreIdentical<T>(this IReadOnlyCollection<T> collection1, IReadOnlyCollection<T> collection2)
+		{
+            if (collection1 == null && collection2 == null)
+            {
+                return true;
+            }
+            if (collection1 == null || collection2 == null)
+            {
+                return false;
+            }
+
+            if (collection1.Count != collection2.Count)
+            {
+                return false;
+            }
+
+            return collection1.All(collection2.Contains);
+		}
+
+		// Lists and arrays are both IList and IReadOnlyCollection<T>; these pick the generic check.
+		public static bool AreIdentical<T>(List<T> list1, List<T> list2)
+		{
+		    return AreIdentical((IReadOnlyCollection<T>)list1, list2);
+		}
+
+		public static bool AreIdentical<T>(T[] array1, T[] array2)
+		{
+		    return AreIdentical((IReadOnlyCollection<T>)array1, array2);
+		}
+
+		/// <summary>
 		/// The result follows the sort order only as far as Dictionary enumeration keeps insertion
 		/// order. The sort is not stable, so equal values may come out in any order.
 		/// </summary>
-		public static Dictionary<T,V> SortByValues<T,V>(IDictionary<T,V> dictionary) where V : IComparable
+		public static Dictionary<T,V> SortByValues<T,V>(this IDictionary<T,V> dictionary) where V : IComparable
         {
 		    var list = dictionary.Select( pair => new Tuple<T,V>(pair.Key, pair.Value) ).ToList();
 

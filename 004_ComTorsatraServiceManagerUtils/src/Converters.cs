@@ -57,7 +57,7 @@ namespace Com.Torsatra.ServiceManager.Utils
             return doubleVal;
         }
 
-        public static List<T> ToGenericList<T>(IEnumerable collection)
+        public static List<T> ToGenericList<T>(this IEnumerable collection)
         {
             var list = new List<T>();
 

@@ -2,7 +2,7 @@ using System;
 
 namespace Com.Torsatra.ServiceManager.Utils
 {
-	public class DateUtils
+	public static class DateUtils
 	{
 		private const int TICKS_PER_MILLESECOND = 10000;
 
@@ -78,7 +78,7 @@ namespace Com.Torsatra.ServiceManager.Utils
 		}
 
 		// ReSharper disable once InconsistentNaming
-		public static TimeSpan GetHoursAndMinutesTimeSpan(TimeSpan timeSpan)
+		public static TimeSpan GetHoursAndMinutesTimeSpan(this TimeSpan timeSpan)
 		{
 			// Seconds and days are dropped: 1.02:30:45 gives 02:30.
 			return new TimeSpan(timeSpan.Hours, timeSpan.Minutes, 0);

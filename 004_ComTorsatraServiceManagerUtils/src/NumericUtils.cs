@@ -31,7 +31,7 @@ namespace Com.Torsatra.ServiceManager.Utils
             return ParseDouble(obj.ToString());
         }
 
-        public static double ParseDoubleSafely(string str)
+        public static double ParseDoubleSafely(this string str)
         {
             if (str.IsTrimmedEmptyString())
             {
@@ -242,7 +242,7 @@ namespace Com.Torsatra.ServiceManager.Utils
         /// Each later check overrides the earlier ones, so the last match decides the format.
         /// Integer-valued numbers fall under the final check, and whole numbers show no decimals.
         /// </summary>
-        public static string DecimalToString(decimal value)
+        public static string DecimalToString(this decimal value)
         {
             const string DECIMALS_FORMAT = "{0:########,##0.#####}";
             const string FIVE_DECIMALS_FORMAT = "{0:########,##0}";

@@ -32,12 +32,12 @@ namespace Com.Torsatra.ServiceManager.Utils
             return unicodeString == convertedString;
         }
 
-        public static bool IsTrimmedEmptyString(string s)
+        public static bool IsTrimmedEmptyString(this string s)
         {
             return (s == null) || (s.Trim().Length == 0);
         }
 
-        public static string ReplaceEndsOfLines(string text)
+        public static string ReplaceEndsOfLines(this string text)
         {
             // Any "\r\n" is collapsed to "\n" first so the later replace never yields "\r\r\n"; a
             // lone "\r" is left as it is.
@@ -68,7 +68,7 @@ namespace Com.Torsatra.ServiceManager.Utils
             return newArray.ToArray();
         }
 
-        public static string GetSeparatedString<T>(ICollection<T> items, string delimiter)
+        public static string GetSeparatedString<T>(this ICollection<T> items, string delimiter)
         {
             return !CollectionUtils.IsEmpty(items) ? string.Join(delimiter, items) : string.Empty;
         }
@@ -94,7 +94,7 @@ namespace Com.Torsatra.ServiceManager.Utils
             }
         }
 
-        public static string GetCommaSeparatedString<T>(ICollection<T> items)
+        public static string GetCommaSeparatedString<T>(this ICollection<T> items)
         {
             return GetSeparatedString(items, ", ");
         }
@@ -102,7 +102,7 @@ namespace Com.Torsatra.ServiceManager.Utils
         /// <summary>
         /// Returns comma separated string of items without duplicates
         /// </summary>
-        public static string GetCommaSeparatedUniqueString<T>(IReadOnlyList<T> items)
+        public static string GetCommaSeparatedUniqueString<T>(this IReadOnlyList<T> items)
         {
             if (items == null || !items.Any())
             {
@@ -112,7 +112,7 @@ namespace Com.Torsatra.ServiceManager.Utils
             return GetCommaSeparatedString(items.Distinct().ToList());
         }
 
-        public static string GetMultiLineString<T>(ICollection<T> items)
+        public static string GetMultiLineString<T>(this ICollection<T> items)
         {
             return !CollectionUtils.IsEmpty(items) ? string.Join(END_OF_LINE, items) : string.Empty;
         }
@@ -183,12 +183,12 @@ namespace Com.Torsatra.ServiceManager.Utils
             return newValue;
         }
 
-        public static string[] SplitAndTrim(string s, char separator)
+        public static string[] SplitAndTrim(this string s, char separator)
         {
             return SplitAndTrim(s, new string(new [] { separator }));
         }
 
-        public static string[] SplitAndTrim(string s, string separator)
+        public static string[] SplitAndTrim(this string s, string separator)
         {
             // Returns null, not an empty array, for null or blank input.
             return IsTrimmedEmptyString(s) ? null : StringUtils.Trim(s.Split(new [] { separator }, StringSplitOptions.RemoveEmptyEntries));

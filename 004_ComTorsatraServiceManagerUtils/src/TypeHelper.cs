@@ -47,7 +47,7 @@ namespace Com.Torsatra.ServiceManager.Utils
             return propertyType.IsGenericType && propertyType.GetGenericTypeDefinition() == typeof(Nullable<>);
         }
 
-        public static Type GetUnderlyingType(Type propertyType)
+        public static Type GetUnderlyingType(this Type propertyType)
         {
             return IsNullableProperty(propertyType) ? Nullable.GetUnderlyingType(propertyType) : propertyType;
         }

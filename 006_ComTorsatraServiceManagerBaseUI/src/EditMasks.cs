@@ -57,7 +57,8 @@ namespace Com.Torsatra.ServiceManager.BaseUI
         Url,
         Zipcode,
         FilterPrepaidCardNumber,
-        FilterPrepaidCardSeries
+        FilterPrepaidCardSeries,
+        MaskNumberOnly
     }
 
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Com.Torsatra.ServiceManager.BaseUI.Flags;
 
 namespace Com.Torsatra.ServiceManager.BaseUI
 {

@@ -142,7 +142,7 @@ namespace Com.Torsatra.ServiceManager.Helpers
         /// Returns the clicked button's text. It returns null when the dialog is closed by the
         /// close box or by Escape, because result is never set then.
         /// </summary>
-        public static string Show(string text, string title, MessageBoxIcon icon, bool canEscape, ICollection<string> buttons, string focusedButtonText, bool toolWindow = true)
+        public static string Show(string text, string title, MessageBoxIcon icon, bool canEscape, ICollection<string> buttons, string focusedButtonText = null, bool toolWindow = true)
         {
             return new MessageDialog(text, icon, canEscape, toolWindow).ShowForm(title, buttons, focusedButtonText);
         }

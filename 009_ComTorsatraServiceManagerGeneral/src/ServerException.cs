@@ -30,6 +30,11 @@ namespace Com.Torsatra.ServiceManager.General
             this.buildAdditionalInfo();
         }
 
+        public ServerException(string message, string methodName, string serverName, Exception exception)
+            : this(message, methodName, serverName, exception, null)
+        {
+        }
+
         public ServerException(
             string message,
             string methodName,

@@ -6,7 +6,6 @@ using System.Threading;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Helpers;
-using Com.Torsatra.ServiceManager.Services;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using JetBrains.Annotations;
 using StreamJsonRpc;

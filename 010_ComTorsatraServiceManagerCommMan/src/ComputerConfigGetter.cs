@@ -80,7 +80,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             config = Regex.Replace(resultString.ToString(), @"[\x00-\x1f]", String.Empty);
 
             PerformanceTracer.Instance.Trace(GetType().Name, "ctor", "Exit");
-            Logger.Instance.GetLog(AppConstants.LogName_Main).wreck($"{GetType().Name} config = {config}");
+            Logger.Instance.GetLog(AppConstants.LogName_Main).trace($"{GetType().Name} config = {config}");
         }
 
         private static void AppendNonEmptyItems(StringBuilder builder, IReadOnlyList<string> items, String delimiter)

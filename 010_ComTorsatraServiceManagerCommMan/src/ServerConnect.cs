@@ -5,7 +5,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers.ServiceMethods;
 using Com.Torsatra.ServiceManager.Config;
 using Com.Torsatra.ServiceManager.Config.Settings;
-using Com.Torsatra.ServiceManager.Config.Settings.UserSettings;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Helpers;
 

@@ -17,23 +17,28 @@ namespace Com.Torsatra.ServiceManager.Config
             this.filename = filename;
             this.path = path;
             ConfigManager manager = ConfigManager.Instance;
-            ConfigFile file = manager.GetConfigFile(FullFileName);
-            // The first config for a file creates and registers it; if the file cannot be parsed,
-            // the config runs with no file and keeps its defaults.
-            if (file == null)
+            // Looked up and registered under the manager's lock (the one RegisterFile takes), so
+            // configs created at once on two threads share one file.
+            lock (manager)
             {
-                try
+                ConfigFile file = manager.GetConfigFile(FullFileName);
+                // The first config for a file creates and registers it; if the file cannot be
+                // parsed, the config runs with no file and keeps its defaults.
+                if (file == null)
                 {
-                    file = new ConfigFile(FullFileName);
-                    manager.RegisterFile(file);
+                    try
+                    {
+                        file = new ConfigFile(FullFileName);
+                        manager.RegisterFile(file);
+                    }
+                    catch
+                    {
+                        // Continue without configuration file
+                    }
                 }
-                catch
-                {
-                    // Continue without configuration file
-                }
-            }
 
-            file?.Register(this);
+                file?.Register(this);
+            }
         }
 
         protected string FullFileName => System.IO.Path.Combine(ConfigManager.Instance.RootDir, filename);

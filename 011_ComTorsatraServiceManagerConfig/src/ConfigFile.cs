@@ -106,6 +106,8 @@ namespace Com.Torsatra.ServiceManager.Config
                 if (lastAccess.CompareTo(lastWriteTime) < 0)
                 {
                     lastAccess = lastWriteTime;
+                    // Drops the cached documents, so the configs reload from the changed file.
+                    Reload();
                     for (int i = 0; i < configs.Count; ++i)
                     {
                         BaseConfig config = (BaseConfig)configs[i];

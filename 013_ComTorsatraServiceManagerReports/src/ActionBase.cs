@@ -108,7 +108,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// </summary>
         public static bool IsDeletedInList(IReadOnlyList<BLBase> innerList)
         {
-            return innerList.Any(obj => obj.StatusState == ObjectStatus.DELETED);
+            return innerList.Any(obj => obj.StatusState == ObjectStatus.Deleted);
         }
     }
 }

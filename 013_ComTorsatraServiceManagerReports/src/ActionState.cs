@@ -24,6 +24,21 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// <p>[Engl] The object action is hidden.</p>
         /// </summary>
         Invisible,
+
+        /// <summary>
+        /// <p>[Engl] The same as <see cref="Normal"/>: the object action is available.</p>
+        /// </summary>
+        Enabled = Normal,
+
+        /// <summary>
+        /// <p>[Engl] The same as <see cref="Disabled"/>: unavailable while the server is not authorized.</p>
+        /// </summary>
+        NotAuthorized = Disabled,
+
+        /// <summary>
+        /// <p>[Engl] The same as <see cref="Invisible"/>: the object action is hidden.</p>
+        /// </summary>
+        Hidden = Invisible,
     }
 
     #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Config.Settings;
-using Com.Torsatra.ServiceManager.Descriptors;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;

@@ -1345,7 +1345,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
 
         private BaseToolItemViewModel CreateOpenExplorerToolItem()
         {
-            ITrigger triggerAction = ActionManager.Instance.OpenExplorerAction;
+            IAction triggerAction = ActionManager.Instance.OpenExplorerAction;
 
             return
                 new ActionToolItemViewModel(triggerAction.GetCaption(), OnToolClick)
@@ -1358,7 +1358,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
 
         private BaseToolItemViewModel CreateOpenObjectToolItem()
         {
-            ITrigger triggerAction = ActionManager.Instance.OpenObjectAction;
+            IAction triggerAction = ActionManager.Instance.OpenObjectAction;
 
             return
                 new ActionToolItemViewModel(triggerAction.GetCaption(), OnToolClick)

@@ -2,7 +2,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Config;
-using Com.Torsatra.ServiceManager.Config.Interfaces.Runtime;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Base;
@@ -437,7 +436,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// </summary>
         private bool RefreshObject(BLBase obj, IReadOnlyList<object> context)
         {
-            if (obj.StatusState == ObjectStatus.New)
+            if (obj.StatusState == ObjectStatus.Added)
             {
                 if (TypeObject != obj.GetType())
                 {
@@ -463,7 +462,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             var changedPropertyContainer = obj as ChangedPropertyContainer;
             if (changedPropertyContainer != null)
             {
-                oldObj.StatusState = ObjectStatus.Modified;
+                oldObj.StatusState = ObjectStatus.Changed;
                 oldObj.UpdateProperties(changedPropertyContainer.Data);
                 return true;
             }

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BaseUI;
-using Com.Torsatra.ServiceManager.BaseUI.Table.Filter;
-using Com.Torsatra.ServiceManager.BaseUI.Table.Exceptions;
 
 namespace Com.Torsatra.ServiceManager.ReportsBase
 {

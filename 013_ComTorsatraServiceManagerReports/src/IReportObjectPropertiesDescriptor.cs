@@ -1,11 +1,8 @@
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BaseUI.Property;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.BaseUI.DataDescriptionGeneral;
-using Com.Torsatra.ServiceManager.General.Misc;
 using Com.Torsatra.ServiceManager.ReportsBase.Preferences;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.General.Exceptions;
 
 namespace Com.Torsatra.ServiceManager.ReportsBase
 {

@@ -401,6 +401,11 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             ReportViewModel.UpdateData(List);
         }
 
+        public void ApplyData()
+        {
+            ReportViewModel.ApplyData();
+        }
+
         public void Reload()
         {
             ClearData();

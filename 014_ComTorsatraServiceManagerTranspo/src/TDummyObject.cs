@@ -4,9 +4,7 @@ using System.Net.Sockets;
 using System.Net.Http;
 using System.Security.Cryptography.X509Certificates;
 
-using Com.Torsatra.Security;
 using Com.Torsatra; 
-using Com.Torsatra.Util; 
 
 using Com.Torsatra.ServiceManager;
 using Com.Torsatra.ServiceManager.TransportLayer;

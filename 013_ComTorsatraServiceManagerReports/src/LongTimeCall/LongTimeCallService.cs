@@ -1,5 +1,4 @@
 using Com.Torsatra.ServiceManager.BaseUI;
-using Com.Torsatra.ServiceManager.ReportsBase.Controllers;
 
 namespace Com.Torsatra.ServiceManager.ReportsBase.LongTimeCall
 {

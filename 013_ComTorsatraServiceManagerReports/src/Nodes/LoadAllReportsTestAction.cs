@@ -1,7 +1,6 @@
 using System;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Helpers;
-using Com.Torsatra.ServiceManager.ReportsBase.Controllers;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.ReportsBase.Nodes

@@ -1,6 +1,7 @@
 namespace Com.Torsatra.ServiceManager.UIComponents.Annotations
 {
     using System;
+    using JetBrains.Annotations;
 
     #region CollectionAccess
 

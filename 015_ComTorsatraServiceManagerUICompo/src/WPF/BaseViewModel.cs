@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Com.Torsatra.ServiceManager.UIComponents.Annotations;
+using JetBrains.Annotations;
 
 namespace Com.Torsatra.ServiceManager.UIComponents.WPF
 {

@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress type DevExpress.Data.Filtering.BinaryOperator (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.Data.Filtering
+{
+    public class BinaryOperator : CriteriaOperator
+    {
+    }
+}

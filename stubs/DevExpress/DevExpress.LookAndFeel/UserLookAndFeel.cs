@@ -1,0 +1,17 @@
+// Stand-in for the DevExpress type DevExpress.LookAndFeel.UserLookAndFeel (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.LookAndFeel
+{
+    /// <summary>The look of the WinForms controls; <see cref="Default"/> is the application's.</summary>
+    public class UserLookAndFeel
+    {
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+
+        public string SkinName { get; private set; } = "DevExpress Style";
+
+        public void SetSkinStyle(string skinName)
+        {
+            SkinName = skinName;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress type DevExpress.Office.Commands.Internal.PasteSource (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.Office.Commands.Internal
+{
+    public enum PasteSource
+    {
+        Clipboard
+    }
+}

@@ -1,0 +1,38 @@
+// Stand-in for the DevExpress type DevExpress.Skins.SkinManager (not served here), written from the callers in this tree: called members only.
+using System.Reflection;
+
+namespace DevExpress.Skins
+{
+    /// <summary>Registry of the WinForms skins.</summary>
+    public class SkinManager
+    {
+        public static SkinManager Default { get; } = new SkinManager();
+
+        /// <summary>True once forms take the skin for their borders and title bars.</summary>
+        public static bool FormSkinsEnabled { get; private set; }
+
+        public static void EnableFormSkins()
+        {
+            FormSkinsEnabled = true;
+        }
+
+        public SkinContainerCollection Skins { get; } = new SkinContainerCollection();
+
+        /// <summary>Registers the skins an assembly names with <see cref="SkinNameAttribute"/>-free
+        /// convention: each manifest resource "&lt;name&gt;.skin" is one skin. Returns whether any was found.</summary>
+        public bool RegisterAssembly(Assembly assembly)
+        {
+            if (assembly == null) return false;
+            var found = false;
+            foreach (var resource in assembly.GetManifestResourceNames())
+            {
+                if (!resource.EndsWith(".skin", System.StringComparison.OrdinalIgnoreCase)) continue;
+                var name = System.IO.Path.GetFileNameWithoutExtension(resource);
+                var dot = name.LastIndexOf('.');
+                Skins.Add(new SkinContainer(dot >= 0 ? name.Substring(dot + 1) : name));
+                found = true;
+            }
+            return found;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the DevExpress type DevExpress.Xpf.Editors.Settings.BaseEditSettings (not served here), written from the callers in this tree: called members only.
+using System.Windows;
+
+namespace DevExpress.Xpf.Editors.Settings
+{
+    /// <summary>Settings of an editor used inside another control.</summary>
+    public class BaseEditSettings : DependencyObject
+    {
+    }
+}

@@ -1,0 +1,44 @@
+// Stand-in for the DevExpress type DevExpress.Xpf.Editors.BaseEdit (not served here), written from the callers in this tree: called members only.
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DevExpress.Xpf.Editors
+{
+    /// <summary>Base of the WPF editors: an edit value raising <see cref="EditValueChanged"/>.</summary>
+    public class BaseEdit : Control
+    {
+        public static readonly DependencyProperty EditValueProperty =
+            DependencyProperty.Register(nameof(EditValue), typeof(object), typeof(BaseEdit),
+                new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnEditValueChanged));
+
+        public static readonly DependencyProperty IsReadOnlyProperty =
+            DependencyProperty.Register(nameof(IsReadOnly), typeof(bool), typeof(BaseEdit));
+
+        public object EditValue
+        {
+            get { return GetValue(EditValueProperty); }
+            set { SetValue(EditValueProperty, value); }
+        }
+
+        public bool IsReadOnly
+        {
+            get { return (bool)GetValue(IsReadOnlyProperty); }
+            set { SetValue(IsReadOnlyProperty, value); }
+        }
+
+        public event EditValueChangedEventHandler EditValueChanged;
+
+        /// <summary>Pushes the edit value to its binding source.</summary>
+        public bool DoValidate()
+        {
+            GetBindingExpression(EditValueProperty)?.UpdateSource();
+            return true;
+        }
+
+        private static void OnEditValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var edit = (BaseEdit)d;
+            edit.EditValueChanged?.Invoke(edit, new EditValueChangedEventArgs(e.OldValue, e.NewValue));
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress type DevExpress.Xpf.Editors.EditorStringId (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.Xpf.Editors
+{
+    public enum EditorStringId
+    {
+        NullText
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the DevExpress type DevExpress.Xpf.Grid.CustomColumnDisplayTextEventHandler (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.Xpf.Grid
+{
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+}

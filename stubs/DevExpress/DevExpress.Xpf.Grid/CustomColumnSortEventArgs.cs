@@ -1,0 +1,28 @@
+// Stand-in for the DevExpress type DevExpress.Xpf.Grid.CustomColumnSortEventArgs (not served here), written from the callers in this tree: called members only.
+using System;
+using DevExpress.Data;
+
+namespace DevExpress.Xpf.Grid
+{
+    /// <summary>Lets two rows be compared by the code.</summary>
+    public class CustomColumnSortEventArgs : EventArgs
+    {
+        public GridControl Source { get; set; }
+
+        public GridColumn Column { get; set; }
+
+        public object Value1 { get; set; }
+
+        public object Value2 { get; set; }
+
+        public int ListSourceRowIndex1 { get; set; }
+
+        public int ListSourceRowIndex2 { get; set; }
+
+        public ColumnSortOrder SortOrder { get; set; }
+
+        public int Result { get; set; }
+
+        public bool Handled { get; set; }
+    }
+}

@@ -1,0 +1,118 @@
+// Stand-in for the DevExpress type DevExpress.Xpf.Grid.DataControlBase (not served here), written from the callers in this tree: called members only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DevExpress.Xpf.Grid
+{
+    /// <summary>Base of the grid and tree list controls: rows from <see cref="ItemsSource"/>, a row handle
+    /// being the row's index, the selection and the current item.</summary>
+    public class DataControlBase : Control
+    {
+        public static readonly DependencyProperty ItemsSourceProperty =
+            DependencyProperty.Register(nameof(ItemsSource), typeof(object), typeof(DataControlBase),
+                new PropertyMetadata(null, (d, e) => ((DataControlBase)d).ItemsSourceChanged?.Invoke(d, new ItemsSourceChangedEventArgs(e.OldValue, e.NewValue))));
+
+        public static readonly DependencyProperty ColumnsSourceProperty =
+            DependencyProperty.Register(nameof(ColumnsSource), typeof(object), typeof(DataControlBase));
+
+        public static readonly DependencyProperty SelectedItemsProperty =
+            DependencyProperty.Register(nameof(SelectedItems), typeof(IList), typeof(DataControlBase));
+
+        public static readonly DependencyProperty SelectedItemProperty =
+            DependencyProperty.Register(nameof(SelectedItem), typeof(object), typeof(DataControlBase),
+                new PropertyMetadata(null, (d, e) => ((DataControlBase)d).SelectedItemChanged?.Invoke(d, new SelectedItemChangedEventArgs(e.OldValue, e.NewValue))));
+
+        public static readonly DependencyProperty CurrentItemProperty =
+            DependencyProperty.Register(nameof(CurrentItem), typeof(object), typeof(DataControlBase));
+
+        public object ItemsSource
+        {
+            get { return GetValue(ItemsSourceProperty); }
+            set { SetValue(ItemsSourceProperty, value); }
+        }
+
+        public object ColumnsSource
+        {
+            get { return GetValue(ColumnsSourceProperty); }
+            set { SetValue(ColumnsSourceProperty, value); }
+        }
+
+        public IList SelectedItems
+        {
+            get { return (IList)GetValue(SelectedItemsProperty) ?? (IList)(SelectedItems = new List<object>()); }
+            set { SetValue(SelectedItemsProperty, value); }
+        }
+
+        public object SelectedItem
+        {
+            get { return GetValue(SelectedItemProperty); }
+            set { SetValue(SelectedItemProperty, value); }
+        }
+
+        public object CurrentItem
+        {
+            get { return GetValue(CurrentItemProperty); }
+            set { SetValue(CurrentItemProperty, value); }
+        }
+
+        public ColumnBase CurrentColumn { get; set; }
+
+        public MultiSelectMode SelectionMode { get; set; }
+
+        public DataTemplate ColumnGeneratorTemplate { get; set; }
+
+        public string FilterString { get; set; }
+
+        public event ItemsSourceChangedEventHandler ItemsSourceChanged;
+
+        public event SelectedItemChangedEventHandler SelectedItemChanged;
+
+        private IList Rows => (ItemsSource as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
+
+        public int VisibleRowCount => Rows.Count;
+
+        public bool IsValidRowHandle(int rowHandle)
+        {
+            return rowHandle >= 0 && rowHandle < VisibleRowCount;
+        }
+
+        public object GetRow(int rowHandle)
+        {
+            return IsValidRowHandle(rowHandle) ? Rows[rowHandle] : null;
+        }
+
+        public int GetRowHandleByVisibleIndex(int visibleIndex)
+        {
+            return visibleIndex;
+        }
+
+        public int GetRowHandleByListIndex(int listIndex)
+        {
+            return listIndex;
+        }
+
+        public int[] GetSelectedRowHandles()
+        {
+            var rows = Rows;
+            return SelectedItems.Cast<object>().Select(item => rows.IndexOf(item)).Where(index => index >= 0).ToArray();
+        }
+
+        public void SelectItem(int rowHandle)
+        {
+            var row = GetRow(rowHandle);
+            if (row != null && !SelectedItems.Contains(row)) SelectedItems.Add(row);
+        }
+
+        public void BeginSelection()
+        {
+        }
+
+        public void EndSelection()
+        {
+        }
+    }
+}

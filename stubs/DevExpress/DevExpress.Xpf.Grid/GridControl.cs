@@ -1,0 +1,83 @@
+// Stand-in for the DevExpress type DevExpress.Xpf.Grid.GridControl (not served here), written from the callers in this tree: called members only.
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DevExpress.Xpf.Grid
+{
+    /// <summary>The WPF grid: columns, a view, summaries' sorting and master-detail rows.</summary>
+    public class GridControl : DataControlBase
+    {
+        private readonly HashSet<int> expandedMasterRows = new HashSet<int>();
+        private DataViewBase view;
+
+        public GridControl()
+        {
+            View = new TableView();
+        }
+
+        public GridColumnCollection Columns { get; } = new GridColumnCollection();
+
+        public DataViewBase View
+        {
+            get { return view; }
+            set
+            {
+                view = value;
+                if (view != null) view.DataControl = this;
+            }
+        }
+
+        public GridSortInfoCollection SortInfo { get; } = new GridSortInfoCollection();
+
+        public DetailDescriptorBase DetailDescriptor { get; set; }
+
+        public event GridSelectionChangedEventHandler SelectionChanged;
+
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+
+        public event CopyingToClipboardEventHandler CopyingToClipboard;
+
+        public event CustomColumnSortEventHandler CustomColumnSort;
+
+        /// <summary>The text a cell shows: the field's value of the row.</summary>
+        public string GetCellDisplayText(int rowHandle, string fieldName)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null || fieldName == null) return string.Empty;
+            object value = null;
+            if (row is IDictionary<string, object> dictionary) dictionary.TryGetValue(fieldName, out value);
+            else value = row.GetType().GetProperty(fieldName)?.GetValue(row);
+            return value?.ToString() ?? string.Empty;
+        }
+
+        public string GetCellDisplayText(int rowHandle, ColumnBase column)
+        {
+            return GetCellDisplayText(rowHandle, column?.FieldName);
+        }
+
+        public GridControl GetMasterGrid()
+        {
+            return null;
+        }
+
+        public void ExpandMasterRow(int rowHandle)
+        {
+            expandedMasterRows.Add(rowHandle);
+        }
+
+        public void CollapseMasterRow(int rowHandle)
+        {
+            expandedMasterRows.Remove(rowHandle);
+        }
+
+        public DataControlBase GetDetail(int rowHandle)
+        {
+            return expandedMasterRows.Contains(rowHandle) ? (DetailDescriptor as DataControlDetailDescriptor)?.DataControl : null;
+        }
+
+        public bool IsGroupRowExpanded(int rowHandle)
+        {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for the DevExpress type DevExpress.Xpf.Grid.ItemsSourceChangedEventArgs (not served here), written from the callers in this tree: called members only.
+using System;
+
+namespace DevExpress.Xpf.Grid
+{
+    /// <summary>The rows source of a grid changed.</summary>
+    public class ItemsSourceChangedEventArgs : EventArgs
+    {
+        public ItemsSourceChangedEventArgs(object oldItemsSource, object newItemsSource)
+        {
+            OldItemsSource = oldItemsSource;
+            NewItemsSource = newItemsSource;
+        }
+
+        public object OldItemsSource { get; }
+
+        public object NewItemsSource { get; }
+    }
+}

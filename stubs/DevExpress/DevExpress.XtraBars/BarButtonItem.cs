@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress type DevExpress.XtraBars.BarButtonItem (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.XtraBars
+{
+    public class BarButtonItem : BarItem
+    {
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the DevExpress type DevExpress.XtraEditors.Controls.TextEditStyles (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum TextEditStyles
+    {
+        Standard,
+        DisableTextEditor,
+        HideTextEditor
+    }
+}

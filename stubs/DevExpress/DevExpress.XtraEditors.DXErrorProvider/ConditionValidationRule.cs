@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress type DevExpress.XtraEditors.DXErrorProvider.ConditionValidationRule (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    public class ConditionValidationRule : ValidationRule
+    {
+    }
+}

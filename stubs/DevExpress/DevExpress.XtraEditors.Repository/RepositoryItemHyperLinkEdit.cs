@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress type DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
+    {
+    }
+}

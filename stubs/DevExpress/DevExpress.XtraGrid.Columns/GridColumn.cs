@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress type DevExpress.XtraGrid.Columns.GridColumn (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class GridColumn
+    {
+    }
+}

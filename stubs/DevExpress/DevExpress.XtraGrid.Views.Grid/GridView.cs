@@ -1,0 +1,9 @@
+// Stand-in for the DevExpress type DevExpress.XtraGrid.Views.Grid.GridView (not served here), written from the callers in this tree: called members only.
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridView : ColumnView
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress type DevExpress.XtraLayout.Utils.Padding (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.XtraLayout.Utils
+{
+    public struct Padding
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress type DevExpress.XtraRichEdit.API.Native.IDocumentVisitor (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.XtraRichEdit.API.Native
+{
+    public interface IDocumentVisitor
+    {
+    }
+}

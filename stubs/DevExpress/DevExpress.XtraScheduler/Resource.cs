@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress type DevExpress.XtraScheduler.Resource (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.XtraScheduler
+{
+    public class Resource
+    {
+    }
+}

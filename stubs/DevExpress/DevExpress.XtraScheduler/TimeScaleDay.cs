@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress type DevExpress.XtraScheduler.TimeScaleDay (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.XtraScheduler
+{
+    public class TimeScaleDay : TimeScale
+    {
+    }
+}

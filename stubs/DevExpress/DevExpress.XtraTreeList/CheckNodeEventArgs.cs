@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress type DevExpress.XtraTreeList.CheckNodeEventArgs (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.XtraTreeList
+{
+    public class CheckNodeEventArgs : NodeEventArgs
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the DevExpress type DevExpress.XtraTreeList.CustomDrawNodeCheckBoxEventArgs (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.XtraTreeList
+{
+    public class CustomDrawNodeCheckBoxEventArgs : CustomDrawEventArgs
+    {
+    }
+}

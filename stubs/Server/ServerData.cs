@@ -1,0 +1,29 @@
+// Stand-in for the platform's server: the admins and features it serves, read from its data file.
+using System.Collections.Generic;
+using System.IO;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Newtonsoft.Json;
+
+namespace StandIn.Server
+{
+    public class ServerData
+    {
+        /// <summary>Minutes a session stays open without calls.</summary>
+        public long sessionTimeout;
+
+        public List<AdminRecord> admins = new List<AdminRecord>();
+
+        public TFeature[] features = new TFeature[0];
+
+        public static ServerData Load(string path) => JsonConvert.DeserializeObject<ServerData>(File.ReadAllText(path));
+    }
+
+    public class AdminRecord
+    {
+        public string adminId;
+        public string loginName;
+        public string password;
+        public string[] faces = new string[0];
+        public string[] permissions = new string[0];
+    }
+}

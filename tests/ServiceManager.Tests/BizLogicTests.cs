@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization;
+using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.BizLogic.DateRange;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests
+{
+    public class BizLogicTests
+    {
+        [Fact]
+        public void RangesKeepTheirBoundsRules()
+        {
+            // A date range holds whole days, and a whole month steps to the whole next month.
+            var dates = new BLDateRange();
+            dates.SetRange(new DateTime(2021, 2, 1, 14, 30, 0), new DateTime(2021, 2, 28, 9, 0, 0));
+            Assert.Equal(PeriodType.Calendar, dates.Period);
+            Assert.Equal(CalendarPeriodType.Months, dates.CalendarPeriod);
+            dates.NextPeriod();
+            Assert.Equal(new DateTime(2021, 3, 1), dates.From);
+            Assert.Equal(new DateTime(2021, 4, 1).AddMilliseconds(-1), dates.To);
+            Assert.Throws<ArgumentException>(() => dates.SetRange(new DateTime(2021, 3, 2), new DateTime(2021, 3, 1)));
+
+            // Money bounds keep two decimals: the range truncates, the pair rounds away from zero.
+            Assert.Equal(1.23m, new BLDecimalRange { From = 1.239m }.From);
+            Assert.Equal(2.35m, new BLDecimalPair { From = 2.345m }.From);
+
+            Assert.Equal(BLIntRange.Parse("3–5"), BLIntRange.Parse("3-5"));
+            Assert.Null(BLIntRange.Parse("1-2-3"));
+        }
+
+        [Fact]
+        public void SavedFilterComesBackWithItsPaging()
+        {
+            var filter = new PagedFilter { Name = "big wins", FirstRecord = 21, MaxCountRecord = 50 };
+
+            MemoryStream saved = BLBaseFilter.SerializeFilter(filter);
+            var loaded = (PagedFilter)BLBaseFilter.DeserializeFilter(saved, null);
+
+            Assert.Equal("big wins", loaded.Name);
+            Assert.False(loaded.IsInvalidVersion);
+            var transport = (TBaseFilter)loaded.GetTransport();
+            Assert.Equal(20, transport.firstRecord);
+            Assert.Equal(50, transport.maxCountRecord);
+        }
+
+        [Fact]
+        public void EnumConverterRoundTripsAndRejectsUnknownIds()
+        {
+            var converter = new PeriodConverter();
+
+            Assert.Equal(PeriodType.Calendar, converter.CreateEnum(converter.CreateId(PeriodType.Calendar)));
+            Assert.Throws<ArgumentOutOfRangeException>(() => converter.CreateEnum(new BLBaseGUID(9, 9)));
+            Assert.Empty(converter.CreateEnumList((TGuid[])null));
+        }
+
+        [Serializable]
+        [Paging]
+        private sealed class PagedFilter : BLBaseFilter
+        {
+            public PagedFilter()
+            {
+            }
+
+            private PagedFilter(SerializationInfo si, StreamingContext ctx) : base(si, ctx)
+            {
+            }
+
+            public override object GetTransport() => InitFilter(new TBaseFilter());
+        }
+
+        private sealed class PeriodConverter : GuidEnumConverter<PeriodType>
+        {
+            public PeriodConverter() : base(new Dictionary<PeriodType, BLBaseGUID>
+            {
+                { PeriodType.Custom, new BLBaseGUID(0, 1) },
+                { PeriodType.Calendar, new BLBaseGUID(0, 2) }
+            })
+            {
+            }
+        }
+    }
+}

@@ -69,49 +69,11 @@ namespace Com.Torsatra.ServiceManager.CMClient
 				WindowsFormsSettings.FindPanelParserKind = (FindPanelParserKind)4;
 				MailConfig.Instance.To = "client_errors@mailhost.example";
 				MailConfig.Instance.Save();
-				App app = null;
-				MainWindow mainWindow = null;
 				// The WPF App and main window are created only after a successful login. On a
-				// failed login, app stays null and the restart and shutdown block below is
-				// skipped.
+				// failed login, the start ends here.
 				if (Com.Torsatra.ServiceManager.ReportsBase.MainManager.Instance.Login())
 				{
-					PerformanceTracer.Instance.Trace("AppStartup", "AppStartupMain", "Application Entering");
-
-					app = new App();
-					mainWindow = new MainWindow(new MainViewModel(Com.Torsatra.ServiceManager.ReportsBase.MainManager.Instance, ControllersManager.Instance, AutoUpdaterConfig.Instance, WPFSkinManager.Instance));
-					FormManager.Instance.SetMainWindow(mainWindow);
-					app.Run(mainWindow);
-
-					// Run returns only after the main window has closed, so preferences are saved
-					// at exit.
-					PreferenceManager.Instance.SaveAllPrefs();
-				}
-
-				// mainWindow is always assigned together with app, so it is non-null inside this
-				// block.
-				if (app != null)
-				{
-					if (mainWindow.RestartOnExit)
-					{
-						try
-						{
-							Restart();
-						}
-						catch (Win32Exception ex)
-						{
-							// Only the cancelled-by-user error from Process.Start, such as a
-							// declined elevation prompt, is swallowed; shutdown then goes ahead
-							// without a restart. Every other failure propagates to the outer
-							// handler.
-							if (ex.ErrorCode != E_FAIL || ex.NativeErrorCode != ERROR_CANCELLED)
-							{
-								throw;
-							}
-						}
-					}
-
-					app.Shutdown();
+					RunApp();
 				}
 			}
 			catch (Exception ex)
@@ -120,6 +82,45 @@ namespace Com.Torsatra.ServiceManager.CMClient
 			}
 		}
 		
+		/// <summary>
+		/// Kept apart from StartSM, which names no WPF type, so that the start up to the login runs
+		/// where WPF is missing and a missing WPF is reported by StartSM's handler.
+		/// </summary>
+		private static void RunApp()
+		{
+			PerformanceTracer.Instance.Trace("AppStartup", "AppStartupMain", "Application Entering");
+
+			App app = new App();
+			MainWindow mainWindow = new MainWindow(new MainViewModel(Com.Torsatra.ServiceManager.ReportsBase.MainManager.Instance, ControllersManager.Instance, AutoUpdaterConfig.Instance, WPFSkinManager.Instance));
+			FormManager.Instance.SetMainWindow(mainWindow);
+			app.Run(mainWindow);
+
+			// Run returns only after the main window has closed, so preferences are saved
+			// at exit.
+			PreferenceManager.Instance.SaveAllPrefs();
+
+			if (mainWindow.RestartOnExit)
+			{
+				try
+				{
+					Restart();
+				}
+				catch (Win32Exception ex)
+				{
+					// Only the cancelled-by-user error from Process.Start, such as a
+					// declined elevation prompt, is swallowed; shutdown then goes ahead
+					// without a restart. Every other failure propagates to the outer
+					// handler.
+					if (ex.ErrorCode != E_FAIL || ex.NativeErrorCode != ERROR_CANCELLED)
+					{
+						throw;
+					}
+				}
+			}
+
+			app.Shutdown();
+		}
+
 		private static void Restart()
 		{
 			AppDomainSetup ads = AppDomain.CurrentDomain.SetupInformation;

@@ -65,9 +65,9 @@ namespace Com.Torsatra.ServiceManager.Helpers
             //get app preferences path
             var hashTable = new Hashtable();
             string prefFolder = Application.UserAppDataPath;
-            string baseLocalAppPrefDirectory = prefFolder.Substring(0, prefFolder.LastIndexOf('\\'));
-            baseLocalAppPrefDirectory = baseLocalAppPrefDirectory.Substring(0, baseLocalAppPrefDirectory.LastIndexOf('\\'));
-            baseLocalAppPrefDirectory = baseLocalAppPrefDirectory.Substring(0, baseLocalAppPrefDirectory.LastIndexOf('\\'));
+            string baseLocalAppPrefDirectory = Path.GetDirectoryName(prefFolder);
+            baseLocalAppPrefDirectory = Path.GetDirectoryName(baseLocalAppPrefDirectory);
+            baseLocalAppPrefDirectory = Path.GetDirectoryName(baseLocalAppPrefDirectory);
             baseLocalAppPrefDirectory = Path.Combine(baseLocalAppPrefDirectory, Application.CompanyName);
             var localAppPrefDirectory = Path.Combine(baseLocalAppPrefDirectory, Application.ProductName);
             // A missing folder is reported and the pack is still built from whatever was found.
@@ -116,7 +116,7 @@ namespace Com.Torsatra.ServiceManager.Helpers
 
         static void AddFileToZipArchive(string fileName, Stream stream, ZipArchive zipOutputStream)
         {
-            var count = (int)(stream.Length - stream.Position) - 1;
+            var count = (int)(stream.Length - stream.Position);
 
             var buffer = new byte[count];
             stream.Read(buffer, 0, count);

@@ -37,7 +37,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
             this.cancellationTokenSource = new CancellationTokenSource();
         }
 
-        public object CallMethod(string method, object[] param)
+        public object CallMethod(string method, params object[] param)
         {
             try
             {

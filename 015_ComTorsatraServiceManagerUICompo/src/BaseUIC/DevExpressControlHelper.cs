@@ -7,8 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.Helpers;
-using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.Controls;
-using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.Grids;
 using Com.Torsatra.ServiceManager.UIComponents.Properties;
 using Com.Torsatra.ServiceManager.Utils;
 using DevExpress.Data.Mask.Internal;

@@ -1,4 +1,3 @@
-using Com.Torsatra.ServiceManager.BaseUI.UIContexts;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.TooItems;
 

@@ -2,7 +2,24 @@
 
 namespace DevExpress.Data.Filtering
 {
+    /// <summary>A comparison in a filter.</summary>
     public class BinaryOperator : CriteriaOperator
     {
+        public BinaryOperator()
+        {
+        }
+
+        public BinaryOperator(CriteriaOperator leftOperand, CriteriaOperator rightOperand, BinaryOperatorType operatorType)
+        {
+            LeftOperand = leftOperand;
+            RightOperand = rightOperand;
+            OperatorType = operatorType;
+        }
+
+        public CriteriaOperator LeftOperand { get; set; }
+
+        public CriteriaOperator RightOperand { get; set; }
+
+        public BinaryOperatorType OperatorType { get; set; }
     }
 }

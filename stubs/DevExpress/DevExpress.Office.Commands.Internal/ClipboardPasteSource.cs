@@ -2,7 +2,12 @@
 
 namespace DevExpress.Office.Commands.Internal
 {
-    public class ClipboardPasteSource
+    /// <summary>Pastes from the clipboard.</summary>
+    public class ClipboardPasteSource : PasteSource
     {
+        public override string GetText()
+        {
+            return System.Windows.Forms.Clipboard.GetText();
+        }
     }
 }

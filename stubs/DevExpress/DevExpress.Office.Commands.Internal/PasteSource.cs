@@ -2,8 +2,9 @@
 
 namespace DevExpress.Office.Commands.Internal
 {
-    public enum PasteSource
+    /// <summary>Where pasted content comes from.</summary>
+    public abstract class PasteSource
     {
-        Clipboard
+        public abstract string GetText();
     }
 }

@@ -2,7 +2,11 @@
 
 namespace DevExpress.Office.Utils
 {
+    /// <summary>A further use of a picture already loaded from the same URI.</summary>
     public class UriBasedOfficeReferenceImage : UriBasedOfficeImageBase
     {
+        public UriBasedOfficeReferenceImage(string uri) : base(uri)
+        {
+        }
     }
 }

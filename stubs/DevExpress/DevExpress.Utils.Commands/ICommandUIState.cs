@@ -2,7 +2,11 @@
 
 namespace DevExpress.Utils.Commands
 {
+    /// <summary>The state of the element a command runs from.</summary>
     public interface ICommandUIState
     {
+        bool Enabled { get; set; }
+
+        bool Checked { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace DevExpress.Utils
 {
     public class ToolTipController : Component
     {
+        /// <summary>The controller shared by the controls that name none of their own.</summary>
+        public static ToolTipController DefaultController { get; } = new ToolTipController();
     }
 }

@@ -5,7 +5,7 @@ using System.Windows.Input;
 namespace DevExpress.Xpf.Bars
 {
     /// <summary>An item of a bar or menu: content, a command and the <see cref="ItemClick"/> event.</summary>
-    public class BarItem : FrameworkContentElement, IBarItem
+    public class BarItem : FrameworkContentElement, IBarItem, IControllerAction
     {
         public static readonly DependencyProperty ContentProperty =
             DependencyProperty.Register(nameof(Content), typeof(object), typeof(BarItem));

@@ -7,5 +7,11 @@ namespace DevExpress.Xpf.Docking
     public class BaseLayoutItem : ContentControl
     {
         public string Caption { get; set; }
+
+        public bool AllowMove { get; set; } = true;
+
+        public bool AllowFloat { get; set; } = true;
+
+        public bool AllowHide { get; set; } = true;
     }
 }

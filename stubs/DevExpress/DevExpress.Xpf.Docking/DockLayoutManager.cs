@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress type DevExpress.Xpf.Docking.DockLayoutManager (not served here), written from the callers in this tree: called members only.
-using System;
+using DevExpress.Xpf.Docking.Base;
 using System.Windows.Controls;
 using System.Windows.Markup;
 
@@ -11,8 +11,27 @@ namespace DevExpress.Xpf.Docking
     {
         public LayoutGroup LayoutRoot { get; set; }
 
-        public event EventHandler ShowingMenu;
+        public event ShowingMenuEventHandler ShowingMenu;
 
-        public event EventHandler DockItemClosed;
+        public event DockItemClosedEventHandler DockItemClosed;
+
+        public DockLayoutManager()
+        {
+            DockController = new DockController(this);
+        }
+
+        public IDockController DockController { get; }
+
+        public BaseLayoutItem ActiveDockItem { get; set; }
+
+        public void Activate(BaseLayoutItem item)
+        {
+            ActiveDockItem = item;
+        }
+
+        internal void RaiseDockItemClosed(DockItemClosedEventArgs e)
+        {
+            DockItemClosed?.Invoke(this, e);
+        }
     }
 }

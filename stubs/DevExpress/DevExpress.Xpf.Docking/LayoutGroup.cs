@@ -9,5 +9,10 @@ namespace DevExpress.Xpf.Docking
     public class LayoutGroup : BaseLayoutItem
     {
         public ObservableCollection<BaseLayoutItem> Items { get; } = new ObservableCollection<BaseLayoutItem>();
+
+        public void Add(BaseLayoutItem item)
+        {
+            Items.Add(item);
+        }
     }
 }

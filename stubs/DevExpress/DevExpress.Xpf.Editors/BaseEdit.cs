@@ -28,6 +28,8 @@ namespace DevExpress.Xpf.Editors
 
         public event EditValueChangedEventHandler EditValueChanged;
 
+        public event EditValueChangingEventHandler EditValueChanging;
+
         /// <summary>Pushes the edit value to its binding source.</summary>
         public bool DoValidate()
         {

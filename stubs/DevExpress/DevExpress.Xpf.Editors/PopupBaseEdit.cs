@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress type DevExpress.Xpf.Editors.PopupBaseEdit (not served here), written from the callers in this tree: called members only.
 using System.Windows;
+using System.Windows.Controls;
 using DevExpress.Xpf.Editors.Popups;
 
 namespace DevExpress.Xpf.Editors
@@ -10,7 +11,17 @@ namespace DevExpress.Xpf.Editors
         public static readonly DependencyProperty IsPopupOpenProperty =
             DependencyProperty.Register(nameof(IsPopupOpen), typeof(bool), typeof(PopupBaseEdit));
 
+        public static readonly DependencyProperty PopupContentTemplateProperty =
+            DependencyProperty.Register(nameof(PopupContentTemplate), typeof(ControlTemplate), typeof(PopupBaseEdit));
+
         private readonly EditorPopupBase popup = new EditorPopupBase();
+
+        /// <summary>The content shown in the drop-down.</summary>
+        public ControlTemplate PopupContentTemplate
+        {
+            get { return (ControlTemplate)GetValue(PopupContentTemplateProperty); }
+            set { SetValue(PopupContentTemplateProperty, value); }
+        }
 
         public bool IsPopupOpen
         {

@@ -9,6 +9,9 @@ namespace DevExpress.Xpf.Grid
     {
         public TreeListNodeCollection Nodes { get; } = new TreeListNodeCollection(null);
 
+        /// <summary>The property of a row that holds its child rows.</summary>
+        public string ChildNodesPath { get; set; }
+
         public event TreeListNodeChangedEventHandler NodeChanged;
 
         public event RowDoubleClickEventHandler RowDoubleClick;

@@ -1,8 +1,19 @@
 // Stand-in for the DevExpress type DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit (not served here), written from the callers in this tree: called members only.
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
+    /// <summary>Settings of a checked combo: its items and how the edit value follows the checks.</summary>
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
+        public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
+
+        public bool ShowButtons { get; set; } = true;
+
+        public bool SynchronizeEditValueWithCheckedItems { get; set; } = true;
+
+        public char SeparatorChar { get; set; } = ',';
+
+        public int DropDownRows { get; set; } = 7;
     }
 }

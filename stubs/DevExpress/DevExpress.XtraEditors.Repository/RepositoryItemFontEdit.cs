@@ -2,7 +2,9 @@
 
 namespace DevExpress.XtraEditors.Repository
 {
+    /// <summary>Settings of a font chooser.</summary>
     public class RepositoryItemFontEdit : RepositoryItemComboBox
     {
+        public bool ShowOnlyRegularStyleFonts { get; set; }
     }
 }

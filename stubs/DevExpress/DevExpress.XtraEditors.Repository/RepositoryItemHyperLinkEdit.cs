@@ -2,7 +2,11 @@
 
 namespace DevExpress.XtraEditors.Repository
 {
+    /// <summary>Settings of a link editor.</summary>
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
+        public string Caption { get; set; }
+
+        public bool SingleClick { get; set; } = true;
     }
 }

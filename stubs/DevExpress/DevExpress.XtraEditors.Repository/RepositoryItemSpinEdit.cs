@@ -2,7 +2,15 @@
 
 namespace DevExpress.XtraEditors.Repository
 {
+    /// <summary>Settings of a number editor: range, step and whether fractions are allowed.</summary>
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
+        public decimal MinValue { get; set; }
+
+        public decimal MaxValue { get; set; }
+
+        public decimal Increment { get; set; } = 1;
+
+        public bool IsFloatValue { get; set; } = true;
     }
 }

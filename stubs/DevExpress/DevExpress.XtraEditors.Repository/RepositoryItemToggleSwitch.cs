@@ -2,7 +2,11 @@
 
 namespace DevExpress.XtraEditors.Repository
 {
+    /// <summary>Settings of a toggle switch: the texts of its two states.</summary>
     public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
     {
+        public string OnText { get; set; } = "On";
+
+        public string OffText { get; set; } = "Off";
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress type DevExpress.XtraEditors.ViewInfo.CheckEditViewInfo (not served here), written from the callers in this tree: called members only.
 using System.Drawing;
+using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.ViewInfo

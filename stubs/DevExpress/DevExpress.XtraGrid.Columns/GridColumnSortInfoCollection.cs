@@ -1,8 +1,10 @@
 // Stand-in for the DevExpress type DevExpress.XtraGrid.Columns.GridColumnSortInfoCollection (not served here), written from the callers in this tree: called members only.
+using System.Collections.ObjectModel;
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public class GridColumnSortInfoCollection
+    /// <summary>The sorting of a view, column by column.</summary>
+    public class GridColumnSortInfoCollection : Collection<GridColumnSortInfo>
     {
     }
 }

@@ -3,7 +3,14 @@ using System;
 
 namespace DevExpress.XtraGrid.FilterEditor
 {
+    /// <summary>A view created its filter editor.</summary>
     public class FilterControlEventArgs : EventArgs
     {
+        public FilterControlEventArgs(DevExpress.XtraEditors.FilterControl filterControl)
+        {
+            FilterControl = filterControl;
+        }
+
+        public DevExpress.XtraEditors.FilterControl FilterControl { get; }
     }
 }

@@ -4,6 +4,12 @@ namespace DevExpress.XtraGrid.Localization
 {
     public enum GridStringId
     {
-        FindControlFindButton
+        FindControlFindButton,
+        FindControlClearButton,
+        MenuFooterSumFormat,
+        MenuFooterMinFormat,
+        MenuFooterMaxFormat,
+        MenuFooterCountFormat,
+        MenuFooterAverageFormat
     }
 }

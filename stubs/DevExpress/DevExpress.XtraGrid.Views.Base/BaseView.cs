@@ -1,9 +1,51 @@
 // Stand-in for the DevExpress type DevExpress.XtraGrid.Views.Base.BaseView (not served here), written from the callers in this tree: called members only.
+using System;
 using System.ComponentModel;
+using System.Windows.Forms;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    /// <summary>A way of showing a grid's data; it raises the mouse and key events of its grid.</summary>
     public class BaseView : Component
     {
+        private GridControl gridControl;
+
+        public GridControl GridControl
+        {
+            get { return gridControl; }
+            set
+            {
+                gridControl = value;
+                if (gridControl != null && gridControl.MainView != this) gridControl.MainView = this;
+            }
+        }
+
+        public event MouseEventHandler MouseDown;
+
+        public event MouseEventHandler MouseUp;
+
+        public event MouseEventHandler MouseMove;
+
+        public event EventHandler Click;
+
+        public event EventHandler DoubleClick;
+
+        public event KeyEventHandler KeyDown;
+
+        public event EventHandler Layout;
+
+        internal void RaiseMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
+
+        internal void RaiseMouseUp(MouseEventArgs e) => MouseUp?.Invoke(this, e);
+
+        internal void RaiseMouseMove(MouseEventArgs e) => MouseMove?.Invoke(this, e);
+
+        internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
+
+        internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
+
+        internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
+
+        internal void RaiseLayout() => Layout?.Invoke(this, EventArgs.Empty);
     }
 }

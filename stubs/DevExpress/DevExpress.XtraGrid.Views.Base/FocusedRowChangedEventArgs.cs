@@ -3,7 +3,17 @@ using System;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    /// <summary>The focused row changed.</summary>
     public class FocusedRowChangedEventArgs : EventArgs
     {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        {
+            PrevFocusedRowHandle = prevFocusedRowHandle;
+            FocusedRowHandle = focusedRowHandle;
+        }
+
+        public int PrevFocusedRowHandle { get; }
+
+        public int FocusedRowHandle { get; }
     }
 }

@@ -3,7 +3,17 @@ using System;
 
 namespace DevExpress.XtraGrid.Views.Card
 {
+    /// <summary>A card's caption about to be drawn.</summary>
     public class CardCaptionCustomDrawEventArgs : EventArgs
     {
+        public CardCaptionCustomDrawEventArgs(int rowHandle, string cardCaption)
+        {
+            RowHandle = rowHandle;
+            CardCaption = cardCaption;
+        }
+
+        public int RowHandle { get; }
+
+        public string CardCaption { get; set; }
     }
 }

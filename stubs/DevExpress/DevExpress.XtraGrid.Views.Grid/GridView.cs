@@ -3,6 +3,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    /// <summary>The table view of a grid.</summary>
     public class GridView : ColumnView
     {
     }

@@ -1,9 +1,160 @@
 // Stand-in for the DevExpress type DevExpress.XtraGrid.GridControl (not served here), written from the callers in this tree: called members only.
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : Control
+    /// <summary>The WinForms grid: a data grid view showing <see cref="DataSource"/> through its
+    /// <see cref="MainView"/>, whose columns choose the fields shown. A row handle is a row's index on screen.</summary>
+    public class GridControl : DataGridView
     {
+        private BaseView mainView;
+        private object dataSource;
+
+        public GridControl()
+        {
+            AutoGenerateColumns = false;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            RowHeadersVisible = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            ReadOnly = true;
+        }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                mainView = value;
+                if (mainView != null && mainView.GridControl != this) mainView.GridControl = this;
+                ShowColumns();
+            }
+        }
+
+        public new object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                base.DataSource = value;
+                ShowColumns();
+            }
+        }
+
+        public IDXMenuManager MenuManager { get; set; }
+
+        public ToolTipController ToolTipController { get; set; }
+
+        public void RefreshDataSource()
+        {
+            var source = dataSource;
+            base.DataSource = null;
+            base.DataSource = source;
+            ShowColumns();
+        }
+
+        public BaseView GetViewAt(Point point)
+        {
+            return mainView;
+        }
+
+        /// <summary>Shows the main view's visible columns, in visible-index order.</summary>
+        internal void ShowColumns()
+        {
+            if (!(mainView is ColumnView view) || view.IsUpdating) return;
+            Columns.Clear();
+            foreach (var column in view.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex < 0 ? int.MaxValue : c.VisibleIndex))
+            {
+                var gridColumn = new DataGridViewTextBoxColumn
+                {
+                    Name = column.FieldName,
+                    DataPropertyName = column.FieldName,
+                    HeaderText = column.GetCaption(),
+                    ToolTipText = column.ToolTip,
+                    Width = column.Width,
+                    ReadOnly = column.OptionsColumn.ReadOnly || !column.OptionsColumn.AllowEdit || !view.OptionsBehavior.Editable,
+                    Tag = column
+                };
+                if (column.DisplayFormat.FormatType != FormatType.None)
+                {
+                    gridColumn.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
+                    gridColumn.DefaultCellStyle.FormatProvider = column.DisplayFormat.Format;
+                }
+                Columns.Add(gridColumn);
+            }
+            ReadOnly = !view.OptionsBehavior.Editable || Columns.Cast<DataGridViewColumn>().All(c => c.ReadOnly);
+        }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            var column = (Columns.Count > e.ColumnIndex ? Columns[e.ColumnIndex].Tag : null) as Columns.GridColumn;
+            (mainView as ColumnView)?.RaiseCellValueChanging(new CellValueChangedEventArgs(e.RowIndex, column, this[e.ColumnIndex, e.RowIndex].Value));
+        }
+
+        protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnWidthChanged(e);
+            if (e.Column.Tag is Columns.GridColumn column) column.Width = e.Column.Width;
+            mainView?.RaiseLayout();
+        }
+
+        protected override void OnColumnDisplayIndexChanged(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnDisplayIndexChanged(e);
+            if (e.Column.Tag is Columns.GridColumn column) column.VisibleIndex = e.Column.DisplayIndex;
+            mainView?.RaiseLayout();
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            (mainView as ColumnView)?.OnFocusedRowChanged(CurrentCell?.RowIndex ?? -1);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            mainView?.RaiseMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            mainView?.RaiseMouseUp(e);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            mainView?.RaiseMouseMove(e);
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            mainView?.RaiseClick(e);
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            mainView?.RaiseDoubleClick(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            mainView?.RaiseKeyDown(e);
+            if (!e.Handled) base.OnKeyDown(e);
+        }
     }
 }

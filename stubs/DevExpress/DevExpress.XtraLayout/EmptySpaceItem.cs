@@ -2,6 +2,7 @@
 
 namespace DevExpress.XtraLayout
 {
+    /// <summary>Empty space in a layout.</summary>
     public class EmptySpaceItem : BaseLayoutItem
     {
     }

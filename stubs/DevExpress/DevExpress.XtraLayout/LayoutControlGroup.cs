@@ -2,7 +2,10 @@
 
 namespace DevExpress.XtraLayout
 {
+    /// <summary>A group of a layout control; the root group is the control's <see cref="LayoutControl.Root"/>.</summary>
     public class LayoutControlGroup : LayoutGroup
     {
+        /// <summary>The control this group is the root of.</summary>
+        internal LayoutControl RootOwner { get; set; }
     }
 }

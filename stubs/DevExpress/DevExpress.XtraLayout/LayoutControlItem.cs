@@ -1,8 +1,38 @@
 // Stand-in for the DevExpress type DevExpress.XtraLayout.LayoutControlItem (not served here), written from the callers in this tree: called members only.
+using System.Drawing;
+using System.Windows.Forms;
 
 namespace DevExpress.XtraLayout
 {
-    public class LayoutControlItem : LayoutItem
+    /// <summary>A layout item showing a control with its caption.</summary>
+    public class LayoutControlItem : BaseLayoutItem
     {
+        private Control control;
+
+        public LayoutControlItem()
+        {
+        }
+
+        public LayoutControlItem(LayoutControl layoutControl, Control control)
+        {
+            Control = control;
+            layoutControl.Root.Add(this);
+        }
+
+        public Control Control
+        {
+            get { return control; }
+            set { control = value; OnChanged(); }
+        }
+
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+
+        public Size MinSize { get; set; }
+
+        public Size MaxSize { get; set; }
+
+        public ContentAlignment ControlAlignment { get; set; }
+
+        public TextAlignModeItem TextAlignMode { get; set; }
     }
 }

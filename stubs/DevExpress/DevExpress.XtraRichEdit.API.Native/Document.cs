@@ -1,8 +1,85 @@
 // Stand-in for the DevExpress type DevExpress.XtraRichEdit.API.Native.Document (not served here), written from the callers in this tree: called members only.
+using System.Collections.Generic;
+using System.Text;
+using System.Text.RegularExpressions;
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
+    /// <summary>A rich text document: its text, selection, hyperlinks, pictures and lists.</summary>
     public class Document
     {
+        private readonly StringBuilder text = new StringBuilder();
+
+        public Document()
+        {
+            Selection = new DocumentRange(new DocumentPosition(0), new DocumentPosition(0));
+            CaretPosition = new DocumentPosition(0);
+        }
+
+        public DocumentRange Selection { get; set; }
+
+        public DocumentPosition CaretPosition { get; set; }
+
+        public DocumentRange Range => new DocumentRange(new DocumentPosition(0), new DocumentPosition(text.Length));
+
+        public HyperlinkCollection Hyperlinks { get; } = new HyperlinkCollection();
+
+        public ShapeCollection Shapes { get; } = new ShapeCollection();
+
+        public List<NumberingList> NumberingLists { get; } = new List<NumberingList>();
+
+        public CharacterProperties DefaultCharacterProperties { get; } = new CharacterProperties();
+
+        public string Text => text.ToString();
+
+        public string HtmlText { get; set; }
+
+        public DocumentRange InsertText(DocumentPosition position, string value)
+        {
+            var offset = System.Math.Max(0, System.Math.Min(position.ToInt(), text.Length));
+            text.Insert(offset, value ?? string.Empty);
+            CaretPosition = new DocumentPosition(offset + (value ?? string.Empty).Length);
+            return new DocumentRange(new DocumentPosition(offset), CaretPosition);
+        }
+
+        public DocumentRange InsertHtmlText(DocumentPosition position, string html)
+        {
+            return InsertText(position, Regex.Replace(html ?? string.Empty, "<[^>]+>", string.Empty));
+        }
+
+        public void Delete(DocumentRange range)
+        {
+            var start = System.Math.Max(0, System.Math.Min(range.Start.ToInt(), text.Length));
+            var length = System.Math.Max(0, System.Math.Min(range.End.ToInt(), text.Length) - start);
+            text.Remove(start, length);
+            CaretPosition = new DocumentPosition(start);
+        }
+
+        /// <summary>Searches the text for <paramref name="regex"/>.</summary>
+        public ISearchResult StartSearch(Regex regex)
+        {
+            return new RegexSearchResult(regex.Matches(text.ToString()));
+        }
+
+        private sealed class RegexSearchResult : ISearchResult
+        {
+            private readonly MatchCollection matches;
+            private int index = -1;
+
+            public RegexSearchResult(MatchCollection matches)
+            {
+                this.matches = matches;
+            }
+
+            public DocumentRange CurrentResult { get; private set; }
+
+            public bool FindNext()
+            {
+                if (++index >= matches.Count) return false;
+                var match = matches[index];
+                CurrentResult = new DocumentRange(new DocumentPosition(match.Index), new DocumentPosition(match.Index + match.Length));
+                return true;
+            }
+        }
     }
 }

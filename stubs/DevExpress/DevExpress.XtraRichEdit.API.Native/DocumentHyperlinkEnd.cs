@@ -2,7 +2,11 @@
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    public class DocumentHyperlinkEnd
+    /// <summary>The end of a hyperlink.</summary>
+    public class DocumentHyperlinkEnd : DocumentElementBase
     {
+        public string NavigateUri { get; set; }
+
+        public override void Accept(IDocumentVisitor visitor) => visitor.Visit(this);
     }
 }

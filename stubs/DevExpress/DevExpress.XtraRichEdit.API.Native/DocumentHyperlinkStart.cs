@@ -2,7 +2,11 @@
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    public class DocumentHyperlinkStart
+    /// <summary>The start of a hyperlink.</summary>
+    public class DocumentHyperlinkStart : DocumentElementBase
     {
+        public string NavigateUri { get; set; }
+
+        public override void Accept(IDocumentVisitor visitor) => visitor.Visit(this);
     }
 }

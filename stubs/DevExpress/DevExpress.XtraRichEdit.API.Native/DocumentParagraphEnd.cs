@@ -2,7 +2,9 @@
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    public class DocumentParagraphEnd
+    /// <summary>The end of a paragraph.</summary>
+    public class DocumentParagraphEnd : DocumentElementBase
     {
+        public override void Accept(IDocumentVisitor visitor) => visitor.Visit(this);
     }
 }

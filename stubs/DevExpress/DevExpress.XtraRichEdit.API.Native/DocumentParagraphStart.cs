@@ -2,7 +2,11 @@
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    public class DocumentParagraphStart
+    /// <summary>The start of a paragraph.</summary>
+    public class DocumentParagraphStart : DocumentElementBase
     {
+        public ReadOnlyParagraphProperties ParagraphProperties { get; set; } = new ReadOnlyParagraphProperties();
+
+        public override void Accept(IDocumentVisitor visitor) => visitor.Visit(this);
     }
 }

@@ -2,7 +2,9 @@
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    public class DocumentPicture
+    /// <summary>A picture in the text.</summary>
+    public class DocumentPicture : DocumentElementBase
     {
+        public override void Accept(IDocumentVisitor visitor) => visitor.Visit(this);
     }
 }

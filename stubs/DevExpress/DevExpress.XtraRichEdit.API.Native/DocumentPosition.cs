@@ -2,7 +2,29 @@
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
+    /// <summary>A position in a document, as a character offset.</summary>
     public class DocumentPosition
     {
+        public DocumentPosition(int offset)
+        {
+            Offset = offset;
+        }
+
+        public int Offset { get; }
+
+        public int ToInt()
+        {
+            return Offset;
+        }
+
+        public override bool Equals(object obj)
+        {
+            return obj is DocumentPosition other && other.Offset == Offset;
+        }
+
+        public override int GetHashCode()
+        {
+            return Offset;
+        }
     }
 }

@@ -2,7 +2,13 @@
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    public class DocumentText
+    /// <summary>A run of text with its formatting.</summary>
+    public class DocumentText : DocumentElementBase
     {
+        public string Text { get; set; }
+
+        public ReadOnlyTextProperties TextProperties { get; set; } = new ReadOnlyTextProperties();
+
+        public override void Accept(IDocumentVisitor visitor) => visitor.Visit(this);
     }
 }

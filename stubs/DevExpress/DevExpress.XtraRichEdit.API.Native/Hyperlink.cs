@@ -2,7 +2,13 @@
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
+    /// <summary>A hyperlink of a document.</summary>
     public class Hyperlink
     {
+        public DocumentRange Range { get; set; }
+
+        public string NavigateUri { get; set; }
+
+        public string ToolTip { get; set; }
     }
 }

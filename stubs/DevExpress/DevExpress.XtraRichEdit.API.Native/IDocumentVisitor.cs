@@ -2,7 +2,19 @@
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
+    /// <summary>Visits the elements of a document.</summary>
     public interface IDocumentVisitor
     {
+        void Visit(DocumentText text);
+
+        void Visit(DocumentHyperlinkStart hyperlinkStart);
+
+        void Visit(DocumentHyperlinkEnd hyperlinkEnd);
+
+        void Visit(DocumentParagraphStart paragraphStart);
+
+        void Visit(DocumentParagraphEnd paragraphEnd);
+
+        void Visit(DocumentPicture picture);
     }
 }

@@ -2,7 +2,11 @@
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
+    /// <summary>The formatting of a paragraph: the list it belongs to (-1 for none) and its level.</summary>
     public class ReadOnlyParagraphProperties
     {
+        public int NumberingListIndex { get; set; } = -1;
+
+        public int ListLevel { get; set; }
     }
 }

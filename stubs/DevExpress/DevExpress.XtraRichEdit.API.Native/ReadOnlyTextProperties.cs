@@ -2,7 +2,17 @@
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
+    /// <summary>The formatting of a text run.</summary>
     public class ReadOnlyTextProperties
     {
+        public int DoubleFontSize { get; set; }
+
+        public bool FontBold { get; set; }
+
+        public bool FontItalic { get; set; }
+
+        public StrikeoutType StrikeoutType { get; set; }
+
+        public UnderlineType UnderlineType { get; set; }
     }
 }

@@ -3,7 +3,16 @@ using System;
 
 namespace DevExpress.XtraRichEdit
 {
+    /// <summary>A document is about to be loaded; its import options may be set.</summary>
     public class BeforeImportEventArgs : EventArgs
     {
+        public BeforeImportEventArgs(DocumentFormat documentFormat)
+        {
+            DocumentFormat = documentFormat;
+        }
+
+        public DocumentFormat DocumentFormat { get; }
+
+        public DocumentImporterOptions Options { get; } = new DocumentImporterOptions();
     }
 }

@@ -3,7 +3,8 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraRichEdit
 {
-    public class RichEditControl : Control
+    /// <summary>The WinForms rich text editor: a rich text box.</summary>
+    public class RichEditControl : RichTextBox
     {
     }
 }

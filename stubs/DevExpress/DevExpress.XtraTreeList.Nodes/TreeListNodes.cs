@@ -3,7 +3,41 @@ using System.Collections.ObjectModel;
 
 namespace DevExpress.XtraTreeList.Nodes
 {
+    /// <summary>The child nodes of a node, or the root nodes of a tree list.</summary>
     public class TreeListNodes : Collection<TreeListNode>
     {
+        private readonly TreeList treeList;
+        private readonly TreeListNode owner;
+
+        public TreeListNodes(TreeList treeList, TreeListNode owner)
+        {
+            this.treeList = treeList;
+            this.owner = owner;
+        }
+
+        public TreeListNode ParentNode => owner;
+
+        public TreeListNode FirstNode => Count > 0 ? this[0] : null;
+
+        public TreeListNode LastNode => Count > 0 ? this[Count - 1] : null;
+
+        protected override void InsertItem(int index, TreeListNode item)
+        {
+            item.ParentNode = owner;
+            base.InsertItem(index, item);
+            treeList?.RefreshNodes();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            treeList?.RefreshNodes();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            treeList?.RefreshNodes();
+        }
     }
 }

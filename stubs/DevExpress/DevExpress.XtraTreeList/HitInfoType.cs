@@ -9,6 +9,7 @@ namespace DevExpress.XtraTreeList
         EmptyRow,
         Button,
         Column,
-        Row
+        Row,
+        NodeCheckBox
     }
 }

@@ -5,7 +5,6 @@ using System.Linq;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI.HTMLEditor;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BaseUI.Property;
-using Com.Torsatra.ServiceManager.BaseUI.Resources;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Utils;

@@ -1,7 +1,5 @@
 using System.Windows.Input;
 using Com.Torsatra.ServiceManager.Config.Settings;
-using Com.Torsatra.ServiceManager.Platforms.BaseUI.Registration;
-using Com.Torsatra.ServiceManager.BaseUI.Resources;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.Filter;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.TreeNavigator;

@@ -10,7 +10,6 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BaseUI.Formatters;
 using Com.Torsatra.ServiceManager.BaseUI.Property;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.DAO;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Grid;
@@ -374,7 +373,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators
         {
             var columnFieldName = column.FieldName;
             column.OptionsColumn.AllowFocus = true;
-            if (columnFieldName != nameof(GridReportViewModel.ReportRow.Selection))
+            if (columnFieldName != BaseReportData.SELECTION_COLUMN_NAME)
             {
                 column.OptionsColumn.ReadOnly = true;
                 column.OptionsColumn.AllowEdit = false;
@@ -400,7 +399,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators
                 }
             }
 
-            column.Visible = columnFieldName != nameof(GridReportViewModel.ReportRow.GuidString);
+            column.Visible = columnFieldName != BaseReportData.GUID_STRING;
 
             SetColumnFormat(column.DisplayFormat, column.AppearanceCell, desc, propertyDescriptor);
         }

@@ -6,7 +6,6 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BaseUI.Formatters;
 using Com.Torsatra.ServiceManager.BaseUI.Property;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.BizLogic.DataManagement;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Base;
 
 namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators

@@ -52,6 +52,11 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators
             this.reportControl.SetMenu(barManager, popupMenu);
         }
 
+        private void RemoveContextToolItems()
+        {
+            popupMenu.ItemLinks.Clear();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))

@@ -4,7 +4,6 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BaseUI.Property;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
-using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.Properties;
 namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl
 {
 

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using Helpers;
 
 using DevExpress.Utils;
 using DevExpress.Skins;

@@ -6,8 +6,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using Config;
-using Helpers;
 
 using DevExpress.Utils;
 using DevExpress.Skins;

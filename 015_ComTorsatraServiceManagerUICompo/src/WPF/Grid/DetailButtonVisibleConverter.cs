@@ -4,7 +4,6 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF.Grid
     using System.Collections;
     using System.Globalization;
     using System.Windows.Data;
-    using BaseUIC.Win.Controls;
     using Utils;
 
     /// <summary>

@@ -5,10 +5,7 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BaseUI.Formatters;
 using Com.Torsatra.ServiceManager.BaseUI.Property;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Helpers.HolidayInformation;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
-using Com.Torsatra.ServiceManager.UIComponents.WPF.FaceControls;
-using Com.Torsatra.ServiceManager.UIComponents.WPF.SettingsEditors;
 using NodaTime;
 
 namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Base

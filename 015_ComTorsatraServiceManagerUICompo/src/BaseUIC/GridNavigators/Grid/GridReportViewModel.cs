@@ -4,7 +4,6 @@ using System.Linq;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Base;
-using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.Resource;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm.UI;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BaseUI.Property;
 using Com.Torsatra.ServiceManager.Helpers;
-using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.Resource;
 using Com.Torsatra.ServiceManager.Utils;
 using DevExpress.Utils;
 using DevExpress.XtraBars;

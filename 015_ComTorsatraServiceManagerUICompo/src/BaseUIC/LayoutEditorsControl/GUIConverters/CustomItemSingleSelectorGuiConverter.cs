@@ -1,6 +1,5 @@
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.Helpers;
-using Com.Torsatra.ServiceManager.UIComponents.Formatters;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

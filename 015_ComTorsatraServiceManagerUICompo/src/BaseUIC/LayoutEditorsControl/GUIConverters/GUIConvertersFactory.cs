@@ -11,12 +11,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.DateRange;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Helpers;
-using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters.ThreeState;
-using Com.Torsatra.ServiceManager.UIComponents.DevExpressHelpers;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range;
-using Com.Torsatra.ServiceManager.UIComponents.UserGUI.SpreadSheetIntegrations.Sparkline;
-using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters.Factories;
-using Com.Torsatra.ServiceManager.UIComponents.WpfControls;
 using Com.Torsatra.ServiceManager.Utils;
 using DevExpress.Mvvm;
 using DevExpress.Utils;
@@ -27,7 +22,6 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout.Utils;
 using System.Reflection;
-using Com.Torsatra.ServiceManager.BizLogic.MacroData;
 
 namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters
 {
@@ -332,8 +326,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.
 		/// | CardView.
 		/// </summary>
 		protected DateTimeGuiConverterOptions GetDateTimeGuiConverterOptions(bool isReadonly, bool isCardView, DescWrapper propDesc) =>
-			(isReadonly ? DateTimeGuiConverterOptions.Readonly : DateTimeGuiConverterOptions.None) |
-			(isCardView ? DateTimeGuiConverterOptions.CardView : DateTimeGuiConverterOptions.None) |
+			(isReadonly ? DateTimeGuiConverterOptions.IsReadOnly : DateTimeGuiConverterOptions.None) |
+			(isCardView ? DateTimeGuiConverterOptions.IsCardView : DateTimeGuiConverterOptions.None) |
 			(propDesc.IsFromValueRequired ? DateTimeGuiConverterOptions.FromValueRequired : DateTimeGuiConverterOptions.None);
 	}
 }

@@ -31,8 +31,8 @@ partial class DateTimeRangeControl
     private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
-        this.toDateTimeControl = new Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range.DateTimeControl();
-        this.fromDateTimeControl = new Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range.DateTimeControl();
+        this.toDateTimeControl = new Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.DateTimeControl();
+        this.fromDateTimeControl = new Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.DateTimeControl();
         this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
         this.applyButton = new DevExpress.XtraEditors.SimpleButton();
         this.buttonsFlowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();

@@ -1,8 +1,6 @@
 using Com.Torsatra.ServiceManager.Utils;
 using DevExpress.Mvvm.UI.Interactivity;
 using DevExpress.Xpf.Grid;
-using SHAREDBizLogic.POCO;
-using SHAREDUtils;
 using System;
 using System.Collections;
 using System.Windows;

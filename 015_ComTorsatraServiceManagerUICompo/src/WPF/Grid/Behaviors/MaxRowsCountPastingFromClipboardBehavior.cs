@@ -5,7 +5,6 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF.Grid.Behaviors
     using DevExpress.Mvvm.UI.Interactivity;
     using DevExpress.Xpf.Grid;
 
-    using SHAREDBizLogic;
 
     /// <summary>
     /// The max rows count pasting from clipboard behavior.

@@ -5,7 +5,6 @@ using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.CustomExport;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Base;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Grid.Behaviors.Layout;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Grid.Commands;
-using Data;
 using DevExpress.Xpf.Grid;
 using System.Windows.Input;
 

@@ -1,4 +1,6 @@
+using System.Collections;
 using System.Collections.ObjectModel;
+using System.Linq;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Items;
 namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutItems.Value.MultiSelector
@@ -24,6 +26,20 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutItems.Value.Mul
 		/// loaded one.
 		/// </summary>
 		protected System.Collections.Generic.IReadOnlyList<object> InitialSelectedItems { get; private set; }
+
+		/// <summary>
+		/// Rebuilds the choices from the selector's dictionary and keeps its selected ids as the
+		/// initial selection.
+		/// </summary>
+		protected override void Init(T value)
+		{
+			Items.Clear();
+			foreach (DictionaryEntry pair in value.Dictionary)
+			{
+				Items.Add(new ItemViewModel<object>(pair.Key, pair.Value.ToString()));
+			}
+			InitialSelectedItems = value.GetSelectedIds().Cast<object>().ToList();
+		}
 
 	}
 

@@ -41,6 +41,12 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutItems.Value.Mul
 			SelectItems(InitialSelectedItems);
 		}
 
+		protected override void Update(T value)
+		{
+			// Writes the keys of the chosen items back into the selector that was passed in.
+			value.SetSelectedIds(GetSelectedIds());
+		}
+
 		private IReadOnlyList<object> GetSelectedIds()
 		{
 			// Null selection is reported as an empty id list, never null.

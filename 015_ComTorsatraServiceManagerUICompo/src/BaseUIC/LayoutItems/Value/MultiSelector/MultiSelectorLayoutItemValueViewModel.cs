@@ -48,6 +48,12 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutItems.Value.Mul
 			SelectedIds = InitialSelectedItems;
 		}
 
+		protected override void Update(T value)
+		{
+			// Writes the chosen ids back into the selector that was passed in.
+			value.SetSelectedIds(SelectedIds);
+		}
+
 	}
 
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.UIComponents.Properties;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutItems.Value.Numeric;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
 
 namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutItems.Value.Range

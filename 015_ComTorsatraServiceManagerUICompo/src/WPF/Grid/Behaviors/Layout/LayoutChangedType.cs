@@ -1,0 +1,9 @@
+namespace Com.Torsatra.ServiceManager.UIComponents.WPF.Grid.Behaviors.Layout
+{
+    /// <summary>
+    /// A kind of change of a grid's layout, listed in LayoutChangedEventArgs.
+    /// </summary>
+    public enum LayoutChangedType
+    {
+    }
+}

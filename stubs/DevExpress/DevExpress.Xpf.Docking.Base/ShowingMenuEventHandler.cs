@@ -1,0 +1,6 @@
+// Stand-in for the DevExpress type DevExpress.Xpf.Docking.Base.ShowingMenuEventHandler (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.Xpf.Docking.Base
+{
+    public delegate void ShowingMenuEventHandler(object sender, ShowingMenuEventArgs e);
+}

@@ -1,0 +1,6 @@
+// Stand-in for the DevExpress type DevExpress.Xpf.Editors.EditValueChangingEventHandler (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.Xpf.Editors
+{
+    public delegate void EditValueChangingEventHandler(object sender, EditValueChangingEventArgs e);
+}

@@ -1,0 +1,6 @@
+// Stand-in for the DevExpress type DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler (not served here), written from the callers in this tree: called members only.
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+}

@@ -1,8 +1,0 @@
-// Stand-in for the DevExpress type DevExpress.XtraTreeList.TreeListHitTest (not served here), written from the callers in this tree: called members only.
-
-namespace DevExpress.XtraTreeList
-{
-    public class TreeListHitTest
-    {
-    }
-}

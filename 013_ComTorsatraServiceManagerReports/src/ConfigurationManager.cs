@@ -90,7 +90,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             var notInitializedFeatures = featuresInitializer.InitFeatures(config.Features, server);
             if (notInitializedFeatures.Any() && ClientSettingsConfig.Instance.IsTestMode)
             {
-                Logger.Instance.GetLog(AppConstants.LogName_Main).warning("Unable to initialize feature(s):\n" + notInitializedFeatures.GetStringFromList());
+                Logger.Instance.GetLog(AppConstants.LogName_Main).warning("Unable to initialize feature(s):\n" + BLHelper.GetStringFromList(notInitializedFeatures));
             }
 
             var reports = Reports.Explorers;

@@ -168,7 +168,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
                 // AND stops at the first failing feature or nested set; OR stops at the first
                 // passing one. Nested sets are evaluated recursively with the same servers and
                 // face.
-                case FeatureOperator.AND:
+                case FeatureOperator.And:
                     if (featuresSet.HasFeatures)
                     {
                         foreach (var feature in features)
@@ -190,7 +190,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
                         }
                     }
                     return true;
-                case FeatureOperator.OR:
+                case FeatureOperator.Or:
                     if (featuresSet.HasFeatures)
                     {
                         foreach (var feature in features)

@@ -221,7 +221,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             Splash.DoStep(1);
             PerformanceTracer.Instance.Trace(GetType().Name, "CompleteInit", "LoadServerList - done");
 
-            BaseUIC.ReflectionManager.SetObjectsPropertiesExtractorFactory(new ObjectsPropertiesExtractorFactory());
+            UIComponents.BaseUIC.ReflectionManager.SetObjectsPropertiesExtractorFactory(new ObjectsPropertiesExtractorFactory());
             PerformanceTracer.Instance.Trace(GetType().Name, "CompleteInit", "SetObjectsPropertiesExtractorFactory - done");
             TransportLayer.ServerLogicErrors.Init();
             PerformanceTracer.Instance.Trace(GetType().Name, "CompleteInit", "ServerLogicErrors.Init() - done");

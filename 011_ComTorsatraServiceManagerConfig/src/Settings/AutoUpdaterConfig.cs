@@ -207,7 +207,10 @@ namespace Com.Torsatra.ServiceManager.Config.Settings
 
         private static string GetSettings(string param)
         {
-            var value = ConfigurationManager.AppSettings[param];
+            // Read from the file that SetSettings writes, so that a new value is seen at once:
+            // RefreshSection does not drop the cached appSettings under Mono.
+            var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            var value = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None).AppSettings.Settings[param]?.Value;
             return value;
         }
 

@@ -6,7 +6,7 @@ using Com.Torsatra.ServiceManager.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
 {

@@ -1,8 +1,8 @@
 namespace Com.Torsatra.ServiceManager.Reports.Common
 {
     using BizLogic;
-    using Reports.Base;
-    using Reports.Base.Property;
+    using Base;
+    using Base.Property;
 
     internal class MoneyReportValuePropertyDescriptor : ReportPropertyDescriptor<MoneyReportValue>
     {

@@ -2,7 +2,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 {
     using BizLogic;
     using UIComponents.BaseUIC.LayoutEditorsControl;
-    using Reports.Base;
+    using Base;
     using ReportsBase;
 
     public class OpenObjectManager : BaseOpenObjectManager

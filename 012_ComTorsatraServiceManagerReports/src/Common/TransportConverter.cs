@@ -1,7 +1,7 @@
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
-using static Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
 {

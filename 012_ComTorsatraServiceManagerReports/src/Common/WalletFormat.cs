@@ -1,7 +1,7 @@
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.BizLogic;
 
-using static Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
 {

@@ -209,6 +209,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators
         TRANSACTION_FEES_FROM_USERS,
         VIP_REFERRING,
         WEBSM,
-        WINDFALL
+        WINDFALL,
+        BELBEREX_SPECIFIC,
+        PELTARIA_SPECIFIC,
+        TELTARIX_SPECIFIC
     }
 }

@@ -670,9 +670,9 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Diagnostics
                 result.Append(')');
             }
 
-            // Filter objects that have no mask, and every report object, keep EditMaskKeys.None,
+            // Filter objects that have no mask, and every report object, keep EditMaskKeys.Unknown,
             // so the MaskKey column is left out for them.
-            if (propertyInfo.EditMask != EditMaskKeys.None)
+            if (propertyInfo.EditMask != EditMaskKeys.Unknown)
             {
                 result.Append(DELIMITER);
                 result.Append("MaskKey");

@@ -37,14 +37,14 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
     /// </summary>
     public static class DevExpressControlHelper
     {
-        public static int GetMemoEditHeight(MemoEdit memoEdit, bool scrollBar)
+        public static int GetMemoEditHeight(MemoEdit memoEdit, bool scrollBar = false)
         {
             var width = memoEdit.Width - memoEdit.Padding.Horizontal;
             if (scrollBar)
             {
                 // The scroll shaft width comes from the current skin. When the skin has no such
                 // element, the full width is used.
-                SkinElement skinElement = SkinManager.GetSkinElement(SkinProductId.Editors, DevExpress.LookAndFeel.UserLookAndFeel.Default, "ScrollShaftVert");
+                SkinElement skinElement = DevExpress.Skins.SkinManager.GetSkinElement(SkinProductId.Editors, DevExpress.LookAndFeel.UserLookAndFeel.Default, "ScrollShaftVert");
                 if (skinElement != null)
                 {
                     width -= skinElement.Image.Image.Width;
@@ -160,7 +160,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
             }
         }
 
-        public static void IncludeBarManager(Control control)
+        public static void IncludeBarManager(this Control control)
         {
             // One BarManager is shared by every editor found below control, giving them a single
             // context-menu manager.
@@ -393,12 +393,12 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
             SetCheckedTreeListParentNodes(parentNode);
         }
 
-        public static void SetTextEditMask(TextEdit textEdit, ValidityData validityData)
+        public static void SetTextEditMask(this TextEdit textEdit, ValidityData validityData)
         {
             SetTextEditMask(textEdit.Properties, validityData, true, false);
         }
 
-        public static void SetTextEditMask(TextEdit textEdit, ValidityData validityData, bool useMaskAsDisplayFormat, bool allowNullInput)
+        public static void SetTextEditMask(TextEdit textEdit, ValidityData validityData, bool useMaskAsDisplayFormat, bool allowNullInput = false)
         {
             SetTextEditMask(textEdit.Properties, validityData, useMaskAsDisplayFormat, allowNullInput);
         }
@@ -408,7 +408,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
             SetTextEditMask(repositoryItemTextEdit, validityData, true, false);
         }
 
-        public static void SetTextEditMask(RepositoryItemTextEdit repositoryItemTextEdit, ValidityData validityData, bool useMaskAsDisplayFormat, bool allowNullInput)
+        public static void SetTextEditMask(RepositoryItemTextEdit repositoryItemTextEdit, ValidityData validityData, bool useMaskAsDisplayFormat, bool allowNullInput = false)
         {
             var mask = repositoryItemTextEdit.Mask;
             // A RegEx mask limits length with MaxLength. Any other mask is treated as numeric,
@@ -460,7 +460,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
             tokenEditTokenCollection.AddRange(tags.Select(tag => new TokenEditToken(tag)));
         }
 
-        public static void SetMouseDownEvent(Control control)
+        public static void SetMouseDownEvent(this Control control)
         {
             // Subscribes recursively. A second call on the same tree adds a second handler to
             // every control.

@@ -35,6 +35,9 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
         public static IObjectPropertiesDescriptor GetPropertiesDescriptor(Type type, IReadOnlyList<IServer> servers) =>
             objectsPropertiesExtractorFactory.GetExtractor(type, servers).GetPropertiesDescriptor();
 
+        public static IObjectPropertiesDescriptor GetPropertiesDescriptor(Type type, IServer server) =>
+            objectsPropertiesExtractorFactory.GetExtractor(type, server).GetPropertiesDescriptor();
+
         public static string GetObjPreferenceKey(BLBase obj) =>
             objectsPropertiesExtractorFactory.GetExtractor(obj.GetType(), obj.Server).GetPreferenceKey();
 

@@ -64,7 +64,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI
             }
         }
         // you don't need base.Controls
-        protected ControlCollection Pages
+        protected Control.ControlCollection Pages
         {
             get { return groupControl.Controls; }
         }

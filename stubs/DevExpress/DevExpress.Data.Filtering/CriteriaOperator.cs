@@ -2,6 +2,7 @@
 
 namespace DevExpress.Data.Filtering
 {
+    /// <summary>A node of a filter criteria tree.</summary>
     public class CriteriaOperator
     {
     }

@@ -2,7 +2,11 @@
 
 namespace DevExpress.Data.Mask
 {
-    public class MaskManager
+    /// <summary>Applies an input mask to a text: the text after the mask is GetCurrentEditText.</summary>
+    public abstract class MaskManager
     {
+        public abstract void SetInitialEditText(string initialEditText);
+
+        public abstract string GetCurrentEditText();
     }
 }

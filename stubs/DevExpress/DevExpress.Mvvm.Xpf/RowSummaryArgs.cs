@@ -13,5 +13,12 @@ namespace DevExpress.Mvvm.Xpf
         public object FieldValue { get; set; }
 
         public object TotalValue { get; set; }
+
+        /// <summary>The summary being computed.</summary>
+        public object SummaryItem { get; set; }
+
+        public bool IsTotalSummary { get; set; }
+
+        public bool IsGroupSummary { get; set; }
     }
 }

@@ -18,6 +18,21 @@ namespace DevExpress.Skins
 
         public SkinContainerCollection Skins { get; } = new SkinContainerCollection();
 
+        private static readonly System.Collections.Generic.Dictionary<SkinProductId, Skin> productSkins = new System.Collections.Generic.Dictionary<SkinProductId, Skin>();
+
+        /// <summary>The elements of a product's skin for the look and feel (one set here, whatever the look).</summary>
+        public static Skin GetSkin(SkinProductId product, DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel)
+        {
+            if (!productSkins.TryGetValue(product, out var skin)) productSkins[product] = skin = new Skin();
+            return skin;
+        }
+
+        /// <summary>The named element of a product's skin, or null when the skin has none.</summary>
+        public static SkinElement GetSkinElement(SkinProductId product, DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel, string name)
+        {
+            return GetSkin(product, lookAndFeel)[name];
+        }
+
         /// <summary>Registers the skins an assembly names with <see cref="SkinNameAttribute"/>-free
         /// convention: each manifest resource "&lt;name&gt;.skin" is one skin. Returns whether any was found.</summary>
         public bool RegisterAssembly(Assembly assembly)

@@ -2,7 +2,13 @@
 
 namespace DevExpress.Spreadsheet
 {
+    /// <summary>One cell of a worksheet.</summary>
     public class Cell : CellRange
     {
+        public Cell(Worksheet worksheet, int row, int column) : base(worksheet, row, column, row, column)
+        {
+        }
+
+        public object Value => Worksheet.GetCellValue(TopRowIndex, LeftColumnIndex);
     }
 }

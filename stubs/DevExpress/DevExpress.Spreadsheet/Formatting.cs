@@ -2,7 +2,9 @@
 
 namespace DevExpress.Spreadsheet
 {
+    /// <summary>The formatting of cells.</summary>
     public interface Formatting
     {
+        string NumberFormat { get; set; }
     }
 }

@@ -14,5 +14,13 @@ namespace DevExpress.Utils.Drawing
         public CheckState CheckState { get; set; }
 
         public ObjectState State { get; set; }
+
+        public DevExpress.XtraEditors.Controls.CheckStyles CheckStyle { get; set; }
+
+        public Image PictureChecked { get; set; }
+
+        public Image PictureUnchecked { get; set; }
+
+        public Image PictureGrayed { get; set; }
     }
 }

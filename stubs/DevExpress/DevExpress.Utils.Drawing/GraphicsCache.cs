@@ -26,6 +26,16 @@ namespace DevExpress.Utils.Drawing
             return brush;
         }
 
+        public SizeF CalcTextSize(string text, Font font, StringFormat format, int maxWidth)
+        {
+            return Graphics.MeasureString(text ?? string.Empty, font, maxWidth, format);
+        }
+
+        public void FillRectangle(Brush brush, Rectangle rectangle)
+    {
+        Graphics.FillRectangle(brush, rectangle);
+    }
+
         public void Dispose()
         {
             foreach (var brush in brushes.Values) brush.Dispose();

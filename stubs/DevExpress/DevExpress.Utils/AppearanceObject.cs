@@ -34,6 +34,34 @@ namespace DevExpress.Utils
 
         public Color BackColor { get; set; }
 
+        public Color BackColor2 { get; set; }
+
+        public Color BorderColor { get; set; }
+
+        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
+
+        public Image Image { get; set; }
+
+        /// <summary>The string format the text options ask for.</summary>
+        public StringFormat GetStringFormat()
+        {
+            var format = new StringFormat();
+            if (TextOptions.WordWrap == WordWrap.NoWrap) format.FormatFlags |= StringFormatFlags.NoWrap;
+            format.Alignment = TextOptions.HAlignment == HorzAlignment.Center ? StringAlignment.Center : TextOptions.HAlignment == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
+            format.LineAlignment = TextOptions.VAlignment == VertAlignment.Center ? StringAlignment.Center : TextOptions.VAlignment == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Near;
+            return format;
+        }
+
+        public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds, Font font, StringFormat format)
+        {
+            DrawString(cache, text, bounds, font, cache.GetSolidBrush(ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor), format);
+        }
+
+        public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds, Font font, Brush brush, StringFormat format)
+        {
+            cache.Graphics.DrawString(text, font ?? Font, brush, bounds, format);
+        }
+
         /// <summary>Font to draw with: the own font when set, else <paramref name="fallback"/> with the style delta.</summary>
         public Font GetFont(Font fallback)
         {

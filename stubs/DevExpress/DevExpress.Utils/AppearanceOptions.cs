@@ -12,5 +12,9 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
 
         public bool UseForeColor { get; set; }
+
+        public bool UseBorderColor { get; set; }
+
+        public bool UseImage { get; set; }
     }
 }

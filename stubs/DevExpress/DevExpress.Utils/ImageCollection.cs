@@ -32,6 +32,14 @@ namespace DevExpress.Utils
             }
         }
 
+        /// <summary>Puts <paramref name="image"/> at <paramref name="index"/> under the key <paramref name="name"/>.</summary>
+        public void InsertImage(Image image, string name, System.Type resourceType, int index)
+    {
+        index = System.Math.Max(0, System.Math.Min(index, Images.Count));
+        Images.Insert(index, image);
+        Images.SetKeyName(index, name);
+    }
+
         public void BeginInit()
         {
         }

@@ -2,6 +2,7 @@
 
 namespace DevExpress.Utils
 {
+    /// <summary>An appearance the designer serializes.</summary>
     public class SerializableAppearanceObject : AppearanceObject
     {
     }

@@ -2,7 +2,17 @@
 
 namespace DevExpress.Utils
 {
+    /// <summary>What a tooltip shows: the object it is about and its text.</summary>
     public class ToolTipControlInfo
     {
+        public ToolTipControlInfo(object obj, string text)
+        {
+            Object = obj;
+            Text = text;
+        }
+
+        public object Object { get; }
+
+        public string Text { get; set; }
     }
 }

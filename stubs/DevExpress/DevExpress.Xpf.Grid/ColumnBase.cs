@@ -19,6 +19,8 @@ namespace DevExpress.Xpf.Grid
 
         public BindingBase Binding { get; set; }
 
+        public bool AllowFocus { get; set; } = true;
+
         public object Header { get; set; }
 
         public bool Visible { get; set; } = true;
@@ -36,5 +38,8 @@ namespace DevExpress.Xpf.Grid
         public int SortIndex { get; set; } = -1;
 
         public DataViewBase View { get; set; }
+
+        /// <summary>The total summaries shown under the column.</summary>
+        public System.Collections.Generic.IList<SummaryItemBase> TotalSummaries { get; } = new System.Collections.ObjectModel.ObservableCollection<SummaryItemBase>();
     }
 }

@@ -10,5 +10,7 @@ namespace DevExpress.Xpf.Grid
         public string FieldName { get; set; }
 
         public SummaryItemType SummaryType { get; set; }
+
+        public object Tag { get; set; }
     }
 }

@@ -8,5 +8,9 @@ namespace DevExpress.Xpf.Grid
         public int RowHandle { get; set; } = int.MinValue;
 
         public bool InNodeExpandButton { get; set; }
+
+        public bool InNodeImage { get; set; }
+
+        public bool InRowCell { get; set; }
     }
 }

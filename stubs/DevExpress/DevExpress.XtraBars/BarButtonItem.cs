@@ -2,6 +2,7 @@
 
 namespace DevExpress.XtraBars
 {
+    /// <summary>A button of a bar or menu.</summary>
     public class BarButtonItem : BarItem
     {
     }

@@ -3,7 +3,14 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
+    /// <summary>A strip at a form's edge where bars dock; empty here, so it takes no room.</summary>
     public class BarDockControl : Control
     {
+        public BarDockControl()
+        {
+            Size = System.Drawing.Size.Empty;
+        }
+
+        public BarManager Manager { get; set; }
     }
 }

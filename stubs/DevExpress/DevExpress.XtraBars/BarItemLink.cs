@@ -2,7 +2,17 @@
 
 namespace DevExpress.XtraBars
 {
+    /// <summary>A placement of an item on a bar or menu.</summary>
     public class BarItemLink
     {
+        public BarItemLink(BarItem item, bool beginGroup = false)
+        {
+            Item = item;
+            BeginGroup = beginGroup;
+        }
+
+        public BarItem Item { get; }
+
+        public bool BeginGroup { get; set; }
     }
 }

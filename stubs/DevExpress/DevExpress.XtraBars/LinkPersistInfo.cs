@@ -2,7 +2,17 @@
 
 namespace DevExpress.XtraBars
 {
+    /// <summary>A designer entry placing an item on a menu.</summary>
     public class LinkPersistInfo
     {
+        public LinkPersistInfo(BarItem item, bool beginGroup = false)
+        {
+            Item = item;
+            BeginGroup = beginGroup;
+        }
+
+        public BarItem Item { get; }
+
+        public bool BeginGroup { get; }
     }
 }

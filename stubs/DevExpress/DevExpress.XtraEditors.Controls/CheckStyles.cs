@@ -6,6 +6,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         Standard,
         Radio,
-        Style14
+        Style14,
+        Style16
     }
 }

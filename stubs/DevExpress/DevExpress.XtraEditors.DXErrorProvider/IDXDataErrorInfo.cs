@@ -2,6 +2,7 @@
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
+    /// <summary>An object that reports its own validation errors.</summary>
     public interface IDXDataErrorInfo
     {
     }

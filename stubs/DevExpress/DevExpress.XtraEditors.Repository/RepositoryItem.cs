@@ -52,6 +52,13 @@ namespace DevExpress.XtraEditors.Repository
 
         public event CustomDisplayTextEventHandler CustomDisplayText;
 
+        public event ConvertEditValueEventHandler ParseEditValue;
+
+        internal void RaiseParseEditValue(object sender, ConvertEditValueEventArgs e)
+        {
+            ParseEditValue?.Invoke(sender, e);
+        }
+
         /// <summary>The text shown for <paramref name="value"/>: the display format's text, or the null text.</summary>
         public virtual string GetDisplayText(object value)
         {

@@ -9,5 +9,9 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
 
         public int DropDownRows { get; set; } = 7;
+
+        public bool AutoComplete { get; set; } = true;
+
+        public bool CycleOnDblClick { get; set; } = true;
     }
 }

@@ -16,6 +16,18 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool ShowWeekNumbers { get; set; }
 
+        /// <summary>The mask (and display format) of the date.</summary>
+        public string EditMask
+        {
+            get { return Mask.EditMask; }
+            set
+            {
+                Mask.EditMask = value;
+                DisplayFormat.FormatString = value;
+                OnPropertiesChanged();
+            }
+        }
+
         public DefaultBoolean ShowToday { get; set; }
     }
 }

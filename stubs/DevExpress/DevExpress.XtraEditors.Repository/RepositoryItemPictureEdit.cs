@@ -10,6 +10,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool ShowMenu { get; set; } = true;
 
+        public int CustomHeight { get; set; }
+
         public System.Drawing.ContentAlignment PictureAlignment { get; set; } = System.Drawing.ContentAlignment.MiddleCenter;
     }
 }

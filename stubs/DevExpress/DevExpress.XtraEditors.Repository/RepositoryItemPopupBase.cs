@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool ShowPopupCloseButton { get; set; } = true;
 
-        public BorderStyles PopupBorderStyle { get; set; }
+        public PopupBorderStyles PopupBorderStyle { get; set; }
 
         public KeyShortcut CloseUpKey { get; set; }
 

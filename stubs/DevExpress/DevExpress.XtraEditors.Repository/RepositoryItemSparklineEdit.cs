@@ -2,6 +2,7 @@
 
 namespace DevExpress.XtraEditors.Repository
 {
+    /// <summary>Settings of a sparkline.</summary>
     public class RepositoryItemSparklineEdit : RepositoryItem
     {
     }

@@ -28,6 +28,11 @@ namespace DevExpress.XtraEditors.Repository
 
         public DefaultBoolean AllowNullInput { get; set; }
 
+        /// <summary>An image shown in the editor beside its text.</summary>
+        public System.Drawing.Image ContextImage { get; set; }
+
+        public ContextImageAlignment ContextImageAlignment { get; set; }
+
         public string NullValuePrompt { get; set; }
 
         public bool NullValuePromptShowForEmptyValue { get; set; }

@@ -9,5 +9,15 @@ namespace DevExpress.XtraEditors.ViewInfo
         public TextEditViewInfo(RepositoryItem item) : base(item)
         {
         }
+
+        public System.Drawing.Image ContextImage { get; set; }
+
+        public ContextImageAlignment ContextImageAlignment { get; set; }
+
+        /// <summary>Lays the editor out again in its current bounds.</summary>
+        public void CalcViewInfo(System.Drawing.Graphics g)
+        {
+            CalcViewInfo(Bounds);
+        }
     }
 }

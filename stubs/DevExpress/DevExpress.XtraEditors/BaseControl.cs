@@ -14,5 +14,8 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get; set; }
 
         public object StyleController { get; set; }
+
+        /// <summary>True while the control is hosted by a designer.</summary>
+        public bool IsDesignMode => DesignMode;
     }
 }

@@ -29,6 +29,7 @@ namespace DevExpress.XtraEditors
                 {
                     properties = EditorRegistrationInfo.Default.Editors[EditorTypeName]?.CreateRepositoryItem() ?? CreateRepositoryItem();
                     properties.OwnerEdit = this;
+                    OnPropertiesChanged();
                 }
                 return properties;
             }
@@ -73,6 +74,18 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
 
         public event ChangingEventHandler EditValueChanging;
+
+        public event CustomDisplayTextEventHandler CustomDisplayText
+        {
+            add { Properties.CustomDisplayText += value; }
+            remove { Properties.CustomDisplayText -= value; }
+        }
+
+        public event ConvertEditValueEventHandler ParseEditValue
+        {
+            add { Properties.ParseEditValue += value; }
+            remove { Properties.ParseEditValue -= value; }
+        }
 
         public virtual object EditValue
         {

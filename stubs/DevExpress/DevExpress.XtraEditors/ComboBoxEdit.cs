@@ -16,6 +16,14 @@ namespace DevExpress.XtraEditors
             return new RepositoryItemComboBox();
         }
 
+        public event System.EventHandler SelectedIndexChanged;
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            SelectedIndexChanged?.Invoke(this, System.EventArgs.Empty);
+        }
+
         public object SelectedItem
         {
             get { return Properties.Items.Contains(EditValue) ? EditValue : null; }
@@ -28,7 +36,7 @@ namespace DevExpress.XtraEditors
             set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
         }
 
-        protected override object ParseEditValue(string text)
+        protected override object ParseText(string text)
         {
             foreach (var item in Properties.Items)
                 if (item?.ToString() == text) return item;

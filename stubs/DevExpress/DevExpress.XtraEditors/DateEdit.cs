@@ -32,7 +32,7 @@ namespace DevExpress.XtraEditors
             DateTimeChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        protected override object ParseEditValue(string text)
+        protected override object ParseText(string text)
         {
             if (string.IsNullOrWhiteSpace(text)) return null;
             return DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var value) ? (object)value : EditValue;

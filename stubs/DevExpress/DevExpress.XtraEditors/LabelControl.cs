@@ -26,6 +26,8 @@ namespace DevExpress.XtraEditors
 
         public LabelAutoSizeMode AutoSizeMode { get; set; }
 
+        public ImageAlignToText ImageAlignToText { get; set; }
+
         public event HyperlinkClickEventHandler HyperlinkClick;
 
         /// <summary>The text as drawn: without tags when HTML is allowed.</summary>

@@ -5,5 +5,6 @@ namespace DevExpress.XtraEditors
     /// <summary>The panel a popup container editor shows in its drop-down.</summary>
     public class PopupContainerControl : PanelControl
     {
+        public PopupContainerProperties PopupContainerProperties { get; } = new PopupContainerProperties();
     }
 }

@@ -37,7 +37,7 @@ namespace DevExpress.XtraEditors
             return Math.Max(Properties.MinValue, Math.Min(Properties.MaxValue, value));
         }
 
-        protected override object ParseEditValue(string text)
+        protected override object ParseText(string text)
         {
             if (string.IsNullOrWhiteSpace(text)) return null;
             return decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out var value) ? (object)Limit(value) : EditValue;

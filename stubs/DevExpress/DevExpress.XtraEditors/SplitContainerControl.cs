@@ -1,9 +1,19 @@
 // Stand-in for the DevExpress type DevExpress.XtraEditors.SplitContainerControl (not served here), written from the callers in this tree: called members only.
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
-    public class SplitContainerControl : SplitContainer
+    /// <summary>Two panels side by side with a movable splitter; <see cref="SplitterPosition"/> is the first panel's size.</summary>
+    public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
+        public int SplitterPosition
+        {
+            get { return SplitterDistance; }
+            set
+            {
+                if (value > 0) SplitterDistance = value;
+            }
+        }
     }
 }

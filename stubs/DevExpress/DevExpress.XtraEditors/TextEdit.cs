@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress type DevExpress.XtraEditors.TextEdit (not served here), written from the callers in this tree: called members only.
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -17,7 +18,9 @@ namespace DevExpress.XtraEditors
             MaskBox.TextChanged += (s, e) =>
             {
                 if (showing) return;
-                EditValue = ParseEditValue(MaskBox.Text);
+                var parse = new ConvertEditValueEventArgs(ParseText(MaskBox.Text));
+            Properties.RaiseParseEditValue(this, parse);
+            EditValue = parse.Value;
                 base.OnTextChanged(EventArgs.Empty);
             };
             MaskBox.KeyDown += (s, e) => OnKeyDown(e);
@@ -47,20 +50,20 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>The edit value a typed text stands for; a text editor keeps the text itself.</summary>
-        protected virtual object ParseEditValue(string text)
+        protected virtual object ParseText(string text)
         {
             return text;
         }
 
         /// <summary>The text shown for an edit value.</summary>
-        protected virtual string FormatEditValue(object value)
+        protected virtual string FormatText(object value)
         {
             return value == null || value is DBNull ? string.Empty : Properties.GetDisplayText(value);
         }
 
         protected override void OnEditValueChanged()
         {
-            var text = FormatEditValue(EditValue);
+            var text = FormatText(EditValue);
             if (MaskBox.Text != text)
             {
                 showing = true;

@@ -8,5 +8,10 @@ namespace DevExpress.XtraEditors
     public class XtraForm : Form
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        /// <summary>The form's icon settings; the icon set here is the form's icon.</summary>
+        public FormIconOptions IconOptions => iconOptions ?? (iconOptions = new FormIconOptions(this));
+
+        private FormIconOptions iconOptions;
     }
 }

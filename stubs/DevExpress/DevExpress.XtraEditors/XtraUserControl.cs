@@ -6,5 +6,6 @@ namespace DevExpress.XtraEditors
     /// <summary>A skinned user control.</summary>
     public class XtraUserControl : UserControl
     {
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     }
 }

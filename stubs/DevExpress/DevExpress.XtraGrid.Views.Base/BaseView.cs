@@ -34,6 +34,21 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public event EventHandler Layout;
 
+        /// <summary>Writes the shown rows' cells as tab-separated lines.</summary>
+        public void ExportToXls(string fileName)
+        {
+            using (var writer = new System.IO.StreamWriter(fileName))
+            {
+                if (gridControl == null) return;
+                foreach (DataGridViewRow row in gridControl.Rows)
+                {
+                    var cells = new string[row.Cells.Count];
+                    for (var i = 0; i < cells.Length; i++) cells[i] = System.Convert.ToString(row.Cells[i].FormattedValue);
+                    writer.WriteLine(string.Join("\t", cells));
+                }
+            }
+        }
+
         internal void RaiseMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
 
         internal void RaiseMouseUp(MouseEventArgs e) => MouseUp?.Invoke(this, e);

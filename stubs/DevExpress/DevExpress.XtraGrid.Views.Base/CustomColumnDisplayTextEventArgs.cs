@@ -3,6 +3,7 @@ using System;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    /// <summary>Lets the text shown for a cell be set.</summary>
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
     }

@@ -12,7 +12,7 @@ namespace DevExpress.XtraGrid
 {
     /// <summary>The WinForms grid: a data grid view showing <see cref="DataSource"/> through its
     /// <see cref="MainView"/>, whose columns choose the fields shown. A row handle is a row's index on screen.</summary>
-    public class GridControl : DataGridView
+    public class GridControl : DataGridView, DevExpress.XtraPrinting.IPrintable
     {
         private BaseView mainView;
         private object dataSource;

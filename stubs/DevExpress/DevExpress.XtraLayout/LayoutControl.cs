@@ -149,7 +149,7 @@ namespace DevExpress.XtraLayout
                             : new Rectangle(caption.Right - inner.CaptionImage.Width, y, inner.CaptionImage.Width, inner.CaptionImage.Height);
                         y += CaptionHeight;
                     }
-                    var indent = inner.GroupBordersVisible || inner.EnableIndentsWithoutBorders ? padding.Left : 0;
+                    var indent = inner.GroupBordersVisible || inner.EnableIndentsWithoutBorders == DevExpress.Utils.DefaultBoolean.True ? padding.Left : 0;
                     y = ArrangeGroup(inner, new Rectangle(bounds.Left + indent, y, bounds.Width - indent - (inner.GroupBordersVisible ? padding.Right : 0), 0));
                     inner.ViewInfo.BoundsRelativeToControl = new Rectangle(bounds.Left, top, bounds.Width, y - top);
                     continue;

@@ -23,7 +23,7 @@ namespace DevExpress.XtraLayout
 
         public bool ExpandButtonVisible { get; set; }
 
-        public bool EnableIndentsWithoutBorders { get; set; }
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
 
         public Image CaptionImage { get; set; }
 

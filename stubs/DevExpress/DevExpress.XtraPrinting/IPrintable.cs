@@ -2,6 +2,7 @@
 
 namespace DevExpress.XtraPrinting
 {
+    /// <summary>A component that can be printed.</summary>
     public interface IPrintable
     {
     }

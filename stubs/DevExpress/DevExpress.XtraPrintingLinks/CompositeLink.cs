@@ -2,6 +2,7 @@
 
 namespace DevExpress.XtraPrintingLinks
 {
+    /// <summary>A link printing several components as one document (the callers import its namespace).</summary>
     public class CompositeLink
     {
     }

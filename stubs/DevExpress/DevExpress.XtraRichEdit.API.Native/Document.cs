@@ -55,6 +55,33 @@ namespace DevExpress.XtraRichEdit.API.Native
             CaretPosition = new DocumentPosition(start);
         }
 
+        /// <summary>The text of <paramref name="range"/>.</summary>
+        public string GetText(DocumentRange range)
+        {
+            var start = System.Math.Max(0, System.Math.Min(range.Start.ToInt(), text.Length));
+            var end = System.Math.Max(start, System.Math.Min(range.End.ToInt(), text.Length));
+            return text.ToString(start, end - start);
+        }
+
+        /// <summary>The character formatting of <paramref name="range"/>, to change and hand back to
+        /// <see cref="EndUpdateCharacters"/>; the stand-in keeps one formatting for the whole document.</summary>
+        public CharacterProperties BeginUpdateCharacters(DocumentRange range)
+        {
+            return DefaultCharacterProperties;
+        }
+
+        public void EndUpdateCharacters(CharacterProperties properties)
+        {
+        }
+
+        /// <summary>The highlighted spans of the text, replacing the earlier ones.</summary>
+        public IReadOnlyList<SyntaxHighlightToken> SyntaxHighlightTokens { get; private set; } = new List<SyntaxHighlightToken>();
+
+        public void ApplySyntaxHighlight(List<SyntaxHighlightToken> tokens)
+        {
+            SyntaxHighlightTokens = new List<SyntaxHighlightToken>(tokens);
+        }
+
         /// <summary>Searches the text for <paramref name="regex"/>.</summary>
         public ISearchResult StartSearch(Regex regex)
         {

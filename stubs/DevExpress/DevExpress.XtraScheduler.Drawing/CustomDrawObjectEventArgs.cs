@@ -3,7 +3,16 @@ using System;
 
 namespace DevExpress.XtraScheduler.Drawing
 {
+    /// <summary>A part of a scheduler about to be drawn.</summary>
     public class CustomDrawObjectEventArgs : EventArgs
     {
+        public CustomDrawObjectEventArgs(object objectInfo)
+        {
+            ObjectInfo = objectInfo;
+        }
+
+        public object ObjectInfo { get; }
+
+        public bool Handled { get; set; }
     }
 }

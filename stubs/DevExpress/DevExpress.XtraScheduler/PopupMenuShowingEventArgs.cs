@@ -3,7 +3,14 @@ using System;
 
 namespace DevExpress.XtraScheduler
 {
+    /// <summary>A scheduler's context menu is about to show.</summary>
     public class PopupMenuShowingEventArgs : EventArgs
     {
+        public PopupMenuShowingEventArgs(SchedulerPopupMenu menu)
+        {
+            Menu = menu;
+        }
+
+        public SchedulerPopupMenu Menu { get; }
     }
 }

@@ -2,7 +2,13 @@
 
 namespace DevExpress.XtraScheduler
 {
+    /// <summary>A resource appointments are grouped by.</summary>
     public class Resource
     {
+        public object Id { get; set; }
+
+        public object ParentId { get; set; }
+
+        public string Caption { get; set; }
     }
 }

@@ -2,7 +2,11 @@
 
 namespace DevExpress.XtraScheduler
 {
+    /// <summary>A scale of a timeline view.</summary>
     public class TimeScale
     {
+        public bool Enabled { get; set; } = true;
+
+        public bool Visible { get; set; } = true;
     }
 }

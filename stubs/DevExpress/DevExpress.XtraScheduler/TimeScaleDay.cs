@@ -2,6 +2,7 @@
 
 namespace DevExpress.XtraScheduler
 {
+    /// <summary>The day scale.</summary>
     public class TimeScaleDay : TimeScale
     {
     }

@@ -2,6 +2,7 @@
 
 namespace DevExpress.XtraScheduler
 {
+    /// <summary>The hour scale.</summary>
     public class TimeScaleHour : TimeScale
     {
     }

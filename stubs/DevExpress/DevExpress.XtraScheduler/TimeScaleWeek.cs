@@ -2,6 +2,7 @@
 
 namespace DevExpress.XtraScheduler
 {
+    /// <summary>The week scale.</summary>
     public class TimeScaleWeek : TimeScale
     {
     }

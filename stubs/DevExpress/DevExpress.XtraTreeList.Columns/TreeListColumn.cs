@@ -1,5 +1,4 @@
 // Stand-in for the DevExpress type DevExpress.XtraTreeList.Columns.TreeListColumn (not served here), written from the callers in this tree: called members only.
-using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 
@@ -24,7 +23,7 @@ namespace DevExpress.XtraTreeList.Columns
 
         public int AbsoluteIndex { get; internal set; } = -1;
 
-        public ColumnSortOrder SortOrder { get; set; }
+        public System.Windows.Forms.SortOrder SortOrder { get; set; }
 
         public RepositoryItem ColumnEdit { get; set; }
 

@@ -16,5 +16,7 @@ namespace DevExpress.XtraTreeList.Columns
         public bool AllowSort { get; set; } = true;
 
         public bool ShowInCustomizationForm { get; set; } = true;
+
+        public bool AllowMoveToCustomizationForm { get; set; } = true;
     }
 }

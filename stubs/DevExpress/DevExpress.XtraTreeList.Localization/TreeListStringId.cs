@@ -4,6 +4,14 @@ namespace DevExpress.XtraTreeList.Localization
 {
     public enum TreeListStringId
     {
-        MenuColumnSortAscending
+        MenuColumnSortAscending,
+        MenuColumnBestFit,
+        MenuColumnBestFitAllColumns,
+        MenuColumnBestFitMode,
+        MenuColumnColumnCustomization,
+        MenuColumnFilter,
+        MenuColumnRemoveColumn,
+        MenuColumnResetColumns,
+        MenuFooterHide
     }
 }

@@ -164,6 +164,14 @@ namespace DevExpress.XtraTreeList
             return node;
         }
 
+        /// <summary>Adds a node as <see cref="AppendNode(object, TreeListNode)"/> does, keeping <paramref name="tag"/> as its Tag.</summary>
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
+        {
+            var node = AppendNode(nodeData, parentNode);
+            node.Tag = tag;
+            return node;
+        }
+
         public void ClearNodes()
         {
             Nodes.Clear();

@@ -1,20 +1,5 @@
-using Com.Torsatra.ServiceManager.Reports.Common.Conditions;
-using Com.Torsatra.ServiceManager.Reports.Common.EntityTypes;
-using Com.Torsatra.ServiceManager.Reports.Common.Jackpots;
-using Com.Torsatra.ServiceManager.Reports.Common.PocketTypes;
-using Com.Torsatra.ServiceManager.Reports.Common.Statuses;
-using Com.Torsatra.ServiceManager.Reports.Common.UserAccessRules;
-using Com.Torsatra.ServiceManager.Reports.Common.ValueTypes;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Entities.Values;
-using Com.Torsatra.ServiceManager.Reports.Common.TypeIds;
-using Com.Torsatra.ServiceManager.Reports.Common.SelectionItems;
-using Com.Torsatra.ServiceManager.Common.Entities.Types;
-using Com.Torsatra.ServiceManager.Common.Security;
-using Com.Torsatra.ServiceManager.Common.Entities.Constants;
-using Com.Torsatra.ContestManager.Common.TypeIds;
-using Com.Torsatra.ContestManager.Common.Types;
 
 /// <summary>
 /// Contains constants from the server. (TConstants - transport layer constants, are transformed, validated, optimised for data access,

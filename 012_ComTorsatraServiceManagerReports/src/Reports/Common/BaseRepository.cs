@@ -1,5 +1,6 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common;
 

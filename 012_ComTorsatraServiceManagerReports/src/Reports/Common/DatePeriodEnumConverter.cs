@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common;
 

@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
 using Com.Torsatra.ServiceManager.Reports.Controllers.LinksManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common;
 

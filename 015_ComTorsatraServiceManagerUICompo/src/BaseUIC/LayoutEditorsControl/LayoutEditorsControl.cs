@@ -694,7 +694,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl
                         if (dynamicMaxHeight != staticMaxHeight)
                         {
                             // when the memo content requires more vertical space we should allow the scrolling
-                            dynamicMaxHeight = DevExpressControlHelper.GetMemoEditHeight(memoEdit, isAutoHeight: true);
+                            dynamicMaxHeight = DevExpressControlHelper.GetMemoEditHeight(memoEdit, scrollBar: true);
                         }
                         else
                         {

@@ -106,8 +106,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date
 
             FormatCalendarPeriod(calendarPeriodType.Value, periodsCount.Value, fromDate.Value, toDate.Value, builder);
 
-            // The Dates type already prints its dates, so the gray description would repeat them.
-            if (!isMonthYear && range.CalendarPeriod != CalendarPeriodType.Dates)
+            // The Days type already prints its dates, so the gray description would repeat them.
+            if (!isMonthYear && range.CalendarPeriod != CalendarPeriodType.Days)
             {
                 FormatDateTimeRangeDescription(fromDate.Value, toDate.Value, builder);
             }
@@ -351,7 +351,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date
         {
             switch (calendarPeriodType)
             {
-                case CalendarPeriodType.Dates:
+                case CalendarPeriodType.Days:
                     FormatDates(fromDate, toDate, periodsCount, builder);
                     break;
                 case CalendarPeriodType.Weeks:

@@ -269,7 +269,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.HTMLEditor
                 }
                 else
                 {
-                    if (MessageHelper.ShowQuestionMessage(Resources.QUESTION_SWITCH_HTML_EDITORS) ==
+                    if (MessageHelper.ShowQuestionMessage(Properties.Resources.QUESTION_SWITCH_HTML_EDITORS) ==
                         DialogResult.Yes)
                     {
                         SetSimpleEditorHtml(SourceHtmlEditorText);

@@ -3,7 +3,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
     using Common;
     using BizLogic;
     using System.Collections.Generic;
-    using Common.ServerConstants;
+    using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
     /// <summary>
     /// Converts ShowInactiveContestsPeriodType enum to the corresponding guid and back.

@@ -163,7 +163,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range
             {
                 case PeriodType.Custom:
                     return DateTimeFormatter.FormatCustomPeriod(range, isMonthYear, this.dateTimeRangeViewModel.TimeMask);
-                case PeriodType.CalendarPeriod:
+                case PeriodType.Calendar:
                     return DateTimeFormatter.FormatCalendarPeriod(range, isMonthYear);
                 case PeriodType.Rolling:
                     return DateTimeFormatter.FormatRollingPeriod(range, isMonthYear);

@@ -118,7 +118,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range
             // The range is changed in place by the period commands and Save, so the setter alone
             // would see the same instance and not notify.
             this.OnPropertyChanged(nameof(this.DateTimeRange));
-            this.CalendarPeriodEnabled = this.dateTimeRange.Period == PeriodType.CalendarPeriod ||
+            this.CalendarPeriodEnabled = this.dateTimeRange.Period == PeriodType.Calendar ||
                                         (this.dateTimeRange.Period == PeriodType.Rolling && this.dateTimeRange.RollingPeriod != RollingPeriodType.OutOfRange);
             // This is null only when both ends are empty.
             this.DateTimeRangeFormatViewModel = this.From is null && this.To is null ? null : new DateTimeRangeFormatViewModel(this.dateTimeRange, this.TimeMask, this.IsMonthYear);

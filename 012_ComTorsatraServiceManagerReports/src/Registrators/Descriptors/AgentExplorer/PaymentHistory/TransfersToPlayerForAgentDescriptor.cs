@@ -1,54 +1,30 @@
-using System;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transfers.TransfersToPlayers;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transfers.TransfersToPlayers;
+using System;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer.PaymentHistory
 {
     /// <summary>
-    /// Transfers from an agent to players. No filter type is overridden, so the base descriptor's
-    /// choice applies.
+    /// Agent Explorer report listing the agent's transfers to players, parallel to the
+    /// agent-to-agent transfers report.
     /// </summary>
     public class TransfersToPlayerForAgentDescriptor : ReportDescriptor, ITreeConfigReportItem
     {
-        public override string Title
-        {
-            get
-            {
-                return "Transfers to players";
-            }
-        }
+        public override string Title { get { return "Transfers to players"; } }
 
-        public override MethodId LoadingMethodId
-        {
-            get { return MethodIdCM.GET_AGENT_TRANSFER_TO_PLAYER_HISTORY; }
-        }
+        public override MethodId LoadingMethodId => MethodIdCM.GET_AGENT_TO_PLAYER_TRANSFERS;
 
-        public override Type TargetObjectType
-        {
-            get { return typeof(BLTransferToPlayerHistoryListItemForAgent); }
-        }
+        public override Type TargetObjectType => typeof(BLTransfersToPlayerForAgent);
 
-        public override PermissionsInfo PermissionsInfo
-        {
-            get
-            {
-                return new PermissionsInfo("Transfers to players (Agent Explorer)");
-            }
-        }
+        public override Type FilterReportType => typeof(BLTransfersToPlayerForAgentFilter);
 
         /// <summary>
-        /// Double-clicking a row opens the comment action for that transfer, as in the
-        /// transfers-to-agent report.
+        /// The permission is looked up by this exact string, so a rename changes who can open the
+        /// report.
         /// </summary>
-        public override Type DefaultActionType
-        {
-            get
-            {
-                return typeof (CommentForTransferToPlayerForAgentAction);
-            }
-        }
+        public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Transfers from agent to players (Agent Explorer)");
+        
     }
 }

@@ -8,7 +8,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Accumula
     using UIComponents.BaseUIC;
     using Base;
     using Properties;
-    using Common.ServerConstants;
+    using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
     internal partial class CombinationsAndRewardsForm : BaseForm
     {

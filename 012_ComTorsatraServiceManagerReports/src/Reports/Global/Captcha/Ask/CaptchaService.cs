@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.Captcha.Common;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanList;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Captcha.Ask
 {

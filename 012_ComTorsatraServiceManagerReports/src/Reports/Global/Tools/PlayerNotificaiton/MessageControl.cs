@@ -466,7 +466,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.PlayerNotific
     /// </summary>
     internal class MessageStatusEnumConverter : GuidEnumConverter<MessageStatus> 
     {
-        public MessageStatusEnumConverter(Common.ServerConstants.BLMessageStatuses messageStatusIds) 
+        public MessageStatusEnumConverter(Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.BLMessageStatuses messageStatusIds) 
             : base(new Dictionary<MessageStatus, BLBaseGUID>() { 
                 { MessageStatus.Active, messageStatusIds.Active },
                 { MessageStatus.Canceled, messageStatusIds.Canceled },

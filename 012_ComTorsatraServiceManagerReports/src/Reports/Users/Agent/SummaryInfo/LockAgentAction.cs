@@ -32,7 +32,7 @@ internal class LockAgentAction : SetAgentStatusAction
         return agent.Status.Selected.Equals(GetAgentStatuses(agent.Server).Active);
     }
 
-    private static Common.ServerConstants.BLAgentStatuses GetAgentStatuses(IServer server)
+    private static Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.BLAgentStatuses GetAgentStatuses(IServer server)
     {
         return Reports.Common.SessionDataCache.Instance[server].Constants.AgentStatuses;
     }

@@ -31,7 +31,7 @@ internal class UnlockAgentAction : SetAgentStatusAction
         return agent.Status.Selected.Equals(GetAgentStatuses(agent.Server).Locked);
     }
 
-    private static Common.ServerConstants.BLAgentStatuses GetAgentStatuses(IServer server)
+    private static Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.BLAgentStatuses GetAgentStatuses(IServer server)
     {
         return Reports.Common.SessionDataCache.Instance[server].Constants.AgentStatuses;
     }

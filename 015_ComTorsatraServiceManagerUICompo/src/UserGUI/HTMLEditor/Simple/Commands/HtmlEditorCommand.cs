@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.HTMLEditor.Simple.Com
         /// Prefers a link inside the selection. Otherwise it takes the first link whose range holds
         /// either end of the selection, so a caret inside a link finds that link.
         /// </summary>
-        protected Hyperlink GetLink()
+        protected DevExpress.XtraRichEdit.API.Native.Hyperlink GetLink()
         {
             var selectionRange = Selection;
             var links = Document.Hyperlinks.Get(selectionRange);

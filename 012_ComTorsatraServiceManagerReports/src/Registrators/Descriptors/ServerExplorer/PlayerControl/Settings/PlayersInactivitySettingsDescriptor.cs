@@ -1,6 +1,4 @@
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Globalization.LocalizationData;
-using Com.Torsatra.ServiceManager.Helpers.ContentObjectHelper;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.InactivitySettings;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;

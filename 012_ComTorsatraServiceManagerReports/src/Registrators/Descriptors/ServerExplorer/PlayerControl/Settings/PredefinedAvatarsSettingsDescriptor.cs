@@ -1,8 +1,4 @@
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Ext;
-using Com.Torsatra.ServiceManager.Globalization;
-using Com.Torsatra.ServiceManager.Globalization.LocalizationData;
-using Com.Torsatra.ServiceManager.Helpers.ContentObjectHelper;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Predefined;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;

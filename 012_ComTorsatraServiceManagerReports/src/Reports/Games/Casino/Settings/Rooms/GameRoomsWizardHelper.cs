@@ -12,6 +12,7 @@ using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Constants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common;
 using Com.Torsatra.ServiceManager.Utils;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Rooms {
 

@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
 using NodaTime;
 using NodaTime.Extensions;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Schedule
 {

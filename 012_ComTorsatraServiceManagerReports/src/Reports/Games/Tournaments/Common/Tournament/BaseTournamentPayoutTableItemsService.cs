@@ -1,3 +1,4 @@
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament {
     using BizLogic;
     using Com.Torsatra.ServiceManager.Reports.Common;

@@ -14,6 +14,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tourn
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameTemplates;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
 using Com.Torsatra.ServiceManager.ReportsBase;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using ClanGameTemplate =
     Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameTemplates.ClanGameTemplate;
 

@@ -12,6 +12,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.History.
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Ban;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Bot.SummaryInfo;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory
 {

@@ -11,6 +11,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Sched
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.LiveTournaments
 {

@@ -8,7 +8,7 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cashouts.ViewPaymentMean {
     class BLPaymentMeansView : BLBase {

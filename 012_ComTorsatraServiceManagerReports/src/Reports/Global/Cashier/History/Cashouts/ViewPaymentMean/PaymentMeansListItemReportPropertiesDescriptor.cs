@@ -7,7 +7,7 @@ using Com.Torsatra.ServiceManager.UIComponents;
 using System;
 using System.Drawing;
 using System.Linq.Expressions;
-using static Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cashouts.ViewPaymentMean {
     /// <summary>

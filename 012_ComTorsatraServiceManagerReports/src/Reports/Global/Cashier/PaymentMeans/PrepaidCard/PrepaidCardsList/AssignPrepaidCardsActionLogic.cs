@@ -12,6 +12,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.Pr
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Cashouts;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Utils;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsList {
     /// <summary>

@@ -13,6 +13,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Cashouts;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transfers.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.ReferredPlayers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.SummaryInfo;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transfers.TransfersToPlayers
 {

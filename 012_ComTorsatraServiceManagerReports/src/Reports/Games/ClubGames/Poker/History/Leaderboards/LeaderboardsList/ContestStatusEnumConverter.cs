@@ -1,3 +1,4 @@
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Leaderboards.LeaderboardsList
 {
     using System.Collections.Generic;

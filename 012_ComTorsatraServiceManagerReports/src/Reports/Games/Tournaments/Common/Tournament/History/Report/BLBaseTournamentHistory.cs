@@ -16,7 +16,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
   using Common;
   using Common.ExplorerLink;
   using Common.Games;
-  using Common.ServerConstants;
+  using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
   using Games.Common.Tags;
   using Games.Tournaments.Common.Tournament.Common;

@@ -9,6 +9,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settin
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Windfall.Core
 {

@@ -9,6 +9,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common;
 using Com.Torsatra.ServiceManager.Helpers;
 using System;
 using System.Collections.Generic;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Windfall.Core
 {

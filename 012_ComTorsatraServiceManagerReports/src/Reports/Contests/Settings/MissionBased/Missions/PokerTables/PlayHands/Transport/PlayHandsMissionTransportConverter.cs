@@ -3,6 +3,7 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Transport;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using JetBrains.Annotations;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Missions.PokerTables.PlayHands.Transport
 {

@@ -21,7 +21,7 @@ using DevExpress.Mvvm;
 using DevExpress.Xpf.Core.Native;
 using System.Diagnostics.Tracing;
 using TransportLayer.Tournament.Dto.Settings.TournamentPayoutSettings;
-using static Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using static Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common.TournamentSettingsConstants;
 using TournamentTypes = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.TournamentTypes;
 

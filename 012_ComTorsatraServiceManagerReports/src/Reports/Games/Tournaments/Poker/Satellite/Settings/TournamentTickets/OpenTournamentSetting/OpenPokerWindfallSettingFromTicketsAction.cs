@@ -5,6 +5,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settin
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Windfall.Views;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using Com.Torsatra.ServiceManager.BizLogic;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Satellite.Settings.TournamentTickets.OpenTournamentSetting {
     /// <summary>

@@ -1,8 +1,0 @@
-// Stand-in for the DevExpress type DevExpress.XtraEditors.XtraMessageBox (not served here), written from the callers in this tree: called members only.
-
-namespace DevExpress.XtraEditors
-{
-    public class XtraMessageBox
-    {
-    }
-}

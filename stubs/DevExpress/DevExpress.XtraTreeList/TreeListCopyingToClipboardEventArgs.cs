@@ -1,9 +1,0 @@
-// Stand-in for the DevExpress type DevExpress.XtraTreeList.TreeListCopyingToClipboardEventArgs (not served here), written from the callers in this tree: called members only.
-using System;
-
-namespace DevExpress.XtraTreeList
-{
-    public class TreeListCopyingToClipboardEventArgs : EventArgs
-    {
-    }
-}

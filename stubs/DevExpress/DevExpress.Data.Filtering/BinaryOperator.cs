@@ -21,5 +21,25 @@ namespace DevExpress.Data.Filtering
         public CriteriaOperator RightOperand { get; set; }
 
         public BinaryOperatorType OperatorType { get; set; }
+
+        public BinaryOperator(string propertyName, object value, BinaryOperatorType operatorType)
+            : this(new OperandProperty(propertyName), value as CriteriaOperator ?? new OperandValue(value), operatorType)
+        {
+        }
+
+        public override string ToString()
+        {
+            string sign;
+            switch (OperatorType)
+            {
+                case BinaryOperatorType.NotEqual: sign = "<>"; break;
+                case BinaryOperatorType.Greater: sign = ">"; break;
+                case BinaryOperatorType.GreaterOrEqual: sign = ">="; break;
+                case BinaryOperatorType.Less: sign = "<"; break;
+                case BinaryOperatorType.LessOrEqual: sign = "<="; break;
+                default: sign = "="; break;
+            }
+            return LeftOperand + " " + sign + " " + RightOperand;
+        }
     }
 }

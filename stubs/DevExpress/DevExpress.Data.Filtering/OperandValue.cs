@@ -15,5 +15,14 @@ namespace DevExpress.Data.Filtering
         }
 
         public object Value { get; set; }
+
+        public override string ToString()
+        {
+            if (Value == null) return "?";
+            if (Value is string text) return "'" + text.Replace("'", "''") + "'";
+            if (Value is System.DateTime date) return "#" + date.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#";
+            if (Value is bool flag) return flag ? "True" : "False";
+            return System.Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture);
+        }
     }
 }

@@ -69,5 +69,12 @@ namespace DevExpress.Utils
             var f = fallback ?? DefaultFont;
             return FontStyleDelta == FontStyle.Regular ? f : new Font(f, f.Style | FontStyleDelta);
         }
+
+        /// <summary>Points added to the font size.</summary>
+        public int FontSizeDelta { get; set; }
+
+        public int ImageIndex { get; set; } = -1;
+
+        public object ImageList { get; set; }
     }
 }

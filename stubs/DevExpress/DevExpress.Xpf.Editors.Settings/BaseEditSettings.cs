@@ -6,5 +6,11 @@ namespace DevExpress.Xpf.Editors.Settings
     /// <summary>Settings of an editor used inside another control.</summary>
     public class BaseEditSettings : DependencyObject
     {
+
+        /// <summary>Makes the editor these settings describe.</summary>
+        public virtual IBaseEdit CreateEditor()
+        {
+            return new TextEdit();
+        }
     }
 }

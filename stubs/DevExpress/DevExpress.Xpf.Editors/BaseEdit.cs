@@ -5,7 +5,7 @@ using System.Windows.Controls;
 namespace DevExpress.Xpf.Editors
 {
     /// <summary>Base of the WPF editors: an edit value raising <see cref="EditValueChanged"/>.</summary>
-    public class BaseEdit : Control
+    public class BaseEdit : Control, IBaseEdit
     {
         public static readonly DependencyProperty EditValueProperty =
             DependencyProperty.Register(nameof(EditValue), typeof(object), typeof(BaseEdit),
@@ -41,6 +41,24 @@ namespace DevExpress.Xpf.Editors
         {
             var edit = (BaseEdit)d;
             edit.EditValueChanged?.Invoke(edit, new EditValueChangedEventArgs(e.OldValue, e.NewValue));
+        }
+
+        public static readonly DependencyProperty NullTextProperty =
+            DependencyProperty.Register(nameof(NullText), typeof(string), typeof(BaseEdit));
+
+        public static readonly DependencyProperty EditModeProperty =
+            DependencyProperty.Register(nameof(EditMode), typeof(EditMode), typeof(BaseEdit));
+
+        public string NullText
+        {
+            get { return (string)GetValue(NullTextProperty); }
+            set { SetValue(NullTextProperty, value); }
+        }
+
+        public EditMode EditMode
+        {
+            get { return (EditMode)GetValue(EditModeProperty); }
+            set { SetValue(EditModeProperty, value); }
         }
     }
 }

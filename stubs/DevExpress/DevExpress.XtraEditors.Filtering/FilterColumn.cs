@@ -1,11 +1,12 @@
 // Stand-in for the DevExpress type DevExpress.XtraEditors.Filtering.FilterColumn (not served here), written from the callers in this tree: called members only.
 using System;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.Data.Filtering.Helpers;
 
 namespace DevExpress.XtraEditors.Filtering
 {
     /// <summary>A column the filter editor offers: its caption, type and editor.</summary>
-    public class FilterColumn
+    public class FilterColumn : DevExpress.Data.Filtering.Helpers.IBoundProperty
     {
         public string FieldName { get; set; }
 
@@ -19,5 +20,14 @@ namespace DevExpress.XtraEditors.Filtering
         {
             ColumnEditor = editor;
         }
+
+        /// <summary>The family of clauses the column offers.</summary>
+        public virtual FilterColumnClauseClass ClauseClass { get; protected set; }
+
+        string IBoundProperty.Name => FieldName;
+
+        string IBoundProperty.DisplayName => ColumnCaption;
+
+        Type IBoundProperty.Type => ColumnType;
     }
 }

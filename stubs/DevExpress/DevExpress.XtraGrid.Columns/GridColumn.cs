@@ -66,5 +66,49 @@ namespace DevExpress.XtraGrid.Columns
         {
             return string.IsNullOrEmpty(Caption) ? FieldName : Caption;
         }
+
+        /// <summary>The type of the column's values: the unbound type, else the data source property's type.</summary>
+        public System.Type ColumnType
+        {
+            get
+            {
+                if (UnboundDataType != null) return UnboundDataType;
+                var row = View?.RowCount > 0 ? View.GetRow(0) : null;
+                return row?.GetType().GetProperty(FieldName ?? string.Empty)?.PropertyType ?? typeof(object);
+            }
+        }
+
+        public System.Type UnboundDataType { get; set; }
+
+        /// <summary>The field grouping and sorting use instead of <see cref="FieldName"/>.</summary>
+        public string FieldNameSortGroup { get; set; }
+
+        public System.Drawing.Image Image
+        {
+            get { return ImageOptions.Image; }
+            set { ImageOptions.Image = value; }
+        }
+
+        public System.Drawing.StringAlignment ImageAlignment
+        {
+            get { return ImageOptions.Alignment; }
+            set { ImageOptions.Alignment = value; }
+        }
+
+        public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();
+
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+
+        public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
+
+        /// <summary>The column's first summary, made when missing.</summary>
+        public GridColumnSummaryItem SummaryItem
+        {
+            get
+            {
+                if (Summary.Count == 0) Summary.Add(new GridColumnSummaryItem());
+                return Summary[0] as GridColumnSummaryItem;
+            }
+        }
     }
 }

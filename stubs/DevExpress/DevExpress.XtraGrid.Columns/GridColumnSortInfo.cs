@@ -11,5 +11,15 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnSortOrder SortOrder { get; set; }
 
         public bool IsGrouped { get; set; }
+
+        public GridColumnSortInfo()
+        {
+        }
+
+        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder)
+        {
+            Column = column;
+            SortOrder = sortOrder;
+        }
     }
 }

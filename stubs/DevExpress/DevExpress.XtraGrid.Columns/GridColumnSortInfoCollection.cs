@@ -6,5 +6,10 @@ namespace DevExpress.XtraGrid.Columns
     /// <summary>The sorting of a view, column by column.</summary>
     public class GridColumnSortInfoCollection : Collection<GridColumnSortInfo>
     {
+
+        public void AddRange(GridColumnSortInfo[] sortInfos)
+        {
+            foreach (var sortInfo in sortInfos) Add(sortInfo);
+        }
     }
 }

@@ -16,5 +16,11 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowMove { get; set; } = true;
 
         public bool ShowCaption { get; set; } = true;
+
+        public DevExpress.Utils.DefaultBoolean AllowMerge { get; set; }
+
+        public bool AllowSize { get; set; } = true;
+
+        public bool FixedWidth { get; set; }
     }
 }

@@ -62,5 +62,24 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
 
         internal void RaiseLayout() => Layout?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>The view's name (as the designer sets it).</summary>
+        public string Name { get; set; }
+
+        /// <summary>The number of rows shown.</summary>
+        public int RowCount => gridControl?.Rows.Count ?? 0;
+
+        /// <summary>The data object of a row, by row handle.</summary>
+        public object GetRow(int rowHandle)
+        {
+            if (gridControl == null || rowHandle < 0 || rowHandle >= gridControl.Rows.Count) return null;
+            return gridControl.Rows[rowHandle].DataBoundItem;
+        }
+
+        /// <summary>Pushes the value being edited into the cell.</summary>
+        public void PostEditor()
+        {
+            if (gridControl != null && gridControl.IsCurrentCellDirty) gridControl.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
     }
 }

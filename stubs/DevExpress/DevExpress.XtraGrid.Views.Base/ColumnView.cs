@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.FilterEditor;
+using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
@@ -190,5 +191,269 @@ namespace DevExpress.XtraGrid.Views.Base
 
             public int GroupIndex { get; set; }
         }
+
+        public event CellValueChangedEventHandler CellValueChanged;
+
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
+
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+
+        public event RowAllowEventHandler BeforeLeaveRow;
+
+        public event InvalidRowExceptionEventHandler InvalidRowException;
+
+        public event DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
+
+        public event ValidateRowEventHandler ValidateRow;
+
+        public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+
+        public event System.ComponentModel.CancelEventHandler ShowingEditor;
+
+        public event EventHandler RowCountChanged;
+
+        public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
+
+        public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
+
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+
+        public object DataSource => GridControl?.DataSource;
+
+        /// <summary>The number of selected rows.</summary>
+        public int SelectedRowsCount => GetSelectedRows().Length;
+
+        /// <summary>The editor of the cell being edited, when it is a DevExpress editor.</summary>
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor => GridControl?.EditingControl as DevExpress.XtraEditors.BaseEdit;
+
+        public object GetFocusedRow()
+        {
+            return GetRow(FocusedRowHandle);
+        }
+
+        public object GetFocusedValue()
+        {
+            var column = FocusedColumn;
+            return column == null ? null : GetRowCellValue(FocusedRowHandle, column);
+        }
+
+        public int GetFocusedDataSourceRowIndex()
+        {
+            return GetDataSourceRowIndex(FocusedRowHandle);
+        }
+
+        /// <summary>Rows keep their data source order, so a row handle is the list index.</summary>
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            return rowHandle;
+        }
+
+        public int GetRowHandle(int listSourceRowIndex)
+        {
+            return listSourceRowIndex;
+        }
+
+        public int GetVisibleRowHandle(int rowVisibleIndex)
+        {
+            return rowVisibleIndex < RowCount ? rowVisibleIndex : GridControl.InvalidRowHandle;
+        }
+
+        /// <summary>The handle of the row holding <paramref name="row"/>, or the invalid handle.</summary>
+        public int FindRow(object row)
+        {
+            for (var i = 0; i < RowCount; i++)
+                if (Equals(GetRow(i), row)) return i;
+            return GridControl.InvalidRowHandle;
+        }
+
+        public bool IsDataRow(int rowHandle)
+        {
+            return rowHandle >= 0 && rowHandle < RowCount;
+        }
+
+        public bool IsGroupRow(int rowHandle)
+        {
+            return rowHandle < 0 && rowHandle != GridControl.InvalidRowHandle;
+        }
+
+        public bool IsLastRow => FocusedRowHandle == RowCount - 1;
+
+        public bool IsRowSelected(int rowHandle)
+        {
+            return Grid != null && IsDataRow(rowHandle) && Grid.Rows[rowHandle].Selected;
+        }
+
+        /// <summary>Writes a cell's value into the row object (a data row or a property) and raises <see cref="CellValueChanged"/>.</summary>
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null || column == null) return;
+            if (row is DataRowView view) view.Row[column.FieldName] = value ?? DBNull.Value;
+            else row.GetType().GetProperty(column.FieldName)?.SetValue(row, value);
+            RefreshRow(rowHandle);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+        }
+
+        public void RefreshRow(int rowHandle)
+        {
+            if (Grid != null && IsDataRow(rowHandle)) Grid.InvalidateRow(rowHandle);
+        }
+
+        public void RefreshData()
+        {
+            GridControl?.RefreshDataSource();
+            RowCountChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Removes a row from an editable list source.</summary>
+        public void DeleteRow(int rowHandle)
+        {
+            var row = GetRow(rowHandle);
+            if (row is DataRowView view) view.Delete();
+            else if (DataSource is System.Collections.IList list && row != null && !list.IsReadOnly) list.Remove(row);
+            else return;
+            RefreshData();
+        }
+
+        public void DeleteSelectedRows()
+        {
+            foreach (var row in GetSelectedRows().Select(GetRow).ToList())
+            {
+                if (row is DataRowView view) view.Delete();
+                else if (DataSource is System.Collections.IList list && row != null && !list.IsReadOnly) list.Remove(row);
+            }
+            RefreshData();
+        }
+
+        private int selectionLock;
+
+        public void BeginSelection()
+        {
+            selectionLock++;
+        }
+
+        public void EndSelection()
+        {
+            if (selectionLock > 0 && --selectionLock == 0) RaiseSelectionChanged(DevExpress.Data.CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
+        }
+
+        public void SelectAll()
+        {
+            Grid?.SelectAll();
+            RaiseSelectionChanged(DevExpress.Data.CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
+        }
+
+        public void SelectRows(int startRowHandle, int endRowHandle)
+        {
+            for (var i = Math.Min(startRowHandle, endRowHandle); i <= Math.Max(startRowHandle, endRowHandle); i++) SelectRow(i);
+            RaiseSelectionChanged(DevExpress.Data.CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
+        }
+
+        internal void RaiseSelectionChanged(DevExpress.Data.CollectionChangeAction action, int rowHandle)
+        {
+            if (selectionLock == 0) SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs(action, rowHandle));
+        }
+
+        /// <summary>Starts editing the focused cell unless a <see cref="ShowingEditor"/> handler cancels.</summary>
+        public void ShowEditor()
+        {
+            var e = new System.ComponentModel.CancelEventArgs();
+            ShowingEditor?.Invoke(this, e);
+            if (!e.Cancel) Grid?.BeginEdit(true);
+        }
+
+        public void HideEditor()
+        {
+            Grid?.CancelEdit();
+            Grid?.EndEdit();
+        }
+
+        /// <summary>Ends editing, keeping the value, after a <see cref="ValidatingEditor"/> check.</summary>
+        public void CloseEditor()
+        {
+            if (Grid == null || !Grid.IsCurrentCellInEditMode) return;
+            var e = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(Grid.CurrentCell.EditedFormattedValue);
+            ValidatingEditor?.Invoke(this, e);
+            if (!e.Valid)
+            {
+                var error = new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs(e.ErrorText, e.Value);
+                InvalidValueException?.Invoke(this, error);
+                return;
+            }
+            Grid.EndEdit();
+            var column = FocusedColumn;
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(FocusedRowHandle, column, column == null ? null : GetRowCellValue(FocusedRowHandle, column)));
+        }
+
+        /// <summary>Closes the editor and checks the focused row through <see cref="ValidateRow"/>.</summary>
+        public bool UpdateCurrentRow()
+        {
+            CloseEditor();
+            var e = new ValidateRowEventArgs(FocusedRowHandle, GetFocusedRow());
+            ValidateRow?.Invoke(this, e);
+            if (!e.Valid)
+            {
+                InvalidRowException?.Invoke(this, new InvalidRowExceptionEventArgs(e.ErrorText, e.Row));
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>Asks <see cref="BeforeLeaveRow"/> whether the focused row may be left.</summary>
+        public bool CanLeaveFocusedRow()
+        {
+            var e = new RowAllowEventArgs(FocusedRowHandle, true);
+            BeforeLeaveRow?.Invoke(this, e);
+            return e.Allow;
+        }
+
+        /// <summary>The text a cell shows, after <see cref="CustomColumnDisplayText"/>.</summary>
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            var value = GetRowCellValue(rowHandle, column);
+            var e = new CustomColumnDisplayTextEventArgs(column, value, column.RealColumnEdit.GetDisplayText(value), GetDataSourceRowIndex(rowHandle));
+            CustomColumnDisplayText?.Invoke(this, e);
+            return e.DisplayText;
+        }
+
+        /// <summary>The value of an unbound column's cell, from <see cref="CustomUnboundColumnData"/>.</summary>
+        internal object GetUnboundValue(int rowHandle, GridColumn column)
+        {
+            var e = new CustomColumnDataEventArgs(column, GetDataSourceRowIndex(rowHandle), GetRow(rowHandle), null, true);
+            CustomUnboundColumnData?.Invoke(this, e);
+            return e.Value;
+        }
+
+        private readonly Dictionary<GridColumn, string> columnErrors = new Dictionary<GridColumn, string>();
+
+        /// <summary>Marks (or, with an empty text, clears) an error on a column of the focused row.</summary>
+        public void SetColumnError(GridColumn column, string errorText)
+        {
+            if (string.IsNullOrEmpty(errorText)) columnErrors.Remove(column);
+            else columnErrors[column] = errorText;
+            var index = Grid?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column)?.Index;
+            if (index.HasValue && IsDataRow(FocusedRowHandle)) Grid[index.Value, FocusedRowHandle].ErrorText = errorText ?? string.Empty;
+        }
+
+        public void ClearColumnErrors()
+        {
+            foreach (var column in columnErrors.Keys.ToList()) SetColumnError(column, null);
+        }
+
+        public bool HasColumnErrors => columnErrors.Count > 0;
+
+        public string GetColumnError(GridColumn column)
+        {
+            return columnErrors.TryGetValue(column, out var error) ? error : string.Empty;
+        }
+
+        public void Focus()
+        {
+            Grid?.Focus();
+        }
+
+        internal void RaiseRowCountChanged() => RowCountChanged?.Invoke(this, EventArgs.Empty);
     }
 }

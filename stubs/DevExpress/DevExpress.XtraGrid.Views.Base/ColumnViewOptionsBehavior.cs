@@ -16,5 +16,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowAddRows { get; set; }
 
         public bool AllowDeleteRows { get; set; }
+
+        public bool AutoExpandAllGroups { get; set; }
+
+        public DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }
     }
 }

@@ -23,5 +23,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public int Result { get; set; }
 
         public bool Handled { get; set; }
+
+        public object RowObject1 { get; set; }
+
+        public object RowObject2 { get; set; }
     }
 }

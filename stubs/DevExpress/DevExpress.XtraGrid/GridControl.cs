@@ -156,5 +156,81 @@ namespace DevExpress.XtraGrid
             mainView?.RaiseKeyDown(e);
             if (!e.Handled) base.OnKeyDown(e);
         }
+
+        /// <summary>The handle of no row.</summary>
+        public const int InvalidRowHandle = -2147483648;
+
+        /// <summary>The editors the grid's columns share.</summary>
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+
+        /// <summary>The views of the grid (the main view and detail views).</summary>
+        public ViewRepository ViewCollection { get; } = new ViewRepository();
+
+        public bool UseDisabledStatePainter { get; set; } = true;
+
+        private int gridUpdateCount;
+
+        public void BeginUpdate()
+        {
+            gridUpdateCount++;
+            SuspendLayout();
+        }
+
+        public void EndUpdate()
+        {
+            if (gridUpdateCount > 0 && --gridUpdateCount == 0)
+            {
+                ResumeLayout();
+                RefreshDataSource();
+            }
+        }
+
+        /// <summary>Makes the columns now, before the grid is shown.</summary>
+        public void ForceInitialize()
+        {
+            ShowColumns();
+        }
+
+        /// <summary>The text of a cell after the view's display-text handlers, and an unbound cell's value.</summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(mainView is ColumnView view) || !(Columns[e.ColumnIndex].Tag is Columns.GridColumn column)) return;
+            if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound) e.Value = view.GetUnboundValue(e.RowIndex, column);
+            var text = view.GetRowCellDisplayText(e.RowIndex, column);
+            if (text != null) { e.Value = text; e.FormattingApplied = true; }
+            if (view is Views.Grid.GridView gridView) gridView.ApplyRowCellStyle(e.RowIndex, column, e.CellStyle);
+        }
+
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            (mainView as ColumnView)?.RaiseSelectionChanged(DevExpress.Data.CollectionChangeAction.Refresh, CurrentCell?.RowIndex ?? InvalidRowHandle);
+        }
+
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellClick(e);
+            if (e.RowIndex >= 0 && mainView is Views.Grid.GridView view)
+                view.RaiseRowClick(e.RowIndex, e.ColumnIndex >= 0 ? Columns[e.ColumnIndex].Tag as Columns.GridColumn : null);
+        }
+
+        protected override void OnRowValidating(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnRowValidating(e);
+            if (mainView is ColumnView view && !view.CanLeaveFocusedRow()) e.Cancel = true;
+        }
+
+        protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
+        {
+            base.OnRowsAdded(e);
+            (mainView as ColumnView)?.RaiseRowCountChanged();
+        }
+
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        {
+            base.OnRowsRemoved(e);
+            (mainView as ColumnView)?.RaiseRowCountChanged();
+        }
     }
 }

@@ -10,5 +10,9 @@ namespace DevExpress.XtraGrid
         public bool StoreAllOptions { get; set; }
 
         public bool StoreDataSettings { get; set; }
+
+        public bool StoreVisualOptions { get; set; } = true;
+
+        public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
     }
 }

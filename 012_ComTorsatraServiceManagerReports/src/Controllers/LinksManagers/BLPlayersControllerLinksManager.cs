@@ -58,6 +58,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Nodes;
 using Com.Torsatra.ServiceManager.Utils;
+using JetBrains.Annotations;
 
 namespace Com.Torsatra.ServiceManager.Reports.Controllers.LinksManagers
 {

@@ -1,5 +1,4 @@
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.Wpf.ReportFormat;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
 {

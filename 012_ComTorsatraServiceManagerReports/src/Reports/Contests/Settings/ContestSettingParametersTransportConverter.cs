@@ -6,7 +6,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.CashDrop;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.CashDrop.Transport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.CashDropV2;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.CashDropV2.Transport;
-using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Lottery.Transport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Transport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.PokerHighHandBonusParameters;

@@ -1,17 +1,11 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.CommManagers.Systems.Ban;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanList;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.TransportLayer.Systems.Ban.BanInfo;
-using Com.Torsatra.ServiceManager.TransportLayer.Systems.Ban.Operation.PlayerBan;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tables.Common.Publication.Dealing.CreateLinks;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Services;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tables.History.Table.PlayerAction;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Ban
 {

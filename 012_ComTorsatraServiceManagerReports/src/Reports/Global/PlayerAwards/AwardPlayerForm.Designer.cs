@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Com.Torsatra.ServiceManager.BaseUI.Reports;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using DevExpress.XtraLayout;
 

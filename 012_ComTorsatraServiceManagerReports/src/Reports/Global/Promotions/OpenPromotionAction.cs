@@ -11,7 +11,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Promot
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotions;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.ViewManualBonus;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.P2PReferringSettings;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.LevelsControl.PlayerLevels;
 using Com.Torsatra.ServiceManager.ReportsBase;

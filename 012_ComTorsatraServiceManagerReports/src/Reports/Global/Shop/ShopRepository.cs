@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.Transport;
-using Com.Torsatra.ServiceManager.UIComponents.Misc;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop
 {

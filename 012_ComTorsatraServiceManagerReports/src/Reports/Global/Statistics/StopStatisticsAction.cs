@@ -4,7 +4,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Statistics.Report;
 using Com.Torsatra.ServiceManager.ReportsBase;
-using Com.Torsatra.ServiceManager.ReportsBase.GUI;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Statistics
 {

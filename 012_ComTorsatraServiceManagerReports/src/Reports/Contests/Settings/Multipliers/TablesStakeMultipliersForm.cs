@@ -11,7 +11,6 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.WalletComparer;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Multipliers.View;
-using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.ViewModels;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.ValidationRules;
 using DevExpress.Data;

@@ -7,7 +7,6 @@ using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.CashDropV2.View;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.InstantPrizes.View;
-using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Schedule.Shared.QuestPeriods.View;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.UacFilters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.View.Parameters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.View.Schedule;

@@ -2,7 +2,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.History.HandsHistory;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo;
-using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.Windows;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Common.FindHand
 {

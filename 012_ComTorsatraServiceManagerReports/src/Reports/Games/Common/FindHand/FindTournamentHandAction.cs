@@ -1,7 +1,6 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report;
-using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.Windows;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Common.FindHand
 {

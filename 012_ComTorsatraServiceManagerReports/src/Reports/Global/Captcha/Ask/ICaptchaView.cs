@@ -2,18 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.CommManagers.Exceptions;
 using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
-using Com.Torsatra.ServiceManager.Reports.Common.Validation;
-using Com.Torsatra.ServiceManager.Reports.MessageHandler.Dialogs;
-using Com.Torsatra.ServiceManager.Reports.MessageHandler.ErrorsResources;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Dao;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Captcha.Common.Info;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.EditPlayer;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Common.Boques;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Common.Ewallets;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Common.Ewallets.GridData;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Common;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Captcha.Ask

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Com.Torsatra.ServiceManager.Reports.Common.Validation;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Captcha.Common.Info;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Captcha.History

@@ -2,9 +2,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.CommManagers.Processors.ClanCommands;
 using Com.Torsatra.ServiceManager.Helpers;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.JoiningRequests;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Common
 {

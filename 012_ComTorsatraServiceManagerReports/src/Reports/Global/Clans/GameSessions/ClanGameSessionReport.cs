@@ -10,7 +10,6 @@ using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.PokerGameSessions;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.UIComponents.WPF.Filters;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameSessions
 {

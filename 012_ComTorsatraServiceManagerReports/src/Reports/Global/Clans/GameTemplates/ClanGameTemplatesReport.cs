@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common.S
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common.StakesAnte.Transport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameTemplates.Transport;
 using Com.Torsatra.ServiceManager.Utils;
-using TBaseGUID = Com.Torsatra.ServiceManager.TransportLayer.TBaseGUID;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameTemplates
 {

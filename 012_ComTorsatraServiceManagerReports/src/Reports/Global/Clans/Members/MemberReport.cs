@@ -56,11 +56,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Members
             this.Role = new ClanMemberRoleEnumConverter(Constants.ClanMemberRoles).CreateEnum(roleId);
             // Indexing the dictionary assumes the server role id is present in the cached
             // dictionary.
-            this.RoleName = ServerDictionaries.GetDictionary(Dictionary.DYID_CLAN_MEMBER_ROLE)[roleId];
+            this.RoleName = ServerDictionaries.GetDictionary(DictionariesEnum.DYID_CLAN_MEMBER_ROLE)[roleId];
             this.Balance = transport.balance.GetMoney();
             this.StatusId = transport.status.GetBaseGUID();
             // StatusId is also exposed, so callers can compare by id instead of by display text.
-            this.Status = ServerDictionaries.GetDictionary(Dictionary.DYID_CLAN_MEMBER_STATUS)[this.StatusId];
+            this.Status = ServerDictionaries.GetDictionary(DictionariesEnum.DYID_CLAN_MEMBER_STATUS)[this.StatusId];
             this.JoinDate = transport.joinDate.GetDateTime();
             this.QuitDate = transport.quitDate.GetDateTime();
         }
@@ -286,10 +286,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Members
         [QueryFilterSelector(QueryFilterTypeKey.ClanMemberLogin)]
         private UploadFilterData<string> player;
 
-        [DictionarySelector(Dictionary.DYID_CLAN_MEMBER_ROLE, true)]
+        [DictionarySelector(DictionariesEnum.DYID_CLAN_MEMBER_ROLE, true)]
         private ListSelector roles;
 
-        [DictionarySelector(Dictionary.DYID_CLAN_MEMBER_STATUS, true)]
+        [DictionarySelector(DictionariesEnum.DYID_CLAN_MEMBER_STATUS, true)]
         private ListSelector status;
 
         public MemberReportFilter()

@@ -4,7 +4,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 
-using Constants = Com.Torsatra.ServiceManager.BaseUI.Constants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Transfers
 {

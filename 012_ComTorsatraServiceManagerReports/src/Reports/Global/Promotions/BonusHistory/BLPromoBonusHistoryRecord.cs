@@ -124,7 +124,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.BonusHis
 		[DisplayText("Affiliate")]
         [Feature(FeatureOperator.Or, FeatureKeys.AGENTS, FeatureKeys.AFFILIATE)]
 		[ShowLinkButton]
-		public ExplorerLink.ExplorerLink Affiliate { get; private set; }
+		public ExplorerLink Affiliate { get; private set; }
 
 		[CommonCategory]
 		[DisplayText("Promotion type")]

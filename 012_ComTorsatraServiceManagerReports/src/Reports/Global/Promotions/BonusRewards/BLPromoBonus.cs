@@ -7,9 +7,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.BonusRew
     using BaseUI;
     using BizLogic;
     using Common;
-    using Common.Currencies;
-    using Common.ExplorerLink;
-    using Common.UploadFilter;
+    using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
+    using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
+    using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
     using Registrators;
     using ReportsBase;
     using ReportsBase.Selectors;

@@ -5,7 +5,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.BonusRew
     using BaseUI;
     using BizLogic;
     using Common;
-    using Common.UploadFilter;
+    using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
     using Registrators;
     using ReportsBase.Selectors;
     using Reports.Common.Filters;

@@ -31,6 +31,21 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
         }
 
         /// <summary>
+        /// Does nothing here; derived controls override it to show the bonus setting of the bean.
+        /// </summary>
+        public virtual void Init(PromoRewardsBean promoRewardsBean, BaseBonusSettingBean bean)
+        {
+        }
+
+        /// <summary>
+        /// Does nothing here; derived controls override it to save their edits into the bonus
+        /// setting.
+        /// </summary>
+        public virtual void Save()
+        {
+        }
+
+        /// <summary>
         /// Call once per edit, since each call adds the handlers again.
         /// </summary>
         protected void InitEdit(BaseEdit edit)

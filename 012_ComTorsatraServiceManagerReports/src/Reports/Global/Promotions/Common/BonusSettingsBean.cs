@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Players.Contracts;
 using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common

@@ -6,7 +6,6 @@ using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using DevExpress.Mvvm;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.View;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Contest.Bonuses;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
 {

@@ -18,7 +18,6 @@ using System.Linq;
 using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.General;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Contest.Bonuses;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
 {

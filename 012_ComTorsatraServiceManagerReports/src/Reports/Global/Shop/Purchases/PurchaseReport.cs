@@ -4,7 +4,6 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.WaveFilters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Properties;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Properties.Transport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;

@@ -1,6 +1,5 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.ReportsBase;
-using Com.Torsatra.ServiceManager.ReportsBase.GUI;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Statistics.CreateStatistics
 {

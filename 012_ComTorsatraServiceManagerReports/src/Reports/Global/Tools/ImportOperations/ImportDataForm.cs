@@ -1,8 +1,6 @@
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.GroupedFiltersByTypeCheckedComboBoxValue;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.UploadCSVFile;
-using Com.Torsatra.ServiceManager.UIComponents.GroupedFiltersChecked.Common;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI.GroupedCheckedListBoxControl;
 using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;

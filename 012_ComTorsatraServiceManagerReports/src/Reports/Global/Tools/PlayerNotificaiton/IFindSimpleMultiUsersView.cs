@@ -5,7 +5,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Multi;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.User;
 using TextEdit = DevExpress.XtraEditors.TextEdit;
-using Com.Torsatra.ServiceManager.Reports.Common.DXSkins;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.PlayerNotificaiton
 {

@@ -1,12 +1,6 @@
 using DevExpress.XtraEditors;
-using Com.Torsatra.ServiceManager.Common.Clc.Localization.SmsMessage;
-using Com.Torsatra.ServiceManager.Reports.Common.Localization.ChangeHistory.View;
-using Com.Torsatra.ServiceManager.Reports.Common.Validation;
-using Com.Torsatra.ServiceManager.Reports.MessageHandler.Dialogs;
-using Com.Torsatra.ServiceManager.Reports.MessageHandler.ErrorsResources;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Localization.Validation;
 
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.PlayerNotificaiton

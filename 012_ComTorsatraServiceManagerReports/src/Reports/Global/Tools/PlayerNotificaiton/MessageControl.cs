@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using System.Windows.Forms.Integration;
-using Com.Torsatra.ServiceManager.UIComponents.UserGUI.HTMLEditor.Popup;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI.HTMLEditor;

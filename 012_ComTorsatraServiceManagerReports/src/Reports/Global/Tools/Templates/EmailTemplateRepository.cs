@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.MessageTemplates;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.MessageTemplates.State;
-using Com.Torsatra.ServiceManager.Reports.TransportExpansions;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates;
 

@@ -10,6 +10,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.UacFilters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
+using ValidationError = Com.Torsatra.ServiceManager.UIComponents.WPF.Validation.ValidationError;
 using DevExpress.Mvvm;
 using System.Linq;
 using System.Windows.Controls;

@@ -1,10 +1,7 @@
 using DevExpress.Mvvm;
 using NodaTime;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.TimeZone;
-using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Bean;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.View.Schedule.Periods;
-using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.View.Schedule.Periods.ExclusionPeriodsRepeat;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Currencies;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -7,7 +7,6 @@ using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.BizLogic.BizObjects.Data.Casino;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.GameMachinesList;

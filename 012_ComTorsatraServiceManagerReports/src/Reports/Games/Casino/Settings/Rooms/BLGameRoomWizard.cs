@@ -2,7 +2,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Files;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Common;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.TransportLayer;

@@ -1,4 +1,3 @@
-using Com.Torsatra.ServiceManager.UIComponents.UserGUI.TabbedWizardForm;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Rooms
 {

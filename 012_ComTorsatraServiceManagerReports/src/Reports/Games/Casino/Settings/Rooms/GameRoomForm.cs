@@ -2,7 +2,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.BizLogic;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common;
-using TabbedWizardForm = Com.Torsatra.ServiceManager.UIComponents.UserGUI.TabbedWizardForm.TabbedWizardForm;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Rooms
 {

@@ -7,7 +7,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.Reports.Common.Money;
-using Com.Torsatra.ServiceManager.Reports.Main.Controls.Common;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Constants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common;

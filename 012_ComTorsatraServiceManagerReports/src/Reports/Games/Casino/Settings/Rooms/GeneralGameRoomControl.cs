@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Common.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;

@@ -1,7 +1,6 @@
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.DictionaryService;
-using Com.Torsatra.ServiceManager.BizLogic.ServerInfoService;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Properties;
@@ -10,7 +9,6 @@ using Com.Torsatra.ServiceManager.UIComponents;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using Com.Torsatra.ServiceManager.BizLogic.SecurityService;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.PayoutTable
 {

@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.BizLogic.ServerInfoService;
-using Com.Torsatra.ServiceManager.BizLogic.ResourceProvider;
-using Com.Torsatra.ServiceManager.BizLogic.SecurityService;
-using Com.Torsatra.ServiceManager.BizLogic.UserMonitoring;
-using Com.Torsatra.ServiceManager.BizLogic.Workspace;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.UIComponents;
 using Com.Torsatra.ServiceManager.BaseUI;

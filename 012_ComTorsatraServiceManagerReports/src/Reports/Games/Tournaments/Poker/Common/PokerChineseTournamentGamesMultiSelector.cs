@@ -1,8 +1,6 @@
 using System.Windows;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
-using Com.Torsatra.ServiceManager.Reports.Common.GUI.Windows;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Servers;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Common

@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
-using Com.Torsatra.ServiceManager.Reports.Common.Usernames;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Config;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.PlayerAttributes;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.PlayerAttributes.Filters;
 

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters.Initiator;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.FilterStates;
 using PPSF = Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.PlayerAttributes.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.PlayerAttributes.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier;

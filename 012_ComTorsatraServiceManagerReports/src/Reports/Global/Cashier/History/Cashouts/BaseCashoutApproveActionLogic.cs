@@ -16,7 +16,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Curren
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Cashouts;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.PlayerAttributes;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PlayerInfo;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.Utils;

@@ -3,16 +3,10 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.Enums;
 using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Categories;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.SummaryLine;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.BlockReasons;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
-using Com.Torsatra.ServiceManager.Reports.LocalizedRes;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
-using Com.Torsatra.ServiceManager.ReportsBase.Selectors.SpecificSelectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.ExportWithdrawals

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
-using Com.Torsatra.ServiceManager.TransportLayer.Request;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
@@ -31,7 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Gam
         [CurrencySelector(Com.Torsatra.ServiceManager.Reports.Common.WalletAttribute.External, false)]
         private WalletGroupedMultiSelector wallets;
 
-        [DictionarySelector(SelectOptionTypes.DYID_GAME_BONUS_EXCHANGE_TYPE, true)]
+        [DictionarySelector(DictionariesEnum.DYID_GAME_BONUS_EXCHANGE_TYPE, true)]
         private ListSelector operationTypes;
 
         /// <summary>

@@ -8,9 +8,9 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Constants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.TransportLayer.Request;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.GameBonusExchanges
 {
@@ -25,7 +25,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Gam
 
         [CommonCategory()]
         [DisplayText("Game bonus ID")]
-        [ShowLinkButton(LocalizationKeys.GO_TO_GAME_BONUSES)]
+        [ShowLinkButton(LinkConsts.GO_TO_GAME_BONUSES)]
         public LinkValue GameBonusId { get; }
 
         [CommonCategory()]

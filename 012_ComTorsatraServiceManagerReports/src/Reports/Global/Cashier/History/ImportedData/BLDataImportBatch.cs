@@ -1,6 +1,7 @@
 using System;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Controllers.LinksManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
@@ -59,7 +60,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Imp
 
         [CommonCategory]
         [DisplayText("File")]
-        [ShowLinkButton(LocalizationKeys.IMPORTED_DATA_DOWNLOAD_LINK)]
+        [ShowLinkButton(BLServersControllerLinksManager.IMPORTED_DATA_DOWNLOAD_LINK)]
         public string File => IMPORTED_DATA_DOWNLOAD;
 
         [CommonCategory]

@@ -11,9 +11,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.TransportLayer.Request;
 using Com.Torsatra.ServiceManager.Utils;
-using Com.Torsatra.ServiceManager.Reports.Common.LinkProviders;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
@@ -129,7 +127,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Jac
 
             Creator = TLConverter.GetGamer(transport.creator, server);
             ChangeDate = TLConverterBase.GetDateTime(transport.date);
-            Type = TLConverter.GetTypesSelector(SelectOptionTypes.DYID_GAME_POT_ADJUSTMENT_TYPE, server, transport.type);
+            Type = TLConverter.GetTypesSelector(DictionariesEnum.DYID_GAME_POT_ADJUSTMENT_TYPE, server, transport.type);
 
             BLGameAdjustmentType adjustmentType = Constants.GameAdjustmentType;
             // For DeviationOdds and SettingChange adjustments Amount stays null, so the cell is

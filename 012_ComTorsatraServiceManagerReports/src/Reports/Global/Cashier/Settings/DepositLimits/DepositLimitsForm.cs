@@ -11,7 +11,6 @@ using System.Globalization;
 using DevExpress.XtraTreeList.Nodes;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.UIComponents;
-using Com.Torsatra.ServiceManager.Reports.Base.Settings;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Common;

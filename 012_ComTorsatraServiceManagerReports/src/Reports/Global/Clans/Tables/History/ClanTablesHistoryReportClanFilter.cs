@@ -4,7 +4,6 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using System;
 using System.Runtime.CompilerServices;
-using BizLogicType = Com.Torsatra.ServiceManager.BizLogic.BizLogicType;
 using IServer = Com.Torsatra.ServiceManager.BizLogic.IServer;
 using TPokerTable = Com.Torsatra.ServiceManager.TransportLayer.TPokerTable;
 using TBaseFilter = Com.Torsatra.ServiceManager.TransportLayer.TBaseFilter;

@@ -7,7 +7,6 @@ using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.TablesHistory;
 using System.Runtime.CompilerServices;
-using BizLogicType = Com.Torsatra.ServiceManager.BizLogic.BizLogicType;
 using IServer = Com.Torsatra.ServiceManager.BizLogic.IServer;
 using TPokerTable = Com.Torsatra.ServiceManager.TransportLayer.TPokerTable;
 using TBaseFilter = Com.Torsatra.ServiceManager.TransportLayer.TBaseFilter;

@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Languages;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.Ticket;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using ARDC = Com.Torsatra.ServiceManager.BizLogic.AbstractRDCollection;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.GameBonus
 {

@@ -1,6 +1,5 @@
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
-using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.UserControls;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.ValidationRules;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;

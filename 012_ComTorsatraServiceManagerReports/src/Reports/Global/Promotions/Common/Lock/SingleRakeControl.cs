@@ -2,15 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Common;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
-using Com.Torsatra.ServiceManager.UIComponents.GUIBase;
 using Com.Torsatra.ServiceManager.Reports;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.Globalization;
-using Com.Torsatra.ServiceManager.Reports.Globalization;
-using Com.Torsatra.ServiceManager.UIComponents.GUISupplements;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 

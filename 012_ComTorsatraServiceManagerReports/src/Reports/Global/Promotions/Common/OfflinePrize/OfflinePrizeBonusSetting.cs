@@ -1,6 +1,5 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Globalization;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.ValidationRules;
 using DevExpress.XtraEditors.DXErrorProvider;

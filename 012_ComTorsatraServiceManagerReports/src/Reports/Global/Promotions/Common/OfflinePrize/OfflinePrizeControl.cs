@@ -1,5 +1,4 @@
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.ValidationRules;
-using Com.Torsatra.ServiceManager.UIComponents.GUIBase;
 using DevExpress.XtraEditors.DXErrorProvider;
 using System.ComponentModel;
 using System.Windows.Forms;

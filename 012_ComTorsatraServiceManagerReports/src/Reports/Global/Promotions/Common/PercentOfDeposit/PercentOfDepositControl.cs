@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Currencies;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.BonusDepositLimits;
-using Com.Torsatra.ServiceManager.UIComponents.Base;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.ValidationRules;
 using DevExpress.XtraEditors.DXErrorProvider;

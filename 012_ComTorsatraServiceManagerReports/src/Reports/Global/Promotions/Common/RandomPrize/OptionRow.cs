@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using CSharpFunctionalExtensions;
-using UIComponents.Common;
-using UIComponents.Common.Localization;
 using Com.Torsatra.ServiceManager.BizLogic;
 using DevExpress.Xpf.Grid;
 

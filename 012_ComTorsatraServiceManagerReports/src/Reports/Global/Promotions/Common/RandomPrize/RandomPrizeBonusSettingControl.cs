@@ -1,11 +1,7 @@
 using System.Windows.Forms;
-using UIComponents.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.Lock;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.RandomPrize.Template;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.Wizard;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.PromoCode;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.Beans;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.RandomPrize;
 

@@ -1,7 +1,5 @@
 using System;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.DataStructures.Promotions;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.View.Interfaces;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.View
 {

@@ -1,6 +1,5 @@
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Converters;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotions.Limits
 {

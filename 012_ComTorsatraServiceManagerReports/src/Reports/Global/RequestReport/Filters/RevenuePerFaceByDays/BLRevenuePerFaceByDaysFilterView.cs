@@ -24,7 +24,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filte
         /// The labels and their order match the DisplayText names and GetOrderProperties of the
         /// create filter, so both screens read alike.
         /// </summary>
-        public override IReadOnlyList<(string name, object value)> Properties =>
+        public override IReadOnlyList<(string Name, object Value)> Properties =>
         new List<(string, object)>
             {
                 ("Reporting month", yearMonthFilter),

@@ -27,7 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filte
         /// <summary>
         /// A new list is built on every read.
         /// </summary>
-        public override IReadOnlyList<(string name, object value)> Properties =>
+        public override IReadOnlyList<(string Name, object Value)> Properties =>
             new List<(string, object)>
             {
                 ("Reporting period", reportPeriod),

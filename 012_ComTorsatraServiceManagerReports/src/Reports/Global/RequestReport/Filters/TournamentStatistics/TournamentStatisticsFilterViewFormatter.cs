@@ -14,7 +14,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filte
         /// Uses the rich caption formatters. Returns null rather than an empty list when nothing is
         /// set.
         /// </summary>
-        protected override IReadOnlyList<(string Key, object Value)> GetProperties(BLTournamentStatisticsFilterView filterView)
+        protected override IReadOnlyList<(string Name, object Value)> GetProperties(BLTournamentStatisticsFilterView filterView)
         {
             (string Key, object Value)? value = GetProperty(filterView);
 
@@ -30,7 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filte
         /// <summary>
         /// Same as GetProperties, but with the plain caption formatters.
         /// </summary>
-        protected override IReadOnlyList<(string Key, object Value)> GetFormatProperties(BLTournamentStatisticsFilterView filterView)
+        protected override IReadOnlyList<(string Name, object Value)> GetFormatProperties(BLTournamentStatisticsFilterView filterView)
         {
             (string Key, object Value)? value = GetDescriptionProperty(filterView);
 

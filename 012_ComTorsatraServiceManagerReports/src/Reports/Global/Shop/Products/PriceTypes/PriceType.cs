@@ -1,10 +1,6 @@
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
-using Com.Torsatra.ServiceManager.Reports.Common.Validation;
-using Com.Torsatra.ServiceManager.Reports.Common.ViewModels;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Dao;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.ViewModels;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.ProductTypes;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.PriceTypes

@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.Webdocs;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.InternalLinks;
-using Com.Torsatra.ServiceManager.TransportLayer.Systems.PromotionControl.ResourceId;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.InternalLinks
 {

@@ -4,7 +4,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Localization;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Messages.Transport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News.Content;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News.Content.Banner;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News.Content.Banner.Transport;

@@ -1,5 +1,4 @@
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.TimeZone;
-using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Validator;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.View.Remote;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutItems.Value;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteGamesList.View

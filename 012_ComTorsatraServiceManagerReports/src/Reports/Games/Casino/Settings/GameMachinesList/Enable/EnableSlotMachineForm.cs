@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
-using Com.Torsatra.ServiceManager.Reports.Base.Logger;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.GameMachinesList.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.GameMachinesList.Reserve.FindUserByNicknameOrShortId;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;

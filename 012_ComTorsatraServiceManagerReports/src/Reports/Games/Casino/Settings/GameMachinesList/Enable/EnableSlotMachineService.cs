@@ -1,5 +1,4 @@
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.BizLogic.Games.Casino;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.GameMachinesList.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.GameMachinesList.Reserve;

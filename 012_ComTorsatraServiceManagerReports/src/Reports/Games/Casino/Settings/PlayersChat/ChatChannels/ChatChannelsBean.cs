@@ -24,10 +24,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Play
 
         public BLChatChannelEditable SelectedChatChannel { get; set; }
 
-        public Common.BoolHandler OnLoad { get; set; }
+        public Reports.Common.BoolHandler OnLoad { get; set; }
 
-        public Common.BoolHandler OnSave { get; set; }
+        public Reports.Common.BoolHandler OnSave { get; set; }
 
-        public Common.SimpleHandler Save { get; set; }
+        public Reports.Common.SimpleHandler Save { get; set; }
     }
 }

@@ -3,7 +3,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Cha
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Media;
-    using Com.Torsatra.ServiceManager.Reports.Utils;
     using DevExpress.Xpf.Bars;
     using DevExpress.Xpf.RichEdit;
     using DevExpress.XtraRichEdit.API.Native;

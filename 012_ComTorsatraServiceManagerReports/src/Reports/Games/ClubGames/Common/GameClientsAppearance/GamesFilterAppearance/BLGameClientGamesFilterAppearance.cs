@@ -1,6 +1,4 @@
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
-using Com.Torsatra.ServiceManager.DataLayer.Interfaces;
-using Com.Torsatra.ServiceManager.DataLayer.Model;
 using Com.Torsatra.ServiceManager.Logging;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.GameClientsAppearance.Tags;
 using Com.Torsatra.ServiceManager.TransportLayer;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.Helpers;
-using Com.Torsatra.ServiceManager.Reports.Outlook;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.GameClientsAppearance.Tags;
 using DevExpress.XtraBars;

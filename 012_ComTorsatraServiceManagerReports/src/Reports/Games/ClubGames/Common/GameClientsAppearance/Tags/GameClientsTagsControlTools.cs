@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using DevExpress.Data;
-using DevExpress.Data.Extensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

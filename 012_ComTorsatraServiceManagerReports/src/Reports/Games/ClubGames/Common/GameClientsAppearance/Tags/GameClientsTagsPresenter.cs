@@ -3,7 +3,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.GameCli
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI.Common;
 
-using DevExpress.Data.Extensions;
 using DevExpress.XtraEditors.Controls;
 
 using System;

@@ -4,7 +4,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Base.Property;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.Properties;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common.StakesAnte
 {

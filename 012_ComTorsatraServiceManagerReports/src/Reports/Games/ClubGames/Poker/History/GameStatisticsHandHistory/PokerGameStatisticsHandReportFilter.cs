@@ -5,7 +5,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.NameSelectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.GameStatisticsHandHistory

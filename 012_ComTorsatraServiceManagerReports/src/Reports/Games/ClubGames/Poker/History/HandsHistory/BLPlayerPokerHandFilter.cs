@@ -1,11 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
-using Com.Torsatra.ServiceManager.BaseUI.ComponentWindows;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.Filters;
-using Com.Torsatra.ServiceManager.Reports.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;

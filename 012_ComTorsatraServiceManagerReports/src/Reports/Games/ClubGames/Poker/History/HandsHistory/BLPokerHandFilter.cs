@@ -5,7 +5,6 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
-using Com.Torsatra.ServiceManager.Reports.Reports.Base;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;

@@ -2,8 +2,6 @@ using System;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
-using Com.Torsatra.ServiceManager.BodyData.Global.GameManagement.ClubGames.PokerResources.Timeouts.Constants;
-using Com.Torsatra.ServiceManager.BodyData.Utils;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.ReportsBase;

@@ -6,7 +6,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
     using System.Windows.Forms;
     using BizLogic;
     using Common;
-    using Common.SummableValue;
+    using Com.Torsatra.ServiceManager.Reports.Common.SummableValue;
     using CommManagers;
     using Helpers;
     using Properties;

@@ -5,7 +5,6 @@ using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Properties;
-using Com.Torsatra.ServiceManager.CommManagers.TransportLayerExtentions;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.History.TablesHistory
 {

@@ -6,7 +6,6 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.History.TablesHistory;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.History.HandsHistory;
-using Com.Torsatra.ServiceManager.Reports.Utils;
 using Com.Torsatra.ServiceManager.Utils;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.History.TablesHistory

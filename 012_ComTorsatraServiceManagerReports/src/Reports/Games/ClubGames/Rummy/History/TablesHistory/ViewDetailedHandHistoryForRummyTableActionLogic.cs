@@ -4,7 +4,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.History.
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Utils;
-using Com.Torsatra.ServiceManager.Reports.Utils;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.History.TablesHistory
 {

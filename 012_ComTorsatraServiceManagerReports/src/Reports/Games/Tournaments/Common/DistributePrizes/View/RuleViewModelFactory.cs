@@ -11,7 +11,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Distr
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Search.Tournament;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.TournamentType;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
-using Com.Torsatra.ServiceManager.Reports.Walletless.Common;
 using DevExpress.Mvvm;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.DistributePrizes.View

@@ -1,5 +1,4 @@
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Entities;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.PayoutTable.Windfall
 {
     internal class WindfallPayoutTablePresenter : BasePayoutTablePresenter

@@ -1,14 +1,8 @@
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Base;
-using Com.Torsatra.ServiceManager.Reports.Common.Cache;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
-using Com.Torsatra.ServiceManager.Reports.Common.TransportConverters;
-using Com.Torsatra.ServiceManager.Reports.Common.TransportLayerTypes;
-using Com.Torsatra.ServiceManager.Reports.Consts;
-using Com.Torsatra.ServiceManager.Reports.Enums;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Search;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.TransportConverters;
 using System;
 using System.Linq;
 using System.Text;

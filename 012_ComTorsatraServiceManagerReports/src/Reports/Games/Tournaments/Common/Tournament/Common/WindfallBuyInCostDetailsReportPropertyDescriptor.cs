@@ -1,7 +1,6 @@
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Base.Property;
-using Com.Torsatra.ServiceManager.Reports.Common.Cache;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using System;
 using System.Text;

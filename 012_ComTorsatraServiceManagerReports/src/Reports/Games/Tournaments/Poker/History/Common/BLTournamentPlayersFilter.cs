@@ -7,7 +7,6 @@ using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.SessionStatistics;
-using Com.Torsatra.ServiceManager.Reports.TransportLayer;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.BaseUI;

@@ -1,4 +1,3 @@
-using Com.Torsatra.ServiceManager.Reports.TransportLayer;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.BizLogic;
 

@@ -1,14 +1,7 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.CommManagers.Exceptions;
-using Com.Torsatra.ServiceManager.CommManagers.Tournaments;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
-using Com.Torsatra.ServiceManager.Reports.Common.Extension;
-using Com.Torsatra.ServiceManager.Reports.Common.History;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Tournament;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.RiskIndicators;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.History.Gaming;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common

@@ -1,8 +1,6 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
-using Com.Torsatra.ServiceManager.Reports.Common.Extension;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.RiskIndicators;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.OpponentsList
 {

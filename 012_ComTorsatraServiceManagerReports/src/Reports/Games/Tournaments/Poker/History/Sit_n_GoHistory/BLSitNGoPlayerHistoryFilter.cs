@@ -3,8 +3,6 @@ using System;
 using System.Runtime.Serialization;
 
 using Com.Torsatra.ServiceManager.BaseUI;
-using Com.Torsatra.ServiceManager.BaseUI.BaseIntf;
-using Com.Torsatra.ServiceManager.BaseUI.UIExtension;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
@@ -17,7 +15,6 @@ using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.SessionStatistics;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report.SitNGo;
-using Com.Torsatra.ServiceManager.Reports.UIComponents;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
 

@@ -3,9 +3,6 @@ using System;
 using System.Runtime.Serialization;
 
 using Com.Torsatra.ServiceManager.BaseUI;
-using Com.Torsatra.ServiceManager.BaseUI.BaseIntf;
-using Com.Torsatra.ServiceManager.BaseUI.Facade;
-using Com.Torsatra.ServiceManager.BaseUI.UIExtension;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Reports.Base;
@@ -13,9 +10,7 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Common.Attributes;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Common.Statistics;
-using Com.Torsatra.ServiceManager.Reports.UIComponents;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
 

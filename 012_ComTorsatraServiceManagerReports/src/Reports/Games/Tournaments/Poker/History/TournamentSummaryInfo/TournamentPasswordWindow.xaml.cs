@@ -1,6 +1,5 @@
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
-using Com.Torsatra.ServiceManager.Reports.Helper;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo
 {

@@ -1,5 +1,4 @@
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Barge.Setting.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report.SitNGo;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
 using Com.Torsatra.ServiceManager.BaseUI;

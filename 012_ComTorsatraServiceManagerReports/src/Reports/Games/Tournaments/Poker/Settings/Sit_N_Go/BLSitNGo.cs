@@ -1,20 +1,9 @@
 using Com.Torsatra.ServiceManager.BaseUI;
-using Com.Torsatra.ServiceManager.BaseUI.Converter.AssociationToTransport;
-using Com.Torsatra.ServiceManager.BaseUI.Converter.TransportToAssociation;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Currencies;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Language.Validator.Messages;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.PayoutStructure;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.PrePayments;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.SeriesList;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Tags;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.LevelStructure;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.Report.LevelsDetails;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.Report.SitNGo;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.Report.Vouchers;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.UIComponents.WPF.Converter.DataObjectAssociation;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Sit_N_Go
 {

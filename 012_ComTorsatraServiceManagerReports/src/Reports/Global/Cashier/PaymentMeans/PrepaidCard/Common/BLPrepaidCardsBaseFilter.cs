@@ -3,7 +3,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsList;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Wallets;
 using System.Runtime.Serialization;
 using static Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Wallets.BLPrepaidCardsWallet;
 

@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using System.Security;
 using Com.Torsatra.ServiceManager.UIComponents;
-using Com.Torsatra.ServiceManager.BizLogic.LogicInterface;
 using Com.Torsatra.ServiceManager.ReportsBase;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsEmission

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;

@@ -12,9 +12,7 @@ using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
-using Com.Torsatra.ServiceManager.Reports.Common.Facades;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
-using Com.Torsatra.ServiceManager.Reports.Common.ObjectListForms;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Utils;
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Com.Torsatra.ServiceManager.Common.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 using Com.Torsatra.ServiceManager.Reports.Properties;

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Com.Torsatra.ServiceManager.Helpers.Extensions;
-using Com.Torsatra.ServiceManager.Reports.Common.SessionData;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PaymentSystemSettings;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Page.View

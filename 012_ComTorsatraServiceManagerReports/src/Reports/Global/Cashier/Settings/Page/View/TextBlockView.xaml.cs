@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Com.Torsatra.ServiceManager.Common.Languages;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Languages;
 

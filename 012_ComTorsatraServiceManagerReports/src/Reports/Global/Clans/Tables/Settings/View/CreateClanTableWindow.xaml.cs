@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
-using Com.Torsatra.ServiceManager.UIComponents.WPF.Editors.Combo.SingleSelect;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Tables.Settings.View
 {

@@ -1,5 +1,4 @@
 using System;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.BonusSettings;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.Details.OverallExpense.View;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 

@@ -1,14 +1,8 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.Validation;
-using Com.Torsatra.ServiceManager.Reports.Common.ViewModels;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Dao;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.ViewModels;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Webdocs;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.InternalLinks;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
-using Com.Torsatra.ServiceManager.TransportLayer.Systems.Tools.News.Content.IconText;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News.Content.IconText
 {

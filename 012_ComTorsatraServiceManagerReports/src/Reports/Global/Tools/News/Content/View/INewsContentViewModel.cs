@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Localization.View;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Localization;
-using Com.Torsatra.ServiceManager.TransportLayer.Systems.Localization.Content.User;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Webdocs;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.InternalLinks;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News.Content.View

@@ -1,7 +1,6 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
-using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Missions.Template;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Transport;
 using Com.Torsatra.ServiceManager.TransportLayer;
 

@@ -1,7 +1,6 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Missions.Template;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Missions.View;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PromotionalCodes.View.Limits;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
@@ -9,7 +8,6 @@ using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using System.Linq;
 using System.Windows;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
-using Com.Torsatra.ServiceManager.Reports.Common.GUI.Components;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
 

@@ -1,4 +1,3 @@
-using Com.Torsatra.ServiceManager.Reports.Common.GUI.Components.Controls;
 using System.Windows;
 using System.Windows.Controls;
 

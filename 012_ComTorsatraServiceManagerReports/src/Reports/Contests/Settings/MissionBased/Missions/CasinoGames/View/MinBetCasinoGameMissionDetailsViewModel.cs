@@ -5,7 +5,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Properties;
-using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Missions.Template;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PromotionalCodes.View.Limits;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;

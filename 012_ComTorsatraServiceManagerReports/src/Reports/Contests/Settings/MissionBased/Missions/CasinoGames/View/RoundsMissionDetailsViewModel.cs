@@ -1,5 +1,4 @@
 using Com.Torsatra.ServiceManager.Helpers;
-using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Missions.Template;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PromotionalCodes.View.Limits;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;

@@ -2,11 +2,9 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Common.ControlsCM;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Leaderboards.PaytableTemplates;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using System.Linq;
-using Com.Torsatra.ServiceManager.Reports.Global.Resources;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Leaderboards.LeaderboardsList
 {

@@ -4,7 +4,6 @@ using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Search;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Leaderboards.PaytableTemplates;
 

@@ -9,7 +9,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
     using Com.Torsatra.ServiceManager.BizLogic;
     using Com.Torsatra.ServiceManager.CommManagers;
     using Com.Torsatra.ServiceManager.Reports.Common;
-    using Com.Torsatra.ServiceManager.Reports.Constants;
     using Com.Torsatra.ServiceManager.Reports.Reports.Common;
     using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings;
     using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Transport;

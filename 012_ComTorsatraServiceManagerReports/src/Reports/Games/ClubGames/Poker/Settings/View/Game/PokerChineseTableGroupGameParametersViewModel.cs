@@ -12,7 +12,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.Common.Messages;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.ChinesePoker.Settings.Common;
-using Com.Torsatra.ServiceManager.UIComponents.WPF.Common;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.Game

@@ -1,4 +1,3 @@
-using Com.Torsatra.ServiceManager.Reports.Common.TransportLayerTypes;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.CaptionData.View;
 using System;
 

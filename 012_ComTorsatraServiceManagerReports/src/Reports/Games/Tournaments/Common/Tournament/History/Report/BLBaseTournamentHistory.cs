@@ -14,8 +14,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
   using Base;
 
   using Common;
-  using Common.ExplorerLink;
-  using Common.Games;
+  using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
+  using Com.Torsatra.ServiceManager.Reports.Common.Games;
   using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
   using Games.Common.Tags;
@@ -27,8 +27,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
   using Registrators;
 
   using TransportLayer;
-
-  using Constants = Games.Tournaments.Poker.Common.Constants;
 
   abstract class BLBaseTournamentHistory : BLReportBase, ITournamentHistory {
 

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using Com.Torsatra.ServiceManager.Reports.Images;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View
 {

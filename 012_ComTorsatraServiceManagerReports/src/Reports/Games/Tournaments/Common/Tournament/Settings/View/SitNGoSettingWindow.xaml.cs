@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using Com.Torsatra.ServiceManager.Reports.Images;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using System.Windows;
 

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 
-using Com.Torsatra.ServiceManager.Reports.Common.Views;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.OpponentsList.View
 {

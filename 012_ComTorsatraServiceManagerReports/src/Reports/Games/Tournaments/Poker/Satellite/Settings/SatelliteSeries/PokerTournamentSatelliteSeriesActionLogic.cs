@@ -20,7 +20,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tourn
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Live;
 
 using TorsatraException = Com.Torsatra.ServiceManager.General.TorsatraException;
 using Resources = Com.Torsatra.ServiceManager.Reports.Properties.Resources;

@@ -3,11 +3,6 @@ using System.Linq;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Global.Common;
-using Com.Torsatra.ServiceManager.Reports.Global.Loyalty;
-using Com.Torsatra.ServiceManager.Reports.Global.Loyalty.Beans.CompPoints;
-using Com.Torsatra.ServiceManager.Reports.Global.Loyalty.Beans.CompPoints.EarnStructure.TypeBeans.BaseBeans;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CompPoints.CloneCompPointsStructure.Beans;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CompPoints.EditPointStructure.GUI {

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.BLRules;
-using Com.Torsatra.ServiceManager.Reports.Common.Classes;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.Details;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.Details.View;
 using Com.Torsatra.ServiceManager.TransportLayer;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Properties;
-using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Missions.Template;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Missions.CasinoGames.View;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PromotionalCodes.View.Limits;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;

@@ -13,6 +13,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules.View;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
+using ValidationError = Com.Torsatra.ServiceManager.UIComponents.WPF.Validation.ValidationError;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Missions.General.ExchangeCompPoints.View
 {

@@ -9,6 +9,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules.View;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
+using ValidationError = Com.Torsatra.ServiceManager.UIComponents.WPF.Validation.ValidationError;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Missions.General.GenerateRake.View
 {

@@ -1,4 +1,3 @@
-using Com.Torsatra.ServiceManager.Reports.Common.Execution;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.QuickSeats.Report.ChangeStatus
 {

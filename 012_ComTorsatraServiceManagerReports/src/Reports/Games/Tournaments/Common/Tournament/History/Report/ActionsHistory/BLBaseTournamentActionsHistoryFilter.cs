@@ -1,12 +1,10 @@
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
-using Com.Torsatra.ServiceManager.ReportsBase.Base;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using System;
 using System.Runtime.Serialization;
-using Com.Torsatra.ServiceManager.Ids;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters.Initiator;

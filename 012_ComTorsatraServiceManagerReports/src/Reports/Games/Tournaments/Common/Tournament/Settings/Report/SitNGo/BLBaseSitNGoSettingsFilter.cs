@@ -6,7 +6,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Payout.PoolMatch;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 

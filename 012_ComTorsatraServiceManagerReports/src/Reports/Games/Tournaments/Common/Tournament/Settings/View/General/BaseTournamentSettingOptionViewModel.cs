@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Com.Torsatra.ServiceManager.Reports.Common.CheckOption;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
-using Com.Torsatra.ServiceManager.Reports.Common.Tournament;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
 

@@ -16,14 +16,12 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tourn
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common.View.General.Boost;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common.View.General.KickInactivePlayers;
-using Com.Torsatra.ServiceManager.Transportlayer.dto.settings.common;
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Core.Native;
 using System.Diagnostics.Tracing;
 using TransportLayer.Tournament.Dto.Settings.TournamentPayoutSettings;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
-using static Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common.TournamentSettingsConstants;
-using TournamentTypes = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.TournamentTypes;
+using TournamentTypes = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.TourneyTypes;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General
 {

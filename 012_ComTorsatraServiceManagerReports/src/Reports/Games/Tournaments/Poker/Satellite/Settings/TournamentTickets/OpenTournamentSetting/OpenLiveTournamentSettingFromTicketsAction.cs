@@ -1,9 +1,6 @@
 using System.Windows;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.ReportValues;
-using Com.Torsatra.ServiceManager.Reports.Common.Tickets;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Constants;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Extensions;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.LiveTournaments;

@@ -1,5 +1,4 @@
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Windfall.Core;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Windfall.View;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Input;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.Currency;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter.View;
@@ -20,12 +19,10 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tourn
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.Rebuys;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CompPoints.Settings;
-using Com.Torsatra.ServiceManager.Reports.Util;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Items;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
 using DevExpress.Mvvm;
-using DevExpress.Utils.MVVM.Services;
 using AddonViewModel = Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.Addon.AddonViewModel;
 using ReEntryViewModel = Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.Entries.ReEntryViewModel;
 

@@ -1,6 +1,5 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
-using Com.Torsatra.ServiceManager.General.CustomExceptions;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
 using DevExpress.Mvvm;

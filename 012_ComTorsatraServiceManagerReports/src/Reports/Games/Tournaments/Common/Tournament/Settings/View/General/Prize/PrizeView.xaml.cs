@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.Bounty;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.DealMaking;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.MultiTable.Settings;
 using DevExpress.Mvvm;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.Prize

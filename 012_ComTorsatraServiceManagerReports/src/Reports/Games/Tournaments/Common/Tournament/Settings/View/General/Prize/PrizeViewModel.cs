@@ -5,7 +5,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tourn
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.DealMaking;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.GuaranteedPrize;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.Knockout;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.MultiTable.Settings;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common;
 using DevExpress.Mvvm;
 

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Deployment.Internal.CodeSigning;
 using System.Linq;
 using System.Windows.Input;
 using Com.Torsatra.ServiceManager.CommManagers.DictionaryService;
 using Com.Torsatra.ServiceManager.Helpers;
-using Com.Torsatra.ServiceManager.Reports.Common.DevEx.Wpf;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.TimeZone;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Schedule;

@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using CSharpFunctionalExtensions;
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.DataAnnotations;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Schedule;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.Schedule.StartTime;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
 using NodaTime.Extensions;
-using BLBaseTournamentSetting = Com.Torsatra.ServiceManager.BizLogic.BLBaseTournamentSetting;
+using BLBaseTournamentSetting = Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.BLBaseTournamentSetting;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.Schedule.Periods.Hourly
 {

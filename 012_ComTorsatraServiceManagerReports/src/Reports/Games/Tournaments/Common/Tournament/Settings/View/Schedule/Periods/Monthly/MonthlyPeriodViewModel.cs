@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Reflection;
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Xpf.Editors;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Properties;
@@ -12,7 +11,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Sched
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Items;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
-using BLBaseTournamentSetting = Com.Torsatra.ServiceManager.BizLogic.BLBaseTournamentSetting;
+using BLBaseTournamentSetting = Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.BLBaseTournamentSetting;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.Schedule.Periods.Monthly
 {

@@ -1,6 +1,6 @@
 using DevExpress.Mvvm;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common;
-using BLBaseTournamentSetting = Com.Torsatra.ServiceManager.BizLogic.BLBaseTournamentSetting;
+using BLBaseTournamentSetting = Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.BLBaseTournamentSetting;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.Schedule.Periods.Once
 {

@@ -1,9 +1,9 @@
-// Stand-in for the DevExpress type DevExpress.XtraGrid.Views.Base.CustomRowCellEditEventArgs (not served here), written from the callers in this tree: called members only.
+// Stand-in for the DevExpress type DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs (not served here), written from the callers in this tree: called members only.
 using System;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 
-namespace DevExpress.XtraGrid.Views.Base
+namespace DevExpress.XtraGrid.Views.Grid
 {
     /// <summary>Lets a cell get its own editor.</summary>
     public class CustomRowCellEditEventArgs : EventArgs

@@ -1,0 +1,43 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.CreateReport
+{
+    /// <summary>
+    /// Base of the filters of a requested report. Each filter builds its own transport filter,
+    /// which the report wizard sends with the report type.
+    /// </summary>
+    internal abstract class BLBaseRequestReportFilter : BLBaseFilter, IContextHelp
+    {
+        protected BLBaseRequestReportFilter()
+        {
+        }
+
+        protected BLBaseRequestReportFilter(IServer server)
+            : base(server)
+        {
+        }
+
+        /// <summary>
+        /// Filters without a help page give null.
+        /// </summary>
+        public virtual WebDocPage WebDocPage => null;
+
+        /// <summary>
+        /// Property order for the layout editor. Filters edited by their own control list none.
+        /// </summary>
+        public virtual string[] GetOrderProperties()
+        {
+            return new string[0];
+        }
+
+        public abstract TReportFilter CreateTransport();
+
+        public override object GetTransport()
+        {
+            return CreateTransport();
+        }
+    }
+}

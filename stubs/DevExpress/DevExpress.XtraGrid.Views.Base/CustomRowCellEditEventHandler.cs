@@ -1,6 +1,0 @@
-// Stand-in for the DevExpress type DevExpress.XtraGrid.Views.Base.CustomRowCellEditEventHandler (not served here), written from the callers in this tree: called members only.
-
-namespace DevExpress.XtraGrid.Views.Base
-{
-    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
-}

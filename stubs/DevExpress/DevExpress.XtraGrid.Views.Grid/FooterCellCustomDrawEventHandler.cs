@@ -1,0 +1,5 @@
+// Stand-in for the DevExpress type DevExpress.XtraGrid.Views.Grid.FooterCellCustomDrawEventHandler (not served here), written from the callers in this tree: called members only.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);
+}

@@ -1,0 +1,5 @@
+// Stand-in for the DevExpress type DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler (not served here), written from the callers in this tree: called members only.
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests
+{
+    public class LayoutEditorsTests
+    {
+        [Fact]
+        public void StringEditorShowsItsValueAndReturnsTypedTextWithBlankAsNull()
+        {
+            // As GUIConvertersFactory makes it for an editable string property.
+            IGUIConverter converter = new StringGUIConverter(new ValidityData("[a-z ]*", 20), false);
+            int changes = 0;
+            converter.EditValueChanged += (sender, e) => changes++;
+
+            using (var form = Show(converter))
+            {
+                converter.Value = "first";
+                var edit = (TextEdit)converter.Control;
+                Assert.Equal("first", edit.Text);
+
+                edit.MaskBox.Text = "second";
+                Assert.Equal("second", converter.Value);
+                Assert.True(changes > 0);
+
+                edit.MaskBox.Text = "   ";
+                Assert.Null(converter.Value);
+            }
+        }
+
+        [Fact]
+        public void NumericEditorReturnsTypedNumberAsThePropertyType()
+        {
+            IGUIConverter converter = new NumericGUIConverter(new ValidityData("[0-9]*", 9), typeof(int), true);
+
+            using (Show(converter))
+            {
+                var edit = (TextEdit)converter.Control;
+                edit.MaskBox.Text = "42";
+                Assert.Equal(42, converter.Value);
+
+                // A nullable number cleared by the user is null, not zero.
+                edit.MaskBox.Text = "";
+                Assert.Null(converter.Value);
+            }
+        }
+
+        private static Form Show(IGUIConverter converter)
+        {
+            var form = new Form();
+            form.Controls.Add(converter.Control);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+    }
+}

@@ -15,9 +15,18 @@ using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
 {
-    public class GlobalLoginTests
+    public class GlobalLoginTests : IDisposable
     {
         private static readonly string Account = WindowsIdentity.GetCurrent().Name;
+
+        // The stored account is put back, so later tests meet the preferences as they were.
+        private readonly string storedUser = ClientAuthConfig.Instance.User;
+
+        public void Dispose()
+        {
+            ClientAuthConfig.Instance.User = storedUser;
+            ClientAuthConfig.Instance.Save();
+        }
 
         [Fact]
         public void FirstStartAsksForANewPasswordAndStoresTheUserEncodedWithIt()

@@ -27,7 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         }
 
 
-        protected override (ReportViewModel ReportViewModel, System.Windows.Controls.UserControl ReportControl) CreateReportViewModel(string viewId)
+        protected override (ReportViewModel, System.Windows.Controls.UserControl) CreateReportViewModel(string viewId)
         {
             if (viewId != "TIMELINE")
             {

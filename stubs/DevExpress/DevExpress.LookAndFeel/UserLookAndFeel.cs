@@ -13,5 +13,9 @@ namespace DevExpress.LookAndFeel
         {
             SkinName = skinName;
         }
+
+        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
+
+        public bool UseDefaultLookAndFeel { get; set; } = true;
     }
 }

@@ -20,5 +20,16 @@ namespace DevExpress.Mvvm.UI
                     yield return descendant;
             }
         }
+
+        /// <summary>The logical children of an element, depth first.</summary>
+        public static IEnumerable<DependencyObject> GetLogicalChildren(DependencyObject parent)
+        {
+            foreach (var child in LogicalTreeHelper.GetChildren(parent))
+            {
+                if (!(child is DependencyObject element)) continue;
+                yield return element;
+                foreach (var descendant in GetLogicalChildren(element)) yield return descendant;
+            }
+        }
     }
 }

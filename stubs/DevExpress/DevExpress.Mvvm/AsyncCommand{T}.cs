@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 namespace DevExpress.Mvvm
 {
     /// <summary>Runs an asynchronous method; while it runs the command cannot execute again.</summary>
-    public class AsyncCommand<T> : CommandBase<T>
+    public class AsyncCommand<T> : CommandBase<T>, IAsyncCommand
     {
         private readonly Func<T, Task> executeMethod;
         private readonly Func<T, bool> canExecuteMethod;

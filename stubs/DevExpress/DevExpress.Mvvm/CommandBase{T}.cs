@@ -3,7 +3,7 @@
 namespace DevExpress.Mvvm
 {
     /// <summary>A command taking a parameter of type <typeparamref name="T"/>.</summary>
-    public abstract class CommandBase<T> : CommandBase
+    public abstract class CommandBase<T> : CommandBase, ICommand<T>
     {
         public abstract bool CanExecute(T parameter);
 

@@ -11,5 +11,17 @@ namespace DevExpress.Utils.Drawing
         public Graphics Graphics => Cache?.Graphics;
 
         public Rectangle Bounds { get; set; }
+
+        /// <summary>The text the object shows.</summary>
+        public string DisplayText { get; set; }
+
+        /// <summary>The value the object shows.</summary>
+        public object Value { get; set; }
+
+        /// <summary>The summary the object (a footer cell) shows.</summary>
+        public DevExpress.XtraGrid.GridSummaryItem SummaryItem { get; set; }
+
+        /// <summary>The elements drawn inside the object.</summary>
+        public DrawElementInfoCollection InnerElements { get; } = new DrawElementInfoCollection();
     }
 }

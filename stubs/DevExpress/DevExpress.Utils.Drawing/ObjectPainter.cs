@@ -8,5 +8,10 @@ namespace DevExpress.Utils.Drawing
         public virtual void DrawObject(ObjectInfoArgs e)
         {
         }
+
+        /// <summary>Works out the parts' bounds of an object before it is drawn.</summary>
+        public virtual void CalcObjectBounds(ObjectInfoArgs e)
+        {
+        }
     }
 }

@@ -46,5 +46,64 @@ namespace DevExpress.Utils.MVVM
         {
             SetBinding<TTarget, TValue, TValue>(target, targetProperty, sourceProperty, null, null);
         }
+
+        /// <summary>Keeps a target collection in step with a view model collection: missing items are made by <paramref name="create"/>,
+        /// matching ones updated by <paramref name="update"/>, others removed (after <paramref name="clear"/>).</summary>
+        public void SetItemsSourceBinding<TTarget, TTargetItem, TSourceItem>(TTarget target, Func<TTarget, System.Collections.Generic.ICollection<TTargetItem>> selectItemsCollection,
+            Expression<Func<TViewModel, System.Collections.Generic.IEnumerable<TSourceItem>>> selectSourceCollection, Func<TTargetItem, TSourceItem, bool> match,
+            Func<TSourceItem, TTargetItem> create, Action<TTargetItem> clear = null, Action<TTargetItem, TSourceItem> update = null)
+        {
+            var source = MVVMContext.GetProperty(selectSourceCollection);
+            context.AddRefresher(() =>
+            {
+                if (!(context.ViewModel is TViewModel viewModel)) return;
+                var items = selectItemsCollection(target);
+                var sourceItems = (source.GetValue(viewModel) as System.Collections.Generic.IEnumerable<TSourceItem>) ?? new TSourceItem[0];
+                var kept = new System.Collections.Generic.List<TTargetItem>();
+                foreach (var sourceItem in sourceItems)
+                {
+                    var existing = default(TTargetItem);
+                    var found = false;
+                    foreach (var item in items)
+                    {
+                        if (!match(item, sourceItem)) continue;
+                        existing = item;
+                        found = true;
+                        break;
+                    }
+                    if (found) update?.Invoke(existing, sourceItem);
+                    else
+                    {
+                        existing = create(sourceItem);
+                        items.Add(existing);
+                    }
+                    kept.Add(existing);
+                }
+                foreach (var item in new System.Collections.Generic.List<TTargetItem>(items))
+                {
+                    if (kept.Contains(item)) continue;
+                    clear?.Invoke(item);
+                    items.Remove(item);
+                }
+            });
+        }
+
+        /// <summary>Runs <paramref name="triggerAction"/> with the property's value whenever it changes.</summary>
+        public void SetTrigger<TValue>(Expression<Func<TViewModel, TValue>> selectorExpression, Action<TValue> triggerAction)
+        {
+            var getter = selectorExpression.Compile();
+            var first = true;
+            var last = default(TValue);
+            context.AddRefresher(() =>
+            {
+                if (!(context.ViewModel is TViewModel viewModel)) return;
+                TValue value;
+                try { value = getter(viewModel); } catch (NullReferenceException) { value = default(TValue); }
+                if (!first && Equals(value, last)) return;
+                first = false;
+                last = value;
+                triggerAction(value);
+            });
+        }
     }
 }

@@ -47,5 +47,11 @@ namespace DevExpress.Utils
         public void EndInit()
         {
         }
+
+        /// <summary>Adds an image at the end.</summary>
+        public void AddImage(Image image)
+        {
+            Images.Add(image);
+        }
     }
 }

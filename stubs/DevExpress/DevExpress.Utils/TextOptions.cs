@@ -10,5 +10,7 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get; set; }
 
         public VertAlignment VAlignment { get; set; }
+
+        public Trimming Trimming { get; set; }
     }
 }

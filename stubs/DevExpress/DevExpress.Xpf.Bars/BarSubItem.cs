@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress type DevExpress.Xpf.Bars.BarSubItem (not served here), written from the callers in this tree: called members only.
 using System.Collections.ObjectModel;
 using System.Windows.Markup;
+using System.Windows;
 
 namespace DevExpress.Xpf.Bars
 {
@@ -9,5 +10,15 @@ namespace DevExpress.Xpf.Bars
     public class BarSubItem : BarItem
     {
         public ObservableCollection<BarItem> Items { get; } = new ObservableCollection<BarItem>();
+
+        public static readonly DependencyProperty ItemLinksSourceProperty =
+            DependencyProperty.Register(nameof(ItemLinksSource), typeof(System.Collections.IEnumerable), typeof(BarSubItem));
+
+        /// <summary>The items shown as the sub-menu's links.</summary>
+        public System.Collections.IEnumerable ItemLinksSource
+        {
+            get { return (System.Collections.IEnumerable)GetValue(ItemLinksSourceProperty); }
+            set { SetValue(ItemLinksSourceProperty, value); }
+        }
     }
 }

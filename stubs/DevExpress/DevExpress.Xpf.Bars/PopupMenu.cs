@@ -16,5 +16,7 @@ namespace DevExpress.Xpf.Bars
         public DependencyObject Owner { get; set; }
 
         public event CancelEventHandler Opening;
+
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
 }

@@ -14,5 +14,9 @@ namespace DevExpress.Xpf.Bars
         public bool ShowDragWidget { get; set; }
 
         public ObservableCollection<BarItem> Items { get; } = new ObservableCollection<BarItem>();
+
+        public Orientation Orientation { get; set; } = Orientation.Horizontal;
+
+        public bool AllowQuickCustomization { get; set; } = true;
     }
 }

@@ -16,5 +16,7 @@ namespace DevExpress.Xpf.Editors.Settings
             get { return GetValue(ItemsSourceProperty); }
             set { SetValue(ItemsSourceProperty, value); }
         }
+
+        public ListItemCollection Items { get; } = new ListItemCollection();
     }
 }

@@ -60,5 +60,15 @@ namespace DevExpress.Xpf.Editors
             get { return (EditMode)GetValue(EditModeProperty); }
             set { SetValue(EditModeProperty, value); }
         }
+
+        public static readonly DependencyProperty EditTemplateProperty =
+            DependencyProperty.Register(nameof(EditTemplate), typeof(ControlTemplate), typeof(BaseEdit));
+
+        /// <summary>The template of the editor's edit area.</summary>
+        public ControlTemplate EditTemplate
+        {
+            get { return (ControlTemplate)GetValue(EditTemplateProperty); }
+            set { SetValue(EditTemplateProperty, value); }
+        }
     }
 }

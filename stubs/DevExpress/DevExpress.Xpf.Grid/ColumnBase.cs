@@ -41,5 +41,7 @@ namespace DevExpress.Xpf.Grid
 
         /// <summary>The total summaries shown under the column.</summary>
         public System.Collections.Generic.IList<SummaryItemBase> TotalSummaries { get; } = new System.Collections.ObjectModel.ObservableCollection<SummaryItemBase>();
+
+        public bool ReadOnly { get; set; }
     }
 }

@@ -114,5 +114,13 @@ namespace DevExpress.Xpf.Grid
         public void EndSelection()
         {
         }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(e.Property.Name));
+        }
     }
 }

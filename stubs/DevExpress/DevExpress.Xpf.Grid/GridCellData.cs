@@ -8,5 +8,8 @@ namespace DevExpress.Xpf.Grid
         public object Row { get; set; }
 
         public RowData RowData { get; set; }
+
+        /// <summary>The cell's value.</summary>
+        public object Value { get; set; }
     }
 }

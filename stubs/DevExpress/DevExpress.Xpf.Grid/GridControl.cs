@@ -79,5 +79,7 @@ namespace DevExpress.Xpf.Grid
         {
             return true;
         }
+
+        public AutoGenerateColumnsMode AutoGenerateColumns { get; set; } = AutoGenerateColumnsMode.AddNew;
     }
 }

@@ -11,5 +11,7 @@ namespace DevExpress.Xpf.Grid
         public bool IsValid { get; set; } = true;
 
         public object ErrorContent { get; set; }
+
+        public int RowHandle { get; set; }
     }
 }

@@ -40,5 +40,9 @@ namespace DevExpress.Xpf.Grid
         {
             return new TableViewHitInfo();
         }
+
+        public event ClipboardRowCellValuePastingEventHandler ClipboardRowCellValuePasting;
+
+        public ObservableCollection<IControllerAction> RowCellMenuCustomizations { get; } = new ObservableCollection<IControllerAction>();
     }
 }

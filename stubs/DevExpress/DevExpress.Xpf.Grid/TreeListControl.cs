@@ -23,5 +23,7 @@ namespace DevExpress.Xpf.Grid
         }
 
         public event TreeListCopyingToClipboardEventHandler CopyingToClipboard;
+
+        public TreeListColumnCollection Columns { get; } = new TreeListColumnCollection();
     }
 }

@@ -24,5 +24,10 @@ namespace DevExpress.Xpf.Grid
         public TreeListNode ParentNode { get; internal set; }
 
         public TreeListNodeCollection Nodes { get; }
+
+        /// <summary>The node's check box state (null for the third state).</summary>
+        public bool? IsChecked { get; set; }
+
+        public object Tag { get; set; }
     }
 }

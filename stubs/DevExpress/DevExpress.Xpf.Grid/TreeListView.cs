@@ -44,5 +44,23 @@ namespace DevExpress.Xpf.Grid
         {
             return new TreeListViewHitInfo();
         }
+
+        public void ShowSearchPanel(bool moveFocus)
+        {
+        }
+
+        public void HideSearchPanel()
+        {
+        }
+
+        public bool ShowCheckboxes { get; set; }
+
+        public string CheckBoxFieldName { get; set; }
+
+        public bool AllowIndeterminateCheckState { get; set; }
+
+        public bool ShowColumnHeaders { get; set; } = true;
+
+        public event DevExpress.Xpf.Grid.TreeList.TreeListNodeEventHandler NodeCheckStateChanged;
     }
 }

@@ -34,5 +34,11 @@ namespace DevExpress.XtraBars
         {
             if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, null));
         }
+
+        public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
+
+        public DevExpress.Utils.ImageOptions ImageOptions { get; } = new DevExpress.Utils.ImageOptions();
+
+        public BarItemPaintStyle PaintStyle { get; set; }
     }
 }

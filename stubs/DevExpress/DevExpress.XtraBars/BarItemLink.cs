@@ -14,5 +14,7 @@ namespace DevExpress.XtraBars
         public BarItem Item { get; }
 
         public bool BeginGroup { get; set; }
+
+        public bool Visible { get; set; } = true;
     }
 }

@@ -56,5 +56,15 @@ namespace DevExpress.XtraBars
                     popup.ShowPopup(control.PointToScreen(e.Location));
             };
         }
+
+        public bool AllowShowToolbarsPopup { get; set; } = true;
+
+        public Bars Bars => bars ?? (bars = new Bars(this));
+
+        private Bars bars;
+
+        public Bar MainMenu { get; set; }
+
+        public Bar StatusBar { get; set; }
     }
 }

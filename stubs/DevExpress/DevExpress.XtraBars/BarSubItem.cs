@@ -17,5 +17,7 @@ namespace DevExpress.XtraBars
         }
 
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+
+        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
     }
 }

@@ -15,6 +15,7 @@ namespace DevExpress.XtraEditors.Controls
         Search,
         Clear,
         Left,
-        Right
+        Right,
+        DropDown
     }
 }

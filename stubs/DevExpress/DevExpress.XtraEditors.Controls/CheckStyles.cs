@@ -7,6 +7,8 @@ namespace DevExpress.XtraEditors.Controls
         Standard,
         Radio,
         Style14,
-        Style16
+        Style16,
+        Default,
+        UserDefined
     }
 }

@@ -79,5 +79,16 @@ namespace DevExpress.XtraEditors.Controls
         {
             Click?.Invoke(this, EventArgs.Empty);
         }
+
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            EditorButtonImageOptions imageOptions, KeyShortcut shortcut, AppearanceObject appearance, AppearanceObject appearanceHovered,
+            AppearanceObject appearancePressed, AppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip,
+            ToolTipAnchor toolTipAnchor)
+            : this(kind, caption, width, enabled, visible, isLeft, imageOptions?.Location ?? ImageLocation.Default, imageOptions?.Image, shortcut, appearance, toolTip, tag, superTip, true)
+        {
+            if (appearance != null) Appearance = appearance;
+        }
+
+        public AppearanceObject Appearance { get; private set; } = new AppearanceObject();
     }
 }

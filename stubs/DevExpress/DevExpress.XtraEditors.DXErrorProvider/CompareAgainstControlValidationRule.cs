@@ -30,5 +30,16 @@ namespace DevExpress.XtraEditors.DXErrorProvider
                 default: return true;
             }
         }
+
+        public CompareAgainstControlValidationRule()
+        {
+        }
+
+        public CompareAgainstControlValidationRule(string errorText, Control control, CompareControlOperator compareControlOperator)
+        {
+            ErrorText = errorText;
+            Control = control;
+            CompareControlOperator = compareControlOperator;
+        }
     }
 }

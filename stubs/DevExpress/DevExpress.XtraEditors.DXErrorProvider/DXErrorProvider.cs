@@ -2,6 +2,8 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
@@ -32,6 +34,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
         public void SetError(Control control, string errorText, ErrorType errorType)
         {
+            errorTypes[control] = errorType;
             SetError(control, errorText);
         }
 
@@ -60,6 +63,29 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         {
             if (disposing) provider.Dispose();
             base.Dispose(disposing);
+        }
+
+        private readonly Dictionary<Control, ErrorType> errorTypes = new Dictionary<Control, ErrorType>();
+
+        /// <summary>Whether a control of the container shows an error.</summary>
+        public bool HasErrors => ControlsWithErrors().Any();
+
+        /// <summary>Whether a control shows an error set with the type <paramref name="errorType"/> (untyped errors count as <see cref="ErrorType.Default"/>).</summary>
+        public bool HasErrorsOfType(ErrorType errorType)
+        {
+            return ControlsWithErrors().Any(control => (errorTypes.TryGetValue(control, out var type) ? type : ErrorType.Default) == errorType);
+        }
+
+        private IEnumerable<Control> ControlsWithErrors()
+        {
+            var stack = new Stack<Control>();
+            if (provider.ContainerControl != null) stack.Push(provider.ContainerControl);
+            while (stack.Count > 0)
+            {
+                var control = stack.Pop();
+                if (!string.IsNullOrEmpty(provider.GetError(control))) yield return control;
+                foreach (Control child in control.Controls) stack.Push(child);
+            }
         }
     }
 }

@@ -71,6 +71,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             }
             invalid.Add(control);
             provider.SetError(control, rule.ErrorText ?? string.Empty);
+            ValidationFailed?.Invoke(this, new ValidationFailedEventArgs(control, rule.ErrorText));
             return false;
         }
 
@@ -90,5 +91,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             if (disposing) provider.Dispose();
             base.Dispose(disposing);
         }
+
+        public event ValidationFailedEventHandler ValidationFailed;
     }
 }

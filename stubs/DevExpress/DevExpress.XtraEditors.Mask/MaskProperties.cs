@@ -14,5 +14,11 @@ namespace DevExpress.XtraEditors.Mask
         public AutoCompleteType AutoComplete { get; set; }
 
         public bool IgnoreMaskBlank { get; set; } = true;
+
+        public bool BeepOnError { get; set; }
+
+        public bool SaveLiteral { get; set; } = true;
+
+        public bool ShowPlaceHolders { get; set; } = true;
     }
 }

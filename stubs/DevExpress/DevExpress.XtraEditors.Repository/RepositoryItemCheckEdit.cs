@@ -37,5 +37,12 @@ namespace DevExpress.XtraEditors.Repository
             ValueUnchecked = source.ValueUnchecked;
             ValueGrayed = source.ValueGrayed;
         }
+
+        public bool AutoWidth { get; set; }
+
+        public DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
+
+        /// <summary>Check editors of one group index (not -1) act as radio buttons.</summary>
+        public int RadioGroupIndex { get; set; } = -1;
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress type DevExpress.XtraEditors.Repository.RepositoryItemComboBox (not served here), written from the callers in this tree: called members only.
 using DevExpress.XtraEditors.Controls;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Repository
 {
@@ -13,5 +14,20 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoComplete { get; set; } = true;
 
         public bool CycleOnDblClick { get; set; } = true;
+
+        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
+
+        public int DropDownItemHeight { get; set; }
+
+        public FormatInfo PopupDisplayFormat { get; } = new FormatInfo();
+
+        public bool ResetTextEditStyleToStandardInFilterControl { get; set; } = true;
+
+        /// <summary>Whether the list shows its items sorted by their text.</summary>
+        public bool Sorted { get; set; }
+
+        public event ListBoxDrawItemEventHandler DrawItem;
+
+        public event ConvertEditValueEventHandler FormatEditValue;
     }
 }

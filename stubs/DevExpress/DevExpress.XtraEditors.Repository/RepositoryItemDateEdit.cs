@@ -29,5 +29,9 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public DefaultBoolean ShowToday { get; set; }
+
+        public System.DateTime MinValue { get; set; }
+
+        public System.DateTime MaxValue { get; set; }
     }
 }

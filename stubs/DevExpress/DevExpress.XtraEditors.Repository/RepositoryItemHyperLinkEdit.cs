@@ -8,5 +8,22 @@ namespace DevExpress.XtraEditors.Repository
         public string Caption { get; set; }
 
         public bool SingleClick { get; set; } = true;
+
+        public System.Drawing.Image Image { get; set; }
+
+        public DevExpress.Utils.HorzAlignment ImageAlignment { get; set; }
+
+        public bool StartLinkOnClickingEmptySpace { get; set; } = true;
+
+        public event System.EventHandler Click;
+
+        public event DevExpress.XtraEditors.Controls.OpenLinkEventHandler OpenLink;
+
+        /// <summary>Raises <see cref="Click"/> and then <see cref="OpenLink"/> for the link <paramref name="link"/>.</summary>
+        public void RaiseOpenLink(object sender, object link)
+        {
+            Click?.Invoke(sender, System.EventArgs.Empty);
+            OpenLink?.Invoke(sender, new DevExpress.XtraEditors.Controls.OpenLinkEventArgs(link));
+        }
     }
 }

@@ -9,5 +9,15 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get; set; }
 
         public bool ShowMenu { get; set; } = true;
+
+        public object Images { get; set; }
+
+        public DevExpress.XtraEditors.Controls.PictureStoreMode PictureStoreMode { get; set; }
+
+        public event System.EventHandler DoubleClick;
+
+        public event DevExpress.XtraEditors.Controls.ChangingEventHandler EditValueChanging;
+
+        public event System.Windows.Forms.KeyEventHandler KeyDown;
     }
 }

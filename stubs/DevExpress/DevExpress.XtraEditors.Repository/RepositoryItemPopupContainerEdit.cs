@@ -8,5 +8,9 @@ namespace DevExpress.XtraEditors.Repository
         public PopupContainerControl PopupControl { get; set; }
 
         public bool CloseOnOuterMouseClick { get; set; } = true;
+
+        public bool CloseOnLostFocus { get; set; } = true;
+
+        public event System.EventHandler BeforePopup;
     }
 }

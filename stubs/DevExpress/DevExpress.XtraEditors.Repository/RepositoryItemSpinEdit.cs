@@ -12,5 +12,12 @@ namespace DevExpress.XtraEditors.Repository
         public decimal Increment { get; set; } = 1;
 
         public bool IsFloatValue { get; set; } = true;
+
+        /// <summary>The mask of the editor (as <see cref="RepositoryItemTextEdit.Mask"/>).</summary>
+        public string EditMask
+        {
+            get { return Mask.EditMask; }
+            set { Mask.EditMask = value; }
+        }
     }
 }

@@ -58,5 +58,18 @@ namespace DevExpress.XtraEditors.Repository
             Mask.EditMask = source.Mask.EditMask;
             Mask.UseMaskAsDisplayFormat = source.Mask.UseMaskAsDisplayFormat;
         }
+
+        public bool ValidateOnEnterKey { get; set; }
+
+        public event DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler FormatEditValue;
+
+        /// <summary>The text shown for a value, after the <see cref="FormatEditValue"/> handlers.</summary>
+        public string FormatEditValueText(object value)
+        {
+            if (FormatEditValue == null) return GetDisplayText(value);
+            var e = new DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs(value);
+            FormatEditValue(this, e);
+            return System.Convert.ToString(e.Value);
+        }
     }
 }

@@ -100,6 +100,7 @@ namespace DevExpress.XtraEditors
                     OnEditValueChanged();
                     return;
                 }
+                OldEditValue = editValue;
                 editValue = changing.NewValue;
                 IsModified = true;
                 OnEditValueChanged();
@@ -126,5 +127,15 @@ namespace DevExpress.XtraEditors
         protected internal virtual void OnPropertiesChanged()
         {
         }
+
+        /// <summary>The border of the editor (its properties' border style).</summary>
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle
+        {
+            get { return Properties.BorderStyle; }
+            set { Properties.BorderStyle = value; }
+        }
+
+        /// <summary>The edit value before its last change.</summary>
+        public object OldEditValue { get; private set; }
     }
 }

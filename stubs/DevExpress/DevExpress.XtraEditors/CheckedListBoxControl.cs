@@ -8,7 +8,7 @@ namespace DevExpress.XtraEditors
 {
     /// <summary>A checked list of <see cref="CheckedListBoxItem"/>s shown in a Windows Forms checked list box;
     /// <see cref="ItemCheck"/> is raised after an item's check state changed (by a click or by the code).</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : BaseCheckedListBoxControl
     {
         private bool syncing;
 
@@ -19,7 +19,7 @@ namespace DevExpress.XtraEditors
             Items.ItemCheckStateChanged += OnItemCheckStateChanged;
         }
 
-        public new CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
+        public new CheckedListBoxItemCollection Items => base.Items;
 
         /// <summary>The checked items.</summary>
         public new IReadOnlyList<CheckedListBoxItem> CheckedItems => Items.Where(item => item.CheckState == CheckState.Checked).ToList();

@@ -22,6 +22,7 @@ namespace DevExpress.XtraEditors
         {
             base.OnEditValueChanged();
             SelectedIndexChanged?.Invoke(this, System.EventArgs.Empty);
+            SelectedValueChanged?.Invoke(this, System.EventArgs.Empty);
         }
 
         public object SelectedItem
@@ -55,6 +56,14 @@ namespace DevExpress.XtraEditors
         protected override object GetPopupValue()
         {
             return list?.SelectedItem ?? EditValue;
+        }
+
+        public event System.EventHandler SelectedValueChanged;
+
+        public event ListBoxDrawItemEventHandler DrawItem
+        {
+            add { Properties.DrawItem += value; }
+            remove { Properties.DrawItem -= value; }
         }
     }
 }

@@ -22,5 +22,18 @@ namespace DevExpress.XtraEditors
                 if (value != null) form.Icon = value;
             }
         }
+
+        /// <summary>Whether the form shows its icon in the caption.</summary>
+        public bool ShowIcon
+        {
+            get { return formShowIcon; }
+            set
+            {
+                formShowIcon = value;
+                if (form != null) form.ShowIcon = value;
+            }
+        }
+
+        private bool formShowIcon = true;
     }
 }

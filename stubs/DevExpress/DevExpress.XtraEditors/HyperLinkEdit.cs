@@ -13,7 +13,7 @@ namespace DevExpress.XtraEditors
         public HyperLinkEdit()
         {
             MaskBox.ReadOnly = true;
-            MaskBox.BorderStyle = BorderStyle.None;
+            MaskBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
             MaskBox.ForeColor = Color.Blue;
             MaskBox.Font = new Font(MaskBox.Font, FontStyle.Underline);
             MaskBox.Cursor = Cursors.Hand;

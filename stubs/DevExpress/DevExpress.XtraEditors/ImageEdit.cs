@@ -30,5 +30,11 @@ namespace DevExpress.XtraEditors
         {
             return new PictureBox { Image = Image, SizeMode = PictureBoxSizeMode.Zoom, Size = new Size(200, 150) };
         }
+
+        /// <summary>The form the popup shows in, when open.</summary>
+        public System.Windows.Forms.Form GetPopupEditForm()
+        {
+            return FindForm()?.OwnedForms.Length > 0 ? FindForm().OwnedForms[0] : null;
+        }
     }
 }

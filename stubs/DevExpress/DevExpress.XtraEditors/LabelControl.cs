@@ -66,5 +66,19 @@ namespace DevExpress.XtraEditors
             if (match.Success)
                 HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Link = match.Groups[1].Value.Trim('"', '\''), Text = DisplayText });
         }
+
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+
+        public new bool AutoEllipsis { get; set; }
+
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+
+        public ImageOptions ImageOptions { get; } = new ImageOptions();
+
+        public bool ShowToolTips { get; set; } = true;
+
+        public bool UseMnemonic { get; set; } = true;
     }
 }

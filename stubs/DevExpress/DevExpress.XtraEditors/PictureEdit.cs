@@ -33,6 +33,7 @@ namespace DevExpress.XtraEditors
         {
             box.Image = EditValue as Image;
             base.OnEditValueChanged();
+            ImageChanged?.Invoke(this, System.EventArgs.Empty);
         }
 
         protected internal override void OnPropertiesChanged()
@@ -41,5 +42,7 @@ namespace DevExpress.XtraEditors
                 : Properties.SizeMode == PictureSizeMode.Zoom || Properties.SizeMode == PictureSizeMode.Squeeze ? PictureBoxSizeMode.Zoom
                 : PictureBoxSizeMode.StretchImage;
         }
+
+        public event System.EventHandler ImageChanged;
     }
 }

@@ -18,5 +18,7 @@ namespace DevExpress.XtraEditors
         {
             return Properties.PopupControl;
         }
+
+        public DevExpress.Utils.DefaultBoolean AllowHtmlTextInToolTip { get; set; }
     }
 }

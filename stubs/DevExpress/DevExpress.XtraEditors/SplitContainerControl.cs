@@ -15,5 +15,14 @@ namespace DevExpress.XtraEditors
                 if (value > 0) SplitterDistance = value;
             }
         }
+
+        /// <summary>Whether the panels stand side by side (true) or one above the other.</summary>
+        public bool Horizontal
+        {
+            get { return Orientation == System.Windows.Forms.Orientation.Vertical; }
+            set { Orientation = value ? System.Windows.Forms.Orientation.Vertical : System.Windows.Forms.Orientation.Horizontal; }
+        }
+
+        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

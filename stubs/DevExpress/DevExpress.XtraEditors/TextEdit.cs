@@ -79,7 +79,7 @@ namespace DevExpress.XtraEditors
             MaskBox.ReadOnly = Properties.ReadOnly;
             MaskBox.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
             MaskBox.PasswordChar = Properties.PasswordChar;
-            MaskBox.BorderStyle = Properties.BorderStyle == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.Fixed3D;
+            MaskBox.BorderStyle = Properties.BorderStyle == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D;
             if (Properties.Appearance.Options.UseBackColor && !Properties.Appearance.BackColor.IsEmpty && Properties.Appearance.BackColor.A == 255)
                 MaskBox.BackColor = Properties.Appearance.BackColor;
         }

@@ -31,5 +31,8 @@ namespace DevExpress.XtraEditors
             EditValue = string.Join(Separator + " ", Properties.Tokens.Select(t => t.Value));
             base.OnValidated(e);
         }
+
+        /// <summary>The text being typed, not yet a token.</summary>
+        public string EditText => MaskBox.Text;
     }
 }

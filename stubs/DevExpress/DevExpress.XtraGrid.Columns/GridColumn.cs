@@ -110,5 +110,7 @@ namespace DevExpress.XtraGrid.Columns
                 return Summary[0] as GridColumnSummaryItem;
             }
         }
+
+        public int MinWidth { get; set; } = 20;
     }
 }

@@ -11,7 +11,7 @@ namespace DevExpress.XtraGrid.Columns
 
         public bool ReadOnly { get; set; }
 
-        public bool AllowSort { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean AllowSort { get; set; }
 
         public bool AllowMove { get; set; } = true;
 

@@ -13,9 +13,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public bool FieldAutoHeight { get; set; }
 
-        public bool AllowAddRows { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowAddRows { get; set; }
 
-        public bool AllowDeleteRows { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowDeleteRows { get; set; }
 
         public bool AutoExpandAllGroups { get; set; }
 

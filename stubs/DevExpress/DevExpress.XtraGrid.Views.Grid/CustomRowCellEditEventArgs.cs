@@ -20,5 +20,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridColumn Column { get; }
 
         public RepositoryItem RepositoryItem { get; set; }
+
+        public object CellValue { get; set; }
     }
 }

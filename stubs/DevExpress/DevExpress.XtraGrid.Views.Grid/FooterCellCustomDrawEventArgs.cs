@@ -17,5 +17,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; }
 
         public GridColumn Column { get; }
+
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+
+        /// <summary>Draws the cell the usual way.</summary>
+        public void DefaultDraw()
+        {
+            Painter?.DrawObject(Info);
+            Handled = true;
+        }
     }
 }

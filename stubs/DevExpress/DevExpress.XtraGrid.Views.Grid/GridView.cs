@@ -142,5 +142,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             CustomSummaryCalculate(this, end);
             return end.TotalValue;
         }
+
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+
+        /// <summary>The field shown in a row's preview section.</summary>
+        public string PreviewFieldName { get; set; }
+
+        /// <summary>The open detail view of a master row; details are not shown here, so there is none.</summary>
+        public BaseView GetDetailView(int rowHandle, int relationIndex)
+        {
+            return null;
+        }
     }
 }

@@ -213,6 +213,7 @@ namespace DevExpress.XtraGrid
             base.OnCellClick(e);
             if (e.RowIndex >= 0 && mainView is Views.Grid.GridView view)
                 view.RaiseRowClick(e.RowIndex, e.ColumnIndex >= 0 ? Columns[e.ColumnIndex].Tag as Columns.GridColumn : null);
+            if (e.RowIndex >= 0 && mainView is Views.Tile.TileView tileView) tileView.RaiseItemClick(e.RowIndex);
         }
 
         protected override void OnRowValidating(DataGridViewCellCancelEventArgs e)

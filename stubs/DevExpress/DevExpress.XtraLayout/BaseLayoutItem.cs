@@ -112,5 +112,41 @@ namespace DevExpress.XtraLayout
         {
             OnChanged();
         }
+
+        public bool AllowHotTrack { get; set; } = true;
+
+        public bool ShowInCustomizationForm { get; set; } = true;
+
+        /// <summary>Hides the item (it stays in the customization list).</summary>
+        public void HideToCustomization()
+        {
+            Visibility = LayoutVisibility.OnlyInCustomization;
+        }
+
+        /// <summary>Shows a hidden item again, placed next to <paramref name="target"/>.</summary>
+        public void RestoreFromCustomization(BaseLayoutItem target, InsertType insertType)
+        {
+            Visibility = LayoutVisibility.Always;
+            if (target != null && target != Parent) Move(target, insertType);
+        }
+
+        /// <summary>Shows a hidden item again at the end of <paramref name="group"/>.</summary>
+        public void RestoreFromCustomization(LayoutControlGroup group)
+        {
+            RestoreFromCustomization(group, InsertType.Bottom);
+        }
+
+        /// <summary>Enables or disables the item (the control of a control item).</summary>
+        public bool Enabled
+        {
+            get { return itemEnabled; }
+            set
+            {
+                itemEnabled = value;
+                if (this is LayoutControlItem item && item.Control != null) item.Control.Enabled = value;
+            }
+        }
+
+        private bool itemEnabled = true;
     }
 }

@@ -198,5 +198,7 @@ namespace DevExpress.XtraLayout
                 AutoEllipsis = true;
             }
         }
+
+        public int ClientWidth => ClientSize.Width;
     }
 }

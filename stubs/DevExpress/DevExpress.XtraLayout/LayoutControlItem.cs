@@ -34,5 +34,27 @@ namespace DevExpress.XtraLayout
         public ContentAlignment ControlAlignment { get; set; }
 
         public TextAlignModeItem TextAlignMode { get; set; }
+
+        /// <summary>Whether the control shows (the item keeps its place).</summary>
+        public bool ContentVisible
+        {
+            get { return Control?.Visible ?? true; }
+            set { if (Control != null) Control.Visible = value; }
+        }
+
+        public bool FillControlToClientArea { get; set; } = true;
+
+        public bool TrimClientAreaToControl { get; set; } = true;
+
+        public LayoutItemImageOptions ImageOptions { get; } = new LayoutItemImageOptions();
+
+        public BaseLayoutItemOptionsPrint OptionsPrint { get; } = new BaseLayoutItemOptionsPrint();
+
+        public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
+
+        /// <summary>An item for <paramref name="parent"/>, placed by the caller (by <see cref="BaseLayoutItem.Move"/> or <see cref="LayoutGroup.AddItem(BaseLayoutItem)"/>).</summary>
+        public LayoutControlItem(LayoutControlGroup parent, bool initialize)
+        {
+        }
     }
 }

@@ -2,6 +2,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.Utils;
+using DevExpress.XtraLayout.Utils;
 
 namespace DevExpress.XtraLayout
 {
@@ -79,6 +80,42 @@ namespace DevExpress.XtraLayout
             foreach (var item in items) item.Parent = null;
             items.Clear();
             OnChanged();
+        }
+
+        private bool enabled = true;
+
+        /// <summary>Enables or disables the controls of the group's items.</summary>
+        public bool Enabled
+        {
+            get { return enabled; }
+            set
+            {
+                enabled = value;
+                foreach (var item in Items)
+                {
+                    if (item is LayoutControlItem controlItem && controlItem.Control != null) controlItem.Control.Enabled = value;
+                    else if (item is LayoutGroup group) group.Enabled = value;
+                }
+            }
+        }
+
+        public LayoutMode LayoutMode { get; set; }
+
+        public OptionsTableLayoutGroup OptionsTableLayoutGroup { get; } = new OptionsTableLayoutGroup();
+
+        public void BeginUpdate()
+        {
+            Owner?.BeginUpdate();
+        }
+
+        public void EndUpdate()
+        {
+            Owner?.EndUpdate();
+        }
+
+        public BaseLayoutItem AddItem(BaseLayoutItem item)
+        {
+            return Add(item);
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress type DevExpress.XtraLayout.LayoutGroupItemCollection (not served here), written from the callers in this tree: called members only.
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DevExpress.XtraLayout
 {
@@ -46,6 +47,12 @@ namespace DevExpress.XtraLayout
         IEnumerator IEnumerable.GetEnumerator()
         {
             return GetEnumerator();
+        }
+
+        /// <summary>Removes every item of the group.</summary>
+        public void Clear()
+        {
+            foreach (var item in this.ToList()) Remove(item);
         }
     }
 }

@@ -8,5 +8,7 @@ namespace DevExpress.XtraLayout
         public int TextToControlDistance { get; set; } = 5;
 
         public FieldTextAlignMode AlignMode { get; set; }
+
+        public TextAlignMode TextAlignMode { get; set; }
     }
 }

@@ -6,6 +6,7 @@ namespace DevExpress.XtraLayout
     {
         UseParentOptions,
         AutoSize,
-        CustomSize
+        CustomSize,
+        AlignWithControl
     }
 }

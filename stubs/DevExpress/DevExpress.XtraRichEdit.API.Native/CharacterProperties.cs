@@ -12,5 +12,7 @@ namespace DevExpress.XtraRichEdit.API.Native
         public bool? Bold { get; set; }
 
         public bool? Italic { get; set; }
+
+        public float? Spacing { get; set; }
     }
 }

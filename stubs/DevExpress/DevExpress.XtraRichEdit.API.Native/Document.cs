@@ -108,5 +108,38 @@ namespace DevExpress.XtraRichEdit.API.Native
                 return true;
             }
         }
+
+        public ParagraphProperties DefaultParagraphProperties { get; } = new ParagraphProperties();
+
+        private int updateCount;
+
+        public void BeginUpdate()
+        {
+            updateCount++;
+        }
+
+        public void EndUpdate()
+        {
+            if (updateCount > 0) updateCount--;
+        }
+
+        public DocumentPosition CreatePosition(int start)
+        {
+            return new DocumentPosition(System.Math.Max(0, System.Math.Min(start, text.Length)));
+        }
+
+        public DocumentRange CreateRange(int start, int length)
+        {
+            var from = CreatePosition(start);
+            return new DocumentRange(from, CreatePosition(from.ToInt() + length));
+        }
+
+        /// <summary>Puts <paramref name="value"/> in place of the text of <paramref name="range"/>.</summary>
+        public DocumentRange Replace(DocumentRange range, string value)
+        {
+            var start = range.Start;
+            Delete(range);
+            return InsertText(start, value);
+        }
     }
 }

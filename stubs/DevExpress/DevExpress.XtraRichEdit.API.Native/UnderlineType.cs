@@ -7,6 +7,7 @@ namespace DevExpress.XtraRichEdit.API.Native
         None,
         Single,
         Double,
-        Dotted
+        Dotted,
+        Wave
     }
 }

@@ -38,5 +38,11 @@ namespace DevExpress.XtraTreeList.Columns
         public void BestFit()
         {
         }
+
+        public DevExpress.Data.SummaryItemType RowFooterSummary { get; set; }
+
+        public string RowFooterSummaryStrFormat { get; set; }
+
+        public DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
     }
 }

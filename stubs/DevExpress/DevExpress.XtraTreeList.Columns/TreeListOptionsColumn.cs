@@ -18,5 +18,9 @@ namespace DevExpress.XtraTreeList.Columns
         public bool ShowInCustomizationForm { get; set; } = true;
 
         public bool AllowMoveToCustomizationForm { get; set; } = true;
+
+        public bool AllowMove { get; set; } = true;
+
+        public bool AllowSize { get; set; } = true;
     }
 }

@@ -146,5 +146,20 @@ namespace DevExpress.XtraTreeList.Nodes
                 return index > 0 ? siblings[index - 1] : null;
             }
         }
+
+        public int StateImageIndex { get; set; } = -1;
+
+        /// <summary>The text the node's cell shows in <paramref name="column"/>.</summary>
+        public string GetDisplayText(object column)
+        {
+            return column is Columns.TreeListColumn treeListColumn ? TreeList.GetNodeDisplayText(this, treeListColumn) : System.Convert.ToString(GetValue(column));
+        }
+
+        /// <summary>A node of id <paramref name="id"/> for the collection <paramref name="owner"/> (added by the caller).</summary>
+        public TreeListNode(int id, TreeListNodes owner)
+            : this(owner.TreeList, owner.ParentNode)
+        {
+            Id = id;
+        }
     }
 }

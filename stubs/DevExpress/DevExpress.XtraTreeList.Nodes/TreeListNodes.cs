@@ -39,5 +39,15 @@ namespace DevExpress.XtraTreeList.Nodes
             base.ClearItems();
             treeList?.RefreshNodes();
         }
+
+        public TreeList TreeList => treeList;
+
+        /// <summary>Adds a node with the values (an array, one per column, or a single first-column value).</summary>
+        public TreeListNode Add(object nodeData)
+        {
+            var node = treeList.AppendNode(nodeData is object[] ? nodeData : new[] { nodeData }, owner);
+            if (!Contains(node)) Add(node);
+            return node;
+        }
     }
 }

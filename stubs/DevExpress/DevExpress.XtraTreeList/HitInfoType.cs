@@ -10,6 +10,7 @@ namespace DevExpress.XtraTreeList
         Button,
         Column,
         Row,
-        NodeCheckBox
+        NodeCheckBox,
+        RowFooter
     }
 }

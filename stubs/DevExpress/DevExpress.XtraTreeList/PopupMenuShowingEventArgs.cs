@@ -13,5 +13,8 @@ namespace DevExpress.XtraTreeList
         }
 
         public TreeListMenu Menu { get; }
+
+        /// <summary>Where the menu is asked for, in the tree list's coordinates.</summary>
+        public System.Drawing.Point Point { get; set; }
     }
 }

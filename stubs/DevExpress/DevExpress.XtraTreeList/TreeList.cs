@@ -11,6 +11,9 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Nodes.Operations;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraTreeList
 {
@@ -341,6 +344,314 @@ namespace DevExpress.XtraTreeList
         {
             base.OnAfterExpand(e);
             if (!syncing && e.Node?.Tag is TreeListNode node) AfterExpand?.Invoke(this, new NodeEventArgs(node));
+        }
+
+        private readonly Dictionary<TreeListColumn, string> columnErrors = new Dictionary<TreeListColumn, string>();
+
+        public TreeListOptionsCustomization OptionsCustomization { get; } = new TreeListOptionsCustomization();
+
+        public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
+
+        public TreeListOptionsDragAndDrop OptionsDragAndDrop { get; } = new TreeListOptionsDragAndDrop();
+
+        public TreeListOptionsNavigation OptionsNavigation { get; } = new TreeListOptionsNavigation();
+
+        public ToolTipController ToolTipController { get; set; }
+
+        public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
+
+        public Rectangle CustomizationFormBounds { get; set; }
+
+        /// <summary>The field holding a row's parent key, for self-referencing data.</summary>
+        public string ParentFieldName { get; set; }
+
+        /// <summary>The field holding a row's child list, for hierarchical data.</summary>
+        public string ChildListFieldName { get; set; }
+
+        /// <summary>The parent key of the root rows.</summary>
+        public object RootValue { get; set; }
+
+        /// <summary>The column of the focused cell.</summary>
+        public TreeListColumn FocusedColumn { get; set; }
+
+        /// <summary>The value of the focused cell.</summary>
+        public object FocusedValue => FocusedNode == null || FocusedColumn == null ? null : FocusedNode.GetValue(FocusedColumn);
+
+        /// <summary>The editor of the cell being edited; cells here are not edited in place.</summary>
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
+
+        public event AfterDragNodeEventHandler AfterDragNode;
+
+        public event BeforeDragNodeEventHandler BeforeDragNode;
+
+        public event CompareNodeValuesEventHandler CompareNodeValues;
+
+        public event CustomDrawRowFooterCellEventHandler CustomDrawRowFooterCell;
+
+        public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
+
+        public event GetCustomNodeCellEditEventHandler CustomNodeCellEditForEditing;
+
+        public event GetNodeDisplayValueEventHandler GetNodeDisplayValue;
+
+        public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
+
+        public event NodeChangedEventHandler NodeChanged;
+
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+
+        public event EventHandler SelectionChanged;
+
+        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+
+        /// <summary>Adds a node under the node of id <paramref name="parentNodeId"/> (-1 for a root).</summary>
+        public TreeListNode AppendNode(object nodeData, int parentNodeId)
+        {
+            var node = AppendNode(nodeData, FindNodeByID(parentNodeId));
+            NodeChanged?.Invoke(this, new NodeChangedEventArgs(node, NodeChangeTypeEnum.Add));
+            return node;
+        }
+
+        public void BeginUnboundLoad()
+        {
+            BeginUpdate();
+        }
+
+        public void EndUnboundLoad()
+        {
+            EndUpdate();
+        }
+
+        /// <summary>Removes a node (and its children) from the tree.</summary>
+        public void DeleteNode(TreeListNode node)
+        {
+            if (node == null) return;
+            (node.ParentNode?.Nodes ?? Nodes).Remove(node);
+            RefreshNodes();
+            NodeChanged?.Invoke(this, new NodeChangedEventArgs(node, NodeChangeTypeEnum.Remove));
+        }
+
+        public void DeleteSelectedNodes()
+        {
+            foreach (var node in Selection.ToList()) DeleteNode(node);
+        }
+
+        public void ClearSelection()
+        {
+            Selection.Clear();
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Focuses and selects a node.</summary>
+        public void SelectNode(TreeListNode node)
+        {
+            if (node == null) return;
+            if (!Selection.Contains(node)) Selection.Add(node);
+            FocusedNode = node;
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public TreeListNode FindNode(Predicate<TreeListNode> match)
+        {
+            return AllNodes().FirstOrDefault(node => match(node));
+        }
+
+        public TreeListNode FindNodeByID(int id)
+        {
+            return AllNodes().FirstOrDefault(node => node.Id == id);
+        }
+
+        /// <summary>The data row a bound node shows.</summary>
+        public object GetDataRecordByNode(TreeListNode node)
+        {
+            return node?.Tag;
+        }
+
+        /// <summary>The data row of the node of id <paramref name="nodeId"/>.</summary>
+        public object GetRow(int nodeId)
+        {
+            return GetDataRecordByNode(FindNodeByID(nodeId));
+        }
+
+        public object GetFocusedRow()
+        {
+            return GetDataRecordByNode(FocusedNode);
+        }
+
+        /// <summary>The column's footer summary over <paramref name="nodes"/> (sum, count, min, max or average of the numbers).</summary>
+        public object GetGroupSummaryValue(TreeListColumn column, TreeListNodes nodes)
+        {
+            var values = nodes.Select(node => node.GetValue(column)).Where(value => value != null && !(value is DBNull)).ToList();
+            switch (column.RowFooterSummary)
+            {
+                case SummaryItemType.Count: return values.Count;
+                case SummaryItemType.Min: return values.Count == 0 ? null : (object)values.Min(Convert.ToDecimal);
+                case SummaryItemType.Max: return values.Count == 0 ? null : (object)values.Max(Convert.ToDecimal);
+                case SummaryItemType.Average: return values.Count == 0 ? null : (object)values.Average(Convert.ToDecimal);
+                default: return values.Sum(Convert.ToDecimal);
+            }
+        }
+
+        /// <summary>The column's summary over the root nodes.</summary>
+        public object GetSummaryValue(TreeListColumn column)
+        {
+            return GetGroupSummaryValue(column, Nodes);
+        }
+
+        public void RefreshDataSource()
+        {
+            DataSource = DataSource;
+        }
+
+        /// <summary>Shows a node's values again.</summary>
+        public void RefreshNode(TreeListNode node)
+        {
+            node?.RefreshText();
+        }
+
+        public void InvalidateNode(TreeListNode node)
+        {
+            RefreshNode(node);
+            Invalidate();
+        }
+
+        public void InvalidateNodes()
+        {
+            RefreshTexts();
+            Invalidate();
+        }
+
+        /// <summary>Expands the node's parents and scrolls it into view.</summary>
+        public void MakeNodeVisible(TreeListNode node)
+        {
+            for (var parent = node?.ParentNode; parent != null; parent = parent.ParentNode) parent.Expanded = true;
+            node?.ViewNode.EnsureVisible();
+        }
+
+        /// <summary>Focuses the first node and returns it.</summary>
+        public TreeListNode MoveFirst()
+        {
+            var node = Nodes.FirstNode;
+            if (node != null) FocusedNode = node;
+            return node;
+        }
+
+        /// <summary>Moves a node to another place among its siblings.</summary>
+        public void SetNodeIndex(TreeListNode node, int index)
+        {
+            var siblings = node.ParentNode?.Nodes ?? Nodes;
+            if (!siblings.Remove(node)) return;
+            siblings.Insert(Math.Max(0, Math.Min(index, siblings.Count)), node);
+            RefreshNodes();
+        }
+
+        /// <summary>Marks (or, with an empty text, clears) an error on a column of the focused node.</summary>
+        public void SetColumnError(TreeListColumn column, string errorText)
+        {
+            if (string.IsNullOrEmpty(errorText)) columnErrors.Remove(column);
+            else columnErrors[column] = errorText;
+        }
+
+        public string GetColumnError(TreeListColumn column)
+        {
+            return columnErrors.TryGetValue(column, out var error) ? error : string.Empty;
+        }
+
+        /// <summary>Ends editing, after a <see cref="ValidatingEditor"/> check of the focused value.</summary>
+        public void CloseEditor()
+        {
+            if (ValidatingEditor == null) return;
+            var e = new BaseContainerValidateEditorEventArgs(FocusedValue);
+            ValidatingEditor(this, e);
+            if (!e.Valid && FocusedColumn != null) SetColumnError(FocusedColumn, e.ErrorText);
+        }
+
+        /// <summary>Asks for the editor of the focused cell.</summary>
+        public void ShowEditor()
+        {
+            if (FocusedNode == null || FocusedColumn == null) return;
+            var e = new GetCustomNodeCellEditEventArgs(FocusedColumn, FocusedNode, FocusedColumn.ColumnEdit);
+            CustomNodeCellEditForEditing?.Invoke(this, e);
+            CustomNodeCellEdit?.Invoke(this, e);
+        }
+
+        /// <summary>The text a cell shows, after <see cref="GetNodeDisplayValue"/>.</summary>
+        public string GetNodeDisplayText(TreeListNode node, TreeListColumn column)
+        {
+            var e = new GetNodeDisplayValueEventArgs(column, node) { Value = node.GetValue(column) };
+            GetNodeDisplayValue?.Invoke(this, e);
+            return Convert.ToString(e.Value);
+        }
+
+        /// <summary>Compares two nodes by a column, through <see cref="CompareNodeValues"/> when handled.</summary>
+        public int CompareNodes(TreeListNode node1, TreeListNode node2, TreeListColumn column)
+        {
+            var e = new CompareNodeValuesEventArgs(node1, node2, node1.GetValue(column), node2.GetValue(column), column);
+            CompareNodeValues?.Invoke(this, e);
+            return e.Result;
+        }
+
+        /// <summary>Asks <see cref="BeforeDragNode"/> whether a node may be dragged.</summary>
+        public bool CanDragNode(TreeListNode node)
+        {
+            var e = new BeforeDragNodeEventArgs(node);
+            BeforeDragNode?.Invoke(this, e);
+            return e.CanDrag;
+        }
+
+        protected override void OnItemDrag(ItemDragEventArgs e)
+        {
+            base.OnItemDrag(e);
+            if (OptionsDragAndDrop.DragNodesMode == DragNodesMode.None || !((e.Item as TreeNode)?.Tag is TreeListNode node) || !CanDragNode(node)) return;
+            DoDragDrop(node, DragDropEffects.Move);
+        }
+
+        protected override void OnDragOver(DragEventArgs e)
+        {
+            base.OnDragOver(e);
+            if (e.Data.GetDataPresent(typeof(TreeListNode))) e.Effect = DragDropEffects.Move;
+        }
+
+        /// <summary>Drops a dragged node under the node at the drop point.</summary>
+        protected override void OnDragDrop(DragEventArgs e)
+        {
+            base.OnDragDrop(e);
+            if (!(e.Data.GetData(typeof(TreeListNode)) is TreeListNode node)) return;
+            var target = CalcHitInfo(PointToClient(new Point(e.X, e.Y))).Node;
+            for (var n = target; n != null; n = n.ParentNode) if (n == node) return;
+            (node.ParentNode?.Nodes ?? Nodes).Remove(node);
+            (target?.Nodes ?? Nodes).Add(node);
+            RefreshNodes();
+            AfterDragNode?.Invoke(this, new NodeEventArgs(node));
+        }
+
+        private DevExpress.Utils.ImageCollection stateImages;
+
+        /// <summary>The images of the nodes' state (an image collection or image list).</summary>
+        public new object StateImageList
+        {
+            get { return (object)stateImages ?? base.StateImageList; }
+            set
+            {
+                stateImages = value as DevExpress.Utils.ImageCollection;
+                base.StateImageList = value as ImageList;
+            }
+        }
+
+        public new event NodeEventHandler AfterCollapse;
+
+        protected override void OnAfterCollapse(TreeViewEventArgs e)
+        {
+            base.OnAfterCollapse(e);
+            if (e.Node?.Tag is TreeListNode node) AfterCollapse?.Invoke(this, new NodeEventArgs(node));
+        }
+
+        /// <summary>Adds a node under the node of id <paramref name="parentNodeId"/> (-1 for a root), keeping <paramref name="tag"/>.</summary>
+        public TreeListNode AppendNode(object nodeData, int parentNodeId, object tag)
+        {
+            var node = AppendNode(nodeData, parentNodeId);
+            node.Tag = tag;
+            return node;
         }
     }
 }

@@ -15,5 +15,9 @@ namespace DevExpress.XtraTreeList
         public AppearanceObject Empty { get; } = new AppearanceObject();
 
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
     }
 }

@@ -16,5 +16,8 @@ namespace DevExpress.XtraTreeList
         public bool InRowCell => HitInfoType == HitInfoType.Cell;
 
         public bool InRow => Node != null;
+
+        /// <summary>Whether the point is on a row footer (a node's children summary).</summary>
+        public bool InRowFooter => HitInfoType == HitInfoType.RowFooter;
     }
 }

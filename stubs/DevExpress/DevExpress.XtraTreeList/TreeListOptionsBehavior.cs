@@ -12,5 +12,13 @@ namespace DevExpress.XtraTreeList
         public bool AllowRecursiveNodeChecking { get; set; }
 
         public bool AllowIndeterminateCheckState { get; set; }
+
+        public bool AllowExpandOnDblClick { get; set; } = true;
+
+        public TreeListEditorShowMode EditorShowMode { get; set; }
+
+        public bool KeepSelectedOnClick { get; set; } = true;
+
+        public bool ResizeNodes { get; set; } = true;
     }
 }

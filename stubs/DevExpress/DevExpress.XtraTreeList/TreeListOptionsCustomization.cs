@@ -12,5 +12,9 @@ namespace DevExpress.XtraTreeList
         public bool AllowQuickHideColumns { get; set; } = true;
 
         public bool ShowBandsInCustomizationForm { get; set; } = true;
+
+        public bool AllowFilter { get; set; } = true;
+
+        public bool AllowSort { get; set; } = true;
     }
 }

@@ -8,5 +8,9 @@ namespace DevExpress.XtraTreeList
         public bool EnableFooterMenu { get; set; } = true;
 
         public bool ShowAutoFilterRowItem { get; set; } = true;
+
+        public bool EnableColumnMenu { get; set; } = true;
+
+        public bool EnableNodeMenu { get; set; } = true;
     }
 }

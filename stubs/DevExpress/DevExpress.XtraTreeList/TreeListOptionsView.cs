@@ -24,5 +24,13 @@ namespace DevExpress.XtraTreeList
         public DrawFocusRectStyle FocusRectStyle { get; set; }
 
         public LineStyle TreeLineStyle { get; set; }
+
+        public bool ExpandButtonCentered { get; set; } = true;
+
+        public bool ShowButtons { get; set; } = true;
+
+        public bool ShowIndentAsRowStyle { get; set; }
+
+        public bool ShowRowFooterSummary { get; set; }
     }
 }

@@ -10,7 +10,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Base.Property.Formatters;
-using Com.Torsatra.ServiceManager.Reports.Base.Property.Formatters.Base;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using Com.Torsatra.ServiceManager.ReportsBase;

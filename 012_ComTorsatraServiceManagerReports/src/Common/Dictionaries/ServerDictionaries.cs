@@ -7,7 +7,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Dictionaries
 	using System.Linq;
 	using BaseUI;
 	using BizLogic;
-	using Def;
 	using General;
 	using Properties;
 	using Registrators;

@@ -4,7 +4,6 @@ using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.DictionaryService;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Items;
-using Com.Torsatra.ServiceManager.UIComponents.WPF.ViewModel;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 {

@@ -1,5 +1,4 @@
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.UIComponents.WPF.ViewModel;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 {

@@ -2,7 +2,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
-using Com.Torsatra.ServiceManager.Reports.Controllers.ADG;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer.PaymentHistory;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer.PrepaidCards;
@@ -20,7 +19,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PaymentMeans;
 using Com.Torsatra.ServiceManager.ReportsBase.Nodes;
 using System.Collections.Generic;
 using System.Linq;
-using Com.Torsatra.ServiceManager.TransportLayer.Entities;
 using Com.Torsatra.ServiceManager.Utils;
 
 

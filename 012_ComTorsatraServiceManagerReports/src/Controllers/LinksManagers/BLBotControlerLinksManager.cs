@@ -1,5 +1,4 @@
 using Com.Torsatra.ServiceManager.Reports.Base;
-using Com.Torsatra.ServiceManager.Reports.Controllers.ADG;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.BotExplorer;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.BotExplorer.CasinoGames;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.BotExplorer.PokerGames;

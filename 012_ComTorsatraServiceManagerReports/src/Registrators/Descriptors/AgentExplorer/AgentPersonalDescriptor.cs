@@ -1,6 +1,4 @@
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.BizLogic.Caches;
-using Com.Torsatra.ServiceManager.BizLogic.Caches.Common;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.PersonalInfo;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
@@ -9,14 +7,8 @@ using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using System;
 using System.Collections.Generic;
-using Com.Torsatra.ServiceManager.ReportsBase.Base;
-using Com.Torsatra.ServiceManager.ReportsBase.ObjectData;
 using System.Windows;
 using Com.Torsatra.ServiceManager.Helpers;
-using Com.Torsatra.ServiceManager.Reports.Documents;
-using Com.Torsatra.ServiceManager.Reports.Documents.Templating;
-using Com.Torsatra.ServiceManager.Reports.Reports.CardView.Columns;
-using Com.Torsatra.ServiceManager.CommManagers.ApiRequests;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer
 {

@@ -2,8 +2,6 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transfers.TransfersToAgents;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.ReferredAgents;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.ReferredPlayers;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Common.Referring;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Referral.ReferredFriends;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using System;

@@ -6,7 +6,6 @@ using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.ReferredPlayers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.RevenueFromPlayersGame;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Accounting.Summary;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.Transfers.AgentTransfers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Summary;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;

@@ -4,7 +4,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Adjustment;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameSessions;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameTemplates;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.JoiningRequests;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Members;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Tables.History;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Tables.Settings;

@@ -5,7 +5,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.ChatHis
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.SendChatMessage;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.PokerGameSessions;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Tables;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Ban;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameSessions;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;

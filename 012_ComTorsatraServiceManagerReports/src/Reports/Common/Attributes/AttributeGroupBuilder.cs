@@ -41,6 +41,14 @@ internal partial class AttributeGroupBuilder<GroupEnum, AttributeEmum> where Gro
             .ToDictionary(group => @group.Key, group => @group.Value);
     }
 
+    /// <summary>
+    /// A group is accepted when it is one of the groups the builder was given.
+    /// </summary>
+    private bool IsAddGroup(DictionaryEntryGroup attributeGroup)
+    {
+        return attributeGroups.Contains(attributeGroup.GroupId);
+    }
+
     private KeyValuePair<BLBaseGUID, ICollection<BLBaseGUID>> GetGroupedAttributes(DictionaryEntryGroup attributeGroup)
     {
         // EntryIds is copied to a list so Contains can be called on it repeatedly.

@@ -7,7 +7,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.AuditLog
     using Com.Torsatra.ServiceManager.Reports.Base.Property;
     using Com.Torsatra.ServiceManager.Reports.Common;
     using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
-    using Com.Torsatra.ServiceManager.Reports.Common.Formatters.LinkFormatters;
     using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
     using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.CaptionData;
     using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.CaptionData;

@@ -19,9 +19,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters
     internal class BLAccountingFilter : AccountingFilter
     {
         /// <summary>
-        /// The selector may list all wallets, not only general currency wallets.
+        /// The selector offers no user-preferred entry.
         /// </summary>
-        [GeneralCurrencySelector(generalCurrencyWalletOnly: false)]
+        [GeneralCurrencySelector(showUserPreferred: false)]
         private Reports.Common.CurrencyFilter.WalletGroupedSingleSelector wallet;
         
         protected BLAccountingFilter(IServer server) : base(server)

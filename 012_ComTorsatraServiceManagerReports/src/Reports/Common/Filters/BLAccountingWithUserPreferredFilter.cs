@@ -20,9 +20,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters
     internal class BLAccountingWithUserPreferredFilter : BLRepPeriodWithTimeFilter
     {
         /// <summary>
-        /// Only general currency wallets are offered here, unlike the plain accounting filter.
+        /// The user-preferred entry is offered here, unlike the plain accounting filter.
         /// </summary>
-        [GeneralCurrencySelector(generalCurrencyWalletOnly: true)]
+        [GeneralCurrencySelector(showUserPreferred: true)]
         private Reports.Common.CurrencyFilter.WalletGroupedSingleSelector wallet;
         
         protected BLAccountingWithUserPreferredFilter(IServer server) : base(server)

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 
-using Com.Torsatra.ServiceManager.Base.BL.Interfaces;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 
-using Com.Torsatra.ServiceManager.Base.BL;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Common;
+using Com.Torsatra.ServiceManager.BizLogic.DateRange;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range;
@@ -144,7 +144,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters {
         private readonly DateTimeRangeGUIConverter range;
         private AccCoarseningConfig config;
 
-        public CoarsenedDateTimeRangeGuiConverter(string mask, DateTimeGuiConverterOptions options, IReadOnlyList<BLDateRange.RollingPeriodType> rollingPeriodTypes = null) {
+        public CoarsenedDateTimeRangeGuiConverter(string mask, DateTimeGuiConverterOptions options, IReadOnlyList<RollingPeriodType> rollingPeriodTypes = null) {
 
             range = DateTimeRangeGUIConverter.DateTimeRangeGuiConverterFactory.Create(mask, options, rollingPeriodTypes);
             range.Control.EditValueChanged += OnRangeChanged;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Common;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Faces;
 using Com.Torsatra.ServiceManager.Reports.Registrators;

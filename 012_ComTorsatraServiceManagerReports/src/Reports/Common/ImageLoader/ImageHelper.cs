@@ -195,7 +195,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.ImageLoader
 			}
 			catch (Exception ex)
 			{
-				ex.ProcessError();
+				MessageHelper.ProcessError(ex);
 			}
 		}
 

@@ -25,20 +25,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.ImageLoader
 							// fails.
 							if (mediaType == null || !mediaType.Contains("image"))
 							{
-								return Result.Fail<byte[]>("downloaded content isn't image");
+								return Result.Failure<byte[]>("downloaded content isn't image");
 							}
 
-							return Result.Ok(await response.Content.ReadAsByteArrayAsync());
+							return Result.Success(await response.Content.ReadAsByteArrayAsync());
 						}
 						var statusCode = response.StatusCode;
 						// For example "404 NotFound".
-						return Result.Fail<byte[]>($"{(int)statusCode} {statusCode}");
+						return Result.Failure<byte[]>($"{(int)statusCode} {statusCode}");
 					}
 				}
 			}
 			catch (HttpRequestException e)
 			{
-				return Result.Fail<byte[]>(e.InnerException != null ? e.InnerException.Message : e.Message);
+				return Result.Failure<byte[]>(e.InnerException != null ? e.InnerException.Message : e.Message);
 			}
 		}
 	}

@@ -119,7 +119,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range
             // would see the same instance and not notify.
             this.OnPropertyChanged(nameof(this.DateTimeRange));
             this.CalendarPeriodEnabled = this.dateTimeRange.Period == PeriodType.Calendar ||
-                                        (this.dateTimeRange.Period == PeriodType.Rolling && this.dateTimeRange.RollingPeriod != RollingPeriodType.OutOfRange);
+                                        (this.dateTimeRange.Period == PeriodType.Rolling && this.dateTimeRange.RollingPeriod != null);
             // This is null only when both ends are empty.
             this.DateTimeRangeFormatViewModel = this.From is null && this.To is null ? null : new DateTimeRangeFormatViewModel(this.dateTimeRange, this.TimeMask, this.IsMonthYear);
         }

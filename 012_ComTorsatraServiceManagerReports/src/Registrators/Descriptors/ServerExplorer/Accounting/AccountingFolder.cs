@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Accounting.Player
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Accounting.Summary;
-using Com.Torsatra.ServiceManager.ReportsBase.Temporary.Descriptors;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Accounting.AgentsBalance;
 
 

@@ -1,4 +1,3 @@
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Settings.Access;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;

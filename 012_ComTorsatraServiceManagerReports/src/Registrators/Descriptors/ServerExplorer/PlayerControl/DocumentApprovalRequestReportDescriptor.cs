@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Registrators.Actions.ExtendedMessage;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Export;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Verification;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;

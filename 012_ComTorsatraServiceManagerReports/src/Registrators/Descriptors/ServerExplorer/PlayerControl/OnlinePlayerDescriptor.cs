@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Registrators.Actions.ExtendedMessage;
-using Com.Torsatra.ServiceManager.Reports.Reports.Game.TableManagement.TableMessages;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Settings;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.PlayerNotificaiton;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.ServerMessage;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.OnlinePlayers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo;

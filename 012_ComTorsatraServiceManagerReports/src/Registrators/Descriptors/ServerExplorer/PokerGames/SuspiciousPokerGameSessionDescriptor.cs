@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 
 using Com.Torsatra.ServiceManager.ReportsBase;
-using Com.Torsatra.ServiceManager.ReportsBase.Controls;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 

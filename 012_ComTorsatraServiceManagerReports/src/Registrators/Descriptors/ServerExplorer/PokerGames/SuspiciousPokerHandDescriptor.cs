@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 
-using Com.Torsatra.ServiceManager.Base.VendorData;
 using Com.Torsatra.ServiceManager.CommManagers;
 
 using Com.Torsatra.ServiceManager.ReportsBase;
-using Com.Torsatra.ServiceManager.ReportsBase.Controls;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
-using Com.Torsatra.ServiceManager.ReportsBase.Filters.FilterEditors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
 using Com.Torsatra.ServiceManager.Reports.Base;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Com.Torsatra.ServiceManager.CommManagers;
 
-using Com.Torsatra.ServiceManager.Base.VendorData;
 
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;

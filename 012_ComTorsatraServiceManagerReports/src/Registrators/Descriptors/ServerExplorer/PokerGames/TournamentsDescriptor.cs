@@ -1,24 +1,18 @@
 using System;
 using System.Collections.Generic;
 
-using Com.Torsatra.ServiceManager.Base.VendorData;
 using Com.Torsatra.ServiceManager.CommManagers;
 
 using Com.Torsatra.ServiceManager.ReportsBase;
-using Com.Torsatra.ServiceManager.ReportsBase.Controls;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
-using Com.Torsatra.ServiceManager.ReportsBase.Filters.FilterEditors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Tournaments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Tournaments.EditPokerTournamentTags;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Satellite.Settings.SatelliteSeries;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.DistributePrizes;
 using OpenPokerTournamentAction = Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Tournaments.OpenTournamentAction;
 
-using Com.Torsatra.ServiceManager.Reports.Base.TableDescriptors.Banded.LaunchActions;
-using Com.Torsatra.ServiceManager.Reports.Base.TableDescriptors.Banded.Filters;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames
 {

@@ -1,7 +1,5 @@
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
-using Com.Torsatra.ServiceManager.Reports.Base.TableDescriptors.Banded.LaunchActions;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardTransaction;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PrepaidCards
 {

@@ -1,5 +1,4 @@
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Transport;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.CardCombination.Transport;

@@ -1,9 +1,7 @@
 using System;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.FindTournamentSetting;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Utils;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Search.Tournament;
-using Com.Torsatra.ServiceManager.Reports.Utils;
 using Com.Torsatra.ServiceManager.Utils;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.FindTournament

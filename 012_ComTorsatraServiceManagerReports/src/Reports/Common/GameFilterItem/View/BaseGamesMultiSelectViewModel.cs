@@ -27,6 +27,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem.View
 		}
 
 		/// <summary>
+		/// Each key holds the names of one game; a key is selected when any of its names is given.
+		/// </summary>
+		public void SetSelectedGames(IReadOnlyList<string> gameNames)
+		{
+			SelectedKeys = AllItems
+				.Select(item => item.Key)
+				.Where(key => key.Any(gameNames.Contains))
+				.ToList();
+		}
+
+		/// <summary>
 		/// An empty list stands for "all games", so it selects everything rather than clearing the
 		/// selection.
 		/// </summary>

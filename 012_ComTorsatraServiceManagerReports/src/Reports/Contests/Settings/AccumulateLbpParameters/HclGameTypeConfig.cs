@@ -4,7 +4,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Accumula
     using System.Linq;
     using TransportLayer;
     using BizLogic;
-    using Common;
+    using Com.Torsatra.ServiceManager.Reports.Common;
 
     internal class HclGameTypeConfig
     {

@@ -104,7 +104,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Accounting.Summary
         /// is enabled. Each row inside is still filtered by its own feature.
         /// </summary>
         [SplitterField()]
-        [Feature(logicalOperator: FeatureOperator.OR, FeatureKeys.DEPOSITS, FeatureKeys.CASHOUTS)]
+        [Feature(logicalOperator: FeatureOperator.Or, FeatureKeys.DEPOSITS, FeatureKeys.CASHOUTS)]
         public string Splitter4 { get { return ""; } }
 
         [SplitterField()]

@@ -66,6 +66,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
             return TypeHelper.GetUnderlyingType(type);
         }
 
+        /// <summary>
+        /// A list item property carries no attributes; everything it has is set in the
+        /// constructor.
+        /// </summary>
+        public override bool HasAttribute<T>()
+        {
+            return false;
+        }
+
+        public override T GetAttribute<T>()
+        {
+            return null;
+        }
+
         private ListItemProperty GetProperty(Object obj)
         {
             return GetAllProperties(obj).FirstOrDefault(item => item.Key.Equals(key));

@@ -6,13 +6,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.BonusRew
     using Base;
     using BaseUI;
     using BizLogic;
-    using Common;
+    using Com.Torsatra.ServiceManager.Reports.Common;
     using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
     using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
     using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
     using Registrators;
     using ReportsBase;
     using ReportsBase.Selectors;
+    using Reports.Common;
     using Reports.Common.BonusReward;
     using Reports.Global.Promotions.Common;
     using Reports.Global.Promotions.Common.RandomPrize;

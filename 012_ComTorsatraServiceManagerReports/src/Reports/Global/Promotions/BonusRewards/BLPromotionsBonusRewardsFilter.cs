@@ -2,9 +2,10 @@ using System;
 using System.Runtime.Serialization;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.BonusRewards {
+    using Base;
     using BaseUI;
     using BizLogic;
-    using Common;
+    using Com.Torsatra.ServiceManager.Reports.Common;
     using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
     using Registrators;
     using ReportsBase.Selectors;

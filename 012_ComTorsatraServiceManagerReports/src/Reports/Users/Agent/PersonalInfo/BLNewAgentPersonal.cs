@@ -9,12 +9,10 @@ using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
-using Com.Torsatra.ServiceManager.Reports.Specific;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using System;
 using System.ComponentModel;
-using AppSessionData = Com.Torsatra.ServiceManager.Reports.Specific.SessionData;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.PersonalInfo
 {
@@ -131,7 +129,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.PersonalInfo
 
 		public BLNewAgentPersonal(IServer server) : base(server)
 		{
-			var defaultOptions = AppSessionData.Options;
+			var defaultOptions = SessionData.Options;
 
 			// New agents start with the session's default country and language, so staff only
 			// change them when they differ.
@@ -141,7 +139,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.PersonalInfo
 
 			// Both wallets start from the same default type; only the preferred wallet can be
 			// changed in the editor.
-			var defaultWalletType = AppSessionData.DefaultWalletType.Guid;
+			var defaultWalletType = SessionData.DefaultWalletType.Guid;
 			PreferredWallet = CreateWalletSelector(defaultWalletType);
 			AffiliateWallet = CreateWalletSelector(defaultWalletType);
 		}

@@ -1,6 +1,7 @@
 using System;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.RevenueSettings;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.PersonalInfo
@@ -45,7 +46,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.PersonalInfo
 
         private BLNewAgentPersonal AgentPersonal => createAgentService.AgentPersonal;
 
-        private CurrencyFilter.WalletSelector AffiliateWallet => AgentPersonal.AffiliateWallet;
+        private WalletSelector AffiliateWallet => AgentPersonal.AffiliateWallet;
 
         /// <summary>
         /// Async void so Show returns at once; exceptions are caught here because nothing awaits

@@ -35,7 +35,7 @@ internal class BLAgentFilter : BLCashPreferredWalletFilter
     private BLDecimalRange revenueAgents;        
     private BLLongRange referredPlayers;
     private BLLongRange referredAgents;    
-    [DictionarySelector(OtherDictionaryKeys.DYID_AGENT_STATUSES, true)]
+    [DictionarySelector(DictionariesEnum.DYID_AGENT_STATUSES, true)]
     private ListSelector status;
     private FaceFilter networks;
     private PermissionsGroupsSelector permissionsGroups;

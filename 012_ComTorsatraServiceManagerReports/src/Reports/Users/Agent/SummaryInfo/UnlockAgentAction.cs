@@ -1,6 +1,7 @@
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.SummaryInfo;
 
 using BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using DictionaryNames;
 using ReportsBase.Selectors;
 
@@ -33,7 +34,7 @@ internal class UnlockAgentAction : SetAgentStatusAction
 
     private static Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.BLAgentStatuses GetAgentStatuses(IServer server)
     {
-        return Reports.Common.SessionDataCache.Instance[server].Constants.AgentStatuses;
+        return SessionDataCache.Instance[server].Constants.AgentStatuses;
     }
 
     protected override void Execute(BLBase selectedObject)

@@ -2,6 +2,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Bot.Import;
 
 using BizLogic;
 using DictionaryNames;
+using Registrators;
 using ReportsBase;
 
 /// <summary>
@@ -17,7 +18,7 @@ internal class ImportBotsAction : ServerTreeAction
     /// <summary>
     /// The action is offered only to users who hold the import-bots permission.
     /// </summary>
-    protected override string Permission => Permissions.PERMISSION_IMPORT_BOTS;
+    protected override string Permission => AdminPermission.IMPORT_BOTS;
 
     protected override void Execute(IServer server)
     {

@@ -1,10 +1,7 @@
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Reports.Common.BaseControls.Mainframe.Handlers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.User;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans;
-using Com.Torsatra.ServiceManager.Reports.Info;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.FindAgent;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Deposits

@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.TransportLayer.Systems.Statistics.Statistics.MailingList;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.MailingList
 {

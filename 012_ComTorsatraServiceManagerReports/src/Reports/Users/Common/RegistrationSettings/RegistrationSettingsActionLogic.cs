@@ -1,7 +1,6 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.General;
-using Com.Torsatra.ServiceManager.General.MessageBox;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.Reports.Common;

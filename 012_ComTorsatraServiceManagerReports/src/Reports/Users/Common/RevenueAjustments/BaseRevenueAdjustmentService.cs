@@ -1,11 +1,8 @@
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.BizLogic.Accounting;
 using Com.Torsatra.ServiceManager.Config.Settings;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Ajustments;
-using EntityFieldNames;
-using RevenueStreamAdjustment = Com.Torsatra.ServiceManager.Reports.Entities.RevenueStreamAdjustment;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RevenueAjustments
 {

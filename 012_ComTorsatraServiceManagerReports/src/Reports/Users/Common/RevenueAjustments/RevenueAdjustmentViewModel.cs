@@ -1,17 +1,12 @@
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.BizLogic.Accounting;
-using Com.Torsatra.ServiceManager.Exceptions;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Entities;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Ajustments;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using CSharpFunctionalExtensions;
-using EntityFieldNames;
 using DateTime = System.DateTime;
-using RevenueStreamAdjustment=Com.Torsatra.ServiceManager.Reports.Entities.RevenueStreamAdjustment;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RevenueAjustments
 {

@@ -12,7 +12,6 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo;
-using Com.Torsatra.ServiceManager.Reports.Reports.Registrators;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using DevExpress.XtraEditors;

@@ -6,8 +6,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.BaseUI;
-using Com.Torsatra.ServiceManager.Reports.Common.Validation.ValidationAttributes;
-using Com.Torsatra.ServiceManager.Reports.Common.Validation;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.DisconnectionProtection
 {

@@ -3,7 +3,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Casino;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestrictions
 {

@@ -4,7 +4,6 @@ using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestrictions;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PlayersLimit.Transport;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Util;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using System;
 using System.Collections.Generic;

@@ -285,12 +285,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
         }
 
         /// <summary>
-        /// FeatureOperator.OR means either AGENTS or AFFILIATE is enough.
+        /// FeatureOperator.Or means either AGENTS or AFFILIATE is enough.
         /// </summary>
         [FilterCategory]
         [DisplayText("Affiliate login")]
         [EditMaskString(EditMaskKeys.Login)]
-        [Feature(FeatureOperator.OR, FeatureKeys.AGENTS, FeatureKeys.AFFILIATE)]
+        [Feature(FeatureOperator.Or, FeatureKeys.AGENTS, FeatureKeys.AFFILIATE)]
         public string AffiliateLogin
         {
             get { return affiliateLogin; }

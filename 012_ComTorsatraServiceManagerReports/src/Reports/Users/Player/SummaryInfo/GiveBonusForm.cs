@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Properties;
-using Com.Torsatra.ServiceManager.Reports.Reports.Accounting;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using Com.Torsatra.ServiceManager.Utils;

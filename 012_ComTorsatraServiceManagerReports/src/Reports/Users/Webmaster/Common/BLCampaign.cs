@@ -11,7 +11,6 @@ using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
 
-using Convert = Com.Torsatra.ServiceManager.Reports.Common.Convert;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Common
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.AccountingTransactions.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanList;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;

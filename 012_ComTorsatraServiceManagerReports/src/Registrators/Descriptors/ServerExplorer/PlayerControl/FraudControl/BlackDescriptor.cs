@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Reports.Game.AllowedStakes;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.BlackList;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;

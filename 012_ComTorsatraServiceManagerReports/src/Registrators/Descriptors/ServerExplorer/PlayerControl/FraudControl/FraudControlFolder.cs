@@ -2,20 +2,15 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PlayerControl.Settings;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.BlackList;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.AccountingTransactions.Common.Filters;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Export;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanList;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BlackLabel;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.Captcha;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.FailedLogin;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.IovationSettings;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Iovation;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Device;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Iovation;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.LoginHistory;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
-using Com.Torsatra.ServiceManager.ReportsBase.Settings;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PlayerControl.FraudControl
 {

@@ -1,7 +1,6 @@
 using System;
 
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Iovation;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Iovation;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;

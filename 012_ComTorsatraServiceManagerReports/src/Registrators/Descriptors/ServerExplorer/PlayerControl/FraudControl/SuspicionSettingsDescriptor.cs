@@ -3,7 +3,6 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.SuspicionSettings;
 using Com.Torsatra.ServiceManager.Helpers;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.SuspicionRules;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using System;

@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.GameM
         protected BLGameMachineAuditLogRecord(TGameMachineAuditLogRecord transport, IServer server) : base(transport, server)
         {
             Face = transport.face;
-            AvailabilityTypeName = TLConverter.GetTypesSelector(DY_CONST.DYID_SLOT_MACHINE_AVAILABILITY_TYPE, server,
+            AvailabilityTypeName = TLConverter.GetTypesSelector(DictionariesEnum.DYID_SLOT_MACHINE_AVAILABILITY_TYPE, server,
                 transport.availabilityType);
             // Only rows for a player get a short ID and a player link; otherwise both stay null.
             if (transport.player != null)

@@ -31,7 +31,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.GameS
             finishDate = session.finishDate.GetDateTime( );
             gainLossAmount = TLConverter.GetMoney( session.gainLossAmount );
             gainLossPercent = TLConverter.GetDecimal( session.gainLossPercent );
-            AvailabilityTypeName = TLConverter.GetTypesSelector(DY_CONST.DYID_SLOT_MACHINE_AVAILABILITY_TYPE, server,
+            AvailabilityTypeName = TLConverter.GetTypesSelector(DictionariesEnum.DYID_SLOT_MACHINE_AVAILABILITY_TYPE, server,
                 session.availabilityType);
             // The indexer throws if the session's game name is not in the cached casino games
             // dictionary.

@@ -151,7 +151,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.GameS
 
         private string roomName;
         
-        [DictionarySelector(DY_CONST.DYID_SLOT_MACHINE_AVAILABILITY_TYPE, true)]
+        [DictionarySelector(DictionariesEnum.DYID_SLOT_MACHINE_AVAILABILITY_TYPE, true)]
         private ListSelector availabilityType;
         /// <summary>
         /// Implemented by subclasses to expose the id list for IGUIDListFilter.

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Base.Property;
 using Com.Torsatra.ServiceManager.Reports.Common;

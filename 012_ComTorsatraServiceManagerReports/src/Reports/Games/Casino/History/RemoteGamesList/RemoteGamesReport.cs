@@ -123,7 +123,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.Remot
         [CommonCategory]
         [DisplayText("Sessions")]
         [Summary(SummaryType.Sum)]
-        [ShowLinkButton(nameof(ComponentKeys.REMOTE_GAME_SESSIONS_LINK))]
+        [ShowLinkButton("REMOTE_GAME_SESSIONS_LINK")]
         public int SessionsCount { get; }
 
         /// <summary>

@@ -6,7 +6,6 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
-using Com.Torsatra.ServiceManager.Reports.Common.Money;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Constants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common;

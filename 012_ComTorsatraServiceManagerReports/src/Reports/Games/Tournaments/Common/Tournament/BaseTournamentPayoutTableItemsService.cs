@@ -4,6 +4,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
     using Com.Torsatra.ServiceManager.Reports.Common;
     using CommManagers.DictionaryService;
     using PayoutTable;
+    using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.PayoutTable;
     using System.Collections.Generic;
     using System.Threading.Tasks;
 

@@ -53,7 +53,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Tra
 
 		[CommonCategory]
 		[DisplayText("User type")]
-		[Feature(FeatureOperator.OR, FeatureKeys.AGENTS, FeatureKeys.AFFILIATE)]
+		[Feature(FeatureOperator.Or, FeatureKeys.AGENTS, FeatureKeys.AFFILIATE)]
 		public TypesSelector UserType { get; }
         
 		[CommonCategory]

@@ -190,7 +190,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Tra
 		#region User type
 		[FilterCategory]
 		[DisplayText("User type")]
-		[Feature(FeatureOperator.OR, FeatureKeys.AGENTS, FeatureKeys.AFFILIATE)]
+		[Feature(FeatureOperator.Or, FeatureKeys.AGENTS, FeatureKeys.AFFILIATE)]
 		public ListSelector UserType
 		{
 			get

@@ -44,6 +44,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
             service.Edit(parameter.Key, OnSave);
         }
 
+        protected override void OnView(GuidItemViewModel parameter)
+        {
+            service.Edit(parameter.Key, OnSave);
+        }
+
         private void OnCreate(bool isLoaded, BLPromoCodeListItem promoCode)
         {
             if (isLoaded)

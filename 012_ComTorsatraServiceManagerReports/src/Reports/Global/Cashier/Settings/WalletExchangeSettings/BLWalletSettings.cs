@@ -57,7 +57,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Wa
         /// </summary>
         [DisplayText(" ")]
         [OrderedCategory("Wallet Settings", 2)]
-        [Feature(FeatureOperator.OR, FeatureKeys.RING_GAMES_BASE, FeatureKeys.TOURNAMENTS)]
+        [Feature(FeatureOperator.Or, FeatureKeys.RING_GAMES_BASE, FeatureKeys.TOURNAMENTS)]
         public ResetSettings PlayMoneyResetValue { get; }
 
         [DisplayText(" ")]

@@ -75,7 +75,7 @@ internal class BLTransactionsReportFilter : BLBaseRequestReportFilter
     /// Shown when either the affiliate or the agents feature is on.
     /// </summary>
     [DisplayText("User type")]
-    [Feature(FeatureOperator.ANY, FeatureKeys.AFFILIATE, FeatureKeys.AGENTS)]
+    [Feature(FeatureOperator.Or, FeatureKeys.AFFILIATE, FeatureKeys.AGENTS)]
     public ListSelector UserTypes { get; set; }
 
     [DisplayText("User login mask")]

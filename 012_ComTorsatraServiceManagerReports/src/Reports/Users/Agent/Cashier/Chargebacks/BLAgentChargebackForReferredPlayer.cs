@@ -6,22 +6,15 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Config;
-using Com.Torsatra.ServiceManager.CSF.Extensions;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
-using Com.Torsatra.ServiceManager.Reports.Common.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Base;
-using Com.Torsatra.ServiceManager.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
-using Com.Torsatra.ServiceManager.Reports.ServiceDescriptions.Operators.Attributes;
-using Com.Torsatra.ServiceManager.Reports.ServiceDescriptions.Players.Attributes;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
-using Com.Torsatra.ServiceManager.Utils.Cashier;
-using Com.Torsatra.ServiceManager.Utils.Location;
 
 using SortDirection = System.ComponentModel.ListSortDirection;
 

@@ -7,8 +7,6 @@ using Com.Torsatra.ServiceManager.Config;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.Utils.Cashier;
-using Com.Torsatra.ServiceManager.Utils.JsonStore.Attributes;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Chargebacks
 {

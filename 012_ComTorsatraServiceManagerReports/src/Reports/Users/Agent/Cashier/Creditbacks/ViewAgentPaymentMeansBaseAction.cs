@@ -1,7 +1,5 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.ReportListing;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;

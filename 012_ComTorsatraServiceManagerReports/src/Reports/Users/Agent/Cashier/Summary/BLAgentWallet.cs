@@ -4,7 +4,6 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Wallet;
 using Com.Torsatra.ServiceManager.ReportsBase;
-using Com.Torsatra.ServiceManager.Utils.DataTypes;
 using System;
 using Com.Torsatra.ServiceManager.TransportLayer;
 

@@ -1,6 +1,7 @@
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.CommManagers.DictionaryService;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Referring;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Common;
@@ -48,7 +49,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Reven
         }
 
         private void LoadPlayerGroupsCompleted(
-            DictionaryService.DictionaryServiceResult<BLPlayerGroupName> result)
+            DictionaryServiceResult<BLPlayerGroupName> result)
         {
             // On failure Groups is left untouched.
             if (!result.IsLoaded) return;

@@ -30,13 +30,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Accounting.Ho
         /// </summary>
         protected BLPlayerHouseRevenue(TPlayerBalanceSummary transport, IServer server) : base(transport, server)
         {
-            closingBalance = Common.TLConverter.GetMoney(transport.closingBalance, false);
+            closingBalance = TLConverter.GetMoney(transport.closingBalance, false);
             title = transport.title;
-            openingBalance = Common.TLConverter.GetMoney(transport.openingBalance, false);
-            periodExpense = Common.TLConverter.GetMoney(transport.expense, false);
-            periodRevenue = Common.TLConverter.GetMoney(transport.revenue, false);
-            totalTurnover = Common.TLConverter.GetMoney(transport.totalTurnover, false);
-            player = Common.TLConverter.GetPlayer(transport.player, server);
+            openingBalance = TLConverter.GetMoney(transport.openingBalance, false);
+            periodExpense = TLConverter.GetMoney(transport.expense, false);
+            periodRevenue = TLConverter.GetMoney(transport.revenue, false);
+            totalTurnover = TLConverter.GetMoney(transport.totalTurnover, false);
+            player = TLConverter.GetPlayer(transport.player, server);
         }
 
         protected BLPlayerHouseRevenue()
@@ -46,7 +46,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Accounting.Ho
         [CommonCategory]
         [DisplayText("Closing revenue")]
         [EditMaskString(EditMaskKeys.money)]
-        public Common.Money ClosingBalance
+        public Money ClosingBalance
         {
             get { return closingBalance; }
         }
@@ -54,7 +54,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Accounting.Ho
         [CommonCategory]
         [DisplayText("Opening revenue")]
         [EditMaskString(EditMaskKeys.money)]
-        public Common.Money OpeningBalance
+        public Money OpeningBalance
         {
             get { return openingBalance; }
         }
@@ -62,7 +62,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Accounting.Ho
         [CommonCategory]
         [DisplayText("Outgoings")]
         [EditMaskString(EditMaskKeys.money)]
-        public Common.Money PeriodExpense
+        public Money PeriodExpense
         {
             get { return periodExpense; }
         }
@@ -70,7 +70,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Accounting.Ho
         [CommonCategory]
         [DisplayText("Incomings")]
         [EditMaskString(EditMaskKeys.money)]
-        public Common.Money PeriodRevenue
+        public Money PeriodRevenue
         {
             get { return periodRevenue; }
         }
@@ -78,7 +78,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Accounting.Ho
         [CommonCategory]
         [DisplayText("Total turnover")]
         [EditMaskString(EditMaskKeys.money)]
-        public Common.Money TotalTurnover
+        public Money TotalTurnover
         {
             get { return totalTurnover; }
         }

@@ -32,17 +32,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Accounting.Pl
         protected BLAccPlayerBalance(TAccBalanceRow balance, IServer server) : base(balance, server)
         {
             operationType = balance.operationType;
-            openingBalance = Common.TLConverter.GetMoney(balance.openingBalance, false);
-            periodRevenue = Common.TLConverter.GetMoney(balance.periodRevenue, false);
-            periodExpense = Common.TLConverter.GetMoney(balance.periodExpense, false);
-            totalTurnover = Common.TLConverter.GetMoney(balance.totalTurnover, false);
-            closingBalance = Common.TLConverter.GetMoney(balance.closingBalance, false);
+            openingBalance = TLConverter.GetMoney(balance.openingBalance, false);
+            periodRevenue = TLConverter.GetMoney(balance.periodRevenue, false);
+            periodExpense = TLConverter.GetMoney(balance.periodExpense, false);
+            totalTurnover = TLConverter.GetMoney(balance.totalTurnover, false);
+            closingBalance = TLConverter.GetMoney(balance.closingBalance, false);
 
-            openingBalanceBonus = Common.TLConverter.GetMoney(balance.openingBalanceBonus, false);
-            periodRevenueBonus = Common.TLConverter.GetMoney(balance.periodRevenueBonus, false);
-            periodExpenseBonus = Common.TLConverter.GetMoney(balance.periodExpenseBonus, false);
-            totalTurnoverBonus = Common.TLConverter.GetMoney(balance.totalTurnoverBonus, false);
-            closingBalanceBonus = Common.TLConverter.GetMoney(balance.closingBalanceBonus, false);
+            openingBalanceBonus = TLConverter.GetMoney(balance.openingBalanceBonus, false);
+            periodRevenueBonus = TLConverter.GetMoney(balance.periodRevenueBonus, false);
+            periodExpenseBonus = TLConverter.GetMoney(balance.periodExpenseBonus, false);
+            totalTurnoverBonus = TLConverter.GetMoney(balance.totalTurnoverBonus, false);
+            closingBalanceBonus = TLConverter.GetMoney(balance.closingBalanceBonus, false);
         }
 
         protected BLAccPlayerBalance()

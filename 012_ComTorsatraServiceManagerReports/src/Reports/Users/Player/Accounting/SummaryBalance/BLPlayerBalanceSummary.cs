@@ -23,11 +23,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Accounting.Su
         protected BLPlayerBalanceSummary(TPlayerBalanceSummary info, IServer server)
             : base(info, server)
         {
-            player = Common.TLConverter.GetPlayer(info.player, server);
-            expense = Common.TLConverter.GetMoney(info.expense, false);
-            revenue = Common.TLConverter.GetMoney(info.revenue, false);
-            closingBalance = Common.TLConverter.GetMoney(info.closingBalance, false);
-            openingBalance = Common.TLConverter.GetMoney(info.openingBalance, false);
+            player = TLConverter.GetPlayer(info.player, server);
+            expense = TLConverter.GetMoney(info.expense, false);
+            revenue = TLConverter.GetMoney(info.revenue, false);
+            closingBalance = TLConverter.GetMoney(info.closingBalance, false);
+            openingBalance = TLConverter.GetMoney(info.openingBalance, false);
             title = info.title;
         }
 

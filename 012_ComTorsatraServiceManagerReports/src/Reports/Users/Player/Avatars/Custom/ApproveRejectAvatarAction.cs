@@ -3,7 +3,6 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
-using Com.Torsatra.ServiceManager.UIComponents.BaseList;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -2,7 +2,7 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Pack
 {
-    using Transport = TransportLayer.Systems.Users.Avatars.Pack.AssemblyStatus;
+    using TransportStatus = TransportLayer.Systems.Users.Avatars.Pack.AssemblyStatus;
 
     /// <summary>
     /// The member is Unpublished while the transport member is NotPublished; the mapping goes by
@@ -10,16 +10,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Pack
     /// </summary>
     public enum AvatarsPackStatus
     {
-        [EnumDescription("AvatarsPackStatus_Not Published", (int)Transport.NotPublished)]
+        [EnumDescription("AvatarsPackStatus_Not Published", (int)TransportStatus.NotPublished)]
         Unpublished,
 
-        [EnumDescription("AvatarsPackStatus_Published", (int)Transport.Published)]
+        [EnumDescription("AvatarsPackStatus_Published", (int)TransportStatus.Published)]
         Published,
 
-        [EnumDescription("AvatarsPackStatus_Archived", (int)Transport.Archived)]
+        [EnumDescription("AvatarsPackStatus_Archived", (int)TransportStatus.Archived)]
         Archived,
 
-        [EnumDescription("AvatarsPackStatus_Deleted", (int)Transport.Deleted)]
+        [EnumDescription("AvatarsPackStatus_Deleted", (int)TransportStatus.Deleted)]
         Deleted
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using Com.Torsatra.ServiceManager.Reports.Base.Property;
 using Com.Torsatra.ServiceManager.UIComponents;
-using Com.Torsatra.ServiceManager.UIComponents.Constants;
 using NodaTime;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Pack

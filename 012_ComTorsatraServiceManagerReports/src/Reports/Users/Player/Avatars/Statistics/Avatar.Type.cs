@@ -2,17 +2,17 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Statistics
 {
-    using Transport = TransportLayer.Systems.Users.Avatars.Avatar.AvatarType;
+    using TransportType = TransportLayer.Systems.Users.Avatars.Avatar.AvatarType;
 
     public enum AvatarType
     {
-        [EnumDescription("AvatarType_Custom", (int)Transport.Custom)]
+        [EnumDescription("AvatarType_Custom", (int)TransportType.Custom)]
         Custom,
 
-        [EnumDescription("AvatarType_Standard", (int)Transport.Standard)]
+        [EnumDescription("AvatarType_Standard", (int)TransportType.Standard)]
         Standard,
 
-        [EnumDescription("AvatarType_System", (int)Transport.System)]
+        [EnumDescription("AvatarType_System", (int)TransportType.System)]
         System
     }
 }

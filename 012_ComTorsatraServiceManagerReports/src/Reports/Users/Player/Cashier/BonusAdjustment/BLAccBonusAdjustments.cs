@@ -2,12 +2,10 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Enums;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
-using Com.Torsatra.ServiceManager.ReportsBase.Objects;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.BonusAdjustment

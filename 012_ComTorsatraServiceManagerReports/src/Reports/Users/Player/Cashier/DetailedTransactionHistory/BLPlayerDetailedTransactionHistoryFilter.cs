@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.PeriodFilter;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.UserFilters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.DetailedTransactionHistory;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.DetailedTransactionHistory
@@ -27,9 +25,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Detai
         private OperationTypesTreeMultiSelector operationTypes;
 
         /// <summary>
-        /// Account currency is left out, so only wallet currencies can be chosen.
+        /// The user-preferred entry is left out, so only wallet currencies can be chosen.
         /// </summary>
-        [GeneralCurrencySelector(isAccountCurrencyIncluded : false)]
+        [GeneralCurrencySelector(showUserPreferred : false)]
         private WalletGroupedMultiSelector wallets;
 
         protected BLPlayerDetailedTransactionHistoryFilter(IServer server) : base(server){ /*empty*/}

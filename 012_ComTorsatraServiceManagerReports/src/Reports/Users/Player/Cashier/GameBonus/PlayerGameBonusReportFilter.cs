@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Reports.Common.ExplorerFilter;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.GameBonus
 {

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors.DXErrorProvider;
-using Com.Torsatra.ServiceManager.Reports.Common.Validation;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.P2PReferringSettings
 {

@@ -4,8 +4,6 @@ using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.BizLogic;
-using Com.Torsatra.ServiceManager.Reports.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanList;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using System;

@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Base;
-using Com.Torsatra.ServiceManager.Reports.Common.BizLogic;
-using Com.Torsatra.ServiceManager.Reports.Reports.Base;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using System;
 using Com.Torsatra.ServiceManager.Reports.Common;

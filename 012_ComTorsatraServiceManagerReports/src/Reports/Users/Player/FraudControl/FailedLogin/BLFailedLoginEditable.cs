@@ -36,8 +36,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.
             {
                 declineLoginPeriod = DeclineLoginPeriod,
                 failedLoginThreshold = FailedLoginThreshold,
-                failedLoginAction = Common.TLConverter.PrepareGuid(FailedLoginAction),
-                registrationSettings = Common.TLConverter.PrepareGuid(RegistrationSettings)
+                failedLoginAction = TLConverter.PrepareGuid(FailedLoginAction),
+                registrationSettings = TLConverter.PrepareGuid(RegistrationSettings)
             };
         }
     }

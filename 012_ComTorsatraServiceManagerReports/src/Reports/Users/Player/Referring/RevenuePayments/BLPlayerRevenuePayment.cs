@@ -2,7 +2,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Referring.Rev
 {
 	using System;
 	using Com.Torsatra.ServiceManager.BizLogic;
-	using Com.Torsatra.ServiceManager.BizLogic.TL;
 	using Com.Torsatra.ServiceManager.BaseUI;
 	using Com.Torsatra.ServiceManager.Reports.Common;
 	using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;

@@ -5,8 +5,6 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
-using Com.Torsatra.ServiceManager.Reports.Common.NickName.Attributes;
-using Com.Torsatra.ServiceManager.Reports.Common.NickName.Interface;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.NickName.Attributes;

@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo;

@@ -9,9 +9,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
-using ReportsBase.Properties;
 
-using Localizer = Com.Torsatra.ServiceManager.Base.Localizer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.AffiliateLinks
 {

@@ -10,9 +10,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters.Initiator;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
-using ReportsBase.Properties;
 
-using Localizer = Com.Torsatra.ServiceManager.Base.Localizer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.AuditLog
 {

@@ -12,9 +12,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.UIComponents;
 
-using ReportsBase.Properties;
 
-using Localizer = Com.Torsatra.ServiceManager.Base.Localizer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Deposits
 {

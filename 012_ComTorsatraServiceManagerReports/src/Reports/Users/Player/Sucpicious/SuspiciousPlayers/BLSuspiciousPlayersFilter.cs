@@ -144,7 +144,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Su
     /// </summary>
     [FilterCategory]
     [DisplayText("Others")]
-    [Feature(FeatureOperator.OR, FeatureKeys.SUSPICION_PLAYER_FIRSTDEPOSIT, FeatureKeys.SUSPICION_PLAYER_BETPAYOUT)]
+    [Feature(FeatureOperator.Or, FeatureKeys.SUSPICION_PLAYER_FIRSTDEPOSIT, FeatureKeys.SUSPICION_PLAYER_BETPAYOUT)]
     public ListSelector Others
     {
       get

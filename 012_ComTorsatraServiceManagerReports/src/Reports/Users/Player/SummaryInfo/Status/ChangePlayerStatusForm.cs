@@ -10,6 +10,7 @@ using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 
 using System;
@@ -622,7 +623,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.S
       {
         // Keeps the wallet of the loaded revenue and replaces only the amount. The cast needs
         // EditValue to hold a decimal, which is why the constructor seeds it with 0M.
-        bean.Revenue = new Common.Money((decimal)revenueAdjustmentTextEdit.EditValue, bean.Revenue.Wallet);
+        bean.Revenue = new Money((decimal)revenueAdjustmentTextEdit.EditValue, bean.Revenue.Wallet);
 
         BLBaseGUID emailKey = ComboHelper.GetSelectedKey<BLBaseGUID>(referrerNotificationTemplateComboBoxEdit);
         if (referrerNotificationCheckEdit.Checked && emailKey != null)
@@ -634,7 +635,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.S
       {
         // With no adjustment, no referrer notification template is sent either. This matches the
         // notification panel being enabled only by the adjustment check box.
-        bean.Revenue = Common.Money.ZERO;
+        bean.Revenue = Money.ZERO;
         bean.SelectedEmailTemplate = null;
       }
 

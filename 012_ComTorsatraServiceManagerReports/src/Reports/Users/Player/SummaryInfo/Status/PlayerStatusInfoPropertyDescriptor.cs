@@ -1,7 +1,6 @@
 using System.Drawing;
 using Com.Torsatra.ServiceManager.Reports.Base.Property;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.Fields;
 using Com.Torsatra.ServiceManager.UIComponents;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.Status;

@@ -1,6 +1,5 @@
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents.View;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
-using Com.Torsatra.ServiceManager.UIComponents.ValidationRules;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Verification.View
 {

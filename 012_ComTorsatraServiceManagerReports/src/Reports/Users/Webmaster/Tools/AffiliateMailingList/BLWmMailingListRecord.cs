@@ -1,6 +1,7 @@
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -22,7 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Tools.Affi
         private readonly long refferedPlayers;
         private readonly long refferedWebmasters;
         private readonly DateTime registrationDate;
-        private readonly Common.Money revenue;
+        private readonly Money revenue;
         private readonly BLWebmaster webmaster;
         private readonly string webmasterEmail;
 
@@ -37,7 +38,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Tools.Affi
             registrationDate = TLConverterBase.GetDateTime(record.registrationDate);
             // Revenue is converted through the shared money converter with the same false flag
             // used by the other report rows.
-            revenue = Reports.Common.TLConverter.GetMoney(record.revenue, false);
+            revenue = TLConverter.GetMoney(record.revenue, false);
             webmaster = new BLWebmaster(record.webmaster, server);
             webmasterEmail = record.webmasterEmail;
             // Selection is restored from the record after the base constructor runs, so the
@@ -78,7 +79,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Tools.Affi
         [CommonCategory]
         [DisplayText("Revenue")]
         [EditMaskString(EditMaskKeys.money)]
-        public Common.Money Revenue
+        public Money Revenue
         {
             get { return revenue; }
         }

@@ -68,7 +68,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Grid.W
 					return SummaryItemType.None;
 				case BaseUI.SummaryType.Sum:
 					return SummaryItemType.Sum;
-				case BaseUI.SummaryType.Average:
+				case BaseUI.SummaryType.Avg:
 					return SummaryItemType.Average;
 				case BaseUI.SummaryType.Count:
 					return SummaryItemType.Count;

@@ -1,3 +1,4 @@
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.GameClientsAppearance.Common;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

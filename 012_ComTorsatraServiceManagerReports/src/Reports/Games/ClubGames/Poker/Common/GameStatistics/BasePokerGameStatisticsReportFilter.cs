@@ -6,6 +6,7 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes.AttributeThreeStateGroupedFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Common.Tags;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common;
@@ -31,7 +32,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Comm
              PokerTableAttributeGroup.OfcFantasy,
              PokerTableAttributeGroup.Other
          )]
-        private AttributeThreeStateGroupedFilter.PokerTableGroupAttributesMultiSelector attributes;
+        private PokerTableGroupAttributesMultiSelector attributes;
         private PokerStatisticsHandAttributesMultiSelector handAttributes;
         private BLDecimalRange highStake;
         private BLDecimalRange net;
@@ -75,7 +76,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Comm
         }
 
         [FilterCategory, DisplayText("Attributes")]
-        public AttributeThreeStateGroupedFilter.PokerTableGroupAttributesMultiSelector Attributes
+        public PokerTableGroupAttributesMultiSelector Attributes
         {
             get { return attributes; }
             set { attributes = value; }

@@ -14,6 +14,8 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.OpponentStatistics
 {
+	using PlayerNotes = Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Common.Notes.PlayerNotes;
+
 	[ClassVersion("1.7")]
 	class BLOpponentStatistics : BLReportBase
 	{

@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes.AttributeThreeStateGroupedFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -49,7 +50,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
                 PokerTableAttributeGroup.OfcFantasy,
                 PokerTableAttributeGroup.Other
             })]
-        public AttributeThreeStateGroupedFilter.PokerTableGroupAttributesMultiSelector Attributes { get; set; }
+        public PokerTableGroupAttributesMultiSelector Attributes { get; set; }
 
         public override object GetTransport()
         {

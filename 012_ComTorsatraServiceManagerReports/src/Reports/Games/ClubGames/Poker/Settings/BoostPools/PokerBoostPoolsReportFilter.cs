@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes.AttributeThreeStateGroupedFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.TableGroups;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.Common;
@@ -50,7 +51,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
                 PokerTableAttributeGroup.Other
             })]
         [field: ExcludePokerTableGroupSelector(PokerTableAttribute.Private)]
-        public AttributeThreeStateGroupedFilter.PokerTableGroupAttributesMultiSelector Attributes { get; set; }
+        public PokerTableGroupAttributesMultiSelector Attributes { get; set; }
 
         /// <summary>
         /// Alias for the base SettingId, shown with an MD5 edit mask.

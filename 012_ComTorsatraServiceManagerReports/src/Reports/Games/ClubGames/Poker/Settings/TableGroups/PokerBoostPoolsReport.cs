@@ -127,7 +127,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         [CommonCategory]
         [DisplayText("BBJ fee")]
         [EditMaskString(EditMaskKeys.VALUTA)]
-        [Feature(FeatureOperator.OR, FeatureKeys.BAD_BEAT_JACKPOT, FeatureKeys.CONTESTS)]
+        [Feature(FeatureOperator.Or, FeatureKeys.BAD_BEAT_JACKPOT, FeatureKeys.CONTESTS)]
         public Money JackpotFee { get; }
 
         [CommonCategory]

@@ -1,5 +1,3 @@
-using Config;
-using Config.BLCommon;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

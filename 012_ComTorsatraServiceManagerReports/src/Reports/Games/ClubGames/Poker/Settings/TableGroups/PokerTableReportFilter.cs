@@ -3,6 +3,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes.AttributeThreeStateGroupedFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using System;
@@ -42,7 +43,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             PokerTableAttributeGroup.OfcFantasy,
             PokerTableAttributeGroup.Other
         )]
-        public AttributeThreeStateGroupedFilter.PokerTableGroupAttributesMultiSelector Attributes { get; set; }
+        public PokerTableGroupAttributesMultiSelector Attributes { get; set; }
 
         /// <summary>
         /// Digit-only input mask; the value is stored in the inherited SettingId, so both names

@@ -304,7 +304,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
 		/// </summary>
 		[OrderedCategory( "Ticket expiration notification", 2 )]
 		[DisplayText( "Notification is" )]
-		[Feature( FeatureOperator.AND, FeatureKeys.TICKETS, FeatureKeys.EMAIL_NOTIFICATION )]
+		[Feature( FeatureOperator.And, FeatureKeys.TICKETS, FeatureKeys.EMAIL_NOTIFICATION )]
 		public BLTicketExpirationReminderConfig Notification
 		{
 			// Stays null unless both TICKETS and EMAIL_NOTIFICATION are enabled on the server and

@@ -9,7 +9,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Distr
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.DistributePrizes.TicketToAllRule.View;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.DistributePrizes.TournamentState;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Search.Tournament;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.TournamentType;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
 using DevExpress.Mvvm;
 

@@ -11,17 +11,6 @@ using TLConverter = Com.Torsatra.ServiceManager.Reports.Common.TLConverter;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Cancel
 {
     /// <summary>
-    /// Chosen once by the constructor from how many tournaments are given and, for one, its status;
-    /// it never changes afterwards.
-    /// </summary>
-    enum CancelTournamentMode
-    {
-        SingleBeforeStart,
-        SingleAfterStart,
-        Multiple
-    }
-
-    /// <summary>
     /// Collects the cancel request for one or more tournaments: their ids, the reason, and when the
     /// cancelled ones are hidden.
     /// </summary>

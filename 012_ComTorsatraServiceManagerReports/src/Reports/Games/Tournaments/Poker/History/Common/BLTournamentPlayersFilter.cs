@@ -5,6 +5,7 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
+using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.SessionStatistics;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;

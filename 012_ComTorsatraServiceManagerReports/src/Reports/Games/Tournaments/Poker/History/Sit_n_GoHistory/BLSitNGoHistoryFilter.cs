@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report.SitNGo;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes.AttributeThreeStateGroupedFilter;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Common;
@@ -31,7 +32,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
                                  TournamentAttributeGroup.Satellites,
                                  TournamentAttributeGroup.Other)]
         [ExcludeTournamentGroupSelector(TournamentAttribute.TournamentJackpot)]
-        private AttributeThreeStateGroupedFilter.TournamentGroupAttributesMultiSelector tournamentAttribute;
+        private TournamentGroupAttributesMultiSelector tournamentAttribute;
         
         /// <summary>
         /// Used for new filters tied to a server.
@@ -52,7 +53,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 
         [FilterCategory]
         [DisplayText("Attribute")]
-        public AttributeThreeStateGroupedFilter.TournamentGroupAttributesMultiSelector Attribute
+        public TournamentGroupAttributesMultiSelector Attribute
         {
             get => tournamentAttribute;
             set => tournamentAttribute = value;

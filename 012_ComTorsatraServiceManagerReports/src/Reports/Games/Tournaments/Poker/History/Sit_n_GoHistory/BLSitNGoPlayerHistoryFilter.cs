@@ -10,6 +10,7 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes.AttributeThreeStateGroupedFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.SessionStatistics;
@@ -54,7 +55,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 								 TournamentAttributeGroup.Satellites,
 								 TournamentAttributeGroup.Other)]
 		[ExcludeTournamentGroupSelector(TournamentAttribute.TournamentJackpot)]
-		AttributeThreeStateGroupedFilter.TournamentGroupAttributesMultiSelector tournamentAttribute;
+		TournamentGroupAttributesMultiSelector tournamentAttribute;
 
 		[DictionarySelectorAttribute("DYID_CAPTCHA_RESULT", true)]
 		ListSelector captchaResult;
@@ -144,7 +145,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 
 		[FilterCategory]
 		[DisplayTextAttribute("Attribute")]
-		public AttributeThreeStateGroupedFilter.TournamentGroupAttributesMultiSelector Attribute
+		public TournamentGroupAttributesMultiSelector Attribute
 		{
 			get { return tournamentAttribute; }
 			set { tournamentAttribute = value; }

@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes.AttributeThreeStateGroupedFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.Report.SitNGo;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -25,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
 		/// </summary>
 		[TournamentGroupSelector(TournamentAttributeGroup.Gameplay, TournamentAttributeGroup.Seats, TournamentAttributeGroup.OfcFantasy, TournamentAttributeGroup.Contributions, TournamentAttributeGroup.Prizes, TournamentAttributeGroup.Satellites, TournamentAttributeGroup.Other)]
 		[ExcludeTournamentGroupSelector(TournamentAttribute.TournamentJackpot)]
-		private AttributeThreeStateGroupedFilter.TournamentGroupAttributesMultiSelector tournamentAttribute;
+		private TournamentGroupAttributesMultiSelector tournamentAttribute;
 
 		/// <summary>
 		/// The tourney type comes from the session constants cached for this server, so the
@@ -62,7 +63,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
 
 		[FilterCategory]
 		[DisplayText("Attribute")]
-		public AttributeThreeStateGroupedFilter.TournamentGroupAttributesMultiSelector Attribute
+		public TournamentGroupAttributesMultiSelector Attribute
 		{
 			get { return tournamentAttribute; }
 			set { tournamentAttribute = value; }

@@ -11,6 +11,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Sched
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Search;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.Report.SitNGo;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes.AttributeThreeStateGroupedFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -185,7 +186,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
             TournamentAttributeGroup.Contributions, TournamentAttributeGroup.Prizes,
         TournamentAttributeGroup.Satellites, TournamentAttributeGroup.Other)]
         [ExcludeTournamentGroupSelector(TournamentAttribute.TournamentJackpot)]
-        private AttributeThreeStateGroupedFilter.TournamentGroupAttributesMultiSelector tournamentAttribute;
+        private TournamentGroupAttributesMultiSelector tournamentAttribute;
 
         protected BLTournamentsFilter(IServer server) : base(server)
         {
@@ -224,7 +225,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
 
         [FilterCategory]
         [DisplayText("Attribute")]
-        public AttributeThreeStateGroupedFilter.TournamentGroupAttributesMultiSelector Attribute
+        public TournamentGroupAttributesMultiSelector Attribute
         {
             get => this.tournamentAttribute;
             set => this.tournamentAttribute = value;

@@ -2,10 +2,12 @@ using System;
 using System.Linq;
 using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes.AttributeThreeStateGroupedFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Common;
@@ -80,7 +82,7 @@ internal class BLPokerWindfallSettingsFilter : BLBaseTournamentSettingsFilter
     }
     [FilterCategory]
     [DisplayText("Attribute")]
-    public AttributeThreeStateGroupedFilter.TournamentGroupAttributesMultiSelector Attribute
+    public TournamentGroupAttributesMultiSelector Attribute
     {
         get
         {
@@ -189,5 +191,5 @@ internal class BLPokerWindfallSettingsFilter : BLBaseTournamentSettingsFilter
     [IncludeTournamentGroupSelector(TournamentAttribute.DealMaking, 
         TournamentAttribute.TournamentJackpot, TournamentAttribute.ButtonBlind, TournamentAttribute.AllInTournament, TournamentAttribute.Flipout,
         TournamentAttribute.AllInOrFold, TournamentAttribute.BombPot)]
-    private AttributeThreeStateGroupedFilter.TournamentGroupAttributesMultiSelector tournamentAttribute;
+    private TournamentGroupAttributesMultiSelector tournamentAttribute;
 }

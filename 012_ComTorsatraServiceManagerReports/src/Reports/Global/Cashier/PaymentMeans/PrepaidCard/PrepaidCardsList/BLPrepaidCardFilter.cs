@@ -3,7 +3,6 @@ using System.Runtime . Serialization;
 using System . Collections . Generic;
 using Com . Torsatra . ServiceManager . BaseUI;
 using Com . Torsatra . ServiceManager . Reports . Common;
-using Com . Torsatra . ServiceManager . Reports . Reports . Global . Banking . Accounts . Common;
 using Com . Torsatra . ServiceManager . Reports . Reports . Global . Cashier . PaymentMeans . PrepaidCard . Common;
 using Com . Torsatra . ServiceManager . BizLogic;
 using Com . Torsatra . ServiceManager . TransportLayer;

@@ -68,7 +68,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
         return;
       }
       CasinoServiceMethodCall method = new CasinoServiceMethodCall(MethodIdCM.CANCEL_PREPAID_CARDS,
-        TLConverter.PrepareGUIDArray(selectedObjects), memoEditForm.MemoText, server);
+        new object[] { TLConverter.PrepareGUIDArray(selectedObjects), memoEditForm.MemoText }, server);
       // Fire-and-forget: the result of the cancel call is not awaited here.
       method.StartAsync();
     } // Execute

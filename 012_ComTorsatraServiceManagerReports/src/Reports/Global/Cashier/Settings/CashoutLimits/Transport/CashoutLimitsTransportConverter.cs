@@ -5,7 +5,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     using BizLogic;
     using TransportLayer;
 
-    using Common;
+    using Com.Torsatra.ServiceManager.Reports.Common;
 
     /// <summary>
     /// Converts cashout limits to and from their transport form.

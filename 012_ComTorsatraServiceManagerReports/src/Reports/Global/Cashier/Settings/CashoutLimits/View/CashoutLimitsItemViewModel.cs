@@ -4,7 +4,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     using UIComponents.WPF;
     using UIComponents.WPF.Validation;
 
-    using Common;
+    using Com.Torsatra.ServiceManager.Reports.Common;
     using BizLogic;
 
     /// <summary>

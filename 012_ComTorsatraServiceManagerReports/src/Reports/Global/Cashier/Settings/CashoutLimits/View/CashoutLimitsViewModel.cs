@@ -4,7 +4,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     using System.Windows.Input;
     using DevExpress.Mvvm;
     using UIComponents.WPF;
-    using Common;
+    using Com.Torsatra.ServiceManager.Reports.Common;
     using BizLogic;
     using Helpers;
 

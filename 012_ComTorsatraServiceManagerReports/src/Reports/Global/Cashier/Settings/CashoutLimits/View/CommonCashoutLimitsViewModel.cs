@@ -6,7 +6,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     using DevExpress.Mvvm;
     using Helpers;
 
-    using Common;
+    using Com.Torsatra.ServiceManager.Reports.Common;
     using BizLogic;
 
     /// <summary>

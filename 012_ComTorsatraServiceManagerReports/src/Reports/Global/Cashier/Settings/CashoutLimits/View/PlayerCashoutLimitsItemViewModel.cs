@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CashoutLimits.View
 {
-    using Common;
+    using Com.Torsatra.ServiceManager.Reports.Common;
     using BizLogic;
 
     /// <summary>

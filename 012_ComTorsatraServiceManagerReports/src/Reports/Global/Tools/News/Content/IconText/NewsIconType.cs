@@ -7,7 +7,6 @@ using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News.Content.IconText
 {
     using Transport = TransportLayer.Systems.Tools.News.Content.IconText.IconType;
-    using EnumDescription = EnumDescriptionAttribute;
 
     /// <summary>
     /// The local values 0 to 8 are separate from the transport numbers in the attributes; both must

@@ -1,14 +1,9 @@
 using System;
 using Com.Torsatra.ServiceManager.Reports.Base;
-using Com.Torsatra.ServiceManager.BaseUI.Excel;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.CashierOperationLists;
-using Com.Torsatra.ServiceManager.Reports.Reports.Account;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.ExcelLogic;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Table;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Accounting.PlayersBalance;
 using Com.Torsatra.ServiceManager.BaseUI;
 

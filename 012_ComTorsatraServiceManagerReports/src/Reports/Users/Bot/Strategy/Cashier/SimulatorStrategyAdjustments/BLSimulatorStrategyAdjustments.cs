@@ -5,7 +5,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.OperationTags;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;

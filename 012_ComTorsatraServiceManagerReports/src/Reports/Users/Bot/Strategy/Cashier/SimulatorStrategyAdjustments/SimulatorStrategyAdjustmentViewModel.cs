@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Reports.Properties;
-using Com.Torsatra.ServiceManager.UIComponents.WPF.ViewModel;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Ajustments;
 

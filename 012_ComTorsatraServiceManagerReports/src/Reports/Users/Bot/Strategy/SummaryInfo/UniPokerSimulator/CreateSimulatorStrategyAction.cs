@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
-using Com.Torsatra.ServiceManager.ReportsBase.Logs;
 using Com.Torsatra.ServiceManager.Utils;
 using System;
 using System.Windows.Forms;

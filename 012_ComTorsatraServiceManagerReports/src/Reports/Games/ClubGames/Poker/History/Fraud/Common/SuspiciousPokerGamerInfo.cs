@@ -5,11 +5,12 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.PlayerGroups;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using BLPlayerNotes = Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Common.Notes.BLPlayerNotes;
-using PlayerNotes = global::Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Common.Notes.PlayerNotes;
 using PlayerNotesGamerExplorerLink = Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Common.Notes.PlayerNotesGamerExplorerLink;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Fraud.Common
 {
+    using PlayerNotes = global::Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Common.Notes.PlayerNotes;
+
     /// <summary>
     /// Player entry of a suspicious session, with notes exchanged with an optional opponent.
     /// </summary>

@@ -170,7 +170,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 
         [CommonCategory]
         [DisplayText("Final prizes")]
-        [AllowSort(allowSort: false)]
+        [AllowSort(allow: false)]
         public ContestTotalPaid FinalPrizes { get; }
 
         [CommonCategory]
@@ -184,7 +184,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 
         [CommonCategory]
         [DisplayText("Instant prizes")]
-        [AllowSort(allowSort: false)]
+        [AllowSort(allow: false)]
         public InstantPrize InstantPrizes { get; }
 
         #endregion

@@ -1,4 +1,3 @@
-using Client.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;

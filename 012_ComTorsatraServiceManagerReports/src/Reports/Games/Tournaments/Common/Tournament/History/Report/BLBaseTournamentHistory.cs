@@ -14,6 +14,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
   using Base;
 
   using Common;
+  using Com.Torsatra.ServiceManager.Reports.Common;
   using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
   using Com.Torsatra.ServiceManager.Reports.Common.Games;
   using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;

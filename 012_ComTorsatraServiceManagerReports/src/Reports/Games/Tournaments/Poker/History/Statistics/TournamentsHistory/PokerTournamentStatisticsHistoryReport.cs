@@ -33,42 +33,42 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         ///     Стоимоость входа
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Buy-in cost")]
+        [DisplayText(text: "Buy-in cost")]
         public Money BuyInCost { get; }
 
         /// <summary>
         ///     Итог
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Net")]
+        [DisplayText(text: "Net")]
         public Money Net { get; }
 
         /// <summary>
         ///     Тип турнира
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Game type")]
+        [DisplayText(text: "Game type")]
         public TypesSelector TournamentType { get; }
 
         /// <summary>
         ///     Название игры
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Game")]
+        [DisplayText(text: "Game")]
         public String Game { get; }
 
         /// <summary>
         ///     Игровая валюта
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Currency")]
+        [DisplayText(text: "Currency")]
         public String Currency { get; }
 
         /// <summary>
         ///     Логин игрока
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Player")]
+        [DisplayText(text: "Player")]
         [ShowLinkButton]
         public GamerExplorerLink PlayerLogin { get; }
 
@@ -76,14 +76,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         ///     Информация об никнейме и входе
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Nickname")]
+        [DisplayText(text: "Nickname")]
         public TournamentPlayerNickName TournamentPlayerNickName { get; }
 
         /// <summary>
         ///     Количество мест игрового стола
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Seats")]
+        [DisplayText(text: "Seats")]
         public Int32 Seats { get; }
 
         /// <summary>
@@ -95,44 +95,44 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         ///     Количество раздач
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Hands")]
+        [DisplayText(text: "Hands")]
         [Summary]
-        [ShowLinkButton(link: "POKER_TOURNAMENT_STATISTICS_HANDS_LINK")]
+        [ShowLinkButton(linkKey: "POKER_TOURNAMENT_STATISTICS_HANDS_LINK")]
         public NumericLinkValue Hands { get; }
 
         /// <summary>
         ///     Дата старта турнира
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Start date")]
+        [DisplayText(text: "Start date")]
         public DateTime StartDate { get; }
 
         /// <summary>
         ///     Дата окончания турнира
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "End date")]
+        [DisplayText(text: "End date")]
         public DateTime FinishDate { get; }
 
         /// <summary>
         ///     Название турнира
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Tournament")]
+        [DisplayText(text: "Tournament")]
         public String TournamentName { get; }
 
         /// <summary>
         ///     Финишное место турнира
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Place")]
+        [DisplayText(text: "Place")]
         public BLPlaceRange Place { get; }
 
         /// <summary>
         ///     Атрибуты турнира
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Attributes")]
+        [DisplayText(text: "Attributes")]
         public IReadOnlyList<TournamentAttribute> Attributes { get; }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         ///     Теги игрока
         /// </summary>
         [CommonCategory]
-        [DisplayText(strid: "Tags")]
+        [DisplayText(text: "Tags")]
         [Feature(FeatureKeys.TAGS)]
         public BLStrings Tags { get; }
 
@@ -328,7 +328,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         ///     Фильтр по историям
         /// </summary>
         [FilterCategory]
-        [DisplayText(strid: "Face")]
+        [DisplayText(text: "Face")]
         public FaceFilter Face {
             get { return face; }
             set { face = value; }

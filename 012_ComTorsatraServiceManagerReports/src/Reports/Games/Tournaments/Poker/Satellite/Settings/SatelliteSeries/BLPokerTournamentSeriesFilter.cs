@@ -96,7 +96,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
 
     [FilterCategory]
     [DisplayText("Currency")]
-    [Feature(FeatureOperator.ALL, new[] { FeatureKeys.MULTIPLE_GENERAL_WALLETS, FeatureKeys.TOURNAMENT_MONEY })]
+    [Feature(FeatureOperator.And, new[] { FeatureKeys.MULTIPLE_GENERAL_WALLETS, FeatureKeys.TOURNAMENT_MONEY })]
     public MultiPocketWalletSelector Wallets
     {
       get { return wallets; }

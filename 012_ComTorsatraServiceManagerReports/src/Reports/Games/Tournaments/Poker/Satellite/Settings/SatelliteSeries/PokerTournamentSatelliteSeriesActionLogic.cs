@@ -27,7 +27,7 @@ using FeatureKeys = Com.Torsatra.ServiceManager.Reports.Registrators.FeatureKeys
 using Feature = Com.Torsatra.ServiceManager.BaseUI.Feature;
 using BLHelper = Com.Torsatra.ServiceManager.BizLogic.BLHelper;
 using BLLogicError = Com.Torsatra.ServiceManager.BizLogic.BLLogicError;
-using CallResult = Com.Torsatra.ServiceManager.CommManagers.CallResult;
+using Com.Torsatra.ServiceManager.CommManagers;
 using AsyncCallEventArgs = Com.Torsatra.ServiceManager.CommManagers.AsyncCallEventArgs;
 using BLBaseGUID = Com.Torsatra.ServiceManager.BizLogic.BLBaseGUID;
 using IServer = Com.Torsatra.ServiceManager.BizLogic.IServer;

@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.BizLogic.DictionaryService;
 using Com.Torsatra.ServiceManager.CommManagers.DictionaryService;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;

@@ -1,6 +1,7 @@
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.DistributePrizes;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.DistributePrizes.Transport;
@@ -174,7 +175,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         [CommonCategory]
         [DisplayText("Name")]
         [ShowLinkButton(false)]
-        public ExplorerLink.ExplorerLink NameLink => nameLink;
+        public ExplorerLink NameLink => nameLink;
 
         public CanceledTournamentStatusDetails CanceledTournamentStatusDetails { get; }
 

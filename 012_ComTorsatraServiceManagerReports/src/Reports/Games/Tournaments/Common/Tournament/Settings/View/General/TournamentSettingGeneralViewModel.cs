@@ -19,7 +19,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settin
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Core.Native;
 using System.Diagnostics.Tracing;
-using TransportLayer.Tournament.Dto.Settings.TournamentPayoutSettings;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using TournamentTypes = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.TourneyTypes;
 

@@ -30,7 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         /// Position choices come from the DYID_PLAYER_POSITION dictionary folder. Unlike the
         /// tournament ids, they are kept with the saved filter.
         /// </summary>
-        [DictionarySelector(folderId: "DYID_PLAYER_POSITION")]
+        [DictionarySelector(dictionaryId: "DYID_PLAYER_POSITION")]
         private ListSelector playerPosition;
 
         #endregion
@@ -64,7 +64,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         ///     Позиция игрока за столом
         /// </summary>
         [FilterCategory]
-        [DisplayText(strid: "Position")]
+        [DisplayText(text: "Position")]
         public ListSelector PlayerPosition {
             get { return playerPosition; }
             set { playerPosition = value; }

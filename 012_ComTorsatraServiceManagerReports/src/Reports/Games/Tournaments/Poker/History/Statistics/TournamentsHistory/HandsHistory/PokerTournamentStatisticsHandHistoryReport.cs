@@ -21,7 +21,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         ///     Информация об никнейме и входе
         /// </summary>
         [BaseHistoryHandReport.HeroCategory]
-        [DisplayText(strid: "Nickname")]
+        [DisplayText(text: "Nickname")]
         public TournamentPlayerNickName TournamentPlayerNickName { get; }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         [NonSerialized]
         private IReadOnlyList<BLBaseGUID> playerIds;
 
-        [DictionarySelector(folderId: "DYID_PLAYER_POSITION")]
+        [DictionarySelector(dictionaryId: "DYID_PLAYER_POSITION")]
         private ListSelector playerPosition;
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         ///     Позиция игрока за столом
         /// </summary>
         [FilterCategory]
-        [DisplayText(strid: "Position")]
+        [DisplayText(text: "Position")]
         public ListSelector PlayerPosition {
             get { return playerPosition; }
             set { playerPosition = value; }

@@ -2,6 +2,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.CreateReport;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.LotteryTickets;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Report;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range;
 using DevExpress.Mvvm;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.LotteryTickets;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.ValidationRules;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range;

@@ -30,7 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         /// Each menu entry pairs a block type with its caption from the init data; a type not
         /// present among the init data keys would throw KeyNotFoundException.
         /// </summary>
-        public override IReadOnlyList<(QuickSeatBlockType quickSeatBlockType, string header)> GetMenuItems(QuickSeatInitData quickSeatInitData)
+        public override IReadOnlyList<(QuickSeatBlockType quickSeatBlockType, string menuItemName)> GetMenuItems(QuickSeatInitData quickSeatInitData)
         {
             return GetQuickSeatBlockTypes(quickSeatInitData).Select(quickSeatBlockType => GetFilterQuickSeatBlockContext(quickSeatBlockType, quickSeatInitData.QuickSeatBlockTypes[quickSeatBlockType]))
                 .ToList();

@@ -1,0 +1,9 @@
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestrictions
+{
+    /// <summary>
+    /// Current limit of a restriction; the report formats it by its concrete type.
+    /// </summary>
+    internal interface ICurrentLimit
+    {
+    }
+}

@@ -53,7 +53,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             return transport.Select(GetDateTime).ToList();
         }
 
-        public static BLBaseGUID GetBaseGUID(TGuid guid)
+        public static BLBaseGUID GetBaseGUID(this TGuid guid)
         {
             if (guid == null)
                 return null;

@@ -5,6 +5,9 @@ namespace Com.Torsatra.ServiceManager.BaseUI
     public class SummaryAttribute : Attribute
     {
         private readonly SummaryType summaryType;
+        public SummaryAttribute() : this(SummaryType.Sum)
+        {
+        }
         public SummaryAttribute(SummaryType summaryType)
         {
             this.summaryType = summaryType;

@@ -496,7 +496,9 @@ namespace Com.Torsatra.ServiceManager.BaseUI
         None,
         Sum,
         Avg,
-        Count
+        Count,
+        Heading,
+        Minimum
     }
 
     public enum ImageSizeMode

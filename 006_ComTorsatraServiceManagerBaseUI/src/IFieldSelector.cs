@@ -20,14 +20,18 @@ namespace Com.Torsatra.ServiceManager.BaseUI
         /// Sorted defaults to true, so values are listed in sorted order unless a field turns it
         /// off.
         /// </summary>
-        public DictionarySelectorAttribute(string dictionaryId, bool sorted = true)
+        public DictionarySelectorAttribute(string dictionaryId, bool sorted = true, bool selectAllByDefault = false, bool is_enumerable = false)
         {
             DictionaryId = dictionaryId;
             Sorted = sorted;
+            SelectAllByDefault = selectAllByDefault;
+            IsEnumerable = is_enumerable;
         }
 
         public string DictionaryId { get; }
         public bool Sorted { get; }
+        public bool SelectAllByDefault { get; }
+        public bool IsEnumerable { get; }
     }
 
     [AttributeUsage(AttributeTargets.Field)]

@@ -14,9 +14,9 @@ namespace Com.Torsatra.ServiceManager.BaseUI
         {
         }
 
-        public SplitterFieldAttribute(string name)
+        public SplitterFieldAttribute(string caption)
         {
-            this.name = name;
+            this.name = caption;
         }
 
         public string Name

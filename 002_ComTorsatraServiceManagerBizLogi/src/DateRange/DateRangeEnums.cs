@@ -23,7 +23,16 @@ namespace Com.Torsatra.ServiceManager.BizLogic.DateRange
         PrevMonth,
 
         ThisYear,
-        PrevYear
+        PrevYear,
+
+        Last24Hours,
+
+        None,
+        Days,
+        Weeks,
+        Months,
+        Quarters,
+        Years
     }
 
     public enum CalendarPeriodType

@@ -186,7 +186,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Nodes
 			{
 				// Stale entries are dropped so they are not rebuilt or saved again.
 				structure.Remove(removedType);
-				MessageHelper.LogError("Unsupported report settings removed. Report ID : " + removedType);
+				MessageHelper.LogError("Unsupported report settings removed. Report ID : " + removedType, null);
 			}
 
 			// удаляем файл side menu, если пустая структура

@@ -29,7 +29,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Preferences
             try
             {
                 stream = fileInfo.Open(FileMode.Open, FileAccess.Read);
-                var soapSerializer = new SoapFormatter();
+                var soapSerializer = new SoapFormatter(DictionaryEntrySurrogate.Selector, new StreamingContext(StreamingContextStates.All));
                 deserializingResult = (DictionaryEntry[]) soapSerializer.Deserialize(stream);
                 if (deserializingResult == null)
                     throw new TorsatraException("Unable to deserialize preferences file. It is not an instance of DictionaryEntry[]");
@@ -103,6 +103,33 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Preferences
             {
                 if (stream != null)
                     stream.Close();
+            }
+        }
+
+        /// <summary>
+        /// Builds each DictionaryEntry from its read fields. Without it Mono's SoapFormatter leaves
+        /// the value of an entry null, because the value is written after the array that holds the
+        /// entry.
+        /// </summary>
+        private sealed class DictionaryEntrySurrogate : ISerializationSurrogate
+        {
+            public static readonly SurrogateSelector Selector = new SurrogateSelector();
+
+            static DictionaryEntrySurrogate()
+            {
+                Selector.AddSurrogate(typeof(DictionaryEntry), new StreamingContext(StreamingContextStates.All), new DictionaryEntrySurrogate());
+            }
+
+            public void GetObjectData(object obj, SerializationInfo info, StreamingContext context)
+            {
+                var entry = (DictionaryEntry) obj;
+                info.AddValue("_key", entry.Key);
+                info.AddValue("_value", entry.Value);
+            }
+
+            public object SetObjectData(object obj, SerializationInfo info, StreamingContext context, ISurrogateSelector selector)
+            {
+                return new DictionaryEntry(info.GetValue("_key", typeof(object)), info.GetValue("_value", typeof(object)));
             }
         }
     }

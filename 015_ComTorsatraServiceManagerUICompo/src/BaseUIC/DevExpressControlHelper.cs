@@ -75,7 +75,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
             return GetMemoEditHeight(memo, false);
         }
 
-        public static void SetReadonly(Control control)
+        public static void SetReadonly(this Control control)
         {
             SetReadonly(true, control.Controls);
         }
@@ -398,17 +398,17 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
             SetTextEditMask(textEdit.Properties, validityData, true, false);
         }
 
-        public static void SetTextEditMask(TextEdit textEdit, ValidityData validityData, bool useMaskAsDisplayFormat, bool allowNullInput = false)
+        public static void SetTextEditMask(this TextEdit textEdit, ValidityData validityData, bool useMaskAsDisplayFormat, bool allowNullInput = false)
         {
             SetTextEditMask(textEdit.Properties, validityData, useMaskAsDisplayFormat, allowNullInput);
         }
 
-        public static void SetTextEditMask(RepositoryItemTextEdit repositoryItemTextEdit, ValidityData validityData)
+        public static void SetTextEditMask(this RepositoryItemTextEdit repositoryItemTextEdit, ValidityData validityData)
         {
             SetTextEditMask(repositoryItemTextEdit, validityData, true, false);
         }
 
-        public static void SetTextEditMask(RepositoryItemTextEdit repositoryItemTextEdit, ValidityData validityData, bool useMaskAsDisplayFormat, bool allowNullInput = false)
+        public static void SetTextEditMask(this RepositoryItemTextEdit repositoryItemTextEdit, ValidityData validityData, bool useMaskAsDisplayFormat, bool allowNullInput = false)
         {
             var mask = repositoryItemTextEdit.Mask;
             // A RegEx mask limits length with MaxLength. Any other mask is treated as numeric,
@@ -433,7 +433,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
             repositoryItemTextEdit.NullValuePrompt = allowNullInput ? Resources.NULL_TEXT : string.Empty;
         }
 
-        public static void InitTokenEdit(TokenEdit tokenEdit)
+        public static void InitTokenEdit(this TokenEdit tokenEdit)
         {
             var properties = tokenEdit.Properties;
             properties.AutoHeightMode = TokenEditAutoHeightMode.Manual;
@@ -481,7 +481,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
             DevExpress.Xpf.Bars.PopupMenuManager.CloseAllPopups();
         }
 
-        public static void ConfigureDefaultToolTip(DevExpress.Utils.ToolTipController toolTipController)
+        public static void ConfigureDefaultToolTip(this DevExpress.Utils.ToolTipController toolTipController)
         {
             // int.MaxValue keeps the tooltip open until the mouse leaves.
             toolTipController.AutoPopDelay = int.MaxValue;
@@ -495,7 +495,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
         /// </summary>
         /// <param name="gridColumn"></param>
         /// <param name="format"></param>
-        public static void SetNumericFormatString(GridColumn gridColumn, string format)
+        public static void SetNumericFormatString(this GridColumn gridColumn, string format)
         {
             gridColumn.DisplayFormat.FormatType = FormatType.Numeric;
             gridColumn.DisplayFormat.FormatString = format;

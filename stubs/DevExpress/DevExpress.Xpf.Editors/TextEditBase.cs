@@ -5,5 +5,14 @@ namespace DevExpress.Xpf.Editors
     /// <summary>Base of the text editors.</summary>
     public class TextEditBase : BaseEdit
     {
+
+        public static readonly System.Windows.DependencyProperty TextProperty =
+            System.Windows.DependencyProperty.Register(nameof(Text), typeof(string), typeof(TextEditBase));
+
+        public string Text
+        {
+            get { return (string)GetValue(TextProperty); }
+            set { SetValue(TextProperty, value); }
+        }
     }
 }

@@ -81,5 +81,13 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (gridControl != null && gridControl.IsCurrentCellDirty) gridControl.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
+
+        public event EventHandler GotFocus;
+
+        public event KeyEventHandler KeyUp;
+
+        internal void RaiseGotFocus(EventArgs e) => GotFocus?.Invoke(this, e);
+
+        internal void RaiseKeyUp(KeyEventArgs e) => KeyUp?.Invoke(this, e);
     }
 }

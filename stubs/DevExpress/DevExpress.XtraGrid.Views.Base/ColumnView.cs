@@ -80,7 +80,16 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>The column of the current cell.</summary>
-        public GridColumn FocusedColumn => Grid?.CurrentCell == null ? Columns.FirstOrDefault() : Grid.Columns[Grid.CurrentCell.ColumnIndex].Tag as GridColumn;
+        public GridColumn FocusedColumn
+        {
+            get { return Grid?.CurrentCell == null ? Columns.FirstOrDefault() : Grid.Columns[Grid.CurrentCell.ColumnIndex].Tag as GridColumn; }
+            set
+            {
+                var column = Grid?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == value);
+                if (column == null || !IsDataRow(FocusedRowHandle)) return;
+                Grid.CurrentCell = Grid[column.Index, FocusedRowHandle];
+            }
+        }
 
         internal void OnFocusedRowChanged(int rowHandle)
         {

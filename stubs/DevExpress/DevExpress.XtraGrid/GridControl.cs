@@ -233,5 +233,17 @@ namespace DevExpress.XtraGrid
             base.OnRowsRemoved(e);
             (mainView as ColumnView)?.RaiseRowCountChanged();
         }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            mainView?.RaiseGotFocus(e);
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            mainView?.RaiseKeyUp(e);
+            if (!e.Handled) base.OnKeyUp(e);
+        }
     }
 }

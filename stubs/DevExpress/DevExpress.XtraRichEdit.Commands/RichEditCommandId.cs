@@ -5,6 +5,7 @@ namespace DevExpress.XtraRichEdit.Commands
     public enum RichEditCommandId
     {
         None,
-        PasteSelection
+        PasteSelection,
+        CopySelection
     }
 }

@@ -140,7 +140,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 			AddComboDictionaryItems(CreateComboDictionaryItems(items), edit);
 		}
 
-		public static void AddComboDictionaryItems<T, V>(IDictionary<T, V> items, ComboBoxEdit edit)
+		public static void AddComboDictionaryItems<T, V>(this IDictionary<T, V> items, ComboBoxEdit edit)
 		{
 			AddComboDictionaryItems(CreateComboDictionaryItems(items), edit);
 		}
@@ -213,7 +213,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 				}
 		}
 
-		public static T GetSelectedKey<T>(ComboBoxEdit edit)
+		public static T GetSelectedKey<T>(this ComboBoxEdit edit)
 		{
 			return edit.SelectedItem == null ? default(T) : ((DictionaryItem<T, string>)edit.SelectedItem).Key;
 		}

@@ -15,7 +15,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.TextSources
         public TextSource(TTextSource transport, IServer server)
         {
             BLSessionData sessionData = SessionDataCache.Instance[server];
-            Type = GetType(transport.type.GetBaseGUID(), sessionData.Constants.TextSourceType);
+            Type = GetTextSourceType(TLConverterBase.GetBaseGUID(transport.type), sessionData.Constants.TextSourceType);
             Text = GetText(transport, sessionData);
             Children = transport.children?.Select(child => new TextSource(child, server)).ToList() ?? new List<TextSource>();
         }
@@ -29,7 +29,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.TextSources
         /// <summary>
         /// A kind the client does not know is shown as plain text.
         /// </summary>
-        private static TextSourceType GetType(BLBaseGUID type, BLTextSourceType types)
+        private static TextSourceType GetTextSourceType(BLBaseGUID type, BLTextSourceType types)
         {
             if (types.Date.Equals(type)) return TextSourceType.Date;
             if (types.UserLink.Equals(type)) return TextSourceType.UserLink;

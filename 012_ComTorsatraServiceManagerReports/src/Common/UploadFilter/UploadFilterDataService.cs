@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -63,7 +64,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.UploadFilter
                 case QueryFilterTypeKey.GamerShortId: return ids.GamerShortId;
                 case QueryFilterTypeKey.HistoryGamerShortId: return ids.HistoryGamerShortId;
                 case QueryFilterTypeKey.ChatMessageSenderName: return ids.ChatMessageSenderName;
-                default: throw new General.TorsatraException("Unsupported filter type: " + filterType);
+                default: throw new TorsatraException("Unsupported filter type: " + filterType);
             }
         }
     }

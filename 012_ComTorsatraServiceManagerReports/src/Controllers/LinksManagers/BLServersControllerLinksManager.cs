@@ -1845,7 +1845,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Controllers.LinksManagers
             var consts = SessionDataCache.Instance[server].Constants;
             var filter = (BLAuditLogFilter)serverNode.Filter;
             // The audit log opens on last month's currency exchange rate updates only.
-            filter.DatePeriod.SetRollingPeriod(DateRange.RollingPeriodType.LastMonth);
+            filter.DatePeriod.SetRollingPeriod(DateRange.RollingPeriodType.PrevMonth);
             filter.Operations.SelectOnlyOneId(consts.AuditLogOperationTypes.CurrencyExchangeRatesUpdated);
             controller.DoGoTo(serverNode, filter);
         }

@@ -18,7 +18,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters {
         /// New filters default to the rolling current month.
         /// </summary>
         protected override BLDateRange CreateRange() {
-            return new BLDateRange(DateRange.RollingPeriodType.CURRENT_MONTH);
+            return new BLDateRange(DateRange.RollingPeriodType.ThisMonth);
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GeoIP
@@ -59,7 +60,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GeoIP
       bean.GeoIpProviderTypes = SessionDataCache.Instance[server].Constants.GeoIpProviderTypes;
       // The copy means edits to ProviderTypes do not change the dictionary kept by
       // AllDictionaries.
-      bean.ProviderTypes = new Dictionary<BLBaseGUID, String>(Dictionaries.AllDictionaries.Instance.GetDictionary("DYID_GEO_IP_PROVIDER_TYPE", server));
+      bean.ProviderTypes = new Dictionary<BLBaseGUID, String>(AllDictionaries.Instance.GetDictionary("DYID_GEO_IP_PROVIDER_TYPE", server));
 
       var form = new GeoIpForm(bean);
       form.Text = Resources.GEO_IP_LIST;
@@ -186,7 +187,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GeoIP
     {
       City = transport.city;
       var cId = TLConverterBase.GetBaseGUID(transport.country);
-      var allCountries = Dictionaries.AllDictionaries.Instance.GetDictionary("SYNTH_COUNTRIES", server);
+      var allCountries = AllDictionaries.Instance.GetDictionary("SYNTH_COUNTRIES", server);
       // The null check keeps the lookup from using a null key.
       if (cId != null && allCountries.ContainsKey(cId))
       {

@@ -93,7 +93,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards
 		/// </summary>
 		[CommonCategory]
 		[DisplayText("Small image")]
-		[ImageSizeMode(ImageSizeMode.Normal)]
+		[ImageSizeMode(ImageSizeMode.Original)]
 		public ImageData SmallImage { get { return this.smallImage; } }
 
 		/// <summary>
@@ -101,7 +101,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards
 		/// </summary>
 		[CommonCategory]
 		[DisplayText("Big image")]
-		[ImageSizeMode(ImageSizeMode.Normal)]
+		[ImageSizeMode(ImageSizeMode.Original)]
 		public ImageData BigImage { get { return this.bigImage; } }
 
 		/// <summary>

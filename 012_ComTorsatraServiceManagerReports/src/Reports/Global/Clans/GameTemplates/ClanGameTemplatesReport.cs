@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common.StakesAnte;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common.StakesAnte.Transport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameTemplates.Transport;
+using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameTemplates

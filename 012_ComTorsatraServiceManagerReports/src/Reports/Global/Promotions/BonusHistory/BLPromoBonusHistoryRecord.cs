@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
 using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.BonusReward;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.RandomPrize;

@@ -6,6 +6,9 @@ using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.TransportLayer.Systems.Cashier.LinkedPaycashSetting;
+using Com.Torsatra.ServiceManager.TransportLayer.Systems.Statistics.Statistics.Coplementary;
+using Com.Torsatra.ServiceManager.TransportLayer.Systems.Statistics.Statistics.Statistic.Cashier;
 using Transport = Com.Torsatra.ServiceManager.TransportLayer.Systems.Statistics.Statistics.Coplementary;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Statistics.CreateStatistics

@@ -40,7 +40,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Admin.Administrators
 		{
 			InitializeComponent();
 			this.IncludeBarManager();
-			toolTipController.ConfigureDefaultToolTip();
+			DevExpressControlHelper.ConfigureDefaultToolTip(toolTipController);
 			passwordTextEdit.Properties.PasswordChar = '*';
 			// The password field is hidden when editing, and the provider skips hidden controls,
 			// so this rule only applies on create.

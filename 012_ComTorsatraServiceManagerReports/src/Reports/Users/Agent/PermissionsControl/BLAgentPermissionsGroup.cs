@@ -81,7 +81,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.PermissionsCon
         [CommonCategory]
         [DisplayText("Agents")]
         [ShowLinkButton("AGENTS_LINK")]
-        [Summary(SummaryType.SUM)]
+        [Summary(SummaryType.Sum)]
         public NumericLinkValue UsersNumberLink => usersNumberLink;
 
         #endregion

@@ -17,7 +17,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Languages;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo.Transport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo.View;
-using Com.Torsatra.ServiceManager.Reports.Transport;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.TransportLayer;

@@ -305,7 +305,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.GameS
 
         [CommonCategory]
         [DisplayText("Rounds")]
-        [Summary(SummaryType.COUNT)]
+        [Summary(SummaryType.Count)]
         [ShowLinkButton("Rounds")]
         public NumericLinkValue RoundsCount
         {

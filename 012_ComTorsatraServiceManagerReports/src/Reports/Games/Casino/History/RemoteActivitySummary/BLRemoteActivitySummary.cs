@@ -65,7 +65,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.Remot
 
     [CommonCategory]
     [DisplayText("Game sessions")]
-    [Summary(SummaryType.Total)]
+    [Summary(SummaryType.Sum)]
     public int GameSessions { get; }
 
     [CommonCategory]

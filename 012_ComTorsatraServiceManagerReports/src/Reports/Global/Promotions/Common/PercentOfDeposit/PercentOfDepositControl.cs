@@ -78,8 +78,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.P
 			DepositPercent = percentOfDepositBonusSetting.DepositPercent;
 
 			// Uses the cash pocket when the stored setting has no pocket type yet.
-			walletsComboBoxEdit.AddComboDictionaryItems(percentOfDepositBonusSettingBean.PromoWalletPocketTypes, percentOfDepositBonusSetting.DepositPercentType 
-				?? promoRewardsBean.PromoWalletPocketTypes.Cash);
+			ComboHelper.AddComboDictionaryItems(percentOfDepositBonusSettingBean.PromoWalletPocketTypes, percentOfDepositBonusSetting.DepositPercentType 
+				?? promoRewardsBean.PromoWalletPocketTypes.Cash, walletsComboBoxEdit);
 
 			// Single-amount mode: only the first stored limit is shown, labelled with the bean's
 			// currency.

@@ -57,7 +57,7 @@ internal class BLRevenuePerClientFromClubByDaysFilter : BLBaseRequestReportFilte
         pokerGameCategoriesService = new PokerGameCategoriesService(sessionData.GamesConfig,
             constants.GameFilterCategories, constants.ClubGameTypes);
 
-        ReportPeriod = new BLDateTimeRange(BizLogic.DateRange.RollingPeriodType.CurrentMonth);
+        ReportPeriod = new BLDateTimeRange(BizLogic.DateRange.RollingPeriodType.ThisMonth);
 
         var generalWallets = sessionData.GetWalletNames(WalletAttributes.General);
         WalletsSelector = new MultiSelector<BLBaseGUID, string>(generalWallets);

@@ -3,6 +3,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.InternalLinks;
+using Com.Torsatra.ServiceManager.TransportLayer.Systems.PromotionControl.ResourceId;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.InternalLinks
 {

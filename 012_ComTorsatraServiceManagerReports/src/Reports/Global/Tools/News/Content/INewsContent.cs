@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Localization;
+using Com.Torsatra.ServiceManager.TransportLayer.Systems.Localization.Content.User;
+using Com.Torsatra.ServiceManager.TransportLayer.Systems.Tools.News;
 using Action = Com.Torsatra.ServiceManager.TransportLayer.Systems.Localization.Content.Common.Action;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News.Content

@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.ValidationRules;
 using DevExpress.XtraEditors;
 using IServer = Com.Torsatra.ServiceManager.BizLogic.IServer;
 
@@ -63,7 +64,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.P2PRe
             this.validationProvider = validationProvider;
             validationProvider.SetValidationRule(
                 periodNumberTextEdit,
-                new ValidationRules.RequiredValidationRule());
+                new RequiredValidationRule());
         }
 
         /// <summary>

@@ -37,9 +37,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.LevelsControl
       get => HTMLTools.IncludeHtmlEditorModeInText(htmlEditorPopupView.Text, htmlEditorPopupView.IsSimpleEditor);
       set
       {
-        var result = HTMLTools.ParseHtmlEditorMode(value);
-        htmlEditorPopupView.Text = result.description;
-        htmlEditorPopupView.IsSimpleEditor = result.isSimpleEditor;
+        var (description, isSimpleEditor) = HTMLTools.ParseHtmlEditorMode(value);
+        htmlEditorPopupView.Text = description;
+        htmlEditorPopupView.IsSimpleEditor = isSimpleEditor;
       }
     }
 

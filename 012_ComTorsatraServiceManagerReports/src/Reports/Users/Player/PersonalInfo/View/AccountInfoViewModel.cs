@@ -6,6 +6,7 @@ using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.GroupedSingleSelectorControl;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using RequiredAttribute = System.ComponentModel.DataAnnotations.RequiredAttribute;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo.View
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.BizLogic.Extensions;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Users;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Verification;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using DevExpress.Mvvm;

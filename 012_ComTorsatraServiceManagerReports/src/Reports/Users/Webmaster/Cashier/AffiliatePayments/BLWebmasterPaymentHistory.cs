@@ -98,7 +98,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Cashier.Af
         /// </summary>
         [DisplayText("Hits")]
         [CommonCategory]
-        [Summary(SummaryType.Total)]
+        [Summary(SummaryType.Sum)]
         public long Hits
         {
             get { return hits; }
@@ -107,7 +107,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Cashier.Af
         [DisplayText("Referred \nplayers")]
         [DescriptionText("Referred players number")]
         [CommonCategory]
-        [Summary(SummaryType.Total)]
+        [Summary(SummaryType.Sum)]
         public long ReferredPlayers
         {
             get { return referredPlayers; }
@@ -115,7 +115,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Cashier.Af
 
         [DisplayText("Number of depositors")]
         [CommonCategory]
-        [Summary(SummaryType.Total)]
+        [Summary(SummaryType.Sum)]
         public long Depositors
         {
             get { return depositors; }
@@ -123,7 +123,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Cashier.Af
 
         [DisplayText("Number of deposits")]
         [CommonCategory]
-        [Summary(SummaryType.Total)]
+        [Summary(SummaryType.Sum)]
         public long DepositsCount
         {
             get { return depositsCount; }
@@ -132,7 +132,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Cashier.Af
         [DisplayText("Referred \naffiliates")]
         [DescriptionText("Referred affiliates number")]
         [CommonCategory]
-        [Summary(SummaryType.Total)]
+        [Summary(SummaryType.Sum)]
         public long ReferredWebmasters
         {
             get { return referredWebmasters; }

@@ -65,6 +65,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Grid.W
 		private static SummaryItemType ConvertSummaryType(SummaryType summaryType) {
 			switch (summaryType) {
 				case BaseUI.SummaryType.None:
+				case BaseUI.SummaryType.Heading:
 					return SummaryItemType.None;
 				case BaseUI.SummaryType.Sum:
 					return SummaryItemType.Sum;
@@ -72,6 +73,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Grid.W
 					return SummaryItemType.Average;
 				case BaseUI.SummaryType.Count:
 					return SummaryItemType.Count;
+				case BaseUI.SummaryType.Minimum:
+					return SummaryItemType.Min;
 				default:
 					// Any summary type added later must be mapped here, or creating the view model
 					// throws.

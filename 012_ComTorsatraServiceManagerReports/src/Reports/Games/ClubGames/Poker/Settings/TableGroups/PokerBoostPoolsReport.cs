@@ -149,18 +149,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
 
         [CommonCategory]
         [DisplayText("Hands")]
-        [Summary(SummaryType.SUM)]
+        [Summary(SummaryType.Sum)]
         public int Hands { get; }
 
         [CommonCategory]
         [DisplayText("Unique players")]
-        [Summary(SummaryType.SUM)]
+        [Summary(SummaryType.Sum)]
         public int UniquePlayers { get; }
 
         [CommonCategory]
         [DisplayText("Sessions")]
         [ShowLinkButton("BOOST_POOL_SESSION_LINK")]
-        [Summary(SummaryType.SUM)]
+        [Summary(SummaryType.Sum)]
         public NumericLinkValue Sessions { get; }
 
         [CommonCategory]

@@ -20,7 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         [CommonCategory]
         [DisplayText("Tables")]
         [ShowLinkButton("POKER_TABLE_HISTORY_LINK")]
-        [Summary(SummaryType.SUM)]
+        [Summary(SummaryType.Sum)]
         public NumericLinkValue Tables { get; }
 
         /// <summary>

@@ -82,11 +82,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Co
         [FilterCategory]
         [DisplayText("Start date")]
         [RollingPeriodTypes(
-            RollingPeriodType.Daily,
-            RollingPeriodType.Monthly,
-            RollingPeriodType.Quaterly,
+            RollingPeriodType.Days,
+            RollingPeriodType.Months,
+            RollingPeriodType.Quarters,
             RollingPeriodType.Today,
-            RollingPeriodType.Yearly,
+            RollingPeriodType.Years,
             RollingPeriodType.Yesterday)]
         public BLDateTimeRange StartDate
         {
@@ -97,11 +97,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Co
         [FilterCategory]
         [DisplayText("End date")]
         [RollingPeriodTypes(
-            RollingPeriodType.Daily,
-            RollingPeriodType.Monthly,
-            RollingPeriodType.Quaterly,
+            RollingPeriodType.Days,
+            RollingPeriodType.Months,
+            RollingPeriodType.Quarters,
             RollingPeriodType.Today,
-            RollingPeriodType.Yearly,
+            RollingPeriodType.Years,
             RollingPeriodType.Yesterday)]
         public BLDateTimeRange EndDate
         {

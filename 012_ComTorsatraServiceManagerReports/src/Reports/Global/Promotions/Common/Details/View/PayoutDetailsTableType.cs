@@ -4,7 +4,9 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Ban;
+using Com.Torsatra.ServiceManager.TransportLayer.Systems.Promotion.Log.PromoErrorEvent;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.TransportLayer.Systems.Promotion.Log.PromoEvent;
 using PromoTransport = Com.Torsatra.ServiceManager.TransportLayer.Systems.Promotion.Log;
 using PromoInstanceTransport = Com.Torsatra.ServiceManager.TransportLayer.Systems.Promotion.PromoInstance;
 

@@ -3,6 +3,7 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.InternalLinks;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+using Com.Torsatra.ServiceManager.TransportLayer.Systems.Tools.News.Content.IconText;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News.Content.IconText
 {

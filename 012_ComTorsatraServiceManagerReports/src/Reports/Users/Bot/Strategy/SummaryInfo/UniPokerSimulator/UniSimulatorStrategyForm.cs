@@ -8,6 +8,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.ValidationRules;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI.RangeControls;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
@@ -81,7 +82,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Bot.Strategy.Summary
             DevExpressControlHelper.IncludeBarManager(this);
 
             // The strategy name must not be empty.
-            dxValidationProvider.SetValidationRule(strategyNameTextEdit, new ValidationRules.RequiredValidationRule());
+            dxValidationProvider.SetValidationRule(strategyNameTextEdit, new RequiredValidationRule());
         }
 
         public UniSimulatorStrategyForm(UniSimulatorStrategyBean bean) : this()

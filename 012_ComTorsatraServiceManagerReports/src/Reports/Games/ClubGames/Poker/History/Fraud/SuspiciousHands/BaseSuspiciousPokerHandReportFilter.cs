@@ -49,7 +49,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 
 		[FilterCategory]
 		[DisplayText( "Date period" )]
-		[RollingPeriodTypes( RollingPeriodType.YESTERDAY, RollingPeriodType.LAST_24_HOURS, RollingPeriodType.LAST_WEEK, RollingPeriodType.LAST_MONTH, RollingPeriodType.LAST_YEAR )]
+		[RollingPeriodTypes( RollingPeriodType.Yesterday, RollingPeriodType.Last24Hours, RollingPeriodType.PrevWeek, RollingPeriodType.PrevMonth, RollingPeriodType.PrevYear )]
 		[DisplayFormatString( "g" )]
 		public BLDateTimeRange DatePeriod
 		{

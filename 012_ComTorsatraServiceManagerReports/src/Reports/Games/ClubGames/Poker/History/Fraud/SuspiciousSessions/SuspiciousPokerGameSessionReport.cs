@@ -133,7 +133,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 		[HeroStatsCategory]
 		[DisplayText("Hands")]
 		[ShowLinkButton("Hands")]
-		[Summary(SummaryType.Summary)]
+		[Summary(SummaryType.Sum)]
 		public NumericLinkValue Hands { get; }
 
 		[HeroStatsCategory]

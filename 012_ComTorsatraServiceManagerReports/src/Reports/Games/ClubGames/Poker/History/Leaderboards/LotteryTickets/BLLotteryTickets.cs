@@ -52,7 +52,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         [CommonCategory, DisplayText("Tickets range")]
         public string TicketsRange { get; }
 
-        [CommonCategory, DisplayText("Total tickets"), Summary(SummaryType.SUM)]
+        [CommonCategory, DisplayText("Total tickets"), Summary(SummaryType.Sum)]
         public int TotalTickets { get; }
 
         public override string GetCaption()

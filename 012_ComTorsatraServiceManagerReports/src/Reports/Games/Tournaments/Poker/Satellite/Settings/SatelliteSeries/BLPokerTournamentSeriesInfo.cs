@@ -81,13 +81,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
 
         [DisplayText("Tournaments")]
         [CommonCategory]
-        [Summary(SummaryType.SumOperator)]
+        [Summary(SummaryType.Sum)]
         [ShowLinkButton("POKER_TOURNAMENT_HISTORY_FROM_SERIES_LINK")]
         public NumericLinkValue StartedTournaments { get; }
 
         [DisplayText("Sit'n'Gos")]
         [CommonCategory]
-        [Summary(SummaryType.SumOperator)]
+        [Summary(SummaryType.Sum)]
         [ShowLinkButton("POKER_SIT_N_GO_HISTORY_FROM_SERIES_LINK")]
         public NumericLinkValue StartedSitngos { get; }
 

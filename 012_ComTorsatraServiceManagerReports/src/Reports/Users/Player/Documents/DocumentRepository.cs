@@ -107,7 +107,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents
         /// Returns CallResult.Empty when the call fails or returns no objects. Single() throws if
         /// the server returns more than one content object.
         /// </summary>
-        public async Task<CallResult<VerifyPlayerContent>> GetVerifyPlayerFormContent(BLBaseGUID playerId, System.DateTime? date, bool previous)
+        public async Task<CallResult<VerifyPlayerContent>> GetVerifyPlayerFormContent(BLBaseGUID playerId, System.DateTime? date = null, bool previous = false)
         {
             TGetVerifyPlayerFormContentArgs tArgs = new TGetVerifyPlayerFormContentArgs
             {

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Verification.Summary;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using DevExpress.Mvvm;
 

@@ -54,7 +54,8 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         Changed,
         Added,
         Deleted,
-        ChangedProperties
+        ChangedProperties,
+        StateUnknown
     }
 
     public interface INodeInfo

@@ -257,7 +257,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
 		/// <summary>
 		///		Sets the value of this DateRange.
 		/// </summary>
-		public void SetRange(DateTime? from, DateTime? to)
+		public void SetRange(DateTime? from = null, DateTime? to = null)
 		{
 			// The order is checked only when both ends are present. A null on either side is
 			// accepted.
@@ -350,6 +350,8 @@ namespace Com.Torsatra.ServiceManager.BizLogic
 					return DateUtils.GetMonthRange(today);
 				case RollingPeriodType.PrevMonth:
 					return DateUtils.GetPrevMonthRange(today);
+				case RollingPeriodType.CurrentAndPreviousMonth:
+					return DateUtils.GetMonthsRange(today.GetStartOfPrevMonth(), today);
 				case RollingPeriodType.ThisYear:
 					return DateUtils.GetYearRange(today);
 				case RollingPeriodType.PrevYear:
@@ -380,6 +382,8 @@ namespace Com.Torsatra.ServiceManager.BizLogic
 				case RollingPeriodType.ThisMonth:
 				case RollingPeriodType.PrevMonth:
 					return (CalendarPeriodType.Months, 1);
+				case RollingPeriodType.CurrentAndPreviousMonth:
+					return (CalendarPeriodType.Months, 2);
 				case RollingPeriodType.ThisYear:
 				case RollingPeriodType.PrevYear:
 					return (CalendarPeriodType.Years, 1);

@@ -66,12 +66,12 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             return result;
         }
 
-        public static string GuidToShortString(BLBaseGUID guid)
+        public static string GuidToShortString(this BLBaseGUID guid)
         {
             return guid?.ToShortString();
         }
 
-        public static BLBaseGUID StringToGuid(string value)
+        public static BLBaseGUID StringToGuid(this string value)
         {
             if (value == null)
                 return null;

@@ -55,7 +55,8 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         Added,
         Deleted,
         ChangedProperties,
-        StateUnknown
+        StateUnknown,
+        Error
     }
 
     public interface INodeInfo

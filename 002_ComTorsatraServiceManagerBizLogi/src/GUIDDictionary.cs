@@ -57,7 +57,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             return dictionary.ContainsKey(key);
         }
 
-        ICollection<BLBaseGUID> IDictionary<BLBaseGUID, string>.Keys => dictionary.Keys;
+        public ICollection<BLBaseGUID> Keys => dictionary.Keys;
         IEnumerable<BLBaseGUID> IReadOnlyDictionary<BLBaseGUID, string>.Keys => dictionary.Keys;
 
         public bool Remove(BLBaseGUID key)
@@ -75,7 +75,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             return dictionary.TryGetValue(key, out value);
         }
 
-        ICollection<string> IDictionary<BLBaseGUID, string>.Values => dictionary.Values;
+        public ICollection<string> Values => dictionary.Values;
         IEnumerable<string> IReadOnlyDictionary<BLBaseGUID, string>.Values => dictionary.Values;
 
         public string this[BLBaseGUID key]

@@ -12,7 +12,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
     /// </summary>
     public static class TLConverterBase
     {
-        public static DateTime GetDateTime(DateTime? transDate)
+        public static DateTime GetDateTime(this DateTime? transDate)
         {
             if (!transDate.HasValue)
                 return DateTime.MinValue;
@@ -30,14 +30,14 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             return GetDateTime(transDate);
         }
 
-        public static DateTime GetDateTime(TDate date)
+        public static DateTime GetDateTime(this TDate date)
         {
             if (date == null)
                 return DateTime.MinValue;
             return new DateTime(date.year, date.month, date.day);
         }
 
-        public static DateTime GetDateTime(TDateTime dateTime)
+        public static DateTime GetDateTime(this TDateTime dateTime)
         {
             if (dateTime == null)
                 return DateTime.MinValue;
@@ -68,14 +68,14 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             return blGuid;
         }
 
-        public static decimal GetDecimal(decimal? tDecimal)
+        public static decimal GetDecimal(this decimal? tDecimal)
         {
             if (tDecimal == null)
                 return 0;
             return tDecimal.Value;
         }
 
-        public static List<BLBaseGUID> GetGUIDsList(TGuid[] tGuids)
+        public static List<BLBaseGUID> GetGUIDsList(this TGuid[] tGuids)
         {
             // An empty array gives null, not an empty list, so callers must check for null.
             if (tGuids == null || tGuids.Length == 0)

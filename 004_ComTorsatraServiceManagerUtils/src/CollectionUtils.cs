@@ -58,7 +58,7 @@ namespace Com.Torsatra.ServiceManager.Utils
         /// Each element is cast to T in the loop, so an element of another type throws
         /// InvalidCastException.
         /// </summary>
-        public static ICollection<T> ConvertToTypeedCollection<T>(ICollection<object> collection)
+        public static ICollection<T> ConvertToTypeedCollection<T>(this ICollection<object> collection)
 		{
 		    ICollection<T> typedCollection = new List<T>(collection.Count);
 
@@ -87,6 +87,21 @@ namespace Com.Torsatra.ServiceManager.Utils
 
 		    return AreIdentical<T>(collection1, collection2);
 		}
+
+        public static int FindIndex<T>(this IList<T> list, Predicate<T> match)
+        {
+            for (int index = 0; index < list.Count; index++)
+            {
+                if (match(list[index]))
+                    return index;
+            }
+            return -1;
+        }
+
+        public static TValue ValueOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key)
+        {
+            return dictionary.TryGetValue(key, out TValue value) ? value : default(TValue);
+        }
 
         public static bool SequenceEqual<T>(IEnumerable<T> first, IEnumerable<T> second)
         {

@@ -39,4 +39,18 @@ namespace Com.Torsatra.ServiceManager.BaseUI
         {
         }
     }
+
+    /// <summary>
+    /// Names the transport type a filter class sends to the server.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class TransportTypeAttribute : Attribute
+    {
+        public TransportTypeAttribute(Type transportType)
+        {
+            TransportType = transportType;
+        }
+
+        public Type TransportType { get; }
+    }
 }

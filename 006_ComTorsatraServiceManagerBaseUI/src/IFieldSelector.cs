@@ -20,18 +20,22 @@ namespace Com.Torsatra.ServiceManager.BaseUI
         /// Sorted defaults to true, so values are listed in sorted order unless a field turns it
         /// off.
         /// </summary>
-        public DictionarySelectorAttribute(string dictionaryId, bool sorted = true, bool selectAllByDefault = false, bool is_enumerable = false)
+        public DictionarySelectorAttribute(string dictionaryId, bool sorted = true, bool selectAllByDefault = false, bool is_enumerable = false, bool synthetic = false, bool useNullAsAny = false)
         {
             DictionaryId = dictionaryId;
             Sorted = sorted;
             SelectAllByDefault = selectAllByDefault;
             IsEnumerable = is_enumerable;
+            Synthetic = synthetic;
+            UseNullAsAny = useNullAsAny;
         }
 
         public string DictionaryId { get; }
         public bool Sorted { get; }
         public bool SelectAllByDefault { get; }
         public bool IsEnumerable { get; }
+        public bool Synthetic { get; }
+        public bool UseNullAsAny { get; }
     }
 
     [AttributeUsage(AttributeTargets.Field)]

@@ -13,7 +13,19 @@ namespace Com.Torsatra.ServiceManager.BaseUI
             Value = value;
         }
 
+        /// <summary>
+        /// Without isExternalLink the value is plain text; with it, a link that opens outside the
+        /// explorer (true) or in it (false).
+        /// </summary>
+        public LinkValue(object value, bool? isExternalLink = null)
+            : this(value, isExternalLink.HasValue)
+        {
+            IsExternalLink = isExternalLink == true;
+        }
+
         public virtual bool Showlink { get; }
+
+        public bool IsExternalLink { get; }
 
         public object Value { get; }
 

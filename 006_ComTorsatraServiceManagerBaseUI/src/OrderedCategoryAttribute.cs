@@ -20,6 +20,14 @@ namespace Com.Torsatra.ServiceManager.BaseUI
             this.order = order;
         }
 
+        /// <summary>
+        /// A category without an order of its own: it sorts as order 0.
+        /// </summary>
+        public OrderedCategoryAttribute(string text)
+            : this(text, 0)
+        {
+        }
+
         public int Order
         {
             get { return order; }

@@ -25,7 +25,7 @@ namespace Com.Torsatra.ServiceManager.Helpers
             ErrorMsg("GUI Error", e);
         }
 
-        public static void ProcessError(Exception e)
+        public static void ProcessError(this Exception e)
         {
             ErrorMsg(null, e);
         }

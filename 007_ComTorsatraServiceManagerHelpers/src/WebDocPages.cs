@@ -213,6 +213,8 @@ namespace Com.Torsatra.ServiceManager.Helpers
 
         public static readonly WebDocPage DOCS_URL_REQREPORTS_FACE_BALANCE_TURNOVER = new WebDocPage("reqreports:face-balance-turnover:start");
 
+        public static readonly WebDocPage DOCS_URL_REQREPORTS_REVENUE_FROM_MICROGAMING_BINGO_REPORT = new WebDocPage("reqreports:revenue-from-microgaming-bingo:start");
+
         public static readonly WebDocPage DOCS_URL_BBJ_START = new WebDocPage("bbj:start");
 
         public static readonly WebDocPage DOCS_URL_CREATE_TOURNAMENT_JACKPOT_START =

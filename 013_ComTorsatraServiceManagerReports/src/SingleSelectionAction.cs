@@ -58,7 +58,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             Execute(GetSelectedObject(args), args.Controller);
         }
 
-        protected abstract void Execute(BLBase selectedObject);
+        protected virtual void Execute(BLBase selectedObject) { }
 
         protected virtual void Execute(BLBase selectedObject, IController controller)
         {

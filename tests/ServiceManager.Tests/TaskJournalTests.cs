@@ -21,7 +21,7 @@ namespace Com.Torsatra.ServiceManager.Tests
             this.standIn = standIn;
         }
 
-        [Fact(Skip = "TaskJournalCtrl needs its TaskJournalCtrl.resx (the image stream), not yet in UIComponents")]
+        [Fact]
         public void JournalRecordsACallItsProgressAndItsCancel()
         {
             // A server that takes the call and never answers, so the call runs until it is cancelled.
@@ -52,6 +52,9 @@ namespace Com.Torsatra.ServiceManager.Tests
 
                 TaskJournalManager.Instance.CancelTask(call.CallId);
                 Assert.True(failed.Wait(TimeSpan.FromSeconds(30)));
+                // The call's thread and its server session each record the abort, on their own
+                // threads; the journal reads the list once all three are in.
+                Assert.True(SpinWait.SpinUntil(() => call.ErrorList.Count == 3, TimeSpan.FromSeconds(30)));
                 MainManager.Instance.Tick();
 
                 Assert.Equal("Fault;getPlayers", Shown(journal, "popupContainerEdit"));

@@ -32,7 +32,10 @@ namespace Com.Torsatra.ServiceManager.BizLogic.DateRange
         Weeks,
         Months,
         Quarters,
-        Years
+        Years,
+        CurrentAndPreviousMonth,
+
+        Week = ThisWeek
     }
 
     public enum CalendarPeriodType
@@ -40,6 +43,8 @@ namespace Com.Torsatra.ServiceManager.BizLogic.DateRange
         Days,
         Weeks,
         Months,
-        Years
+        Years,
+        ScheduledEvent,
+        RollingPeriod
     }
 }

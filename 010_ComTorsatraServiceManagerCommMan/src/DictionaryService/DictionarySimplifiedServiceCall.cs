@@ -12,7 +12,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers.DictionaryService
     /// </summary>
     public static class DictionarySimplifiedServiceCall
     {
-        public static Task<DictionaryServiceResult<T>> AsyncCallTask<T>(MethodId methodId, IServer server, object[] parameters)
+        public static Task<DictionaryServiceResult<T>> AsyncCallTask<T>(MethodId methodId, IServer server, params object[] parameters)
         {
             var methodCall = new DictionaryServiceMethodCall(methodId, parameters, typeof(T), server);
             return new DictionaryServiceMethodCallTaskWrapper<T>(methodCall).Call();

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -23,6 +25,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
             Add(EditMaskKeys.Login, check.login);
             Add(EditMaskKeys.LongInt, check.longInt);
             Add(EditMaskKeys.LongString, check.longString);
+            Add(EditMaskKeys.MachineName, check.machineName);
             Add(EditMaskKeys.Memo, check.memo);
             Add(EditMaskKeys.Name, check.name);
             Add(EditMaskKeys.NickName, check.nickName);
@@ -35,6 +38,25 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
             Add(EditMaskKeys.Zipcode, check.zipcode);
         }
 
+        public ValidityData MachineName => GetValidityData(EditMaskKeys.MachineName, this);
+
+        public ValidityData LongInt => GetValidityData(EditMaskKeys.LongInt, this);
+
+        public ValidityData UserPassword => GetValidityData(EditMaskKeys.Password, this);
+
+        /// <summary>
+        /// The login mask for searches: the login mask with each minimum length lowered to 1, or
+        /// null while there is no login mask.
+        /// </summary>
+        public ValidityData LoginLike
+        {
+            get
+            {
+                var login = GetValidityData(EditMaskKeys.Login, this);
+                return login == null ? null : AddLikeData(login);
+            }
+        }
+
         public static ValidityData GetValidityData(EditMaskKeys key, BLExpressionsValidityCheck check)
         {
             if (check != null && check.serverData.TryGetValue(key, out var data))
@@ -43,6 +65,27 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
             }
 
             return GetLocalValidityData(key);
+        }
+
+        /// <summary>
+        /// The server masks that are not valid regular expressions, as "key: mask".
+        /// </summary>
+        public ICollection<string> ValidateMasks()
+        {
+            var invalidMasks = new List<string>();
+            foreach (var pair in serverData)
+            {
+                try
+                {
+                    new Regex(pair.Value.RegExpMask);
+                }
+                catch (ArgumentException)
+                {
+                    invalidMasks.Add(pair.Key + ": " + pair.Value.RegExpMask);
+                }
+            }
+
+            return invalidMasks;
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
@@ -112,6 +113,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         public abstract string GetCaption();
 
         public abstract string[] GetOrderProperties();
+
+        /// <summary>
+        /// The name of the property the expression reads, for GetOrderProperties; a value-type
+        /// property comes boxed in a Convert node.
+        /// </summary>
+        internal static string MemberName<T>(Expression<Func<T, object>> expression)
+        {
+            var body = expression.Body is UnaryExpression unary ? unary.Operand : expression.Body;
+            return ((MemberExpression)body).Member.Name;
+        }
 
         IServer IViewObject.Server => Server;
     }
@@ -280,6 +291,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         }
 
         public abstract string[] GetOrderProperties();
+
+        protected static string MemberName<T>(Expression<Func<T, object>> expression) => BLReportBase.MemberName(expression);
 
         private IReadOnlyList<FieldInfo> GetFields()
         {
@@ -588,6 +601,29 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         {
             SetUploadFilterData(uploadFilterData, ref filterId, ref value, TLConverter.PrepareString);
         }
+
+        // Fills a transport wrapper: its filterGuid when the list was uploaded, else its value.
+        protected void SetUploadFilterData(UploadFilterData<string> uploadFilterData, TChatMessageSenderName target) => SetUploadFilterData(uploadFilterData, ref target.filterGuid, ref target.mask);
+
+        protected void SetUploadFilterData(UploadFilterData<string> uploadFilterData, TGamerLogin target) => SetUploadFilterData(uploadFilterData, ref target.filterGuid, ref target.mask);
+
+        protected void SetUploadFilterData(UploadFilterData<string> uploadFilterData, TGamerNickname target) => SetUploadFilterData(uploadFilterData, ref target.filterGuid, ref target.mask);
+
+        protected void SetUploadFilterData(UploadFilterData<string> uploadFilterData, THistoryGamerLogin target) => SetUploadFilterData(uploadFilterData, ref target.filterGuid, ref target.mask);
+
+        protected void SetUploadFilterData(UploadFilterData<string> uploadFilterData, THistoryGamerNickname target) => SetUploadFilterData(uploadFilterData, ref target.filterGuid, ref target.mask);
+
+        protected void SetUploadFilterData(UploadFilterData<string> uploadFilterData, TPlayerEmail target) => SetUploadFilterData(uploadFilterData, ref target.filterGuid, ref target.emailMask);
+
+        protected void SetUploadFilterData(UploadFilterData<string> uploadFilterData, TPlayerLogin target) => SetUploadFilterData(uploadFilterData, ref target.filterGuid, ref target.loginMask);
+
+        protected void SetUploadFilterData(UploadFilterData<string> uploadFilterData, TPlayerNickname target) => SetUploadFilterData(uploadFilterData, ref target.filterGuid, ref target.nickNameMask);
+
+        protected void SetUploadFilterData(UploadFilterData<int?> uploadFilterData, TGamerShortId target) => SetUploadFilterData(uploadFilterData, ref target.filterGuid, ref target.shortId, value => value);
+
+        protected void SetUploadFilterData(UploadFilterData<int?> uploadFilterData, THistoryGamerShortId target) => SetUploadFilterData(uploadFilterData, ref target.filterGuid, ref target.shortId, value => value);
+
+        protected void SetUploadFilterData(UploadFilterData<int?> uploadFilterData, TPlayerShortId target) => SetUploadFilterData(uploadFilterData, ref target.filterGuid, ref target.shortId, value => value);
 
         protected TInitiatorFilter[] ConvertInitiatorFilters(InitiatorFilters initiatorFilters)
         {

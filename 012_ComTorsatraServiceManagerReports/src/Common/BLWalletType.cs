@@ -13,8 +13,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLWalletType(TWalletType walletType)
         {
             Name = walletType.name;
-            // WalletAttribute is nullable, so the converter may find no attribute for a given
-            // type.
+            // A wallet type with no attribute set gets WalletAttribute.None from the converter.
             WalletAttribute = WalletAttributeTransportConverter.Convert(walletType);
             CurrencyCode = walletType.currency.Create();
             // Guid is the identity used to match this type elsewhere; Name is only for display.
@@ -25,7 +24,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public string Name { get; }
 
-        public WalletAttribute? WalletAttribute { get; }
+        public WalletAttribute WalletAttribute { get; }
 
         public CurrencyCode CurrencyCode { get; }
 

@@ -31,9 +31,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         /// <summary>
         /// Defaults the pocket to Cash, so an amount built here has a non-null Pocket even with no
-        /// wallet.
+        /// wallet. The amount is kept in the given wallet as it is: convert, which callers pass as
+        /// false, asks for no conversion to another wallet.
         /// </summary>
-        public Money(decimal decimalValue, BLBaseGUID wallet = null, bool extendedPrecision = false)
+        public Money(decimal decimalValue, BLBaseGUID wallet = null, bool extendedPrecision = false, bool convert = false)
             : this(decimalValue, wallet, PocketType.Cash, extendedPrecision)
         {
         }

@@ -44,12 +44,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         #region User
 
-        public static Reports.Users.Common.BLPlayer GetPlayer(TPlayer player, IServer server)
+        public static Reports.Users.Common.BLPlayer GetPlayer(this TPlayer player, IServer server)
         {
             return player == null ? null : new Reports.Users.Common.BLPlayer(player, server);
         }
 
-        public static Reports.Users.Common.BLPlayer GetPlayer(TUser user, IServer server)
+        public static Reports.Users.Common.BLPlayer GetPlayer(this TUser user, IServer server)
         {
             if (user is TPlayer player)
             {
@@ -58,22 +58,22 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return user == null ? null : new Reports.Users.Common.BLPlayer(user, server);
         }
 
-        public static Reports.Users.Common.BLPlayer GetPlayer(TAgentInfo user, IServer server)
+        public static Reports.Users.Common.BLPlayer GetPlayer(this TAgentInfo user, IServer server)
         {
             return user == null ? null : new Reports.Users.Common.BLPlayer(user, server);
         }
 
-        public static Reports.Users.Common.BLUser GetUser(TUser user, IServer server)
+        public static Reports.Users.Common.BLUser GetUser(this TUser user, IServer server)
         {
             return user == null ? null : new Reports.Users.Common.BLUser(user, server);
         }
 
-        public static Reports.Users.Common.BLUser GetUser(TAgentInfo user, IServer server)
+        public static Reports.Users.Common.BLUser GetUser(this TAgentInfo user, IServer server)
         {
             return user == null ? null : new Reports.Users.Common.BLUser(user, server);
         }
 
-        public static Reports.Users.Common.BLGamer GetGamer(TGamer gamer, IServer server)
+        public static Reports.Users.Common.BLGamer GetGamer(this TGamer gamer, IServer server)
         {
             return gamer == null ? null : new Reports.Users.Common.BLGamer(gamer, server);
         }
@@ -83,17 +83,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return initiator == null ? null : new BLInitiator(initiator);
         }
 
-        public static Reports.Users.Common.BLWebmaster GetWebmaster(TWebmaster wm, IServer server)
+        public static Reports.Users.Common.BLWebmaster GetWebmaster(this TWebmaster wm, IServer server)
         {
             return wm == null ? null : new Reports.Users.Common.BLWebmaster(wm, server);
         }
 
-        public static Reports.Users.Common.BLAgentInfo GetAgentInfo(TAgentInfo agent, IServer server)
+        public static Reports.Users.Common.BLAgentInfo GetAgentInfo(this TAgentInfo agent, IServer server)
         {
             return agent == null ? null : new Reports.Users.Common.BLAgentInfo(agent, server);
         }
 
-        public static Reports.Users.Common.BLPublicPlayerInfo GetPublicPlayerInfo(TPublicPlayerInfo player, IServer server)
+        public static Reports.Users.Common.BLPublicPlayerInfo GetPublicPlayerInfo(this TPublicPlayerInfo player, IServer server)
         {
             if (player == null)
             {
@@ -110,19 +110,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         #endregion
 
-        public static BLGUID GetGUID(IServer server, TGuid guid)
+        public static BLGUID GetGUID(this IServer server, TGuid guid)
         {
             return guid == null ? null : new BLGUID(guid, server);
         }
 
         #region Time
 
-        public static TimeSpan GetTimeSpan(long milliseconds)
+        public static TimeSpan GetTimeSpan(this long milliseconds)
         {
             return TimeSpan.FromMilliseconds(milliseconds);
         }
 
-        public static TimeSpan? GetTimeSpan(long? milliseconds)
+        public static TimeSpan? GetTimeSpan(this long? milliseconds)
         {
             if (milliseconds.HasValue)
             {
@@ -145,19 +145,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                        : new TimeSpan(0, localTime.hour, localTime.minute, localTime.second, localTime.nano / 1000000);
         }
 
-        public static TimeSpan GetTimeSpan(TLocalTime localTime)
+        public static TimeSpan GetTimeSpan(this TLocalTime localTime)
         {
             // A null time becomes zero, so it cannot be told apart from midnight.
             return GetTimeSpanNullable(localTime) ?? TimeSpan.Zero;
         }
 
-        public static long PrepareMilliseconds(TimeSpan timeSpan)
+        public static long PrepareMilliseconds(this TimeSpan timeSpan)
         {
             // The cast truncates fractional milliseconds toward zero, so 1.9 ms becomes 1.
             return (long)timeSpan.TotalMilliseconds;
         }
 
-        public static long? PrepareMilliseconds(TimeSpan? timeSpan)
+        public static long? PrepareMilliseconds(this TimeSpan? timeSpan)
         {
             return timeSpan.HasValue ? (long?)timeSpan.Value.TotalMilliseconds : null;
         }
@@ -339,7 +339,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         #region ToTransport
 
-        public static TGuid PrepareGuid(string guid)
+        public static TGuid PrepareGuid(this string guid)
         {
             if (guid.IsTrimmedEmptyString())
             {
@@ -349,7 +349,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return PrepareGuid(new BLBaseGUID(guid));
         }
 
-        public static TGuid PrepareGuid(BLBaseGUID guid)
+        public static TGuid PrepareGuid(this BLBaseGUID guid)
         {
             return guid?.GetGuid();
         }
@@ -359,7 +359,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return agent?.CreateTransport();
         }
 
-        public static TUser PrepareUser(Reports.Users.Common.BLUser user)
+        public static TUser PrepareUser(this Reports.Users.Common.BLUser user)
         {
             return user?.CreateTransport();
         }
@@ -369,7 +369,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         #region DateTime
 
         [Obsolete("Also see: PrepareLocalDateTime()!")]
-        public static DateTime? PrepareDateTime(DateTime dateTime)
+        public static DateTime? PrepareDateTime(this DateTime dateTime)
         {
             // DateTime.MinValue is the "no value" marker and becomes null. Rebuilding from Ticks
             // gives a copy with DateTimeKind.Unspecified, whatever the input kind was.
@@ -377,7 +377,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         [Obsolete("Also see: PrepareLocalDateTime()!")]
-        public static DateTime? PrepareDateTime(DateTime? dateTime)
+        public static DateTime? PrepareDateTime(this DateTime? dateTime)
         {
             return dateTime == null ? (DateTime?)null : PrepareDateTime(dateTime.Value);
         }
@@ -402,17 +402,26 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
 
-        public static DateTime GetDateTime(TLocalDateTime localDateTime)
+        public static DateTime GetDateTime(this TLocalDateTime localDateTime)
         {
             // A null transport becomes DateTime.MinValue, which is the same marker the Prepare*
             // methods treat as "no value".
             return GetDateTimeNullable(localDateTime) ?? DateTime.MinValue;
         }
 
+        // The base converters, reached through this class as well.
+        public static DateTime GetDateTime(DateTime? transDate) => TLConverterBase.GetDateTime(transDate);
+
+        public static DateTime? GetDateTimeNullable(DateTime? transDate) => TLConverterBase.GetDateTimeNullable(transDate);
+
+        public static BLBaseGUID GetBaseGUID(TGuid guid) => TLConverterBase.GetBaseGUID(guid);
+
+        public static List<BLBaseGUID> GetGUIDsList(TGuid[] tGuids) => TLConverterBase.GetGUIDsList(tGuids);
+
         /// <summary>
         /// Method converts TLocalDateTime to LocalDateTime.
         /// </summary>
-        public static LocalDateTime GetLocalDateTime(TLocalDateTime value)
+        public static LocalDateTime GetLocalDateTime(this TLocalDateTime value)
         {
             var localDateTime = new LocalDateTime(
                 value.year,
@@ -429,7 +438,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// Method converts null to null, TLocalDateTime to LocalDateTime.
         /// </summary>
-        public static LocalDateTime? GetNullableLocalDateTime(TLocalDateTime localDateTime)
+        public static LocalDateTime? GetNullableLocalDateTime(this TLocalDateTime localDateTime)
         {
             return localDateTime == null
                        ? (LocalDateTime?)null
@@ -453,7 +462,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                     };
         }
 
-        public static TLocalDateTime PrepareLocalDateTime(DateTime dateTime)
+        public static TLocalDateTime PrepareLocalDateTime(this DateTime dateTime)
         {
             // Only milliseconds are kept, scaled to nanoseconds: 250 ms gives nano 250000000.
             return dateTime == DateTime.MinValue
@@ -470,7 +479,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 };
         }
 
-        public static TLocalDateTime PrepareLocalDateTime(LocalDateTime? value)
+        public static TLocalDateTime PrepareLocalDateTime(this LocalDateTime? value)
         {
             if (!value.HasValue)
             {
@@ -491,7 +500,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         [Obsolete("Also see: PrepareDateTime()!")]
-        public static TLocalDateTime PrepareLocalDateTime(DateTime? dateTime)
+        public static TLocalDateTime PrepareLocalDateTime(this DateTime? dateTime)
         {
             return !dateTime.HasValue ? null : PrepareLocalDateTime(dateTime.Value);
         }
@@ -523,7 +532,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return dateTimes?.Select(PrepareTDateTime).ToArray();
         }
 
-        public static TDecimalRange PrepareDecimalRange(BasePair<decimal> range)
+        public static TDecimalRange PrepareDecimalRange(this BasePair<decimal> range)
         {
             // A range with both bounds empty is sent as no range at all.
             return range == null || (!range.From.HasValue && !range.To.HasValue)
@@ -535,7 +544,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                        };
         }
 
-        public static TDecimal PrepareDecimal(decimal? value)
+        public static TDecimal PrepareDecimal(this decimal? value)
         {
             if (!value.HasValue)
             {
@@ -547,12 +556,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return new TDecimal { value = stringValue };
         }
 
-        public static List<decimal> GetDecimalArray(TDecimal[] transport)
+        public static TDecimal PrepareDecimal(this decimal value) => PrepareDecimal((decimal?)value);
+
+        public static List<decimal> GetDecimalArray(this TDecimal[] transport)
         {
             return transport.Select(GetDecimal).ToList();
         }
 
-        public static TDecimal[] PrepareDecimalArray(ICollection<decimal> decimals)
+        public static TDecimal[] PrepareDecimalArray(this ICollection<decimal> decimals)
         {
             return decimals.Select(value => PrepareDecimal(value)).ToArray();
         }
@@ -562,12 +573,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return money == null ? null : GetDecimalNullable(money.value);
         }
 
-        public static decimal GetDecimal(TMoney money)
+        public static decimal GetDecimal(this TMoney money)
         {
             return money == null ? decimal.Zero : GetDecimal(money.value);
         }
 
-        public static decimal GetDecimal(TChips chips)
+        public static decimal GetDecimal(this TChips chips)
         {
             return chips == null ? decimal.Zero : GetDecimal(chips.value);
         }
@@ -578,18 +589,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return chips == null ? 0 : (int)GetDecimal(chips.value);
         }
 
-        public static decimal GetDecimal(TPocketMoney money)
+        public static decimal GetDecimal(this TPocketMoney money)
         {
             return money == null ? decimal.Zero : GetDecimal(money.value);
         }
 
-        public static decimal? GetDecimalNullable(TDecimal value)
+        public static decimal? GetDecimalNullable(this TDecimal value)
         {
             // Null and empty strings give null. Non-empty text must parse, or it throws.
             return value == null || string.IsNullOrEmpty(value.value) ? (decimal?)null : GetDecimal(value);
         }
 
-        public static decimal GetDecimal(TDecimal value)
+        public static decimal GetDecimal(this TDecimal value)
         {
             // Parsing uses the invariant culture, so "1234.5" parses and "1234,5" does not. This
             // matches PrepareDecimal's format.
@@ -600,7 +611,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         #region Filters
 
-        public static BLReadOnlyDateTimeRange GetDateTimeRange(TDateRange tRange)
+        public static BLReadOnlyDateTimeRange GetDateTimeRange(this TDateRange tRange)
         {
             return tRange == null
                        ? null
@@ -608,7 +619,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                                                      TLConverterBase.GetDateTimeNullable(tRange.end));
         }
 
-        public static BLIntRangeFilter GetIntRange(TIntRange tRange)
+        public static BLIntRangeFilter GetIntRange(this TIntRange tRange)
         {
             var range = new BLIntRangeFilter();
             if (tRange != null)
@@ -621,7 +632,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return range;
         }
 
-        public static BLDecimalRange GetDecimalRange(TDecimalRange tRange)
+        public static BLDecimalRange GetDecimalRange(this TDecimalRange tRange)
         {
             var range = new BLDecimalRange();
             if (tRange != null)
@@ -645,7 +656,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return range;
         }
 
-        public static BLDecimalRange GetDecimalRange(TMoney from, TMoney to)
+        public static BLDecimalRange GetDecimalRange(this TMoney from, TMoney to)
         {
             var range = new BLDecimalRange();
             range.From = GetDecimalNullable(from);
@@ -654,7 +665,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return range;
         }
 
-        public static BLDecimalPair GetDecimalPair(TMoney from, TMoney to)
+        public static BLDecimalPair GetDecimalPair(this TMoney from, TMoney to)
         {
             var range = new BLDecimalPair();
             range.From = GetDecimalNullable(from);
@@ -663,7 +674,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return range;
         }
 
-        public static TLongRange PrepareLongRange(BLLongRange range)
+        public static TLongRange PrepareLongRange(this BLLongRange range)
         {
             // range must not be null; a range with both bounds null is sent as null.
             if (range.From == null && range.To == null)
@@ -683,15 +694,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return dateTime < localNow;
         }
 
-        public static TDateRange PrepareDateRange(BLDateTimeRange range, bool sendFutureToDateTime = false)
+        public static TDateRange PrepareDateRange(this BLDateTimeRange range, bool sendFutureToDateTime = false, bool hasTime = true)
         {
             if (range == null)
             {
                 return null;
             }
 
-            DateTime? startTime = range.From;
-            DateTime? endTime = range.To;
+            DateTime? startTime = hasTime ? range.From : range.From?.Date;
+            DateTime? endTime = hasTime ? range.To : range.To?.Date;
             // If both bounds are null, the filter is left out entirely rather than sent as an
             // empty range.
             if (startTime == null && endTime == null) // If both properties are null then return null
@@ -716,7 +727,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 };
         }
 
-        public static TIntRange PrepareInRangeFilter(BaseRange<int> range)
+        public static TIntRange PrepareInRangeFilter(this BaseRange<int> range)
         {
             // A range with both bounds empty is sent as null.
             return range == null || !range.From.HasValue && !range.To.HasValue
@@ -732,7 +743,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         ///<summary> If the dictionary is not null and has at least one item 
         /// then returns the selected transport value, otherwise returns null.</summary>
-        public static TGuid PrepareSelected(TypesSelector ts)
+        public static TGuid PrepareSelected(this TypesSelector ts)
         {
             // An empty dictionary always sends null, whatever Selected holds.
             return ts != null && ts.Dictionary.Count > 0
@@ -742,7 +753,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         ///<summary> If the dictionary is not null and has at least one item 
         /// then returns the selected transport value, otherwise returns null.</summary>
-        public static T PrepareSelected<T>(TypesSelector ts)
+        public static T PrepareSelected<T>(this TypesSelector ts)
         {
             // The cast is unchecked against T and throws if Selected is of another type.
             return ts != null && ts.Dictionary.Count > 0
@@ -767,7 +778,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                        ? null
                        : new TIdListFilter
                            {
-                               idList = PrepareGUIDArray(values.Select(value => value.Guid).ToList())
+                               idList = PrepareGUIDArray(values.Select(value => value.Guid.GetBase()).ToList())
                            };
         }
 
@@ -788,14 +799,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         ///<summary>If all is selected or no item is selected then returns null.
         /// Selected ids wil checked for empty and clear up.</summary>
-        public static TGuid[] PrepareGUIDArray(ListSelector ls)
+        public static TGuid[] PrepareGUIDArray(this ListSelector ls)
         {
             return PrepareGUIDArray(ls, true);
         }
 
         ///<summary>If all is selected (only if checkAll is true) or no item is selected then returns null.
         /// Selected ids wil checked for empty and clear up.</summary>
-        public static TGuid[] PrepareGUIDArray(ListSelector ls,
+        public static TGuid[] PrepareGUIDArray(this ListSelector ls,
                                                       bool checkAll)
         {
             return PrepareGUIDArray(ls, checkAll, true);
@@ -804,7 +815,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         ///<summary>If all is selected (only if checkAll is true) or no item is selected (only if checkNone is true)
         /// then returns null.
         /// Selected ids wil checked for empty and clear up.</summary>
-        public static TGuid[] PrepareGUIDArray(ListSelector ls, bool checkAll,
+        public static TGuid[] PrepareGUIDArray(this ListSelector ls, bool checkAll,
                                                       bool checkNone)
         {
             return PrepareGUIDArray(ls, checkAll, checkNone, true);
@@ -813,7 +824,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         ///<summary>If all is selected (only if checkAll is true) or no item is selected (only if checkNone is true)
         /// then returns null.
         /// Selected ids wil checked for empty (only if checkGuidIsEmpty is true) and clear up.</summary>
-        public static TGuid[] PrepareGUIDArray(ListSelector ls, bool checkAll,
+        public static TGuid[] PrepareGUIDArray(this ListSelector ls, bool checkAll,
                                                       bool checkNone, bool checkGuidIsEmpty)
         {
             ICollection<BLBaseGUID> res = PrepareArray<BLBaseGUID>(ls, checkAll, checkNone);
@@ -853,7 +864,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return ids.Cast<T>().ToArray();
         }
 
-        public static TGuid[] PrepareGUIDArray(LevelsFilter selector)
+        public static TGuid[] PrepareGUIDArray(this LevelsFilter selector)
         {
             // Here empty guids are not stripped: ConvertBLGUIDArray is called with false.
             if (selector == null || selector.IsSelectedAll())
@@ -866,7 +877,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         ///<summary>If the selected id list is empty or all is selected then returns null, otherwise returns list of ids</summary>
-        public static TGuid[] PrepareGUIDArray(IBaseMultiSelector<BLBaseGUID> selector)
+        public static TGuid[] PrepareGUIDArray(this IBaseMultiSelector<BLBaseGUID> selector)
         {
             if (selector == null || selector.IsSelectedAll())
             {
@@ -876,7 +887,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return PrepareGUIDArray(selector.GetSelectedIds());
         }
 
-        public static TGuid[] PrepareGUIDArray(BLGUIDList guidList)
+        public static TGuid[] PrepareGUIDArray(this BLGUIDList guidList)
         {
             return guidList == null
                        ? null
@@ -886,7 +897,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// Returns null if guid is null.
         /// </summary>
-        public static TGuid[] PrepareGUIDArray(BLBaseGUID guid)
+        public static TGuid[] PrepareGUIDArray(this BLBaseGUID guid)
         {
             return guid == null ? null : new[] { PrepareGuid(guid) };
         }
@@ -894,20 +905,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// Returns null if guid is null or empty.
         /// </summary>
-        public static TGuid[] PrepareGUIDArray(string guid)
+        public static TGuid[] PrepareGUIDArray(this string guid)
         {
             var transport = PrepareGuid(guid);
 
             return transport == null ? null : new[] { transport };
         }
 
-        public static TGuid[] PrepareGUIDArray<T>(IEnumerable<T> objects) where T : BLBase
+        public static TGuid[] PrepareGUIDArray<T>(this IEnumerable<T> objects) where T : BLBase
         {
             // Reaching obj.Guid throws if any element is null.
             return PrepareGUIDArray(objects.Select(obj => obj.Guid.GetBase()).ToList());
         }
 
-        public static TGuid[] PrepareGUIDArray(ICollection<BLBaseGUID> guids)
+        public static TGuid[] PrepareGUIDArray(this ICollection<BLBaseGUID> guids)
         {
             // An empty collection gives null rather than an empty array.
             return guids == null || guids.Count == 0
@@ -915,7 +926,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                        : BLHelper.ConvertBLGUIDArray(guids);
         }
 
-        public static TGuid[] PrepareGuidArray(IReadOnlyCollection<BLBaseGUID> guids)
+        public static TGuid[] PrepareGuidArray(this IReadOnlyCollection<BLBaseGUID> guids)
         {
             if (guids == null || !guids.Any())
             {
@@ -926,7 +937,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return guids.Distinct().Select(PrepareGuid).ToArray();
         }
 
-        public static TGuid[] PrepareGUIDArray(BaseMultiSelector<BLBaseGUID, string> selector)
+        public static TGuid[] PrepareGUIDArray(this BaseMultiSelector<BLBaseGUID, string> selector)
         {
             if (selector == null || selector.IsSelectedAll())
             {
@@ -947,7 +958,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         #region Strings
 
-        public static string PrepareString(string s)
+        public static string PrepareString(this string s)
         {
             // Blank or whitespace-only text becomes null; anything else is trimmed, so "  a "
             // gives "a".
@@ -960,7 +971,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return s.IsTrimmedEmptyString() ? string.Empty : s.Trim();
         }
 
-        public static string[] PrepareStringArray(IEnumerable<string> stringEnumerable)
+        public static string[] PrepareStringArray(this IEnumerable<string> stringEnumerable)
         {
             return stringEnumerable?.Select(PrepareString).ToArray();
         }
@@ -972,7 +983,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         #region Face filters
 
-        public static string[] PrepareNetworkNamesArray(FaceFilter filter)
+        public static string[] PrepareNetworkNamesArray(this FaceFilter filter)
         {
             // All selected means no filter, so null is sent.
             return !filter.IsSelectedAll() ? filter.SelectedItems.ToArray() : null;
@@ -1042,7 +1053,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         #endregion
 
-        public static BLGUIDList GetBaseGuidList(TGuid[] ids)
+        public static BLGUIDList GetBaseGuidList(this TGuid[] ids)
         {
             var result = new BLGUIDList();
 
@@ -1057,7 +1068,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return result;
         }
 
-        public static T[] PrepareBizObjectListToTransportArray<T, V>(ICollection<V> bizObjectsList) 
+        public static T[] PrepareBizObjectListToTransportArray<T, V>(this ICollection<V> bizObjectsList) 
             where T : TBaseTransportObject
             where V : class, ITransportable<T>
         {
@@ -1076,14 +1087,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         #region Guid
 
-        public static TGuid PrepareSelected(IBaseSingleSelector<BLBaseGUID> selector)
+        public static TGuid PrepareSelected(this IBaseSingleSelector<BLBaseGUID> selector)
         {
             return selector == null ? null : PrepareGuid(selector.SelectedId);
         }
 
         #endregion
 
-        public static BLBirthday GetBirthday(TBirthday birthday)
+        public static BLBirthday GetBirthday(this TBirthday birthday)
         {
             return birthday == null ? null : new BLBirthday(birthday);
         }
@@ -1103,7 +1114,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return value.Value ? BooleanGuids.True : BooleanGuids.False;
         }
 
-        public static bool? PrepareNullableBool(BLBaseGUID value)
+        public static bool? PrepareNullableBool(this BLBaseGUID value)
         {
             // Null and BooleanGuids.Empty both mean "unset". Any guid other than the three boolean
             // guids throws.
@@ -1128,7 +1139,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// Optimized version for types selectors. See <see cref="PrepareNullableBool(BLBaseGUID)"/> for more details.
         /// </summary>
-        public static bool? PrepareNullableBool(TypesSelector selector)
+        public static bool? PrepareNullableBool(this TypesSelector selector)
         {
             // The selector must not be null, and Selected must be a BLBaseGUID or null.
             return PrepareNullableBool((BLBaseGUID)selector.Selected);
@@ -1136,7 +1147,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         #region Currency
 
-        public static List<CurrencyMoney> GetCurrencyMoneysArray(TCurrencyMoney[] tCurrencyMoneys)
+        public static List<CurrencyMoney> GetCurrencyMoneysArray(this TCurrencyMoney[] tCurrencyMoneys)
         {
             // An empty or null array gives null, not an empty list.
             if (tCurrencyMoneys.IsEmpty())
@@ -1153,7 +1164,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return currencyMoneys;
         }
 
-        public static TCurrencyMoney[] PrepareCurrencyMoneysArray(IReadOnlyList<CurrencyMoney> currencyMoneys)
+        public static TCurrencyMoney[] PrepareCurrencyMoneysArray(this IReadOnlyList<CurrencyMoney> currencyMoneys)
         {
             // An empty list is sent as null.
             return currencyMoneys == null || !currencyMoneys.Any()
@@ -1164,7 +1175,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         #region Localized string
 
-        public static Dictionary<LanguageCode, string> GetLocalizedStrings(TLocalizedString[] tLocalizedStrings)
+        public static Dictionary<LanguageCode, string> GetLocalizedStrings(this TLocalizedString[] tLocalizedStrings)
         {
             var result = new Dictionary<LanguageCode, string>();
             if (!tLocalizedStrings.IsEmpty())
@@ -1179,7 +1190,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return result;
         }
 
-        public static string GetLocalizedString(TLocalizedString[] transport, IServer server)
+        public static string GetLocalizedString(this TLocalizedString[] transport, IServer server)
         {
             // Lookup order: the server's default language, then English, then the first non-empty
             // value. If none is found, the result is null.
@@ -1198,7 +1209,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return localizedStrings.Values.FirstOrDefault(value => !string.IsNullOrEmpty(value));
         }
 
-        public static TLocalizedString[] PrepareLocalizedStrings(IDictionary<LanguageCode, string> localizedStrings)
+        public static TLocalizedString[] PrepareLocalizedStrings(this IDictionary<LanguageCode, string> localizedStrings)
         {
             // An empty dictionary is sent as null.
             if (localizedStrings.IsEmpty())
@@ -1274,7 +1285,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return $"INVALID DATA FOUND.{separator}Error information: {xmlString.errorInfo}{separator}Filtered data:{separator}{xmlString.value}";
         }
 
-        public static TAttributeState[] PrepareAttributeStates(IReadOnlyCollection<KeyValuePair<BLBaseGUID, bool?>> ids)
+        public static TAttributeState[] PrepareAttributeStates(this IReadOnlyCollection<KeyValuePair<BLBaseGUID, bool?>> ids)
         {
             return ids.Select(
                 attributeState => new TAttributeState
@@ -1285,7 +1296,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ToArray();
         }
 
-        public static TAttributeState[] PrepareAttributeStates(AttributeStateFilter filter)
+        public static TAttributeState[] PrepareAttributeStates(this AttributeStateFilter filter)
         {
             return PrepareAttributeStates(filter.GetSelectedIds());
         }
@@ -1369,7 +1380,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return dictionary.ToDictionary(attribute => attribute.attribute.GetBaseGUID(), attribute => attribute.enabled);
         }
 
-        public static Money GetMoney(TPocketMoney pocketMoney, BLWalletPocket walletPocket, bool extendedPrecision = false)
+        public static Money GetMoney(this TPocketMoney pocketMoney, BLWalletPocket walletPocket, bool extendedPrecision = false)
         {
             // Null transport gives a zero amount with no wallet and no pocket. Extended precision
             // is off in that case, whatever was passed.
@@ -1380,7 +1391,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                                    extendedPrecision);
         }
 
-        public static Money GetMoney(TMoney money, bool extendedPrecision = false)
+        /// <summary>
+        /// A null transport reads as zero, so the result is never null whatever allowNull says;
+        /// GetMoneyNullable keeps the null.
+        /// </summary>
+        public static Money GetMoney(this TMoney money, bool extendedPrecision = false, bool allowNull = false)
         {
             // TMoney has no pocket, so Cash is always assumed.
             return money == null
@@ -1388,7 +1403,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                        : new Money(GetDecimal(money.value), money.wallet.GetBaseGUID(), PocketType.Cash, extendedPrecision);
         }
 
-        public static TPocketMoney PreparePocketMoney(Money money, BLWalletPocket walletPocket)
+        public static TPocketMoney PreparePocketMoney(this Money money, BLWalletPocket walletPocket)
         {
             var pocketType = money.Pocket;
             return new TPocketMoney
@@ -1406,7 +1421,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return moneyCollection.Select(money => PrepareMoney(money.Value, money.Wallet)).ToArray();
         }
 
-        public static TMoney PrepareMoney(decimal decimalValue, BLBaseGUID wallet)
+        public static TMoney PrepareMoney(this decimal decimalValue, BLBaseGUID wallet)
         {
             return new TMoney
                        {
@@ -1415,17 +1430,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                        };
         }
 
-        public static Money? GetMoneyNullable(TMoney tMoney)
+        public static Money? GetMoneyNullable(this TMoney tMoney)
         {
             return tMoney == null ? (Money?)null : GetMoney(tMoney);
         }
 
-        public static TMoney PrepareMoney(Money? money)
+        public static TMoney PrepareMoney(this Money? money)
         {
             return !money.HasValue ? null : PrepareMoney(money.Value.Value, money.Value.Wallet);
         }
 
-        public static TMoney PrepareMoney(decimal? money)
+        public static TMoney PrepareMoney(this decimal? money)
         {
             return !money.HasValue ? null : PrepareMoney(money.Value, null);
         }
@@ -1446,7 +1461,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return decimals.Select(value => PrepareMoney(value)).ToArray();
         }
 
-        public static Instant GetInstant(TDateTime dateTime)
+        public static Instant GetInstant(this TDateTime dateTime)
         {
             var parseResult = ParseInstant(dateTime);
             if (parseResult.Success)
@@ -1459,12 +1474,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             throw parseResult.Exception;
         }
 
-        public static ParseResult<Instant> ParseInstant(TDateTime dateTime)
+        public static ParseResult<Instant> ParseInstant(this TDateTime dateTime)
         {
             return InstantPattern.ExtendedIso.Parse(dateTime.value);
         }
 
-        public static TDateTime PrepareDateTime(Instant? instant)
+        public static TDateTime PrepareDateTime(this Instant? instant)
         {
             return instant == null
                        ? null
@@ -1474,12 +1489,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                              };
         }
 
-        public static LocalDate GetLocalDate(TDate date)
+        public static LocalDate GetLocalDate(this TDate date)
         {
             return new LocalDate(date.year, date.month, date.day);
         }
 
-        public static TDate PrepareDate(LocalDate? date)
+        public static TDate PrepareDate(this LocalDate? date)
         {
             return date == null
                        ? null

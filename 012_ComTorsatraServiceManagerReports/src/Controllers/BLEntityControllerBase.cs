@@ -48,7 +48,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Controllers
 			rootList.CurrentQueryId = null;
 
 			// Используем параметры фильтра по умолчанию
-			rootList.FilterLoad = FilterManager.Instance.GetNewFilter(rootList.TypeFilter);
+			rootList.FilterLoad = FilterManager.Instance.GetNewFilter(rootList.TypeFilter, guids.First().Server);
 
 			rootList.Load();
 		}

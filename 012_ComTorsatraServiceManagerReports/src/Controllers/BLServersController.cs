@@ -20,6 +20,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Nodes;
 using Com.Torsatra.ServiceManager.ReportsBase.Preferences;
 using Com.Torsatra.ServiceManager.ReportsBase.Temporary;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.TooItems;
 
 namespace Com.Torsatra.ServiceManager.Reports.Controllers

@@ -4255,5 +4255,29 @@ namespace Com.Torsatra.ServiceManager.Reports.Properties {
                 return ResourceManager.GetString("YOU_MUST_SELECT_FILE_BEFORE_ATTACH", resourceCulture);
             }
         }
+        
+        internal static string Date {
+            get {
+                return ResourceManager.GetString("Date", resourceCulture);
+            }
+        }
+        
+        internal static string Face {
+            get {
+                return ResourceManager.GetString("Face", resourceCulture);
+            }
+        }
+        
+        internal static string Level {
+            get {
+                return ResourceManager.GetString("Level", resourceCulture);
+            }
+        }
+        
+        internal static string Type {
+            get {
+                return ResourceManager.GetString("Type", resourceCulture);
+            }
+        }
     }
 }

@@ -168,7 +168,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators
             Register<
                 SmsShortCodes.SmsProviderReport, SmsShortCodes.SmsProviderReportPropertiesDescriptor>();
             Register<
-                PrivateTables.BLPokerPrivateTablesSetting, Descriptors.PokerPrivateTablesSettingReportPropertiesDescriptor>();
+                PrivateTables.BLPokerPrivateTablesSetting, PrivateTables.Descriptors.PokerPrivateTablesSettingReportPropertiesDescriptor>();
             Register<TournamentTickets.BLTournamentTicket,
                 TournamentTickets.TournamentTicketReportPropertiesDescriptor>();
             Register<AgentRevenueSettings.BLAgentRevenueSettings,

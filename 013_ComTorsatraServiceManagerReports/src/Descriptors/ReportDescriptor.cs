@@ -11,7 +11,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
     /// Describes one report: how its data loads, which objects and filter it uses, and who may see
     /// it.
     /// </summary>
-    public abstract class ReportDescriptor
+    public abstract class ReportDescriptor : ITreeConfigReportItem
     {
         public abstract string Title { get; }
 

@@ -43,7 +43,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Permissions
 			return Check(adminPermission, adminLogin);
 		}
 
-		public static bool Check(PermissionsInfo permissionsInfo, IServer server)
+		public static bool Check(this PermissionsInfo permissionsInfo, IServer server)
 		{
 			BLAdminLogin adminLogin = ServerManager.Instance.GetServer(server).Admin;
 			if (CollectionUtils.IsEmpty(permissionsInfo.Permissions))

@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel;
+using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using Com.Torsatra.ServiceManager.UIComponents.Annotations;
 using JetBrains.Annotations;
@@ -35,6 +37,16 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
             currentValue = value;
             OnPropertyChanged(propertyName);
             return true;
+        }
+
+        protected bool SetPropertyValue<T>(string propertyName, ref T currentValue, T value)
+        {
+            return SetPropertyValue(ref currentValue, value, propertyName);
+        }
+
+        protected bool SetPropertyValue<T>(ref T currentValue, T value, Expression<Func<T>> property)
+        {
+            return SetPropertyValue(ref currentValue, value, ((MemberExpression)property.Body).Member.Name);
         }
 
         public bool IsReadOnly

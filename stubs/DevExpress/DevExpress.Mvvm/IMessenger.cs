@@ -3,12 +3,17 @@ using System;
 
 namespace DevExpress.Mvvm
 {
-    /// <summary>Delivers messages to the recipients registered for their type.</summary>
+    /// <summary>Delivers messages to the recipients registered for their type (and token).</summary>
     public interface IMessenger
     {
         void Register<TMessage>(object recipient, Action<TMessage> action);
 
+        /// <summary>Receives only the messages sent with an equal token.</summary>
+        void Register<TMessage>(object recipient, object token, Action<TMessage> action);
+
         void Send<TMessage>(TMessage message);
+
+        void Send<TMessage>(TMessage message, object token);
 
         void Unregister(object recipient);
     }

@@ -21,6 +21,20 @@ namespace DevExpress.Utils.MVVM
             update(command, EventArgs.Empty);
         }
 
+        /// <summary>As above, but the button's state is set by <paramref name="updateState"/> from the command's CanExecute.</summary>
+        public static void BindCommand<TButton>(this TButton button, ICommand command, Func<object> queryParameter, Action<TButton, Func<bool>> updateState)
+            where TButton : BaseButton
+        {
+            Func<object> parameter = queryParameter ?? (() => null);
+            button.Click += (s, e) =>
+            {
+                if (command.CanExecute(parameter())) command.Execute(parameter());
+            };
+            EventHandler update = (s, e) => updateState(button, () => command.CanExecute(parameter()));
+            command.CanExecuteChanged += update;
+            update(command, EventArgs.Empty);
+        }
+
         public static void BindCommand(this EditorButton button, ICommand command, Func<object> queryParameter = null)
         {
             Func<object> parameter = queryParameter ?? (() => null);

@@ -42,5 +42,33 @@ namespace DevExpress.Xpf.Editors.Filtering
         {
             return new FilterControlNodesFactory();
         }
+
+        /// <summary>The criteria a node of the tree stands for: comparisons, ranges, lists, null checks and groups.</summary>
+        protected static CriteriaOperator ToCriteria(INode node)
+        {
+            if (node is IGroupNode group)
+            {
+                var operands = group.SubNodes.Select(ToCriteria).Where(operand => !ReferenceEquals(operand, null));
+                var criteria = new GroupOperator(group.NodeType == GroupType.Or || group.NodeType == GroupType.NotOr ? GroupOperatorType.Or : GroupOperatorType.And, operands);
+                return group.NodeType == GroupType.NotAnd || group.NodeType == GroupType.NotOr ? new UnaryOperator(UnaryOperatorType.Not, criteria) : (CriteriaOperator)criteria;
+            }
+            if (!(node is IClauseNode clause))
+                return null;
+            var values = clause.AdditionalOperands;
+            switch (clause.Operation)
+            {
+                case ClauseType.Equals: return new BinaryOperator(clause.FirstOperand, values[0], BinaryOperatorType.Equal);
+                case ClauseType.DoesNotEqual: return new BinaryOperator(clause.FirstOperand, values[0], BinaryOperatorType.NotEqual);
+                case ClauseType.Greater: return new BinaryOperator(clause.FirstOperand, values[0], BinaryOperatorType.Greater);
+                case ClauseType.GreaterOrEqual: return new BinaryOperator(clause.FirstOperand, values[0], BinaryOperatorType.GreaterOrEqual);
+                case ClauseType.Less: return new BinaryOperator(clause.FirstOperand, values[0], BinaryOperatorType.Less);
+                case ClauseType.LessOrEqual: return new BinaryOperator(clause.FirstOperand, values[0], BinaryOperatorType.LessOrEqual);
+                case ClauseType.Between: return new BetweenOperator(clause.FirstOperand, values[0], values[1]);
+                case ClauseType.AnyOf: return new InOperator(clause.FirstOperand, values);
+                case ClauseType.IsNull: return new UnaryOperator(UnaryOperatorType.IsNull, clause.FirstOperand);
+                case ClauseType.IsNotNull: return new UnaryOperator(UnaryOperatorType.Not, new UnaryOperator(UnaryOperatorType.IsNull, clause.FirstOperand));
+                default: return null;
+            }
+        }
     }
 }

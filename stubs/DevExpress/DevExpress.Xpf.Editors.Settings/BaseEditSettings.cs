@@ -12,5 +12,7 @@ namespace DevExpress.Xpf.Editors.Settings
         {
             return new TextEdit();
         }
+
+        public EditSettingsHorizontalAlignment HorizontalContentAlignment { get; set; }
     }
 }

@@ -25,5 +25,11 @@ namespace DevExpress.Xpf.Editors.Settings
         public string Mask { get; set; }
 
         public MaskType MaskType { get; set; }
+
+        public int MaxLength { get; set; }
+
+        public bool MaskUseAsDisplayFormat { get; set; }
+
+        public bool AllowNullInput { get; set; } = true;
     }
 }

@@ -14,5 +14,14 @@ namespace DevExpress.Xpf.Editors
             get { return (string)GetValue(TextProperty); }
             set { SetValue(TextProperty, value); }
         }
+
+        public int SelectionStart { get; set; }
+
+        public int SelectionLength { get; set; }
+    
+        /// <summary>Inserts the clipboard text at the caret (compile-only: WPF does not run here).</summary>
+        public void Paste()
+        {
+        }
     }
 }

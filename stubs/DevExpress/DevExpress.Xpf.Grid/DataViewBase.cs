@@ -37,6 +37,11 @@ namespace DevExpress.Xpf.Grid
             return null;
         }
 
+        public FrameworkElement GetRowElementByRowHandle(int rowHandle)
+        {
+            return null;
+        }
+
         public void ShowPrintPreviewDialog(Window owner)
         {
         }

@@ -7,7 +7,7 @@ using DevExpress.Utils.Menu;
 namespace DevExpress.XtraBars
 {
     /// <summary>Holds the bar items and menus of a form and serves as the editors' menu manager.</summary>
-    public class BarManager : Component, IDXMenuManager
+    public class BarManager : Component, IDXMenuManager, ISupportInitialize
     {
         private readonly Dictionary<Control, PopupMenu> contextMenus = new Dictionary<Control, PopupMenu>();
 
@@ -66,5 +66,13 @@ namespace DevExpress.XtraBars
         public Bar MainMenu { get; set; }
 
         public Bar StatusBar { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace DevExpress.XtraBars
 {
     /// <summary>A context menu of bar items, shown as a Windows Forms context menu; a click raises the item's ItemClick.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
         public PopupMenu()
         {
@@ -41,6 +41,14 @@ namespace DevExpress.XtraBars
                 menu.Items.Add(menuItem);
             }
             menu.Show(screenPoint);
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

@@ -12,6 +12,11 @@ namespace DevExpress.XtraEditors.Controls
             foreach (var item in items) Add(item);
         }
 
+        public void AddRange(IEnumerable items)
+        {
+            foreach (var item in items) Add(item);
+        }
+
         public void BeginUpdate()
         {
         }

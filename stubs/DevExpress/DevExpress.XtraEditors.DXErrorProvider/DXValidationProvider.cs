@@ -9,7 +9,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     /// <summary>Validates controls by the rules set for them, showing an error icon beside each invalid control.
     /// An editor's value is its edit value, another control's its text.</summary>
-    public class DXValidationProvider : Component
+    public class DXValidationProvider : Component, ISupportInitialize
     {
         private readonly Dictionary<Control, ValidationRuleBase> rules = new Dictionary<Control, ValidationRuleBase>();
         private readonly HashSet<Control> invalid = new HashSet<Control>();
@@ -93,5 +93,13 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         }
 
         public event ValidationFailedEventHandler ValidationFailed;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 }

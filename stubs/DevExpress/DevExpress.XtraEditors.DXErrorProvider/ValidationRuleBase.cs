@@ -11,5 +11,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public ErrorType ErrorType { get; set; } = ErrorType.Default;
 
         public abstract bool Validate(Control control, object value);
+
+        public virtual object Clone() => MemberwiseClone();
     }
 }

@@ -11,6 +11,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool CloseOnLostFocus { get; set; } = true;
 
+        public bool ResetTextEditStyleToStandardInFilterControl { get; set; } = true;
+
         public event System.EventHandler BeforePopup;
     }
 }

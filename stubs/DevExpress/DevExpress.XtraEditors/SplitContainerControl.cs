@@ -24,5 +24,12 @@ namespace DevExpress.XtraEditors
         }
 
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+
+        private SplitGroupPanel panel1;
+        private SplitGroupPanel panel2;
+
+        public new SplitGroupPanel Panel1 => panel1 ?? (panel1 = new SplitGroupPanel(base.Panel1));
+
+        public new SplitGroupPanel Panel2 => panel2 ?? (panel2 = new SplitGroupPanel(base.Panel2));
     }
 }

@@ -85,17 +85,34 @@ namespace DevExpress.XtraRichEdit.API.Native
         /// <summary>Searches the text for <paramref name="regex"/>.</summary>
         public ISearchResult StartSearch(Regex regex)
         {
-            return new RegexSearchResult(regex.Matches(text.ToString()));
+            return new RegexSearchResult(regex.Matches(text.ToString()), 0);
+        }
+
+        public ISearchResult StartSearch(string value, SearchOptions options, SearchDirection direction)
+        {
+            return StartSearch(value, options, direction, Range);
+        }
+
+        /// <summary>Searches <paramref name="range"/> for <paramref name="value"/>; backward finds the last match first.</summary>
+        public ISearchResult StartSearch(string value, SearchOptions options, SearchDirection direction, DocumentRange range)
+        {
+            var pattern = Regex.Escape(value ?? string.Empty);
+            if ((options & SearchOptions.WholeWord) != 0) pattern = @"\b" + pattern + @"\b";
+            var flags = (options & SearchOptions.CaseSensitive) != 0 ? RegexOptions.None : RegexOptions.IgnoreCase;
+            if (direction == SearchDirection.Backward) flags |= RegexOptions.RightToLeft;
+            return new RegexSearchResult(new Regex(pattern, flags).Matches(GetText(range)), range.Start.ToInt());
         }
 
         private sealed class RegexSearchResult : ISearchResult
         {
             private readonly MatchCollection matches;
+            private readonly int offset;
             private int index = -1;
 
-            public RegexSearchResult(MatchCollection matches)
+            public RegexSearchResult(MatchCollection matches, int offset)
             {
                 this.matches = matches;
+                this.offset = offset;
             }
 
             public DocumentRange CurrentResult { get; private set; }
@@ -104,7 +121,7 @@ namespace DevExpress.XtraRichEdit.API.Native
             {
                 if (++index >= matches.Count) return false;
                 var match = matches[index];
-                CurrentResult = new DocumentRange(new DocumentPosition(match.Index), new DocumentPosition(match.Index + match.Length));
+                CurrentResult = new DocumentRange(new DocumentPosition(offset + match.Index), new DocumentPosition(offset + match.Index + match.Length));
                 return true;
             }
         }

@@ -39,7 +39,7 @@ namespace DevExpress.XtraTab
                 showTabHeader = value;
                 if (value == DefaultBoolean.False)
                 {
-                    Appearance = TabAppearance.FlatButtons;
+                    base.Appearance = TabAppearance.FlatButtons;
                     ItemSize = new System.Drawing.Size(0, 1);
                     SizeMode = TabSizeMode.Fixed;
                 }
@@ -49,6 +49,8 @@ namespace DevExpress.XtraTab
         private DefaultBoolean showTabHeader;
 
         public bool UseDisabledStatePainter { get; set; } = true;
+
+        public new AppearanceObject Appearance { get; } = new AppearanceObject();
 
         public event TabPageChangingEventHandler SelectedPageChanging;
 

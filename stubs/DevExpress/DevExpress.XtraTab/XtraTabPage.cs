@@ -13,6 +13,12 @@ namespace DevExpress.XtraTab
 
         public PageAppearance Appearance { get; } = new PageAppearance();
 
+        public string Tooltip
+        {
+            get { return ToolTipText; }
+            set { ToolTipText = value; }
+        }
+
         public bool PageEnabled
         {
             get { return Enabled; }

@@ -48,6 +48,14 @@ namespace DevExpress.XtraTab
             pages.Clear();
         }
 
+        /// <summary>Removes every page, disposing the pages when <paramref name="dispose"/> is true.</summary>
+        public void Clear(bool dispose)
+        {
+            var removed = this.ToList();
+            pages.Clear();
+            if (dispose) removed.ForEach(page => page.Dispose());
+        }
+
         public IEnumerator<XtraTabPage> GetEnumerator()
         {
             return pages.Cast<XtraTabPage>().GetEnumerator();

@@ -39,7 +39,7 @@ namespace DevExpress.XtraTreeList.Columns
         {
         }
 
-        public DevExpress.Data.SummaryItemType RowFooterSummary { get; set; }
+        public SummaryItemType RowFooterSummary { get; set; }
 
         public string RowFooterSummaryStrFormat { get; set; }
 

@@ -3,7 +3,7 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList.Nodes.Operations
 {
-    /// <summary>Work done on each node by <see cref="TreeList.NodesIterator"/>.</summary>
+    /// <summary>Work done on each node by <see cref="TreeListNodesIterator.DoOperation"/>.</summary>
     public abstract class TreeListOperation
     {
         public abstract void Execute(TreeListNode node);

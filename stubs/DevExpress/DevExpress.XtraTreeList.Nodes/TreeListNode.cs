@@ -98,6 +98,11 @@ namespace DevExpress.XtraTreeList.Nodes
             }
         }
 
+        public void Expand()
+        {
+            Expanded = true;
+        }
+
         public bool Selected
         {
             get { return TreeList?.Selection.Contains(this) == true; }

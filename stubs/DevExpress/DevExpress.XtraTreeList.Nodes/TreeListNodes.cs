@@ -42,6 +42,12 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public TreeList TreeList => treeList;
 
+        /// <summary>Adds an existing node; without it, Add(object) would take the node as its values.</summary>
+        public new void Add(TreeListNode node)
+        {
+            base.Add(node);
+        }
+
         /// <summary>Adds a node with the values (an array, one per column, or a single first-column value).</summary>
         public TreeListNode Add(object nodeData)
         {

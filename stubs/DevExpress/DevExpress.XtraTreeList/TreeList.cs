@@ -128,7 +128,27 @@ namespace DevExpress.XtraTreeList
             var before = new BeforeFocusNodeEventArgs(FocusedNode, node);
             BeforeFocusNode?.Invoke(this, before);
             if (!before.CanFocus) return;
-            SelectedNode = node?.ViewNode;
+            focusing = true;
+            try
+            {
+                SelectedNode = node?.ViewNode;
+            }
+            finally
+            {
+                focusing = false;
+            }
+        }
+
+        private bool focusing;
+
+        /// <summary>A node the user selects in the view is asked for through BeforeFocusNode too.</summary>
+        protected override void OnBeforeSelect(TreeViewCancelEventArgs e)
+        {
+            base.OnBeforeSelect(e);
+            if (syncing || focusing) return;
+            var before = new BeforeFocusNodeEventArgs(FocusedNode, e.Node?.Tag as TreeListNode);
+            BeforeFocusNode?.Invoke(this, before);
+            e.Cancel = !before.CanFocus;
         }
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
@@ -160,7 +180,7 @@ namespace DevExpress.XtraTreeList
         /// <summary>Adds a node with the values (one per column, in column order) under <paramref name="parentNode"/> (null for a root).</summary>
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
         {
-            var node = new TreeListNode(this, parentNode) { Id = nextId++ };
+            var node = CreateNode(nextId++, parentNode?.Nodes ?? Nodes, null);
             if (nodeData is object[] values)
                 for (var i = 0; i < values.Length && i < Columns.Count; i++) node[Columns[i]] = values[i];
             (parentNode?.Nodes ?? Nodes).Add(node);
@@ -168,6 +188,12 @@ namespace DevExpress.XtraTreeList
         }
 
         /// <summary>Adds a node as <see cref="AppendNode(object, TreeListNode)"/> does, keeping <paramref name="tag"/> as its Tag.</summary>
+        /// <summary>Makes a node for <see cref="AppendNode(object, TreeListNode)"/>; a derived list makes its own kind.</summary>
+        protected virtual TreeListNode CreateNode(int nodeID, TreeListNodes owner, object tag)
+        {
+            return new TreeListNode(nodeID, owner);
+        }
+
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
         {
             var node = AppendNode(nodeData, parentNode);
@@ -217,11 +243,7 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        public void NodesIterator(TreeListOperation operation)
-        {
-            foreach (var node in AllNodes().ToList())
-                if (operation.NeedsVisitChildren(node) || node.ParentNode == null) operation.Execute(node);
-        }
+        public TreeListNodesIterator NodesIterator => new TreeListNodesIterator(AllNodes().ToList());
 
         public TreeListHitInfo CalcHitInfo(Point point)
         {
@@ -503,6 +525,13 @@ namespace DevExpress.XtraTreeList
             DataSource = DataSource;
         }
 
+        /// <summary>Shows every node's values again, then repaints.</summary>
+        public void Refresh(bool recreateNodes)
+        {
+            RefreshNodes();
+            Refresh();
+        }
+
         /// <summary>Shows a node's values again.</summary>
         public void RefreshNode(TreeListNode node)
         {
@@ -570,10 +599,19 @@ namespace DevExpress.XtraTreeList
         public void ShowEditor()
         {
             if (FocusedNode == null || FocusedColumn == null) return;
+            var showing = new System.ComponentModel.CancelEventArgs();
+            ShowingEditor?.Invoke(this, showing);
+            if (showing.Cancel) return;
             var e = new GetCustomNodeCellEditEventArgs(FocusedColumn, FocusedNode, FocusedColumn.ColumnEdit);
             CustomNodeCellEditForEditing?.Invoke(this, e);
             CustomNodeCellEdit?.Invoke(this, e);
+            ShownEditor?.Invoke(this, EventArgs.Empty);
         }
+
+        /// <summary>Raised before the focused cell's editor opens; a handler may cancel it.</summary>
+        public event System.ComponentModel.CancelEventHandler ShowingEditor;
+
+        public event EventHandler ShownEditor;
 
         /// <summary>The text a cell shows, after <see cref="GetNodeDisplayValue"/>.</summary>
         public string GetNodeDisplayText(TreeListNode node, TreeListColumn column)

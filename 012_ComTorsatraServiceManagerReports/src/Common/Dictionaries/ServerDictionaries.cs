@@ -222,7 +222,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Dictionaries
 					break;
 				}
 
-				case DictionariesEnum.SYNTH__GAME_CATEGORY:
+				case DictionariesEnum.SYNTH_GAME_CATEGORY_FOR_PLAYER_NOTIFICATION:
 				{
 					if (!this.dictionaries.ContainsKey(dictionaryId))
 					{

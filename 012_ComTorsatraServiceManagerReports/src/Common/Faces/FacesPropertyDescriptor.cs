@@ -14,5 +14,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Faces
 		{
 			HasValueFormatter(Format, Resources.ALL);
 		}
+
+		/// <summary>
+		/// The brands joined by commas, for example "brand1, brand2".
+		/// </summary>
+		private static string Format(IReadOnlyList<string> faces, BLReportBase report)
+		{
+			return string.Join(", ", faces);
+		}
 	}
 }

@@ -111,7 +111,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
             return items;
         }
 
-        public static CheckedComboDictionaryItems<T> CreateCheckedComboDictionaryItems<T, V>(IDictionary<T, V> dictionary, bool selectAll)
+        public static CheckedComboDictionaryItems<T> CreateCheckedComboDictionaryItems<T, V>(this IDictionary<T, V> dictionary, bool selectAll)
         {
             return new CheckedComboDictionaryItems<T>(CreateComboDictionaryItems(dictionary), selectAll);
         }
@@ -121,7 +121,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
             return new CheckedComboDictionaryItems<T>(CreateComboDictionaryItems(dictionary), selectAll);
         }
 
-        public static CheckedComboDictionaryItems<T> CreateCheckedComboDictionaryItems<T, V>(IDictionary<T, V> dictionary, IReadOnlyList<T> selectedKeys)
+        public static CheckedComboDictionaryItems<T> CreateCheckedComboDictionaryItems<T, V>(this IDictionary<T, V> dictionary, IReadOnlyList<T> selectedKeys)
         {
             return new CheckedComboDictionaryItems<T>(CreateComboDictionaryItems(dictionary), selectedKeys);
         }
@@ -145,6 +145,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
         public static void AddComboDictionaryItems<T, V>(IDictionary<T, V> dictionary, CheckedComboBoxEdit edit, bool selectedAll)
         {
             AddComboDictionaryItems(CreateCheckedComboDictionaryItems(dictionary, selectedAll), edit);
+        }
+
+        /// <summary>
+        /// A Dictionary is both an IDictionary and an IReadOnlyDictionary; it takes the IDictionary way.
+        /// </summary>
+        public static void AddComboDictionaryItems<T, V>(Dictionary<T, V> dictionary, CheckedComboBoxEdit edit, bool selectedAll)
+        {
+            AddComboDictionaryItems((IDictionary<T, V>)dictionary, edit, selectedAll);
         }
 
         public static void AddComboDictionaryItems<T, V>(IReadOnlyDictionary<T, V> dictionary, CheckedComboBoxEdit edit, bool selectedAll)

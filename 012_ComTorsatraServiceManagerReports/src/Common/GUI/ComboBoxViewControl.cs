@@ -63,7 +63,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
             // The editor is Sorted, so an index says nothing about position in Items. Convert and
             // ConvertBack map between the two through each combo item's Value.
             mvvmContext.OfType<GuidSingleSelectionViewModel<T>>()
-              .SetBinding(comboBoxEdit, edit => edit.SelectedIndex,  vm => vm.SelectedItem, Convert, ConvertBack);
+              .SetBinding(comboBoxEdit, edit => edit.SelectedIndex,  vm => vm.SelectedItem, Convert, ConvertBack<T>);
 
             comboBoxEdit.SelectedIndexChanged += comboBoxEdit_SelectedIndexChanged;
 

@@ -86,9 +86,27 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 			return CreateComboDictionaryItems(dictionary, CollectionUtils.GetFirstElement<T>(dictionary.Keys));
 		}
 
-		public static ComboDictionaryItems<T> CreateComboDictionaryItems<T, V>(IDictionary<T, V> dictionary)
+		public static ComboDictionaryItems<T> CreateComboDictionaryItems<T, V>(this IDictionary<T, V> dictionary)
 		{
 			return CreateComboDictionaryItems(dictionary, CollectionUtils.GetFirstElement<T>(dictionary.Keys));
+		}
+
+		/// <summary>
+		/// A Dictionary is both an IDictionary and an IReadOnlyDictionary; it takes the IDictionary way.
+		/// </summary>
+		public static ComboDictionaryItems<T> CreateComboDictionaryItems<T, V>(Dictionary<T, V> dictionary)
+		{
+			return CreateComboDictionaryItems((IDictionary<T, V>)dictionary);
+		}
+
+		public static ComboDictionaryItems<T> CreateComboDictionaryItems<T, V>(Dictionary<T, V> dictionary, T selectedKey)
+		{
+			return CreateComboDictionaryItems((IDictionary<T, V>)dictionary, selectedKey);
+		}
+
+		public static ComboDictionaryItems<BLBaseGUID> CreateComboDictionaryItems(GUIDDictionary dictionary, BLBaseGUID selectedKey)
+		{
+			return CreateComboDictionaryItems((IDictionary<BLBaseGUID, string>)dictionary, selectedKey);
 		}
 
 		public static ComboDictionaryItems<T> CreateComboDictionaryItems<T, V>(IReadOnlyDictionary<T, V> dictionary, T selectedKey)
@@ -105,7 +123,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 			return new ComboDictionaryItems<T>(comboDictionaryItemsDictionary, selectedKey);
 		}
 
-		public static ComboDictionaryItems<T> CreateComboDictionaryItems<T, V>(IDictionary<T, V> dictionary, T selectedKey)
+		public static ComboDictionaryItems<T> CreateComboDictionaryItems<T, V>(this IDictionary<T, V> dictionary, T selectedKey)
 		{
 			IDictionary<T, ComboDictionaryItem<T>> comboDictionaryItemsDictionary = new Dictionary<T, ComboDictionaryItem<T>>(dictionary.Count);
 
@@ -143,6 +161,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 		public static void AddComboDictionaryItems<T, V>(this IDictionary<T, V> items, ComboBoxEdit edit)
 		{
 			AddComboDictionaryItems(CreateComboDictionaryItems(items), edit);
+		}
+
+		public static void AddComboDictionaryItems<T, V>(Dictionary<T, V> items, ComboBoxEdit edit)
+		{
+			AddComboDictionaryItems((IDictionary<T, V>)items, edit);
 		}
 
 		/// <summary>
@@ -183,6 +206,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 		public static void AddComboDictionaryItems<T, V>(IDictionary<T, V> dictionary, T selectedKey, ComboBoxEdit edit)
 		{
 			AddComboDictionaryItems(CreateComboDictionaryItems(dictionary, selectedKey), edit);
+		}
+
+		public static void AddComboDictionaryItems<T, V>(Dictionary<T, V> dictionary, T selectedKey, ComboBoxEdit edit)
+		{
+			AddComboDictionaryItems((IDictionary<T, V>)dictionary, selectedKey, edit);
 		}
 
 		public static void SelectComboDictionaryItem<T>(ComboDictionaryItems<T> items, ComboBoxEdit edit)

@@ -12,7 +12,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
     /// </summary>
     internal static class ComboUtils
     {
-        public static ObservableCollection<GuidItemViewModel> GetGuidItemViewModels<T>(IReadOnlyList<T> entityItems)
+        public static ObservableCollection<GuidItemViewModel> GetGuidItemViewModels<T>(this IReadOnlyList<T> entityItems)
             where T : BLEntityItem
         {
             // A null list gives an empty collection, so bindings always get a non-null source.
@@ -24,7 +24,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
         }
 
         public static ObservableCollection<GuidItemViewModel> GetGuidItemViewModels(
-            IDictionary<BLBaseGUID, string> dictionary)
+            this IDictionary<BLBaseGUID, string> dictionary)
         {
             // Unlike the list overload, a null dictionary throws here.
             return
@@ -32,22 +32,41 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
                     dictionary.Select(pair => new GuidItemViewModel(pair.Key, pair.Value, true, true)));
         }
 
+        /// <summary>
+        /// A Dictionary or GUIDDictionary is both an IDictionary and an IReadOnlyDictionary; it takes
+        /// the IDictionary way.
+        /// </summary>
+        public static ObservableCollection<GuidItemViewModel> GetGuidItemViewModels(this Dictionary<BLBaseGUID, string> dictionary)
+        {
+            return GetGuidItemViewModels((IDictionary<BLBaseGUID, string>)dictionary);
+        }
+
+        public static ObservableCollection<GuidItemViewModel> GetGuidItemViewModels(this GUIDDictionary dictionary)
+        {
+            return GetGuidItemViewModels((IDictionary<BLBaseGUID, string>)dictionary);
+        }
+
         public static ObservableCollection<GuidItemViewModel> GetGuidItemViewModels(
-            IReadOnlyDictionary<BLBaseGUID, string> dictionary)
+            this IReadOnlyDictionary<BLBaseGUID, string> dictionary)
         {
             return
                 new ObservableCollection<GuidItemViewModel>(
                     dictionary.Select(pair => new GuidItemViewModel(pair.Key, pair.Value, true, true)));
         }
 
-        public static ObservableCollection<ItemViewModel<T>> GetItemViewModels<T>(IDictionary<T, string> dictionary)
+        public static ObservableCollection<ItemViewModel<T>> GetItemViewModels<T>(this IDictionary<T, string> dictionary)
         {
             return new ObservableCollection<ItemViewModel<T>>(
                 dictionary.Select(pair => new ItemViewModel<T>(pair.Key, pair.Value, true, true)));
         }
 
+        public static ObservableCollection<ItemViewModel<T>> GetItemViewModels<T>(this Dictionary<T, string> dictionary)
+        {
+            return GetItemViewModels((IDictionary<T, string>)dictionary);
+        }
+
         public static ObservableCollection<ItemViewModel<T>> GetItemViewModels<T>(
-            IReadOnlyDictionary<T, string> dictionary)
+            this IReadOnlyDictionary<T, string> dictionary)
         {
             return new ObservableCollection<ItemViewModel<T>>(dictionary.Select(pair =>
                 new ItemViewModel<T>(pair.Key, pair.Value, true, true)));

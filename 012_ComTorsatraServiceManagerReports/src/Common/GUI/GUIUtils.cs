@@ -44,7 +44,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 			return dialog.ShowDialog() == Forms.DialogResult.Cancel ? null : dialog.FileName;
 		}
 
-		public static void ShowLogicErrorMessages(IReadOnlyList<BLLogicError> errors)
+		public static void ShowLogicErrorMessages(this IReadOnlyList<BLLogicError> errors)
 		{
 			ShowLogicErrorMessages(LogicErrorUtils.GetErrors(errors));
 		}

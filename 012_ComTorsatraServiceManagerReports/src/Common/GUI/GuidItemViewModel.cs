@@ -8,9 +8,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
     /// </summary>
     internal class GuidItemViewModel : ItemViewModel<BLBaseGUID>
     {
-        public GuidItemViewModel(BLBaseGUID key, string value, bool editable = true, bool enabled = true)
+        public GuidItemViewModel(BLBaseGUID key, string value, bool editable = true, bool enabled = true,
+            bool isSelectable = false, bool isAllItem = false)
             : base(key, value, editable, enabled)
         {
+            IsSelectable = isSelectable;
+            IsAllItem = isAllItem;
         }
+
+        public bool IsSelectable { get; }
+
+        public bool IsAllItem { get; }
     }
 }

@@ -13,6 +13,7 @@ using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplore
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer.RummyGames;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer.SuspiciousInformation;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
+using OpponentTournamentDescriptor = Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer.PokerGames.OpponentTournamentDescriptor;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cashouts;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.ChargeBacks;
@@ -211,7 +212,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Controllers.LinksManagers
 			}
 			// The root object of the node's tree is expected to be a BLPlayerSummaryInfo. The cast
 			// throws if the tree is rooted elsewhere.
-			BLPlayer player = ((BLPlayerSummaryInfo)controller.GetRootObject(node.TreeNode)).Player;
+			Reports.Users.Common.BLPlayer player = ((BLPlayerSummaryInfo)controller.GetRootObject(node.TreeNode)).Player;
 			// The jump happens only when the player open in the credit-backs tree is the cashout's
 			// player and is on the same server instance. Otherwise this returns silently, so the
 			// filter never shows another player's records.

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
+using DateRange = Com.Torsatra.ServiceManager.BizLogic.DateRange;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Base;

@@ -16,5 +16,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common
         Quarter,
         Year,
         Era,
+
+        /// <summary>
+        /// No interval: the same as Empty.
+        /// </summary>
+        NoDateInterval = Empty,
     }
 }

@@ -16,7 +16,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Common
         /// <param name="image">Bitmap sliku</param>
         /// <param name="imageFormat">Format slike</param>
         /// <returns>niz bajtova slike u konkretnom formatu</returns>
-        public static Byte[] ToByteArray(Image image, ImageFormat imageFormat)
+        public static Byte[] ToByteArray(this Image image, ImageFormat imageFormat)
         {
             using (MemoryStream ms = new MemoryStream())
             {

@@ -336,6 +336,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date
                     return "This month";
                 case RollingPeriodType.PrevMonth:
                     return "Prev month";
+                case RollingPeriodType.CurrentAndPreviousMonth:
+                    return "This and prev month";
                 case RollingPeriodType.ThisYear:
                     return "This year";
                 case RollingPeriodType.PrevYear:

@@ -86,7 +86,6 @@ using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplore
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.AffiliateControl;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.Tools;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RequestedReports;
-using Com.Torsatra.ServiceManager.ReportsBase.Temporary.Descriptors;
 
 #endregion
 

@@ -43,8 +43,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.AuditLog
         private void Init(IEnumerable<AuditLogOperationCategory> categoryIds)
         {
             var operations = sessionData.AuditLogOperationTypes.Values;
-            var categoryNames = serverDictionaries.GetDictionary(dictionaryDyId: "DYID_AUDIT_LOG_OPERATION_CATEGORY");
-            var operationNames = serverDictionaries.GetDictionary(dictionaryDyId: "DYID_AUDIT_LOG_OPERATION_TYPE");
+            var categoryNames = serverDictionaries.GetDictionary("DYID_AUDIT_LOG_OPERATION_CATEGORY");
+            var operationNames = serverDictionaries.GetDictionary("DYID_AUDIT_LOG_OPERATION_TYPE");
 
             var categoryEnumConverter = new AuditLogOperationCategoryEnumConverter(constants.AuditLogOperationCategory);
 

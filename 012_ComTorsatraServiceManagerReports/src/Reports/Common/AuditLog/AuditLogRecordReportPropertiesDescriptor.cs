@@ -8,6 +8,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.AuditLog
     using Com.Torsatra.ServiceManager.Reports.Common;
     using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
     using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+    using TextSources = Com.Torsatra.ServiceManager.Reports.Common.TextSources;
     using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.CaptionData;
     using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.CaptionData;
     using Users.Common;

@@ -5,6 +5,7 @@ using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Conditions.ConditionTypeConverters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Formulas;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Rules;
+using OperationNode = Com.Torsatra.ServiceManager.Reports.Reports.Common.Rules.OperationNode;
 using Com.Torsatra.ServiceManager.Utils;
 using DevExpress.Data.Filtering;
 using DevExpress.Data.Filtering.Helpers;

@@ -1,6 +1,7 @@
 using System;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
+using DateRange = Com.Torsatra.ServiceManager.BizLogic.DateRange;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters {

@@ -24,7 +24,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects
             TourneyTypeName = tournament.TourneyTypeName;
             // Dates get their own format provider, kept apart from the server provider held in
             // FormatProvider.
-            TournamentDateProvider = new FindTournamentDateFormatProvider();
+            TournamentDateProvider = new Games.Tournaments.Common.Search.FoundTournamentDateFormatProvider();
         }
 
         public IFormatProvider FormatProvider { get; }

@@ -42,7 +42,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem
                     .ToDictionary(pair => pair.Key, pair => pair.Value.ToList());
         }
 
-        public IReadOnlyList<string> GetGameNames(IReadOnlyList<BLBaseGUID> walletIds)
+        public IReadOnlyList<string> GetGameNames(IReadOnlyList<BLBaseGUID> walletIds = null)
         {
             // An empty selection counts as all games, not none.
             IReadOnlyList<string> selectedGameNames = GetSelectedIds();

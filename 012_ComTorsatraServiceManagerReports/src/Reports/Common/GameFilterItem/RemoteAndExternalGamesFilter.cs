@@ -77,7 +77,7 @@ internal class RemoteAndExternalGamesFilter : IBaseMultiSelector, ICloneable
     if (!externalRemoteGamesDictionary.TryGetValue(remoteSystem.Name, out externalGames))
     {
       return remoteSystem.Games.Values
-                         .Select(game => new RemoteGameItem(game.Guid, game.Caption, isExternalGame: false))
+                         .Select(game => new RemoteGameItem(game.Guid, game.Caption, isExternalType: false))
                          .ToList();
     }
 
@@ -87,7 +87,7 @@ internal class RemoteAndExternalGamesFilter : IBaseMultiSelector, ICloneable
                       .Values
                       .Select(game => new RemoteGameItem(game.Guid,
                                                          game.Caption,
-                                                         isExternalGame: externalGames.Any(item => Equals(item.Guid, game.Guid))))
+                                                         isExternalType: externalGames.Any(item => Equals(item.Guid, game.Guid))))
                       .ToList();
     // External games missing from the config are appended. Matching is by Guid, so none is added
     // twice.
@@ -95,7 +95,7 @@ internal class RemoteAndExternalGamesFilter : IBaseMultiSelector, ICloneable
     {
       if (!remoteGames.Any(game => Equals(game.Guid, externalGame.Guid)))
       {
-        remoteGames.Add(new RemoteGameItem(externalGame.Guid, externalGame.Caption, isExternalGame: true));
+        remoteGames.Add(new RemoteGameItem(externalGame.Guid, externalGame.Caption, isExternalType: true));
       }
     }
 

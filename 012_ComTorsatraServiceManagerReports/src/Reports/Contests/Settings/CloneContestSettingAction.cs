@@ -19,7 +19,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
         {
             // The cast assumes the selection is always a ContestSettingsReport. An undefined
             // contest type disables cloning.
-            return ((ContestSettingsReport)selectedObject).ContestType != ContestType.Undefined;
+            return ((ContestSettingsReport)selectedObject).ContestType != ContestType.Unknown;
         }
 
         protected override void Execute(BLBase selectedObject, IController controller)

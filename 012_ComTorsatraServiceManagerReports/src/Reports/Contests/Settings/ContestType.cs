@@ -15,6 +15,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
         Psb = 7,
         Csb = 8,
         MissionBased = 9,
-        Tb = 10
+        Tb = 10,
+        Tournament = 11,
+        SatelliteTournament = 12,
+        Unknown = 13
     }
 }

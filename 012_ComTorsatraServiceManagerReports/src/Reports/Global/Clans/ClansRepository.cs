@@ -9,6 +9,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Common.Transport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Find.Member;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Find.Member.Transport;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.JoiningRequests;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Members;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Settings;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Settings.Transport;

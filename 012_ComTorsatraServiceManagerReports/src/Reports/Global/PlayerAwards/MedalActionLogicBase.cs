@@ -16,6 +16,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards
 	using Logging;
 
 	using LanguageCode = Com.Torsatra.ServiceManager.Reports.Common.Languages.LanguageCode;
+	using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 	/// <summary>
 	/// Базовый класс для работы с медалями.

@@ -149,7 +149,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions
 			}
 			else if (promoTypes.DepositBonusForFirstDeposit.Equals(promoType) ||
 					 promoTypes.DepositBonusForNextDeposit.Equals(promoType))
-				new AllDepositBonusSettingsActionLogic(depositCurrencyCode, depositPaymentSystem, server).Call();
+				new AllDepositBonusSettingsActionLogic(depositCurrencyCode, depositPaymentSystem, server, null).Call();
 			else if (promoTypes.SingleDeposit.Equals(promoType) ||
 					 promoTypes.AccumulativeDeposit.Equals(promoType) ||
 					 promoTypes.ByApi.Equals(promoType))

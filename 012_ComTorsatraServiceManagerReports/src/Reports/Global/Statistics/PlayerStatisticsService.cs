@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Statistics
 {

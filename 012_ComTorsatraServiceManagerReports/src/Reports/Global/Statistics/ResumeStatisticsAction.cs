@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.Statistics.Report;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using System.Collections.Generic;
 using System.Linq;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Statistics
 {

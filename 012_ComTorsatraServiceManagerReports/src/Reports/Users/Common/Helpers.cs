@@ -45,7 +45,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
             return gamer.NickName;
         }
 
-        public static string GetNickName(BLUser user)
+        public static string GetNickName(this BLUser user)
         {
             if (user == null)
             {
@@ -69,7 +69,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
             return gamer.Login;
         }
 
-        public static string GetLogin(BLUser user)
+        public static string GetLogin(this BLUser user)
         {
             if (user == null)
             {
@@ -189,7 +189,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
 
         }
 
-        public static bool IsPlayerEnabled(BLPlayerSummaryInfo player)
+        public static bool IsPlayerEnabled(this BLPlayerSummaryInfo player)
         {
             return IsPlayerEnabled(player.Status);
         }

@@ -21,10 +21,10 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.CashAdjus
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Cashouts;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.ChargeBacks;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.CreditBacks;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.CurrencyExchange;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.CurrencyExchanges;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Deposits;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.GameBonusExchange;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.PaymentMeans.Detailed.DetailedTransactionHistory;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.GameBonusExchanges;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.DetailedTransactionHistory;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.P2PTransfers.PlayerToPlayerTransfer;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PaymentMeans;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Referring.RevenuePayments;

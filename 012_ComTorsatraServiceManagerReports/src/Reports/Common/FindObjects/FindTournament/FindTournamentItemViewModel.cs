@@ -1,4 +1,5 @@
 using System;
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.FindTournamentSetting;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Search.Tournament;
@@ -10,19 +11,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.FindTou
     : BaseFindTournamentItemViewModel
   {
     /// <summary>
-    /// Adds id, type text and a date shown in the server time zone to the shared tournament fields.
+    /// Adds the tournament, its id, type text and start date to the shared tournament fields.
     /// </summary>
     public FindTournamentItemViewModel(BLFoundTournament foundTournament, ServerFormatProvider provider)
       : base(foundTournament, provider)
     {
-      Id = foundTournament.Id;
-      Type = foundTournament.TypeString;
-      // The raw tournament date is converted and then formatted using the provider's time zone, so
-      // the text matches server time and not the local clock.
-      Date = foundTournament.TournamentDate.ToDateTime().FormatTournamentDate(provider.TimeZone);
+      FoundTournament = foundTournament;
+      Type = foundTournament.TourneyTypeName;
+      // The start date is shortened relative to now by the tournament date provider.
+      Date = string.Format(TournamentDateProvider, "{0}", foundTournament.StartDate);
     }
 
-    public int Id { get; }
+    public BLFoundTournament FoundTournament { get; }
+
+    public BLBaseGUID TournamentId => FoundTournament.Guid;
 
     public string Type { get; }
 

@@ -64,7 +64,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.User {
 				return;
 			}
 			// ToDictionary throws on duplicate Guids; callers pass lists already keyed by Guid.
-			IDictionary<BLBaseGUID, FoundUserRow> usersDictionary = users.ToDictionary(user => user.User.Guid);
+			IDictionary<BLBaseGUID, FoundUserRow> usersDictionary = users.ToDictionary(user => (BLBaseGUID) user.User.Guid);
 			foreach (var selected in selectedUsers) {
 				var user = selected.Value;
 				if (usersDictionary.ContainsKey(user.User.Guid)) {

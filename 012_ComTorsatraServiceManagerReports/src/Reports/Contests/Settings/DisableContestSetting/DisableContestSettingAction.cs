@@ -27,7 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.DisableC
                 return false;
 
             // Settings of the Error type are never offered for disabling.
-            return settings.ContestType != ContestType.Error;
+            return settings.ContestType != ContestType.Unknown;
         }
 
         protected override void Execute(BLBase selectedObject)

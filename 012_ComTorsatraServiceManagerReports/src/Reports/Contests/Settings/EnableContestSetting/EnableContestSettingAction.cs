@@ -29,7 +29,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.EnableCo
             // contests, or is of the Error type.
             return contestSettings.StatusType == ContestSettingStatus.Disabled
                    && (contestSettings.Schedule.Type != ContestSchedulePeriod.OnlyOnce || !contestSettings.HasContests)
-                   && contestSettings.ContestType != ContestType.Error;
+                   && contestSettings.ContestType != ContestType.Unknown;
         }
 
         protected override void Execute(BLBase selectedObject, IController controller)
@@ -48,5 +48,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.EnableCo
             EnableContestSettingWindow window = new EnableContestSettingWindow(viewModel);
             window.Show();
         }
+
+        protected override void Execute(BLBase selectedObject) => throw new NotSupportedException();
     }
 }

@@ -3,6 +3,7 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
 using System;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Transport
 {

@@ -350,7 +350,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.View
             }
 
             // For example, Lottery hides final prizes and Scl switches them to the Scl layout.
-            FinalPrizesViewModel.IsVisible = contestType is not ContestType.None and not ContestType.Lottery;
+            FinalPrizesViewModel.IsVisible = contestType is not ContestType.Unknown and not ContestType.Lottery;
             FinalPrizesViewModel.IsScl = contestType is ContestType.Scl;
 
             ScheduleViewModel.SetContestType(contestType);
@@ -386,7 +386,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.View
             ContestSetting contestSetting = bean.ContestSetting;
 
             // A setting stored with type None cannot be edited at all.
-            if (contestSetting.ContestType == ContestType.None)
+            if (contestSetting.ContestType == ContestType.Unknown)
             {
                 IsReadOnly = true;
                 ParametersViewModel.SetReadOnly();

@@ -16,7 +16,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameSessions
 	/// <summary>
 	/// Poker session row that adds the owning clan and a currency column.
 	/// </summary>
-	[ClassVersion(Constants.ClanGameSessionReportV14)]
+	[ClassVersion("1.4")]
 	class ClanGameSessionReport : PokerGameSessionReport
 	{
 		protected ClanGameSessionReport()
@@ -83,7 +83,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameSessions
 	/// Session filter that adds a clan name mask on top of the poker session filter.
 	/// </summary>
 	[Serializable]
-	[ClassVersion(Constants.ClanGameSessionReportFilterV11)]
+	[ClassVersion("1.1")]
 	[Paging]
 	class ClanGameSessionReportFilter : PokerGameSessionsReportFilter
 	{
@@ -157,7 +157,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameSessions
 	/// order.
 	/// </summary>
 	[Serializable]
-	[ClassVersion(Constants.ClanGameSessionReportFilterForClanV10)]
+	[ClassVersion("1.0")]
 	[Paging]
 	class ClanGameSessionReportFilterForClan : ClanGameSessionReportFilter, IGUIDListFilter
 	{
@@ -212,7 +212,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameSessions
 	/// login.
 	/// </summary>
 	[Serializable]
-	[ClassVersion(Constants.PlayerClanGameSessionReportFilterV10)]
+	[ClassVersion("1.0")]
 	[Paging]
 	class PlayerClanGameSessionReportFilter : ClanGameSessionReportFilter
 	{

@@ -12,7 +12,7 @@ using Com.Torsatra.ServiceManager.Utils;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameTemplates
 {
-	[ClassVersion(Constants.ClanGameTemplatesReportV11)]
+	[ClassVersion("1.1")]
 	internal class ClanGameTemplatesReport : BLReportBase
 	{
 		/// <summary>

@@ -15,6 +15,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Settings
 
         public override string GetCaption() => "Edit settings";
 
+        protected override void Execute(BLBase selectedObject)
+        {
+        }
+
         protected override void Execute(BLBase selectedObject, IController controller)
         {
             // The report context is passed in so the service can refresh the settings report after

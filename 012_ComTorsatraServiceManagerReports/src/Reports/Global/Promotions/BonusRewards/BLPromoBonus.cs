@@ -7,6 +7,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.BonusRew
     using BaseUI;
     using BizLogic;
     using Com.Torsatra.ServiceManager.Reports.Common;
+    using Com.Torsatra.ServiceManager.Utils;
     using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
     using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
     using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;

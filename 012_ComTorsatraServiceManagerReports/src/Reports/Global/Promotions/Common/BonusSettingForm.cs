@@ -105,11 +105,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
                 }
                 else if (bonusSettingType.Equals(serverBonusSettingTypes.IncludeToGroup))
                 {
-                    control = new PlayerGroupControl(included: true);
+                    control = new PlayerGroupControl(onInclusion: true);
                 }
                 else if (bonusSettingType.Equals(serverBonusSettingTypes.ExcludeFromGroup))
                 {
-                    control = new PlayerGroupControl(included: false);
+                    control = new PlayerGroupControl(onInclusion: false);
                 }
                 else if (bonusSettingType.Equals(serverBonusSettingTypes.RandomPrize))
                 {

@@ -69,7 +69,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
 
         #region Prepare settings
 
-        public static TAbstractBonusSetting[] PrepareSettings( IReadOnlyList<BLBaseBonusSetting> bonusSettings )
+        public static TAbstractBonusSetting[] PrepareSettings( this IReadOnlyList<BLBaseBonusSetting> bonusSettings )
         {
             // Both null and empty input become null rather than an empty array. Read back through
             // GetSettings, either one gives an empty list, so the round trip keeps the count at 0.

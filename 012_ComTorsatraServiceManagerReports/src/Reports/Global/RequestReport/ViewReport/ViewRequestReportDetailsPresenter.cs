@@ -1,3 +1,4 @@
+using System;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Report;
 using System.Collections.Generic;
 using System.Linq;

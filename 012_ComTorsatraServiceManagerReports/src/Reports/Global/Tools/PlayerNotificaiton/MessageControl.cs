@@ -14,6 +14,7 @@ using System.Windows.Forms.Integration;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI.HTMLEditor;
+using Com.Torsatra.ServiceManager.UIComponents.UserGUI.HTMLEditor.Popup;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.PlayerNotificaiton
 {

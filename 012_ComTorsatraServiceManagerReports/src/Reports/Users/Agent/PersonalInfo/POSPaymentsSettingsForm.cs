@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.POS;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.PersonalInfo

@@ -4,6 +4,7 @@ using BizLogic;
 using CommManagers;
 using ReportsBase;
 using Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Users.Common;
 
 /// <summary>

@@ -1,6 +1,7 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Authorization
 {
 	/// <summary>

@@ -17,6 +17,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Identify;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationSettings
 {

@@ -179,7 +179,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
             if (bean.AvatarFeatureEnabled)
             {
                 // Receiving all avatars available in the system.
-                var task = new AvatarsPackRepository(server).Find();
+                var task = new AvatarsPackRepository(server).Find(null, false, 0);
 
                 // Blocks the calling thread until the avatar pack query finishes, so the
                 // dictionary is complete before OnLoad fires.

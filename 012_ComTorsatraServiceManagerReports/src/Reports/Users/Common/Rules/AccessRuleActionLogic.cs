@@ -272,10 +272,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules
             {
                 return null;
             }
-            // Values are keyed by the low part of each code. Mandatory attributes show the short
+            // Values are keyed by the low part of each code. Important attributes show the short
             // name too: Name "Gold" with ShortName "G" becomes "Gold (G)".
             return possibleValues.ToDictionary(
-                item => item.Code.Low, item => attributeSetting.AttributeImportance == AttributeImportance.Mandatory ? $"{item.Name} ({item.ShortName})" : item.Name);
+                item => item.Code.Low, item => attributeSetting.AttributeImportance == PlayerAttributeImportance.Important ? $"{item.Name} ({item.ShortName})" : item.Name);
         }
 
         private Dictionary<string, IReadOnlyDictionary<long, string>> GetAttributes(IEnumerable<DictionaryEntryGroup> attributeConfig,
@@ -312,7 +312,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules
         private void AccessAreaChanged(BLBaseGUID accessArea)
         {
             var gameFilterCategories = constants.GameFilterCategories;
-            var categoriesGuids = gameFilterCategories.GetGameCategories().ToList();
+            var categoriesGuids = PokerGameCategorySorter.GetGameCategories(gameFilterCategories).ToList();
             // Rummy tables are added to the searchable categories only for the contests tables
             // filter area. Every other area sees just the regular game categories.
             if (accessArea.Equals(bean.UserAccessAreas.ContestsTablesFilter))

@@ -10,6 +10,7 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using Com.Torsatra.ServiceManager.Reports.Registrators;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.DisconnectionProtection
 {

@@ -26,8 +26,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestricti
 			return (await SimplifiedServiceCall.AsyncCallTask(
 				methodId: MethodIdCM.UPDATE_GAME_RESTRICTIONS,
 				server: server,
-				returnTransportType: typeof(BaseGameRestrictionEditableTransportConverter),
-				objects: new object[] { playerId, new[] { tLimit } })).IsLoaded;
+				returnType: typeof(BaseGameRestrictionEditableTransportConverter),
+				parameters: new object[] { playerId, new[] { tLimit } })).IsLoaded;
 		}
 	}
 }

@@ -13,6 +13,7 @@ using DevExpress.Data;
 using DevExpress.Utils;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Utils;
+using Com.Torsatra.ServiceManager.Reports.Common;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestrictions
 {

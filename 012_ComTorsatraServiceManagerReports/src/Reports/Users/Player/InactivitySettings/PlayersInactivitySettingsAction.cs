@@ -34,5 +34,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.InactivitySet
             else
                 OpenObjectManager.Instance.OpenObject(obj);
         }
+
+        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

@@ -22,10 +22,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.MonthlySpend
       protected BLMonthlySpendRecord(TMonthlySpendRecord transport, IServer server) :
          base(transport, server)
       {
-         // With showAlways false, the spend values go through TLConverter.GetMoney with that
-         // display setting, for both actual and estimated spend.
-         ActualMonthlySpend = TLConverter.GetMoney(transport.actualMonthlySpend, showAlways: false);
-         EstimatedMonthlySpend = TLConverter.GetMoney(transport.estimatedMonthlySpend, showAlways: false);
+         // Both the actual and the estimated spend go through TLConverter.GetMoney.
+         ActualMonthlySpend = TLConverter.GetMoney(transport.actualMonthlySpend);
+         EstimatedMonthlySpend = TLConverter.GetMoney(transport.estimatedMonthlySpend);
          Face = transport.face;
          ShortId = new ShortId(transport.shortId);
          // GUID and login are kept so that PlayerLogin can build a player link whenever it is

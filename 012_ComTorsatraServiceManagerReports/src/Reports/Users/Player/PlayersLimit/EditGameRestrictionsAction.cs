@@ -37,5 +37,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PlayersLimit
 
 			new GameRestrictionsActionLogic(restriction.Player, server, controller.CurrentReportContext, hasPermissions).Call();
 		}
+
+		protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
 	}
 }

@@ -20,7 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Pseudonyms
         {
             PseudonymArgs args = new PseudonymArgs(image, pseudonym);
             // The result type is null because only IsLoaded is checked afterwards.
-            return SimplifiedServiceCall.AsyncCallTask(MethodIdCM.SET_PSEUDONYM, server, new object[] { args.CreateTransport() }, null);
+            return SimplifiedServiceCall.AsyncCallTask(MethodIdCM.SET_PSEUDONYM, server, new object[] { args.CreateTransport() }, (System.Type)null);
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Pseudonyms
         public Task<AsyncCallEventArgs> SetPseudonymsConfig(System.DateTime horizon)
         {
             BLPseudonymConfig args = new BLPseudonymConfig(horizon);
-            return SimplifiedServiceCall.AsyncCallTask(MethodIdCM.SET_PSEUDONYMS_CONFIG, server, new object[] { args.CreateTransport() }, null);
+            return SimplifiedServiceCall.AsyncCallTask(MethodIdCM.SET_PSEUDONYMS_CONFIG, server, new object[] { args.CreateTransport() }, (System.Type)null);
         }
 
         public Task<AsyncCallEventArgs> DeletePseudonyms(IReadOnlyList<BLBaseGUID> ids)

@@ -17,7 +17,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 		/// No handler is attached, so results and errors of these overloads are not reported to the
 		/// caller.
 		/// </summary>
-		public static void AsyncCall(MethodId methodId, IServer server, object[] parameters)
+		public static void AsyncCall(MethodId methodId, IServer server, params object[] parameters)
 		{
 			var method = new CasinoServiceMethodCall(methodId, parameters, server);
 			method.StartAsync();
@@ -40,6 +40,16 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 		{
 			// The single return type is wrapped in an array and the started call is returned.
 			return AsyncCall(methodId, server, parameters, new[] { returnType }, callHandler);
+		}
+
+		public static void AsyncCall(MethodId methodId, IServer server, object parameter, EventHandler<AsyncCallEventArgs> callHandler)
+		{
+			AsyncCall(methodId, server, new[] { parameter }, callHandler);
+		}
+
+		public static Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, object parameter, Type returnType)
+		{
+			return AsyncCallTask(methodId, server, new[] { parameter }, returnType);
 		}
 
 		public static void AsyncCall(MethodId methodId, IServer server, Type returnType, EventHandler<AsyncCallEventArgs> callHandler)
@@ -82,7 +92,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 			return Call(method);
 		}
 
-		public static Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, object[] parameters)
+		public static Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, params object[] parameters)
 		{
 			var method = new CasinoServiceMethodCall(methodId, parameters, server);
 			return Call(method);

@@ -5,7 +5,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.View;
 using Com.Torsatra.ServiceManager.Utils;
-using ServiceLocator = Com.Torsatra.ServiceManager.UIComponents.ServiceLocator;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.User.View
 {

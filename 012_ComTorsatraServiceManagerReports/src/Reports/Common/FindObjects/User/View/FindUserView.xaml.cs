@@ -4,8 +4,7 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
 using DevExpress.Mvvm;
-using DataTemplateSelector = Com.Torsatra.ServiceManager.UIComponents.WPF.DataTemplateSelector;
-using ServiceLocator = Com.Torsatra.ServiceManager.UIComponents.ServiceLocator;
+using ValidationError = Com.Torsatra.ServiceManager.UIComponents.WPF.Validation.ValidationError;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.User.View
 {

@@ -105,7 +105,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionB
             base.Init(bean);
             // Only Add and Clone make loaded missions editable. Rows loaded for an edit of an
             // existing contest get pause instead of remove.
-            this.editable = bean.OperationType == OperationType.Add ||
+            this.editable = bean.OperationType == OperationType.Create ||
                             bean.OperationType == OperationType.Clone;
             this.bean = bean.MissionBasedContestBean;
         }

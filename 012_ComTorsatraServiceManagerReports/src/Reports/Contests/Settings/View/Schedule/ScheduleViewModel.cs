@@ -150,7 +150,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.View.Sch
                 {
                     // The activity window is shown only for daily schedules of contest types other
                     // than lottery, Undefined and CashDropV2.
-                    daily.IsActivityVisible = !isLottery && (contestType != ContestType.Undefined && contestType != ContestType.CashDropV2);
+                    daily.IsActivityVisible = !isLottery && (contestType != ContestType.Unknown && contestType != ContestType.CashDropV2);
                 }
             }
         }

@@ -9,6 +9,7 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
+using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.ChatMessagesHistory
 {
@@ -141,6 +142,23 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.ChatM
         /// </summary>
         private string messageText;
         #endregion
+
+        public override object GetTransport()
+        {
+            TSlotChatMessageFilter filter = new TSlotChatMessageFilter
+            {
+                datePeriod = TLConverter.PrepareDateRange(date),
+                faceNames = TLConverter.PrepareNetworkNamesArray(faceNames),
+                channelName = TLConverter.PrepareString(channelName),
+                text = TLConverter.PrepareString(messageText),
+                senderNickname = new TChatMessageSenderName(),
+                senderShortId = new TGamerShortId()
+            };
+            SetUploadFilterData(sender, filter.senderNickname);
+            SetUploadFilterData(senderShortId, filter.senderShortId);
+            InitFilter(filter);
+            return filter;
+        }
 
         public override string[] GetOrderProperties()
         {

@@ -15,6 +15,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
 using TLConverter = Com.Torsatra.ServiceManager.Reports.Common.TLConverter;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using RsAmountValue = Com.Torsatra.ServiceManager.Reports.Common.RsAmount;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteActivity

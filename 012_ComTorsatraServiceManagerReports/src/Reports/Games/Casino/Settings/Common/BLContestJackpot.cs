@@ -40,7 +40,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
       var jackpotSettings = JackpotSettingsTransportConverter.GetJackpotSettings(jackpot.settings, server);
       // With no settings, the settings field stays null, so callers of Settings must allow for
       // that.
-      if (jackpotSettings == null || jackpotSettings.Count <= 0)
+      if (jackpotSettings == null || jackpotSettings.Length <= 0)
         return;
       // Only the first settings entry is kept; any further entries are dropped.
       this.settings = (BLContestJackpotSettings) jackpotSettings.First();

@@ -159,7 +159,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
                 // The link acts on the focused row. The direct cast requires every row in
                 // DataSource to be a BLJackpotSettings, and GetRow gives null when no row is
                 // focused.
-                Games.Casino.Settings.Common.BLJackpotSettings jackpotSetting = (Reports.Games.Casino.Settings.Common.BLJackpotSettings)this.gridView.GetRow(this.gridView.FocusedRowHandle);
+                Reports.Games.Casino.Settings.Common.BLJackpotSettings jackpotSetting = (Reports.Games.Casino.Settings.Common.BLJackpotSettings)this.gridView.GetRow(this.gridView.FocusedRowHandle);
                 this.OnOpenLink(jackpotSetting);
             }
         }

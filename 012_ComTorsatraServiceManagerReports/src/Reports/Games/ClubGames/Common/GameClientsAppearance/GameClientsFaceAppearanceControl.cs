@@ -10,6 +10,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.GameCli
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.GameClientsAppearance.TournamentStatusColoring;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.ViewInfo;
 using System;
 using System.Collections.Generic;
 using System.Linq;

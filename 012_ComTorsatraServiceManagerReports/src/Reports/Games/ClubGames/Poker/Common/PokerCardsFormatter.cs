@@ -21,7 +21,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Comm
 
         private readonly bool separated;
 
-        public PokerCardsFormatter(bool separated)
+        public PokerCardsFormatter(bool separated = true)
         {
             this.separated = separated;
         }

@@ -26,8 +26,8 @@ internal class EditTableSettingsTagsViewModel : EditSettingsTagsViewModel
         // Every setting is edited, but the name and type come from the first one only.
         var settingTags = settings.Select(setting => new SettingTags(setting.Guid, setting.Tags.Strings)).ToList();
         var name = settings.First();
-        // A BoostPoker group selects the BoostPoker type; any other group is Poker.
-        var settingType = name.BoostPoker ? SettingType.BoostPoker : SettingType.Poker;
+        // A BoostPoker group selects the Boost type; any other group is a Table.
+        var settingType = name.BoostPoker ? SettingType.Boost : SettingType.Table;
 
         return Init(settingTags, settingType, name.Name);
     }

@@ -103,7 +103,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cas
         {
             // Request-scoped means need cashoutRequest, which is only set by the request
             // constructor.
-            if (bean.OperationType == LogicResources.PlayerApproveOperationType.APPROVING_AGENT_CASHOUT)
+            if (bean.OperationType == CashoutBean.CashoutOperationType.Cashout)
             {
                 await LoadMeansForCashoutRequest();
             }

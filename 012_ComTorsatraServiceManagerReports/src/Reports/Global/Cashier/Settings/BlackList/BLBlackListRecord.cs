@@ -19,6 +19,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Bl
     private readonly TypesSelector type;
     private readonly string value;
     protected readonly string group;
+    protected BLBlackListRecord()
+    {
+    }
+
     protected BLBlackListRecord(TBlackListRecord record, IServer server) : base(record, server)
     {
       date = TLConverterBase.GetDateTime(record.date);

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Common.Transport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CashoutLimits.Transport;
 using Com.Torsatra.ServiceManager.BizLogic;
@@ -101,7 +102,7 @@ public class CashoutLimitsRepository : BaseRepository
             return CallResult<decimal>.Empty;
         }
 
-        var decimals = countCallArgs.Objects.Cast<DecimalsListTransportConverter>().First().Values;        
+        var decimals = countCallArgs.Objects.Cast<DecimalsListTransportConverter>().First().Value;        
         return new CallResult<decimal>(decimals.Any() ? decimals.First() : decimal.Zero);
     }
 

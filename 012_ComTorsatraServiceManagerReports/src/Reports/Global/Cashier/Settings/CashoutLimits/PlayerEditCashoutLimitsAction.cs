@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
             var playerCashoutLimitsReport = (PlayerCashoutLimitsReport)selectedObject;
             var server = playerCashoutLimitsReport.Server;
 
-            var viewModel = new PlayerCashoutLimitsViewModel(new CashoutLimitsRepository(server), new Common.SessionContext(server));
+            var viewModel = new PlayerCashoutLimitsViewModel(new CashoutLimitsRepository(server), new Com.Torsatra.ServiceManager.Reports.Common.SessionContext(server));
             // The report reloads only after a successful save, so closing or a failed save leaves
             // the grid as it was.
             viewModel.Saved += (isSaved) =>

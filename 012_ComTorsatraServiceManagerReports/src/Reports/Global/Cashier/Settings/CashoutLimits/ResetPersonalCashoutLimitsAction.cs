@@ -25,9 +25,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
             // Anything other than the "Reset" button, including closing the dialog, cancels the
             // reset.
             if (MessageDialog.Show($"Do you want to reset personal cashout limits for player {cashoutLimits.PlayerLogin}?",
-                    caption: "Reset",
+                    title: "Reset",
                     icon: MessageBoxIcon.Question,
-                    closeOnNavigation: true,
+                    canEscape: true,
                     buttons: new[] { "Reset", "Cancel" }) != "Reset")
             {
                 return;

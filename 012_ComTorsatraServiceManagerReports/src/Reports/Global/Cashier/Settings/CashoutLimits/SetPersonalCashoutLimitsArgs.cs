@@ -3,6 +3,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     using System;
     using System.Collections.Generic;
     using Common;
+    using Com.Torsatra.ServiceManager.Reports.Common;
     using BizLogic;
     using BizLogic.Interfaces;
     using TransportLayer;

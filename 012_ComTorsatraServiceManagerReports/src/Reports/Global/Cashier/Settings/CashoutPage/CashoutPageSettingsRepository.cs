@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CashoutPage.Transport;
+using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CashoutPage
 {
@@ -25,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     {
       AsyncCallEventArgs callEventArgs =
         await SimplifiedServiceCall.AsyncCallTask( MethodIdCM.GET_CASHOUT_PAGE_SETTINGS_FOR_EDIT,
-                                                   ( object )this.server,
+                                                   this.server,
                                                    typeof( CashoutPageSettingsTransportConverter ) );
       return !callEventArgs.IsLoaded
                ? ListCallResult<CashoutPageSettings>.EmptyList
@@ -42,7 +43,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     /// </summary>
     public async Task<bool> SetSettings( IEnumerable<CashoutPageSettings> settings ) =>
       ( await SimplifiedServiceCall.AsyncCallTask( MethodIdCM.SET_CASHOUT_PAGE_SETTINGS,
-                                                   ( object )this.server,
+                                                   this.server,
                                                    new object[1]
                                                    {
                                                      ( object )settings

@@ -35,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Co
         public PeriodicCountersFilter(IServer server) : base(server)
         {
             // Filters start on a rolling last-week range.
-            DatePeriod = new BLDateTimeRange(DateRange.RollingPeriodType.PrevWeek);
+            DatePeriod = new BLDateTimeRange(BizLogic.DateRange.RollingPeriodType.PrevWeek);
         }
 
         protected PeriodicCountersFilter(SerializationInfo si, StreamingContext ctx) : base(si, ctx)

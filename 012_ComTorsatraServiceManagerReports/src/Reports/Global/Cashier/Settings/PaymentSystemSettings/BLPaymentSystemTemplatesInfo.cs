@@ -22,11 +22,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pa
             TGuid templateId, TNamedEmailTemplate[] templateNames, 
             TGuid defaultEmailTemplateId, string defaultEmailTemplate)
         {
-            DefaultEmailTemplateId = GetBaseGUID(defaultEmailTemplateId);
+            DefaultEmailTemplateId = TLConverterBase.GetBaseGUID(defaultEmailTemplateId);
             // The suffix only marks the default entry in the combo; it never reaches the server.
             this.defaultEmailTemplate = defaultEmailTemplate + " (default)";
             // A null incoming id means the default template is in use.
-            TemplateId = templateId == null ? DefaultEmailTemplateId : GetBaseGUID(templateId);
+            TemplateId = templateId == null ? DefaultEmailTemplateId : TLConverterBase.GetBaseGUID(templateId);
 
             IDictionary<BLBaseGUID, string> templates = null;
             if (!CollectionUtils.IsEmpty(templateNames))
@@ -35,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pa
                 foreach (var templateName in templateNames)
                 {
                     // Add throws on duplicate template ids from the server.
-                    templates.Add(GetBaseGUID(templateName.guid), templateName.name);
+                    templates.Add(TLConverterBase.GetBaseGUID(templateName.guid), templateName.name);
                 }
             }
             SetTemplates(templates);

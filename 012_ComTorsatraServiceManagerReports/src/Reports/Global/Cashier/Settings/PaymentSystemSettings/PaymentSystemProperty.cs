@@ -18,7 +18,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pa
             var constants = SessionDataCache.Instance[server].Constants;
             // Maps the server type GUID to the enum through the three ids from the session
             // constants.
-            ValueType = new PaymentSystemPropertyTypesEnumConverter(constants.PaymentSystemPropertyTypes).CreateEnum(GetBaseGUID(property.valueType));
+            ValueType = new PaymentSystemPropertyTypesEnumConverter(constants.PaymentSystemPropertyTypes).CreateEnum(TLConverterBase.GetBaseGUID(property.valueType));
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
             {
                 // The new item is added as editable and selectable; the second argument true is
                 // passed to AddNewItem with it.
-                AddNewItem(new GuidItemViewModel(promoCode.Guid, promoCode.Name, editEnabled: true, selectEnabled: true), true);
+                AddNewItem(new GuidItemViewModel(promoCode.Guid, promoCode.Name, editable: true, enabled: true), true);
             }
         }
 

@@ -2,7 +2,7 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PromotionalCodes
 {
-    using Transport = Com.Torsatra.ServiceManager.TransportLayer.Systems.Cashier.Data.PromoUsage.Enums.PromoUsageType;
+    using TransportType = Com.Torsatra.ServiceManager.TransportLayer.Systems.Cashier.Data.PromoUsage.Enums.PromoUsageType;
 
     enum PromoUsageType
     {
@@ -10,15 +10,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
         /// Each entry is tied to a transport value through between:, so the mapping does not rely
         /// on member order.
         /// </summary>
-        [EnumDescription("PromoUsageType_NewUser", between: Transport.NewUser)]
+        [EnumDescription("PromoUsageType_NewUser", between: TransportType.NewUser)]
         NewUser,
-        [EnumDescription("PromoUsageType_ExistingUserAndDeposit", between: Transport.ExistingUserNoDeposit)]
+        [EnumDescription("PromoUsageType_ExistingUserAndDeposit", between: TransportType.ExistingUserNoDeposit)]
         ExistingUserAndDeposit,
         /// <summary>
         /// This entry reuses the ExistingUserAndDeposit resource key, and the two entries above map
         /// to a differently named transport member.
         /// </summary>
-        [EnumDescription("PromoUsageType_ExistingUserAndDeposit", between: Transport.ExistingUserAndDeposit)]
+        [EnumDescription("PromoUsageType_ExistingUserAndDeposit", between: TransportType.ExistingUserAndDeposit)]
         ExistingUser,
     }
 }

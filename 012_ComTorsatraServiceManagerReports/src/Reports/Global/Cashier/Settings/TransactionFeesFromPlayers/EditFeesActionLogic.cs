@@ -58,8 +58,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Tr
 		    IReportContext reportContext) : this(transactionFeeFromPlayers.User, transactionFeeFromPlayers.Server)
 	    {
 		    this.reportContext = reportContext;
-			bean.OperationTypeId = transactionFeeFromPlayers.OperationType.Selected;
-			bean.PaymentSystemId = transactionFeeFromPlayers.PaymentSystem.Selected;
+			bean.OperationTypeId = (BLBaseGUID)transactionFeeFromPlayers.OperationType.Selected;
+			bean.PaymentSystemId = (BLBaseGUID)transactionFeeFromPlayers.PaymentSystem.Selected;
 	    }
 
 	    /// <summary>

@@ -352,13 +352,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Tr
           changed = true;
         }
 
-        e.Appearance.ForeColor = changed ? UserColors.getColorById(UserColors.RED_9) : Color.Empty;
+        e.Appearance.ForeColor = changed ? UserColors.getColorById(UserColors.RED) : Color.Empty;
       }
       else
       {
         if (e.Column == currencyGridColumn && !transactionFeeSettings.CurrencyEnabled)
         {
-          e.Appearance.ForeColor = UserColors.getColorById(UserColors.NORMAL_DARK_3);
+          e.Appearance.ForeColor = UserColors.getColorById(UserColors.GRAY);
         }
       }
     }

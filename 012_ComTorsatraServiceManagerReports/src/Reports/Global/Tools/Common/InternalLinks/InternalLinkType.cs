@@ -7,7 +7,7 @@ using Com.Torsatra.ServiceManager.TransportLayer.Systems.PromotionControl.Resour
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.InternalLinks
 {
-    using Transport = TransportLayer.Systems.Tools.News.LinkType;
+    using TransportType = TransportLayer.Systems.Tools.News.LinkType;
 
     /// <summary>
     /// Each attribute number is cast from the transport LinkType, so the two enums stay in step by
@@ -15,23 +15,23 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.Intern
     /// </summary>
     public enum InternalLinkType
     {
-        [EnumDescription("Internal Link Type_Web", (int)Transport.Web)]
+        [EnumDescription("Internal Link Type_Web", (int)TransportType.Web)]
         Web = 0,
 
-        [EnumDescription("Internal Link Type_Game", (int)Transport.Game)]
+        [EnumDescription("Internal Link Type_Game", (int)TransportType.Game)]
         Game = 1,
 
-        [EnumDescription("Internal Link Type_Table Setting", (int)Transport.Setting)]
+        [EnumDescription("Internal Link Type_Table Setting", (int)TransportType.Setting)]
         TableSetting = 2,
 
-        [EnumDescription("Internal Link Type_Tournament", (int)Transport.Tournament)]
+        [EnumDescription("Internal Link Type_Tournament", (int)TransportType.Tournament)]
         Tournament = 3,
 
         /// <summary>
         /// TournamentSetting maps to the transport SettingDesktop, while TableSetting maps to
         /// Setting.
         /// </summary>
-        [EnumDescription("Internal Link Type_Tournament Setting", (int)Transport.SettingDesktop)]
+        [EnumDescription("Internal Link Type_Tournament Setting", (int)TransportType.SettingDesktop)]
         TournamentSetting = 4,
     }
 }

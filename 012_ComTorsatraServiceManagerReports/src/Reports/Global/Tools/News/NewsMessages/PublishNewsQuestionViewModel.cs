@@ -97,7 +97,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News.NewsMess
             else
                 publishNewsArgs = new BLPublishNewsArgs(selectedIds);
 
-            BLExecuteResult publishResult = await repository.PublishNews(publishNewsArgs);
+            var publishResult = await repository.PublishNews(publishNewsArgs);
 
             // The dialog reports success only when the publish result is loaded.
             OnSave(publishResult.IsLoaded);

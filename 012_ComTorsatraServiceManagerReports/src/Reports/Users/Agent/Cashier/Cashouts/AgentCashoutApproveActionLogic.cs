@@ -30,8 +30,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Cashou
                 agentInfo.Guid,
                 agentInfo.Login,
                 agentInfo.FullName,
-                agentInfo.Status.Selected,
-                server)
+                (BLBaseGUID)agentInfo.Status.Selected,
+                server,
+                null)
         {
             // Viewing payment means is enabled only if the current user holds the given
             // permission.
@@ -44,7 +45,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Cashou
         /// request.
         /// </summary>
         public AgentCashoutApproveActionLogic(BLNewAgentCashoutRequest cashoutRequest, string viewPaymentMeansPermission, IServer server)
-            : base(cashoutRequest.User, cashoutRequest.PendingAmount, cashoutRequest.Comment, server)
+            : base(cashoutRequest.User, cashoutRequest.PendingAmount, cashoutRequest.Comment, server, null)
         {
             this.cashoutRequest = cashoutRequest;
             bean.PaymentSystemId = cashoutRequest.PaymentSystem;

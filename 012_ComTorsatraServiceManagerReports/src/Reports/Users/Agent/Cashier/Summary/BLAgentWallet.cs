@@ -137,6 +137,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Summar
         protected override void Execute(BLBase selectedObject, IController controller) {
             new MakeUserWalletPreferredActionLogic((BLAgentWallet)selectedObject, controller.CurrentReportContext).Call();
         }
+
+        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 
     internal class SetAgentWalletVisibilityAction : SingleSelectionAction {
@@ -162,5 +164,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Summar
         protected override void Execute(BLBase selectedObject, IController controller) {
             new SetUserWalletVisibilityActionLogic((BLAgentWallet)selectedObject, controller.CurrentReportContext).Call();
         }
+
+        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

@@ -87,7 +87,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.PermissionsCon
             {
                 node = (PermissionTreeNode)treeList.AppendNode(null, parentNode);
                 node.PermissionId = structure.PermissionId;
-                node.Levels = structure.Levels;
+                node.Levels = (System.Collections.ICollection)structure.Levels;
                 node.SetValue(PERISSION_NAME_COLUMN_ID, structure.Name);
                 if (structure.PermissionId != null)
                 {

@@ -3,11 +3,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.Refe
     internal class DeactivateAgentRefferedPlayerAction : AgentRefferedPlayerActivityAction
     {
         /// <summary>
-        /// Configures the shared activity action with recoveryLink off. Only the permission
+        /// Configures the shared activity action with activateLink off. Only the permission
         /// differs.
         /// </summary>
-        public DeactivateAgentRefferedPlayerAction() : base(recoveryLink: false) { }
+        public DeactivateAgentRefferedPlayerAction() : base(activateLink: false) { }
 
         protected override string Permission => "Deactivate agent-player link (Agent Explorer)";
+
+        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

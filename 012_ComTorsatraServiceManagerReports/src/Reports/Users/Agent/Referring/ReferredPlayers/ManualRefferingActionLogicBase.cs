@@ -133,7 +133,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.Refe
                 }
             }
 
-            ShowError(string.Format(Properties.HAS_NO_CAMPAIGNS_TO_REFER, referrer.Name, GetUserTypeText(referralUserTypeGUID)));
+            ShowError(string.Format(Properties.Resources.HAS_NO_CAMPAIGNS_TO_REFER, referrer.Name, GetUserTypeText(referralUserTypeGUID)));
         }
 
         protected virtual void UpdateReferralByFoundUser()

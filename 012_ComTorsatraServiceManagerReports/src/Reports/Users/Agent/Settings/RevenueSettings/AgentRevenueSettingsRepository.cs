@@ -34,7 +34,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Reven
         public MethodCallInfo GetAgentRevenueSettings(BLGetAgentRevenueSettingsArgs args)
         {
             return new MethodCallInfo(MethodIdCM.GET_AGENT_REVENUE_SETTINGS,
-                args: new object[] { args.CreateTransport() }, typeof(BLAgentRevenueSettingsEditable));
+                new object[] { args.CreateTransport() }, typeof(BLAgentRevenueSettingsEditable));
         }
 
         /// <summary>

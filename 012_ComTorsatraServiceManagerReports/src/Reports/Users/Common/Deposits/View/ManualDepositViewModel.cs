@@ -367,12 +367,12 @@ internal class ManualDepositViewModel : AsyncSaveViewModel, IAsyncLoadViewModel
         // Only exact zero is flagged here; a negative amount is caught through TopUpAmount.
         if (propertyName == nameof(Amount) && Amount == decimal.Zero)
         {
-            yield return new ValidationError(Resources.VALUE_CANT_BE_EMPTY, isWarning: false);
+            yield return new ValidationError(Resources.VALUE_CANT_BE_EMPTY);
         }
 
         if (propertyName == nameof(TopUpAmount) && TopUpAmount <= decimal.Zero)
         {
-            yield return new ValidationError("Top-up amount must be greater than 0", isWarning: false);
+            yield return new ValidationError("Top-up amount must be greater than 0");
         }
     }
 

@@ -76,8 +76,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.PlayerAttribu
         private ComboDictionaryItem<PlayerAttributeItem> CreateComboDictionaryItem(PlayerAttributeSettings attributeSettings,
             PlayerCodifiedAttributeValue possibleValue)
         {
-            // Requirement attributes also show their short name, for example "Name (SN)".
-            var name = attributeSettings.AttributeImportance == PlayerAttributeImportance.Requirement
+            // Important attributes also show their short name, for example "Name (SN)".
+            var name = attributeSettings.AttributeImportance == PlayerAttributeImportance.Important
                 ? possibleValue.Name + " (" + possibleValue.ShortName + ")"
                 : possibleValue.Name;
 

@@ -50,7 +50,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
 
 		public string GroupName => group.Name;
 
-		public string Name => field.Name;
+		public string Name => this.field.Name;
 
 		public ObservableCollection<ItemViewModel<FieldStatus>> RegistrationStatusList
 		{
@@ -108,7 +108,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
 		{
 			var registrationStatusDictionary = bean.RegistrationStatusDictionary;
 			var fieldStatues = registrationStatusIds.Select(converter.CreateEnum).ToList();
-			var filteredRegistrationStatusDictionary = converter.ConvertDictionary(registrationStatusDictionary,
+			var filteredRegistrationStatusDictionary = converter.ConvertDictionary(registrationStatusDictionary.ToDictionary(pair => pair.Key, pair => pair.Value),
 			                                                                       fieldStatues);
 			return ComboUtils.GetItemViewModels(filteredRegistrationStatusDictionary);
 		}
@@ -125,7 +125,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
 				fieldStatues.Remove(FieldStatus.Optional);
 			}
 
-			var filteredProfileStatusDictionary = converter.ConvertDictionary(profileStatusDictionary,
+			var filteredProfileStatusDictionary = converter.ConvertDictionary(profileStatusDictionary.ToDictionary(pair => pair.Key, pair => pair.Value),
 			                                                                  fieldStatues);
 			return ComboUtils.GetItemViewModels(filteredProfileStatusDictionary);
 		}

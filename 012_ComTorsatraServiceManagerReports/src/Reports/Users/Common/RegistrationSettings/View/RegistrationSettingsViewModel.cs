@@ -460,9 +460,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
             // The indexer throws if a selected id is no longer among the bean's known packs.
             var packs = AvatarPackIds.Select(id => bean.AvatarPacks[id]).ToList();
 
-            // Packs that are uploaded or archived but not published are listed by name, and all
+            // Packs that are unpublished or archived are listed by name, and all
             // problems are joined into one error with one line per problem.
-            var names = packs.Where(pack => pack.Status == AvatarsPackStatus.Uploaded || pack.Status == AvatarsPackStatus.Archived)
+            var names = packs.Where(pack => pack.Status == AvatarsPackStatus.Unpublished || pack.Status == AvatarsPackStatus.Archived)
                 .Select(pack => pack.Name).ToList();
 
             var messages = new List<string>();

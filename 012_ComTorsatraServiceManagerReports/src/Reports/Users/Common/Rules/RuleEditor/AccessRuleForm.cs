@@ -45,8 +45,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules.RuleEdi
 			InitializeComponent();
 			// Controls stay disabled until the bean has loaded; Init enables them unless viewing.
 			EnableControls(false);
-			IncludeBarManager(this);
-			SetTextEditMask(ruleNameTextEdit, LocalValidityMasks.Chars50);
+			this.IncludeBarManager();
+			ruleNameTextEdit.SetTextEditMask(LocalValidityMasks.Chars50);
 
 			dxValidationProvider.SetValidationRule(ruleNameTextEdit, new TrimmedStringRequiredValidationRule());
 
@@ -205,7 +205,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules.RuleEdi
 				textEditors.Add(languageCode, dxTextEdit);
 			}
 
-			IncludeBarManager(tabControl);
+			tabControl.IncludeBarManager();
 
 			ComboHelper.AddComboDictionaryItems(bean.UserTypes, bean.UserTypeId, userTypeComboBoxEdit);
 

@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Money = Com.Torsatra.ServiceManager.Reports.Common.Money;
+using TLConverter = Com.Torsatra.ServiceManager.Reports.Common.TLConverter;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Accounting.SummaryBalance
 {

@@ -206,7 +206,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Additional.Co
 			BLPlayerComment bLPlayerComment = (BLPlayerComment)(selectedObject);
 			if (bLPlayerComment.Admin == null)
 			{
-				OpenObjectManager.Instance.OpenObject(bLPlayerComment, viewMode: true);
+				OpenObjectManager.Instance.OpenObject(bLPlayerComment, readOnly: true);
 				return;
 			}
 			BLPlayerCommentEditable playerComment = new BLPlayerCommentEditable(bLPlayerComment);

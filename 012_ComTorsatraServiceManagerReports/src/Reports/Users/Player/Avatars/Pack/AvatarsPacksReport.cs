@@ -27,8 +27,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Pack
         public AvatarsPacksReport(TAvatarsPackListItem transport, IServer server)
             : base(transport, server)
         {
-            // Disabled objects keep only the base fields; everything below stays at defaults.
-            if (StatusState == ObjectStatus.Disabled) return;
+            // Deleted objects keep only the base fields; everything below stays at defaults.
+            if (StatusState == ObjectStatus.Deleted) return;
 
             AvatarsPackName = transport.name;
             StatusName = TLConverter.GetDictionaryValueByKey("DYID_AVATARS_PACK_STATUS", transport.status, server);

@@ -33,5 +33,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Prede
 					controller.CurrentReportContext.ReloadReport();
 			};
 		}
+
+		protected override void Execute(BizLogic.IServer server) => throw new System.NotSupportedException();
 	}
 }

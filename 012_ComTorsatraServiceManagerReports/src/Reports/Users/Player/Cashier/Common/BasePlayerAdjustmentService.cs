@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Commo
 
 		private static IDictionary<BLBaseGUID, string> GetPlayers(IReadOnlyList<BLPlayer> players)
 		{
-			return players.ToDictionary(pair => pair.Guid, pair => pair.Account);
+			return players.ToDictionary(pair => (BLBaseGUID)pair.Guid, pair => pair.Account);
 		}
 
 		/// <summary>

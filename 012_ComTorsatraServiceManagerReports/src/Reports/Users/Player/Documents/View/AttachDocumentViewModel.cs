@@ -90,7 +90,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents.Vie
             IDictionary<BLBaseGUID, string> typeList =
                 context.Dictionaries.GetDictionary("DYID_STORED_FILE_TYPE");
             DocumentTypeEnumConverter converter = new DocumentTypeEnumConverter(context.Constants.DocumentTypeId);
-            IDictionary<DocumentType, string> list = converter.ConvertDictionary(typeList);
+            IReadOnlyDictionary<DocumentType, string> list = converter.ConvertDictionary(typeList);
             return list.GetItemViewModels();
         }
 

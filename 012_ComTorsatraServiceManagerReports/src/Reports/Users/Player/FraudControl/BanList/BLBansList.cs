@@ -1,4 +1,5 @@
 using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;

@@ -7,7 +7,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.
 ///     отображаемых в списке отчетов.
 /// </summary>
 internal class SuspicionSettingsReportPropertiesDescriptor
-    : ReportObjectPropertiesDescriptor<BizLogic.BLSuspicionSettings>
+    : ReportObjectPropertiesDescriptor<BLSuspicionSettings>
 {
     private const string MARK_IF = "Mark as suspicious if ";
 

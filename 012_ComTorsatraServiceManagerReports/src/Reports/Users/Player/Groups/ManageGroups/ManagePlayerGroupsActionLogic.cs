@@ -198,11 +198,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
 
         private static IReadOnlyDictionary<long, string> GetPlayerAttributesValue(PlayerAttributeSettings attributeSetting)
         {
-            // A setting with no possible values maps to null. Advanced attributes show both names,
+            // A setting with no possible values maps to null. Important attributes show both names,
             // e.g. name "Gold" with short name "G" becomes "Gold (G)".
             return attributeSetting.PossibleValues?.ToDictionary(
                 item => item.Code.Low, item =>
-                                           attributeSetting.AttributeImportance == PlayerAttributeImportance.Advanced
+                                           attributeSetting.AttributeImportance == PlayerAttributeImportance.Important
                                                ? item.Name + " (" + item.ShortName + ")"
                                                : item.Name);
         }

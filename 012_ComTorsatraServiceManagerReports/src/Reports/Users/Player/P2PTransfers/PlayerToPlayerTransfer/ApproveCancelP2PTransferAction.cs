@@ -49,7 +49,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.P2PTransfers.
             MethodIdCM.APPROVE_PLAYER_TO_PLAYER_TRANSFER : 
             MethodIdCM.CANCEL_PLAYER_TO_PLAYER_TRANSFER;
          // A null Type is sent as null rather than dereferenced.
-         BLBaseGUID transferType = transfer.Type is not null ? transfer.Type.Selected : null;
+         BLBaseGUID transferType = transfer.Type is not null ? (BLBaseGUID)transfer.Type.Selected : null;
          // Sent as an async call; results are built as the transfer's own runtime type.
          SimplifiedServiceCall.AsyncCall(method, transfer.Server, new object[]
          {

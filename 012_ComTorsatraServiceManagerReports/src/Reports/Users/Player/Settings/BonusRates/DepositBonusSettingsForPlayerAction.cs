@@ -30,5 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Settings.Bonu
 			new AllDepositBonusSettingsActionLogic(depositBonusSetting, depositBonusSetting.Player,
 				depositBonusSetting.Server, controller.CurrentReportContext).Call();
 		}
+
+		protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
 	}
 }

@@ -15,6 +15,7 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
+using Dictionaries = Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.OnlinePlayers
 {
@@ -137,7 +138,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
         /// A new link object is built on each read, from the player GUID and login.
         /// </summary>
         [CommonCategory, DisplayText("Player"), ShowLinkButton]
-        public PlayerExplorerLink Login => new PlayerExplorerLink(playerGuid, login, isLinkForReport: true);
+        public PlayerExplorerLink Login => new PlayerExplorerLink(playerGuid, login, showLink: true);
 
 		[CommonCategory, DisplayText("Nickname")]
 		public NicknamePlayerAttributesValue Nickname { get; }

@@ -30,7 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
 			BLOnlinePlayersSessionType sessionType = SessionDataCache.Instance[server].Constants.OnlinePlayersSessionType;
 			foreach (BLOnlinePlayer onlinePlayer in onlinePlayers)
 			{
-				if (!sessionType.IsTournamentSession(onlinePlayer.SessionType.Selected))
+				if (!sessionType.IsTournamentSession((BLBaseGUID)onlinePlayer.SessionType.Selected))
 				{
 					return false;
 				}

@@ -12,6 +12,7 @@ using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
 using BizCommon = Com.Torsatra.ServiceManager.BizLogic;
+using System.Linq;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.SuspiciousPlayers
 {
@@ -186,10 +187,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Su
     /// </summary>
     private TGuid[] GetSuspicions()
     {
-      var selectedIds = new List<BLBaseGUID>(playerPlayer.GetSelectedIds());
-      selectedIds.AddRange(playerWebmaster.GetSelectedIds());
-      selectedIds.AddRange(blackList.GetSelectedIds());
-      selectedIds.AddRange(others.GetSelectedIds());
+      var selectedIds = new List<BLBaseGUID>(playerPlayer.GetSelectedIds().Cast<BLBaseGUID>());
+      selectedIds.AddRange(playerWebmaster.GetSelectedIds().Cast<BLBaseGUID>());
+      selectedIds.AddRange(blackList.GetSelectedIds().Cast<BLBaseGUID>());
+      selectedIds.AddRange(others.GetSelectedIds().Cast<BLBaseGUID>());
 
       // Sized from the merged list, so the index loop fills every slot exactly once.
       var result = new TGuid[selectedIds.Count];

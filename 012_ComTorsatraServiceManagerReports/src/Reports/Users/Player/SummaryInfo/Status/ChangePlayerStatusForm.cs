@@ -545,6 +545,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.S
       FormBorderStyle = checkState ? System.Windows.Forms.FormBorderStyle.Sizable : System.Windows.Forms.FormBorderStyle.FixedSingle;
     }
 
+    /// <summary>
+    /// Deselecting every black list type in the shown grid turns the black list off, which also
+    /// hides the grid.
+    /// </summary>
+    private void blackListGridView_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
+    {
+      if (blackListGridControl.Visible && blackListGridView.SelectedRowsCount == 0)
+      {
+        blackListCheckEdit.Checked = false;
+      }
+    }
+
     private void blackListGridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
     {
       if (bean.IsUnlockAction)

@@ -82,7 +82,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Tools.MassBon
 			// actionLogic starts loading.
 			form.Show();
 
-			actionLogic.Call();
+			actionLogic.Call(null);
 		}
 
 		private void AfterLoad(bool isLoaded)

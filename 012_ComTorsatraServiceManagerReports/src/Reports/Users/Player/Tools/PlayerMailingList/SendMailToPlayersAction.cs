@@ -31,5 +31,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Tools.PlayerM
             var server = controller.FirstSelectedObject.Server;
             new PlayersMailingListActionLogic(filter, server).Call();
         }
+
+        protected override void Execute(System.Collections.Generic.IList<BizLogic.BLBase> selectedObjects, BizLogic.IServer server) => throw new System.NotSupportedException();
     }
 }

@@ -135,6 +135,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Verification.
                 documents.Select(document => new DocumentViewModel(document, this.context, this.repository)));
         }
 
+        /// <summary>
+        /// Documents dragged here from another block take this block's DocumentType; the grid moves
+        /// the rows itself.
+        /// </summary>
+        private async Task Drop(DevExpress.Xpf.Core.DropRecordEventArgs e)
+        {
+            var data = (DevExpress.Xpf.Core.RecordDragDropData)e.Data.GetData(typeof(DevExpress.Xpf.Core.RecordDragDropData));
+            foreach (var document in data.Records.OfType<DocumentViewModel>().Where(document => document.Type != this.DocumentType).ToList())
+            {
+                await this.ChangeDocumentType(document, this.DocumentType);
+            }
+        }
+
         private async Task Delete()
         {
             // Guards against a selection that belongs to another list or is null, since Contains

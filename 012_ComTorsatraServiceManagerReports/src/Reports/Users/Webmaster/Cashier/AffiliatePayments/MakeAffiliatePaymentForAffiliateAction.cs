@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Cashier.Af
             BLWebmasterSummaryInfo summaryInfo = (BLWebmasterSummaryInfo)selectedObject;
             // Builds a one-entry dictionary that maps the Guid to the account name, which is the
             // shape the payment logic expects.
-            new MakeAffilatePaymentActionLogic(new[] { summaryInfo }.ToDictionary(affiliate => affiliate.Guid, affiliate => affiliate.Webmaster.Account), selectedObject.Server).Call();
+            new MakeAffilatePaymentActionLogic(new[] { summaryInfo }.ToDictionary(affiliate => (BLBaseGUID)affiliate.Guid, affiliate => affiliate.Webmaster.Account), selectedObject.Server).Call();
         }
 
         /// <summary>

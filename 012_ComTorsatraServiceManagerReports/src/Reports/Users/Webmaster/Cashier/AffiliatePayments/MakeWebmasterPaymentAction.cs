@@ -48,7 +48,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Cashier.Af
         protected override void Execute(IList<BLBase> selectedObjects, IServer server)
         {
             new MakeAffilatePaymentActionLogic(GetEnableAffiliates(selectedObjects).Select(item => (BLWebmasterSummaryInfo)item).ToList()
-                .ToDictionary(affiliate => affiliate.Guid, affiliate => affiliate.Webmaster.Account), server).Call();
+                .ToDictionary(affiliate => (BLBaseGUID)affiliate.Guid, affiliate => affiliate.Webmaster.Account), server).Call();
         }
     }
 }

@@ -16,5 +16,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
         {
             get { return "Deactivate affiliate-affiliate link (Affiliate Explorer)"; }
         }
+
+        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

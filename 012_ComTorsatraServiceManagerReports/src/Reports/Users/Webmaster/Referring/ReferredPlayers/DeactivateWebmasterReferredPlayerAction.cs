@@ -14,5 +14,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
         /// Требуемое разрешение.
         /// </summary>
         protected override string Permission => "Deactivate affiliate-player link (Affiliate Explorer)";
+
+        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

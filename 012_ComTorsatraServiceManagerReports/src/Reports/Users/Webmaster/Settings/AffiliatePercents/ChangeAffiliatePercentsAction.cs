@@ -44,5 +44,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Settings.A
                     GetCaption());
             action.Call();
         }
+
+        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

@@ -87,8 +87,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Settings.A
             // The form is shown before the data arrives. It fills in when OnLoad fires from the
             // async callback.
             percentsBean.SelectedPercentsType = defaultPercents
-                                                    ? ChangePercentsBean.PercentsType.PercentsByDefault
-                                                    : ChangePercentsBean.PercentsType.NotPercentsByDefault;
+                                                    ? ChangePercentsBean.PercentsType.DefaultAffiliate
+                                                    : ChangePercentsBean.PercentsType.Affiliate;
             percentsBean.ValueMask = LocalValidityMasks.Currency;
             var form = new PercentsForm(percentsBean) {
                 Text = caption

@@ -59,7 +59,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Settings.R
                 // One asynchronous call sets every collected affiliate to this server's Active
                 // status, and the fragment keys are built from the same guid list. Nothing is sent
                 // unless the user answered Yes.
-                new CasinoServiceMethodCall( MethodIdCM.SET_W_MASTER_STATUS, new object[] { guidListFilter, GetWebmasterStatuses( server ).Active }, keys: guidListFilter.Ids.GetFragmentKeys() ).StartAsync();
+                new CasinoServiceMethodCall( MethodIdCM.SET_W_MASTER_STATUS, new object[] { guidListFilter, GetWebmasterStatuses( server ).Active }, returnTypes: null, servers: guidListFilter.Ids.GetFragmentKeys() ).StartAsync();
             }
         }
     }

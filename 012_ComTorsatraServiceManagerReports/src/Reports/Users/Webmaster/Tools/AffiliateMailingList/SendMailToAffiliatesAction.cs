@@ -35,5 +35,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Tools.Affi
             var server=controller.FirstSelectedObject.Server;
             new AffiliatesMailingListActionLogic(filter, server).Call();
         }
+
+        protected override void Execute(System.Collections.Generic.IList<BizLogic.BLBase> selectedObjects, BizLogic.IServer server) => throw new System.NotSupportedException();
     }
 }

@@ -23,7 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
 		{
 			// On an error status the base constructor has already marked the row, so the remaining
 			// fields stay at their defaults.
-			if (StatusState == ObjectStatus.ERROR)
+			if (StatusState == ObjectStatus.Error)
 				return;
 
 			Face = transport.face;

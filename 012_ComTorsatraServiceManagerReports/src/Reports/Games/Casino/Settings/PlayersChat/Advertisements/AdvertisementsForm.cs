@@ -1,3 +1,4 @@
+using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI;
 using DevExpress.Utils;
 using System;
@@ -202,7 +203,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Play
 						}
 					}
 
-					if (bean.OperationType == OperationTypeBE.Add)
+					if (bean.OperationType == OperationType.Create)
 					{
 						AddAdvertisement();
 					}

@@ -1,3 +1,4 @@
+using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Helpers;
@@ -254,9 +255,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Play
                             // built. Clearing it here means later tab switches pass null to
                             // AddValues.
                             bean.SelectedChatChannel = null;
-                            // In ADD mode the dialog opens with a fresh channel in the selected
+                            // In Create mode the dialog opens with a fresh channel in the selected
                             // tab.
-                            if (bean.OperationType == Models.BaseModels.OperationType.ADD)
+                            if (bean.OperationType == OperationType.Create)
                             {
                                 AddChatChannel();
                             }

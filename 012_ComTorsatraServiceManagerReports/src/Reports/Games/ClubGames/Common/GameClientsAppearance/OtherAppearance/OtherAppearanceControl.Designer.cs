@@ -34,7 +34,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Gam
 		{
 			this.groupControl = new DevExpress.XtraEditors.GroupControl();
 			this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-			this.useFaceSettingsControl = new Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.GameClientsAppearance.UseFaceSettingsControl();
+			this.useFaceSettingsControl = new Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.GameClientsAppearance.Common.UseFaceSettingsControl();
 			this.panelControl = new DevExpress.XtraEditors.PanelControl();
 			this.comboBoxEdit = new DevExpress.XtraEditors.ComboBoxEdit();
 			this.infoLabelControl = new DevExpress.XtraEditors.LabelControl();

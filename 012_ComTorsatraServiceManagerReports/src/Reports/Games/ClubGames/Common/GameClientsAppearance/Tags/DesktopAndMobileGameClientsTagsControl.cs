@@ -13,6 +13,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Gam
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
+    using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid;
 
     using Com.Torsatra.ServiceManager.Reports.Common.GUI;
@@ -261,8 +262,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Gam
                 // presenter.
                 this.tagRepositoryItemComboBox.Items.Clear();
                 this.tagRepositoryItemComboBox.Items.AddRange(this.presenter.GetAvailableTags(row));
-                // Only Messages tags accept typed text; other types must be picked from the list.
-                this.tagRepositoryItemComboBox.TextEditStyle = (type == TagType.Messages) ? DevExpress.XtraEditors.Controls.TextEditStyles.Standard : DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+                // Only custom tags accept typed text; other types must be picked from the list.
+                this.tagRepositoryItemComboBox.TextEditStyle = (type == TagType.CustomTag) ? DevExpress.XtraEditors.Controls.TextEditStyles.Standard : DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             }
         }
 

@@ -6,6 +6,7 @@ using Com.Torsatra.ServiceManager.UIComponents.UserGUI.Common;
 using DevExpress.XtraEditors.Controls;
 
 using System;
+using Com.Torsatra.ServiceManager.Utils;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;

@@ -17,5 +17,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         /// Checked by permission name, so this string must match the name granted to users exactly.
         /// </summary>
         protected override string Permission => "View detailed hands history";
+
+        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

@@ -25,6 +25,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         {
         }
 
+        /// <summary>
+        /// A bot hand carries stakes and pot, but no ante, jackpot or boost data.
+        /// </summary>
+        public PokerHand(TBotHand hand, IServer server) : base(hand, server)
+        {
+            Stake = hand.lowStake.GetDecimalRange(hand.highStake);
+            Pot = hand.pot.GetMoney();
+        }
+
         public bool Boost { get; }
         public Money Pot { get; }
         public BLDecimalRange Stake { get; }

@@ -1,5 +1,7 @@
 using System;
 
+using Com.Torsatra.ServiceManager.Reports.Common;
+
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
@@ -71,7 +73,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         {
             var transport = new TOpponentStatisticsFilter
             {
-                period = Common.TLConverter.PrepareDateRange(Period)
+                period = TLConverter.PrepareDateRange(Period)
             };
 
             transport.login = new TGamerLogin();

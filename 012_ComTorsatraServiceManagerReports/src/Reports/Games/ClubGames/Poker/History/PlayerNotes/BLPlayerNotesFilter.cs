@@ -1,5 +1,7 @@
 using System;
 
+using Com.Torsatra.ServiceManager.Reports.Common;
+
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
@@ -80,11 +82,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         {
             var transport = new TPlayerNotesFilter
             {
-                datePeriod = Common.TLConverter.PrepareDateRange(DatePeriod),
-                mark = Common.TLConverter.PrepareNotNullableStringArray(Mark.SelectedIds),
-                text = Common.TLConverter.PrepareString(Text),
-                faces = Common.TLConverter.PrepareNetworkNamesArray(Face),
-                playerGuids = Common.TLConverter.PrepareGUIDArray(Ids)
+                datePeriod = TLConverter.PrepareDateRange(DatePeriod),
+                mark = TLConverter.PrepareNotNullableStringArray(Mark.SelectedIds),
+                text = TLConverter.PrepareString(Text),
+                faces = TLConverter.PrepareNetworkNamesArray(Face),
+                playerGuids = TLConverter.PrepareGUIDArray(Ids)
             };
 
             transport.login = new TGamerLogin();

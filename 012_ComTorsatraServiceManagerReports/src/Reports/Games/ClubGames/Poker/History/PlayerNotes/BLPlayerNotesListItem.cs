@@ -1,4 +1,5 @@
 using System;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
@@ -19,7 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
                 date = null;
             } else
             {
-                date = Common.TLConverter.PrepareDateTime(transport.date.Value);
+                date = TLConverter.PrepareDateTime(transport.date.Value);
             }
 
             Date = date;
@@ -31,7 +32,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
             Opponent = new PlayerExplorerLink(opponentGuid, transport.opponentLogin);
 
             Mark = transport.mark;
-            Text = Common.TLConverter.PrepareString(transport.text);
+            Text = TLConverter.PrepareString(transport.text);
         }
 
         protected BLPlayerNotesListItem() { }

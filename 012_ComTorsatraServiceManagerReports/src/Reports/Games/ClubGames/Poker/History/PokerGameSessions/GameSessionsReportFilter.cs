@@ -273,8 +273,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
             tPokerGameSessionsFilter.gameTableSettingsIds = TLConverter.PrepareGUIDArray(gameTableSettingsId);
             // Dates go out without a time zone offset, so the range is sent as the user entered
             // it.
-            tPokerGameSessionsFilter.startDate = TLConverter.PrepareDateRange(StartDate, applyTimeZoneOffset: false);
-            tPokerGameSessionsFilter.finishDate = TLConverter.PrepareDateRange(FinishDate, applyTimeZoneOffset: false);
+            tPokerGameSessionsFilter.startDate = TLConverter.PrepareDateRange(StartDate);
+            tPokerGameSessionsFilter.finishDate = TLConverter.PrepareDateRange(FinishDate);
             tPokerGameSessionsFilter.tableNameMask = TLConverter.PrepareString(TableNameMask);
             // Status and WasBanned are read without null checks, so both selectors must exist
             // before this runs.

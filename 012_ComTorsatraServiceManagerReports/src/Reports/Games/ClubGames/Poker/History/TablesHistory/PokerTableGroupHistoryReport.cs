@@ -28,9 +28,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         protected PokerTableGroupHistoryReport(TPokerTable info, IServer server)
             : base(info, server)
         {
-            // While the base still reports Loading, the transport is not read and every property
+            // While the base still reports an unknown state, the transport is not read and every property
             // keeps its default.
-            if (StatusState == ObjectStatus.Loading)
+            if (StatusState == ObjectStatus.StateUnknown)
             {
                 return;
             }

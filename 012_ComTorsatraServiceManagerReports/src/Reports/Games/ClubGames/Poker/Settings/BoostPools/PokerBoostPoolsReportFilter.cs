@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Runtime.Serialization;
 
+using Com.Torsatra.ServiceManager.Reports.Common;
+
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;

@@ -57,6 +57,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
 			// through the Saved handler.
 			execForm.Show();
 		}
+
+		protected override void Execute(BLBase selectedObject) => throw new System.NotSupportedException();
 		#endregion
 	}
 }

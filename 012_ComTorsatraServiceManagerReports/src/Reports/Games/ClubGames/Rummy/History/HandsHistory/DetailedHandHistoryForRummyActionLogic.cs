@@ -7,6 +7,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
     using BizLogic;
     using Common;
     using Com.Torsatra.ServiceManager.Reports.Common.SummableValue;
+    using Com.Torsatra.ServiceManager.Reports.Common;
     using CommManagers;
     using Helpers;
     using Properties;

@@ -1,4 +1,5 @@
 using System;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.BaseUI;
 using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.Reports.Base;

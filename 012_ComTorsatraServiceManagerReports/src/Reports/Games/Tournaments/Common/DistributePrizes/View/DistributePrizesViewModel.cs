@@ -19,6 +19,7 @@ using static Com.Torsatra.ServiceManager.Helpers.MessageHelper;
 using static Com.Torsatra.ServiceManager.Helpers.WebDocPages;
 using static Com.Torsatra.ServiceManager.Reports.Common.GUI.ComboUtils;
 using static Com.Torsatra.ServiceManager.Reports.Common.GUI.GUIUtils;
+using static Com.Torsatra.ServiceManager.Reports.Common.TextSources.TextSourceFormatter;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.DistributePrizes.View
 {

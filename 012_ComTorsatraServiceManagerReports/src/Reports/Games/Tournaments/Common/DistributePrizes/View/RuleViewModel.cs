@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.DistributePrizes.TournamentState;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
+using static Com.Torsatra.ServiceManager.Reports.Common.TextSources.TextSourceFormatter;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.DistributePrizes.View
 {

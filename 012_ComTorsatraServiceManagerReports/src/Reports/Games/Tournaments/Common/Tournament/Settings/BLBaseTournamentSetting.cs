@@ -764,7 +764,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
 
             // Prize, blind, level, break and action timeout rules apply only to sit-and-go and
             // scheduled tournaments.
-            if (TourneyType == TourneyTypes.SitAndGo || TourneyType == TourneyTypes.Scheduled)
+            if (TourneyType == TourneyTypes.SitAndGo || TourneyType == TourneyTypes.Regular)
             {
                 if (GuaranteedPrize == decimal.Zero && BuyIn == decimal.Zero)
                 {
@@ -809,7 +809,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
                             Resources.NO_BREAKS_AND_REBUYS_FIRST_BREAK_CANNOT_BE_USED_TOGETHER);
                     }
                 }
-                if (ActionTimeOut == TimeSpan.Zero && TournamentType == TournamentType.PokerTournament)
+                if (ActionTimeOut == TimeSpan.Zero && TournamentType == TournamentType.Poker)
                 {
                     errors.Add(Resources.ACTION_TIMEOUT_CANT_BE_NULL);
                 }
@@ -907,7 +907,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             }
             else
             {
-                if (TourneyType == TourneyTypes.Scheduled && MinPlayers < 2)
+                if (TourneyType == TourneyTypes.Regular && MinPlayers < 2)
                 {
                     errors.Add(isMultiOrReEntry
                         ? Resources.MIN_ENTRIES_CANT_BE_NULL
@@ -930,7 +930,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             {
                 errors.Add(Resources.TOURNAMENT_DURATION_CANNOT_BE_NULL);
             }
-            if (TourneyType == TourneyTypes.SitAndGo || TourneyType == TourneyTypes.Scheduled)
+            if (TourneyType == TourneyTypes.SitAndGo || TourneyType == TourneyTypes.Regular)
             {
                 if (isMultiOrReEntry)
                 {
@@ -1017,7 +1017,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
                     // For other tourney types the count check adds no message.
                     switch (TourneyType)
                     {
-                        case TourneyTypes.Scheduled:
+                        case TourneyTypes.Regular:
                             errors.Add(String.Format(Resources.MULTY_ENTRY_TOURNAMENT_PLAYERS_ERROR,
                                 count));
                             break;
@@ -1282,13 +1282,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         }
 
         /// <summary>
-        /// Editable when there is no status, or when the status is None or Approved and the setting
+        /// Editable when there is no status, or when the status is Virgin or Closed and the setting
         /// does not belong to a series.
         /// </summary>
         public bool IsEditable()
         {
             return Status == null
-                   || ((Status == TourneySettingStatus.None || Status == TourneySettingStatus.Approved)
+                   || ((Status == TourneySettingStatus.Virgin || Status == TourneySettingStatus.Closed)
                        && SeriesId == null);
         }
     }

@@ -52,7 +52,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Co
         {
             // Only Hands gets an initial range here. The serialization and parameterless
             // constructors do not create it.
-            hands = new BLIntRangeFilter(100);
+            hands = new BLIntRangeFilter(100, null);
         }
 
         /// <summary>

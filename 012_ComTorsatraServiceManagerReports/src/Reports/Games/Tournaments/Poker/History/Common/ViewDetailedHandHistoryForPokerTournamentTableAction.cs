@@ -30,5 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
                 filter.DatePeriod,
                 table.Server);
         }
+
+        protected override void Execute(BLBase selectedObject) => throw new NotSupportedException();
     }
 }

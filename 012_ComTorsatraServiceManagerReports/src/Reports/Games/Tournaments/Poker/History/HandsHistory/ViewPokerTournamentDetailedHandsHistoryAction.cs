@@ -25,5 +25,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
                 selectedHand.Server
             );
         }
+
+        protected override void Execute(BLBase selectedObject) => throw new NotSupportedException();
     }
 }

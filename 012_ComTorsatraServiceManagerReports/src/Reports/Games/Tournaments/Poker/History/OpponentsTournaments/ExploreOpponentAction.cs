@@ -35,4 +35,6 @@ internal class ExploreOpponentAction : MultiSelectionReportAction
             links,
             controller);
     }
+
+    protected override void Execute(IList<BLBase> selectedObjects, IServer server) => throw new System.NotSupportedException();
 }}

@@ -37,4 +37,6 @@ internal class ExplorePlayersAction : MultiSelectionReportAction
             links,
             controller);
     }
+
+    protected override void Execute(IList<BLBase> selectedObjects, IServer server) => throw new System.NotSupportedException();
 }}

@@ -36,4 +36,6 @@ internal class ExploreTournamentAction : MultiSelectionReportAction
             links,
             controller);
     }
+
+    protected override void Execute(IList<BLBase> selectedObjects, IServer server) => throw new System.NotSupportedException();
 }}

@@ -188,7 +188,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
                 settingsIds = TLConverter.PrepareGUIDArray(TournamentSettingId),
                 tournamentName = TLConverter.PrepareString(TournamentName),
                 seriesName = TLConverter.PrepareString(SeriesName),
-                gameNames = Game.GetGameNames().ToArray(),
+                gameNames = Game.GetGameNames(null).ToArray(),
                 tags = Tags.Tags,
                 attributes = TLConverter.PrepareAttributeStates(Attribute)
             };

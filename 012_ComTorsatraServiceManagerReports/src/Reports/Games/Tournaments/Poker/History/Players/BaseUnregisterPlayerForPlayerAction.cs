@@ -5,6 +5,7 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Properties;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.TransportLayer;
 

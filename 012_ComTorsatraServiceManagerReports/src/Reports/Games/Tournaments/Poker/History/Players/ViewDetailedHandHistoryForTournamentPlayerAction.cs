@@ -23,5 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
             // particular entry; the player's own server is used.
             DetailedHandHistoryService.ViewTournamentPlayerHandHistory(tournament.Guid, tournamentPlayer.Guid, tournamentPlayer.Entry, tournamentPlayer.Server);
         }
+
+        protected override void Execute(BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

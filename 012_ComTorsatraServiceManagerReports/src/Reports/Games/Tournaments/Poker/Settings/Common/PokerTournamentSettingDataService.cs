@@ -232,7 +232,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
                 return null;
 
             // Only jackpots of the bounty type are listed for selection.
-            var result = await jackpotRepository.GetJackpotNames(new[] { constants.JackpotType.BountyJackpot });
+            var result = await jackpotRepository.GetJackpotNames(new[] { constants.JackpotType.BountyJackpot }, null, null, null);
 
             return result.Objects;
         }

@@ -56,8 +56,8 @@ internal class BLLivePokerTournament : BLReportBase
     bool? tournamentVisible = null)
     : base((TBaseTransportObject) settings, server)
   {
-    // Filtered objects are left unpopulated, so every property keeps its default.
-    if (this.StatusState == ObjectStatus.Filtered)
+    // Objects in error are left unpopulated, so every property keeps its default.
+    if (this.StatusState == ObjectStatus.Error)
       return;
     this.TournamentVisible = tournamentVisible;
     // Captions are sorted by a comparer built from the session's default language, and the first

@@ -45,9 +45,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
         private BLTournament(TAbstractTournamentSettings transport, IServer server)
             : base(transport, server)
         {
-            // For a dropped setting only the base fields are filled; Schedule, StatusString and
+            // For a deleted setting only the base fields are filled; Schedule, StatusString and
             // the rest here stay unset.
-            if (StatusState == ObjectStatus.Dropped)
+            if (StatusState == ObjectStatus.Deleted)
             {
                 return;
             }

@@ -94,13 +94,13 @@ internal class BLPokerWindfallSettingsReport : BLBaseTournamentSettingReport
 
         
     /// <summary>
-    /// An uncommitted setup stops early, so its windfall fields keep their defaults (null money,
+    /// A setup in error stops early, so its windfall fields keep their defaults (null money,
     /// null details); the report's display code must handle that.
     /// </summary>
     protected BLPokerWindfallSettingsReport(TPokerWindfallSettings transport, IServer server)
         : base(transport, server)
     {
-        if (StatusState == ObjectStatus.Uncommited)
+        if (StatusState == ObjectStatus.Error)
         {
             return;
         }

@@ -4,6 +4,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     using TransportLayer;
 
     using Common;
+    using Com.Torsatra.ServiceManager.Reports.Common;
 
     /// <summary>
     /// Builds a CashoutLimitsState from its transport form; the server argument is not read.

@@ -40,9 +40,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
 
             if (MessageDialog.Show($"Clear personal cashout limits for all player?\n" +
                     $"Personal limits will be reset for {numberOfLimits} players.",
-                                    caption: "Clear",
+                                    title: "Clear",
                                     icon: MessageBoxIcon.Question,
-                                    closeOnNavigation: true,
+                                    canEscape: true,
                                     buttons: new[] { "Clear", "Cancel" }) != "Clear")
             {
                 return;

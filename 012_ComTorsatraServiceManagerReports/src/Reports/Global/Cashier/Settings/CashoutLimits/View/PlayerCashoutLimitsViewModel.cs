@@ -114,12 +114,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
       // successful.
       if ( list.Any<CashoutLimits>() || guids.Any<BLBaseGUID>() )
       {
-        ListCallResult<CashoutLimits> cashoutLimits =
+        AsyncCallEventArgs cashoutLimits =
           await this.CashoutLimitsRepository.SetPersonalCashoutLimits( new SetPersonalCashoutLimitsArgs(
                                                                          this.playerId, guids,
                                                                          ( IReadOnlyList<CashoutLimits> )list ) );
         // OnSave gets the server outcome, so a failed call is reported as a failed save.
-        this.OnSave( ( ( CallResult<IReadOnlyList<CashoutLimits>> )cashoutLimits ).IsLoaded );
+        this.OnSave( cashoutLimits.IsLoaded );
       }
       else
       {

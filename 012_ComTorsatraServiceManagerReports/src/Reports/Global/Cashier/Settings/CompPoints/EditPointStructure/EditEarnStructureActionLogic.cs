@@ -208,7 +208,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Co
             List<string> errors = new List<string>();
             foreach (CompPointsEarnStructureBean structure in structures)
             {
-                List<string> structureErrors = structure.Verify();
+                ICollection<string> structureErrors = structure.Verify();
                 if (structureErrors != null && structureErrors.Any())
                 {
                     errors.AddRange(structureErrors);

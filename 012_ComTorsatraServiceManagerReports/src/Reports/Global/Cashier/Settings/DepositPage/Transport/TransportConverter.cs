@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.DepositPage;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Page;
 using Com.Torsatra.ServiceManager.TransportLayer;

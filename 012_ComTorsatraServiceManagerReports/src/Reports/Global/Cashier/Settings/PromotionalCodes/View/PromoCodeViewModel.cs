@@ -859,6 +859,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
         }
 
         /// <summary>
+        /// The new values, each marked added when the old list lacks it, then the old values the new
+        /// list dropped, marked removed.
+        /// </summary>
+        private static IEnumerable<LimitItemViewModel> GetChanges(IEnumerable<string> newValues, IEnumerable<string> oldValues)
+        {
+            return newValues.Select(value => new LimitItemViewModel(value, false, !oldValues.Contains(value)))
+                .Concat(oldValues.Where(value => !newValues.Contains(value)).Select(value => new LimitItemViewModel(value, true, false)));
+        }
+
+        /// <summary>
         /// Copies the screen back onto the bean's promo code and sends it to the server. Alias
         /// settings are written only when creating, because the alias count and prefix cannot
         /// change afterwards from this screen.

@@ -7,7 +7,7 @@ using Com.Torsatra.ServiceManager.TransportLayer.Systems.Tools.News.Content.Icon
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News.Content.IconText
 {
-    using Transport = TransportLayer.Systems.Tools.News.Content.IconText.IconType;
+    using TransportType = TransportLayer.Systems.Tools.News.Content.IconText.IconType;
 
     /// <summary>
     /// The local values 0 to 8 are separate from the transport numbers in the attributes; both must
@@ -15,23 +15,23 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News.Content.
     /// </summary>
     internal enum NewsIconType
     {
-        [EnumDescription("NewsIconType_StandartInfo", (int)Transport.StandartInfo)]
+        [EnumDescription("NewsIconType_StandartInfo", (int)TransportType.StandartInfo)]
         StandartInfo = 0,
-        [EnumDescription("NewsIconType_TimeBonus", (int)Transport.TimeBonus)]
+        [EnumDescription("NewsIconType_TimeBonus", (int)TransportType.TimeBonus)]
         TimeBonus = 1,
-        [EnumDescription("NewsIconType_Construction", (int)Transport.Construction)]
+        [EnumDescription("NewsIconType_Construction", (int)TransportType.Construction)]
         Construction = 2,
-        [EnumDescription("NewsIconType_Info", (int)Transport.Info)]
+        [EnumDescription("NewsIconType_Info", (int)TransportType.Info)]
         Info = 3,
-        [EnumDescription("NewsIconType_Alert", (int)Transport.Alert)]
+        [EnumDescription("NewsIconType_Alert", (int)TransportType.Alert)]
         Alert = 4,
-        [EnumDescription("NewsIconType_LargeWin", (int)Transport.LargeWin)]
+        [EnumDescription("NewsIconType_LargeWin", (int)TransportType.LargeWin)]
         LargeWin = 5,
-        [EnumDescription("NewsIconType_SmallWin", (int)Transport.SmallWin)]
+        [EnumDescription("NewsIconType_SmallWin", (int)TransportType.SmallWin)]
         SmallWin = 6,
-        [EnumDescription("NewsIconType_Facebook", (int)Transport.Facebook)]
+        [EnumDescription("NewsIconType_Facebook", (int)TransportType.Facebook)]
         Facebook = 7,
-        [EnumDescription("NewsIconType_BreakingNews", (int)Transport.BreakingNews)]
+        [EnumDescription("NewsIconType_BreakingNews", (int)TransportType.BreakingNews)]
         BreakingNews = 8,
     }
 }

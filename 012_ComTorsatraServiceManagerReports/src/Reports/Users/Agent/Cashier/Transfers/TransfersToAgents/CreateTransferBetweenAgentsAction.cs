@@ -23,5 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transf
             var agent = (BLAgentSummaryInfo)controller.GetRootObject();
             new CreateTransferBetweenAgentsActionLogic(refAgent, agent).Call();
         }
+
+        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

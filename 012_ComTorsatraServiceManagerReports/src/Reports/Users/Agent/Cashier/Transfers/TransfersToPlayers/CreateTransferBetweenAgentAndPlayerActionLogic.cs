@@ -14,6 +14,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transfers.
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.ReferredPlayers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.SummaryInfo;
 using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Dictionaries = Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transfers.TransfersToPlayers
 {

@@ -76,8 +76,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Bot.Strategy.Summary
                 case GameMetaType.Casino:
                     // Casino strategies need at least one tableFilters entry and one parameters
                     // entry; only the first of each is used. An empty array throws.
-                    casinoTableFilter = new BLSlotMachineFilter(transport.tableFilters[0]);
-                    casinoParameters = new BLBotSlotStrategyParameters(transport.parameters[0]);
+                    casinoTableFilter = new BLSlotMachineFilter((TSlotMachineFilter)transport.tableFilters[0]);
+                    casinoParameters = new BLBotSlotStrategyParameters((TBotSlotStrategyParameters)transport.parameters[0]);
                     break;
                 default:
                     // The message shows the strategy type guid, even though the switch is on the

@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
+using Dictionaries = Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Bot.Strategy.SummaryInfo.UniPokerSimulator {
     class BLUniSimulatorStrategyForEdit : BLBaseEditable<TBotStrategySummaryInfo> {

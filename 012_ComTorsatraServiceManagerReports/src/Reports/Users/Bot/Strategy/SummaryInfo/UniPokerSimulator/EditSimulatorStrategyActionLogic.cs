@@ -138,7 +138,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Bot.Strategy.Summary
             BLConstants constants = sessionData.Constants;
             bean.StrategyTypeItems = ComboHelper.CreateComboDictionaryItems(simulatorStrategy.StrategyTypes,
                 simulatorStrategy.SelectedStrategyType);
-            bean.StrategyStatusItems = ComboHelper.CreateComboDictionaryItems(simulatorStrategy.Status);
+            bean.StrategyStatusItems = ComboHelper.CreateComboDictionaryItems<BLBaseGUID>(simulatorStrategy.Status);
             BLBaseGUID statusGuid = (BLBaseGUID)simulatorStrategy.Status.Selected;
             BLSimulatorStrategyStatus status = constants.SimulatorStrategyStatus;
             // A deactivating strategy counts as inactive, the same as an inactive one.

@@ -73,7 +73,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Pack.
 			IsReadOnly = IsViewMode;
 			IsSystem = isSystem;
 
-			TimeZoneViewModel = new TimeZoneViewModel();
+			TimeZoneViewModel = new TimeZoneViewModel(null);
 			TimeZoneViewModel.Init(context.SessionData.TimeZoneIds);
 			TimeZoneViewModel.IsReadOnly = IsReadOnly;
 
@@ -352,7 +352,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Pack.
 		{
 			// Throws if two unified names are the same, since ToDictionary rejects duplicate keys.
 			Dictionary<string, Image> filesPaths = exporter.UnifyFileNames(avatars)
-				.ToDictionary(item => folder + '/' + item.fileName, item => item.image);
+				.ToDictionary(item => folder + '/' + item.FileName, item => item.Image);
 
 			foreach (KeyValuePair<string, Image> file in filesPaths)
 			{
@@ -467,7 +467,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Pack.
 
 		private void OpenWebDocPage()
 		{
-			string location = IsSystem ? WebDocPages.DOCS_URL_SYSTEM_AVATARS : WebDocPages.DOCS_URL_STANDARD_AVATARS;
+			var location = IsSystem ? WebDocPages.DOCS_URL_SYSTEM_AVATARS : WebDocPages.DOCS_URL_STANDARD_AVATARS;
 			location.Open(context.WebDocPageUrl);
 		}
 	}

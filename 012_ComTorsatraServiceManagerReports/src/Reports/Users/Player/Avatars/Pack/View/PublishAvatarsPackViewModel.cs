@@ -89,7 +89,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Pack.
 		{
 			bool isSaved = IsArchive
 				? await repository.Publish(packIds, ArchiveDate, timeZone)
-				: await repository.Publish(packIds);
+				: await repository.Publish(packIds, null, timeZone);
 			OnSave(isSaved);
 		}
 	}

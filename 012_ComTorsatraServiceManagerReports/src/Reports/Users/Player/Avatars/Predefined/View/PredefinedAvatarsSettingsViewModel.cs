@@ -211,13 +211,13 @@ internal class PredefinedAvatarsSettingsViewModel
 
             switch (report.StatusState)
             {
-                case ObjectStatus.NORMAL_CREATE:
+                case ObjectStatus.Changed:
                     var index = SettingPacks.IndexOf(pack);
                     // Replacing the row rebuilds it from the report; the selection may then point
                     // to the old object.
                     SettingPacks[index] = new(report, context);
                     break;
-                case ObjectStatus.SYSTEM_DELETE:
+                case ObjectStatus.Deleted:
                     // A deleted pack stays in the list, marked, until removed by hand or by Save.
                     pack.SetStatus(AvatarsPackStatus.Deleted);
                     break;

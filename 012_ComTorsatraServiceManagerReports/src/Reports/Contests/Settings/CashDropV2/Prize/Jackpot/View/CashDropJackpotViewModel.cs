@@ -137,8 +137,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.CashDrop
 
             var jackpotPrize = new CashDropJackpotPrize(prizeType:
                                                             this.IsDifferByStakes
-                                                                ? CashDropPrizeType.JACKPOT_DIFFER_BY_STAKES
-                                                                : CashDropPrizeType.JACKPOT)
+                                                                ? CashDropPrizeType.JackpotDifferByStakes
+                                                                : CashDropPrizeType.Jackpot)
             {
                 Amount = this.jackpotAmount != null ? this.settingAmount : this.amount,
                 Fee = this.fee,

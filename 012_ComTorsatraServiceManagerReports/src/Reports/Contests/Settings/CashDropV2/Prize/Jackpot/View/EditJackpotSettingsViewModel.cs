@@ -32,7 +32,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.CashDrop
 
             this.provider = bean.WalletFormatProvider;
             // The wallet can change only for new or cloned settings.
-            this.WalletEditable = bean.OperationType == OperationType.New ||
+            this.WalletEditable = bean.OperationType == OperationType.Create ||
                                     bean.OperationType == OperationType.Clone;
         }
 

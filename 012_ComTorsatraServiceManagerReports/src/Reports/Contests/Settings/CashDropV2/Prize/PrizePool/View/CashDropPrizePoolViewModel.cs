@@ -70,7 +70,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.CashDrop
         {
             // The prize type follows the stakes toggle, so a pool split by stakes round-trips as
             // MultiplayerPrizePoolDifferByStake and an unsplit one as MultiplayerPrizePool.
-            CashDropPrizePoolPrize prize = new CashDropPrizePoolPrize(this.IsDifferByStakes ? CashDropPrizeType.MultiplayerPrizePoolDifferByStake : CashDropPrizeType.MultiplayerPrizePool);
+            CashDropPrizePoolPrize prize = new CashDropPrizePoolPrize(this.IsDifferByStakes ? CashDropPrizeType.PrizePoolDifferByStakes : CashDropPrizeType.PrizePool);
 
             var prizePool = new Money(this.Amount, this.WalletId);
             prize.PrizePool = prizePool;

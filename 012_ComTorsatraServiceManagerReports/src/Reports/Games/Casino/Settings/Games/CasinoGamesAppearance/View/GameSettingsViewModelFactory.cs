@@ -63,10 +63,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             var repository = new RemoteGamesRepository(server);
             var sessionContext = new SessionContext(server);
 
-            // NetEnt, BetSoft and Evolution share the remote editor; any other remote type throws.
+            // Bingo, Casino and Club games share the remote editor; any other remote type throws.
             return remoteGameType switch
             {
-                RemoteGameType.NetEnt or RemoteGameType.BetSoft or RemoteGameType.Evolution => new RemoteGameSettingsViewModel(id, repository, sessionContext),
+                RemoteGameType.Bingo or RemoteGameType.Casino or RemoteGameType.Club => new RemoteGameSettingsViewModel(id, repository, sessionContext),
                 RemoteGameType.External => new ExternalGameSettingsViewModel(id, null, OperationType.Edit, sessionContext, repository),
                 _ => throw new ArgumentOutOfRangeException()
             };

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
@@ -48,7 +49,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         public TournamentJackpotForm(OperationType operationType) : this()
         {
             var text = Resources.EDIT_TOURNAMENT_JACKPOT;
-            if (operationType == OperationType.Add)
+            if (operationType == OperationType.Create)
             {
                 // Only a new jackpot gets the default chance of 0.001 percent. When editing, the
                 // presenter is expected to set the stored value.

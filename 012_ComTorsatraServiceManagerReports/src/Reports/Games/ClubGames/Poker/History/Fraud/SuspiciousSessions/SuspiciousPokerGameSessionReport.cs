@@ -277,14 +277,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 			// the same flag, so a zero-hand session cannot open its history.
 			Hands = new NumericLinkValue(hands, hands > 0);
 
-			// All money values here use multiplyCurrency: false. Convert new amounts the same way
+			// All money values here use extendedPrecision: false. Convert new amounts the same way
 			// so the columns stay comparable.
-			BuyIn = TLConverter.GetMoney(transport.buyIn, multiplyCurrency: false);
-			Payout = TLConverter.GetMoney(transport.payout, multiplyCurrency: false);
-			Loss = TLConverter.GetMoney(transport.loss, multiplyCurrency: false);
+			BuyIn = TLConverter.GetMoney(transport.buyIn, extendedPrecision: false);
+			Payout = TLConverter.GetMoney(transport.payout, extendedPrecision: false);
+			Loss = TLConverter.GetMoney(transport.loss, extendedPrecision: false);
 			LossPercent = TLConverter.GetDecimal(transport.lossPercent);
 
-			Rake = TLConverter.GetMoney(transport.rake, multiplyCurrency: false);
+			Rake = TLConverter.GetMoney(transport.rake, extendedPrecision: false);
 			RakedHands = TLConverter.GetDecimal(transport.rakedHands);
 
 			Vpip = TLConverter.GetDecimal(transport.vpip);
@@ -294,7 +294,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 			// A null graph stays null; otherwise it is copied to an array for the sparkline.
 			Graph = transport.graph?.ToArray();
 
-			Won = TLConverter.GetMoney(transport.won, multiplyCurrency: false);
+			Won = TLConverter.GetMoney(transport.won, extendedPrecision: false);
 			WonPercent = TLConverter.GetDecimal(transport.wonPercent);
 
 			TableId = TLConverterBase.GetBaseGUID(transport.tableId);

@@ -50,6 +50,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
             ? (HandHistoryLoader)new TableHandHistoryLoader(hand.TableId, this)
             : new TournamentHandHistoryLoader(hand.TableId, hand.TournamentId, this);
 
+        /// <summary>
+        /// The plain loader has no source of its own: its hands come from a report or a search, so
+        /// it loads nothing.
+        /// </summary>
+        protected virtual Task<ListCallResult<HistoryHand>> LoadHandsTask() => Task.FromResult(ListCallResult<HistoryHand>.EmptyList);
+
+        public virtual Task<ListCallResult<HistoryHand>> SearchHand(long handOrMatchNumberPattern) => Task.FromResult(ListCallResult<HistoryHand>.EmptyList);
+
+        protected virtual Task<CallResult<HistoryHandsPage>> LoadHandsPageTask(HistoryHand hand) => Task.FromResult(CallResult<HistoryHandsPage>.Empty);
+
         public async Task<ListCallResult<HistoryHand>> LoadHands()
         {
             // A fresh load drops cached details, so no stale entries outlive a reload.

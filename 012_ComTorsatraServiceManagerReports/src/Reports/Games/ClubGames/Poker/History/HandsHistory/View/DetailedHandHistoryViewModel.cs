@@ -197,7 +197,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 
 		public Task Load()
 		{
-			return viewMode == ViewMode.List ? LoadHands() : Task.CompletedTask;
+			return viewMode == ViewMode.Regular ? LoadHands() : Task.CompletedTask;
 		}
 
 		public void SetHands(IReadOnlyList<HistoryHand> handList, long? selectedHandOrMatchNumber)
@@ -608,7 +608,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 
 		private async void FilterChanged()
 		{
-			if (viewMode != ViewMode.List)
+			if (viewMode != ViewMode.Regular)
 			{
 				return;
 			}
@@ -656,7 +656,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 
 		private void SearchPanelVisibleChanged()
 		{
-			if (viewMode != ViewMode.List)
+			if (viewMode != ViewMode.Regular)
 			{
 				return;
 			}

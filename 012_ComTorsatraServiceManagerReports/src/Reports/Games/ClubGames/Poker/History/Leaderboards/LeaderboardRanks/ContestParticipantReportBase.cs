@@ -56,7 +56,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
                 var withUrl = creator.Type.Equals(Constants.UserTypes.Player);
                 CreatorLink = new InitiatorExplorerLink(creator, creator.Name, server, withUrl);
             }
-            else CreatorLink = new LinkValue(SYSTEM, isEnable: false);
+            else CreatorLink = new LinkValue(SYSTEM, showlink: false);
 
             var scheduleType = transport.contestScheduleType.GetBaseGUID();
             ContestScheduleType = new ContestSchedulePeriodEnumConverter(Constants.LeaderboardSchedulePeriodIds).CreateEnum(scheduleType);

@@ -8,7 +8,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         Active,
         Completed,
         Deactivating,
+        Incomplete,
         Paying,
-        ReadyToPay
+        ReadyToPay,
+        Scheduled
     }
 }

@@ -250,6 +250,21 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
       return Enumerable.Range(2, max - 1).ToList();
     }
 
+    /// <summary>
+    /// The seat choices follow the selected games, so they are rebuilt and seats no longer offered
+    /// leave the selection.
+    /// </summary>
+    private void OnGamesChanged()
+    {
+      IsNewOrChanged = true;
+      var availableSeats = GetAvailableSeats();
+      SeatsList = ComboUtils.GetItemViewModels(availableSeats.ToDictionary(seat => seat, seat => seat.ToString()));
+      if (seats != null)
+      {
+        Seats = seats.Where(availableSeats.Contains).ToList();
+      }
+    }
+
     private void OnSeatsChanged()
     {
       IsNewOrChanged = true;

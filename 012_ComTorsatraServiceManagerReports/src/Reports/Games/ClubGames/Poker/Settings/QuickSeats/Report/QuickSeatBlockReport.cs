@@ -24,7 +24,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         {
             // Deleted blocks keep only base data; every property below stays at its default, so
             // Games, Currencies and Attributes are null.
-            if (this.StatusState == ObjectStatus.DELETED)
+            if (this.StatusState == ObjectStatus.Deleted)
                 return;
 
             CategoryId = TLConverterBase.GetBaseGUID(transport.categoryId);

@@ -190,7 +190,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
                     // Uses the finder last set by SetChinesePokerGamesService or
                     // SetBoostPokerGamesService, so one of them must run before this.
                     selectableGameName = prevGameName != null
-                        ? this.GamesFinder.GetGameName(walletId, previousGameName: prevGameName)
+                        ? this.GamesFinder.GetGameName(walletId, gameName: prevGameName)
                         : this.GamesFinder.GetDefaultGame(walletId).Name;
                     break;
 
@@ -202,7 +202,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
                         WalletAttributes.Games,
                         this.Server);
                     selectableGameName = prevGameName != null
-                        ? chinesePokerGamesFinder.GetGameName(walletId, previousGameName: prevGameName)
+                        ? chinesePokerGamesFinder.GetGameName(walletId, gameName: prevGameName)
                         : chinesePokerGamesFinder.GetDefaultGame(walletId).Name;
                     break;
 

@@ -36,7 +36,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         {
             if (isLoaded)
             {
-                AddNewItem(new GuidItemViewModel(rakeStructure.Guid, rakeStructure.Name, canViewItem: true, canEditItem: true), isSelected: true);
+                AddNewItem(new GuidItemViewModel(rakeStructure.Guid, rakeStructure.Name, editable: true, enabled: true), select: true);
             }
         }
   

@@ -30,9 +30,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
 		protected BLBaseTournamentSettingReport(TAbstractTournamentSettings transport, IServer server)
 			: base(transport, server)
 		{
-			// When the base constructor records a transport exception, the row keeps every
+			// When the base constructor records an error, the row keeps every
 			// property at its default instead of reading the transport.
-			if (StatusState == ObjectStatus.transportException)
+			if (StatusState == ObjectStatus.Error)
 			{
 				return;
 			}
@@ -45,8 +45,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
 			// The game is looked up by name; an unknown game name throws from the dictionary
 			// indexer before any later property is set.
 			TournamentType = IsChineseGameMetaType(SessionData.GamesConfig.GamesDictionary[transport.gameName])
-				? TournamentType.CHINESE_POKER
-				: TournamentType.DEFAULT;
+				? TournamentType.Chinese
+				: TournamentType.Poker;
 			Status = TLConverter.GetTypesSelector("DYID_TOURNAMENT_SETTINGS_STATUS", server, transport.status);
 			StatusId = transport.status.GetBaseGUID();
 			var game = SessionData.GamesConfig.GamesDictionary[transport.gameName];

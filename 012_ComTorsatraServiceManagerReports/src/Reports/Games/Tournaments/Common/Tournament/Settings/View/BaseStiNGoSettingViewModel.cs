@@ -184,7 +184,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             // stays enabled.
             if (messages.Any())
             {
-                MessageHelper.ShowErrorMessage(messages.GetStringFromList());
+                MessageHelper.ShowErrorMessage(BLHelper.GetStringFromList(messages));
                 return Task.CompletedTask;
             }
 

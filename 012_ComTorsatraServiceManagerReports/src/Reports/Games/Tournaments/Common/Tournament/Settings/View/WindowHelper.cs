@@ -81,11 +81,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
                     // matched.
                     if (child is LoadingDecoratorView loadingView)
                     {
-                        child = loadingView.View;
+                        child = (DependencyObject)loadingView.View;
                     }
                     if (child is OptionView optionView)
                     {
-                        child = optionView.OptionContent;
+                        child = (DependencyObject)optionView.OptionContent;
                     }
                     if (child is T typeChild)
                     {

@@ -156,34 +156,34 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         /// </summary>
         protected PokerTournamentStatisticsHistoryReport(TPokerTournamentStatisticsHistory transport, IServer server)
             : base(transport: transport, server: server) {
-            BuyInCost = TLConverter.GetMoney(tMoney: transport.buyInCost);
-            Net = TLConverter.GetMoney(tMoney: transport.net);
-            TournamentType = TLConverter.GetTypesSelector(typeFolderId: "DYID_TOURNEY_TYPE",
-                server: server, ids: transport.tournamentType);
+            BuyInCost = TLConverter.GetMoney(transport.buyInCost);
+            Net = TLConverter.GetMoney(transport.net);
+            TournamentType = TLConverter.GetTypesSelector("DYID_TOURNEY_TYPE",
+                server, transport.tournamentType);
             // The indexer throws KeyNotFoundException when transport.gameName is missing from
             // PokerGamesDictionary, so such a row cannot be built. The game's wallet also decides
             // Currency below.
             BizGames.BLBaseGame game = SessionData.GamesConfig.PokerGamesDictionary[key: transport.gameName];
             Game = game.Caption;
-            Currency = SessionData.GetWalletType(idWallet: game.Wallet).ShortName;
-            BLGamer gamer = TLConverter.GetGamer(transport: transport.gamer, server: server);
+            Currency = SessionData.GetWalletType(game.Wallet).ShortName;
+            BLGamer gamer = TLConverter.GetGamer(transport.gamer, server);
             // When no gamer comes back, PlayerLogin, PlayerId and TournamentPlayerNickName stay
             // null, because this report is not tied to a player.
             if (gamer != null) {
                 PlayerLogin = new GamerExplorerLink(gamer: gamer);
                 PlayerId = gamer.UserId;
-                TournamentPlayerNickName = new TournamentPlayerNickName(nickName: gamer.Nickname, entryNumber: transport.entryNumber);
+                TournamentPlayerNickName = new TournamentPlayerNickName(gamer.Nickname, transport.entryNumber);
             }
 
             Seats = transport.seats;
             int hands = transport.hands;
             // The link to the hands report is enabled only for a positive count. A row with 0
             // hands shows a plain number.
-            Hands = new NumericLinkValue(value: transport.hands, isLinkEnabled: hands > 0);
+            Hands = new NumericLinkValue(transport.hands, hands > 0);
             TournamentName = transport.tournamentName;
             // Place stays null when the transport has no place interval.
             if (transport.place != null) {
-                Place = new BLPlaceRange(interval: transport.place);
+                Place = new BLPlaceRange(transport.place);
             }
 
             StartDate = transport.startDate.GetDateTime();
@@ -191,10 +191,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
             TournamentId = transport.tournamentId.GetBaseGUID();
             // Attributes are matched only against the fixed id list in
             // Constants.TournamentAttributeIds.
-            Attributes = new TournamentAttributeEnumConverter(ids: Constants.TournamentAttributeIds)
-               .CreateEnumList(attributes: transport.tournamentAttributes);
+            Attributes = new TournamentAttributeEnumConverter(Constants.TournamentAttributeIds)
+               .CreateEnumList(transport.tournamentAttributes);
             // The null-conditional passes a null array to BLStrings when the row has no tag list.
-            Tags = new BLStrings(tags: transport.tournamentTags?.ToArray());
+            Tags = new BLStrings(transport.tournamentTags?.ToArray());
         }
 
         protected PokerTournamentStatisticsHistoryReport() {}
@@ -274,24 +274,24 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         /// </summary>
         protected override TBaseFilter InitFilter(TBaseFilter baseFilter) {
             var transportFilter = (TPokerTournamentStatisticsHistoryFilter) baseFilter;
-            transportFilter.startDate = TLConverter.PrepareDateRange(dateRange: StartDate);
-            transportFilter.finishDate = TLConverter.PrepareDateRange(dateRange: EndDate);
-            transportFilter.tournamentTypes = TLConverter.PrepareGUIDArray(values: TourneyTypes);
+            transportFilter.startDate = TLConverter.PrepareDateRange(StartDate);
+            transportFilter.finishDate = TLConverter.PrepareDateRange(EndDate);
+            transportFilter.tournamentTypes = TLConverter.PrepareGUIDArray(TourneyTypes);
             // Game names are limited to the wallets selected in the Wallets filter.
             transportFilter.gameNames = Games.GetGameNames(walletIds: Wallets.GetSelectedIds()).ToArray();
-            transportFilter.seats = TLConverter.PrepareInRangeFilter(tInt: Seats);
-            transportFilter.buyInCost = TLConverter.PrepareDecimalRange(buyInCost: BuyInCost);
+            transportFilter.seats = TLConverter.PrepareInRangeFilter(Seats);
+            transportFilter.buyInCost = TLConverter.PrepareDecimalRange(BuyInCost);
             transportFilter.tournamentAttributes =
-                TLConverter.PrepareAttributeStates(attributes: TournamentAttributes.States);
-            transportFilter.handAttributes = TLConverter.PrepareAttributeStates(attributes: HandAttributes.States);
-            transportFilter.faces = TLConverter.PrepareNetworkNamesArray(netNameFilter: Face);
+                TLConverter.PrepareAttributeStates(TournamentAttributes.States);
+            transportFilter.handAttributes = TLConverter.PrepareAttributeStates(HandAttributes.States);
+            transportFilter.faces = TLConverter.PrepareNetworkNamesArray(Face);
             transportFilter.tags = Tags.Tags;
-            transportFilter.players = TLConverter.PrepareGUIDArray(values: playerId);
+            transportFilter.players = TLConverter.PrepareGUIDArray(playerId);
             // Fresh nickname and login objects must exist before SetUploadFilterData fills them.
             transportFilter.playerNickname = new THistoryGamerNickname();
             transportFilter.playerLogin = new THistoryGamerLogin();
-            SetUploadFilterData(nickname: PlayerNickname, thistory: transportFilter.playerNickname);
-            SetUploadFilterData(login: PlayerLogin, thistory: transportFilter.playerLogin);
+            SetUploadFilterData(PlayerNickname, transportFilter.playerNickname);
+            SetUploadFilterData(PlayerLogin, transportFilter.playerLogin);
             return base.InitFilter(baseFilter: transportFilter);
         }
 
@@ -346,7 +346,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         /// Net is coloured by its sign.
         /// </summary>
         public override void Configure() {
-            WithProperty<Money>(propertyLambda: pokerTournamentStatisticsReport => pokerTournamentStatisticsReport.Net)
+            WithProperty<Money>(pokerTournamentStatisticsReport => pokerTournamentStatisticsReport.Net)
                .HasColorFormatter<MoneySingColorFormatter>();
         }
     }

@@ -16,6 +16,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanL
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Utils;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Windfall.History
 {
@@ -94,7 +95,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 			BanInfo = obj.banInfo != null ? new BLBanInfo(obj.banInfo) : null;
 			string nicknamePlayer = UserHelper.GetNickName(gamer);
 			List<BLBaseGUID> thirdPartyIds = TLConverterBase.GetGUIDsList(obj.thirdPartySoft);
-			NicknameValue = new NicknamePlayerAttributesValue(nicknamePlayer, BanInfo, captcha, thirdPartyIds, isPokerView: false, isPrintOnNewLine: false, null, obj.hud);
+			NicknameValue = new NicknamePlayerAttributesValue(nicknamePlayer, BanInfo, captcha, thirdPartyIds, false, false, null, obj.hud);
 			Statistics = obj.statisticsList.Create(server);
 		}
 

@@ -255,7 +255,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 		/// <summary>
 		/// All clients start selected, as do player statuses and captcha results below.
 		/// </summary>
-		[SessionClientSelector(selectAllByDefault: true)]
+		[SessionClientSelector(includeAdminCategory: false)]
 		private SessionClientSelector clients;
 		private string ipAddress;
 		[DictionarySelector("DYID_OPERATING_SYSTEM_TYPE")]

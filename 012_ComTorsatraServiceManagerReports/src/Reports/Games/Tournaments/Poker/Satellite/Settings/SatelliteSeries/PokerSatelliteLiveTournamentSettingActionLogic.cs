@@ -77,7 +77,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
             // Subscribers receive the old and new setting before the save replaces it. For a new
             // setting the old one is null.
             OnSaveSetting?.Invoke(initialTournamentSetting, TournamentSetting);
-            OnSave(replaceSetting: true);
+            OnSave(true);
         }
 
         protected override void Save()

@@ -80,7 +80,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
         private void OnSave()
         {
             OnSaveSetting?.Invoke(initialTournamentSetting, TournamentSetting);
-            OnSave(replaceSetting: true);
+            OnSave(true);
         }
 
         protected override void Save()
@@ -111,7 +111,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
                 {
                     // The setting is still saved, but without replacing the old one. An error
                     // message about the ante is then shown, and OnSaveSetting is not raised.
-                    OnSave(replaceSetting: false);
+                    OnSave(false);
 
                     var anteErrorHandler = new AnteMustBePositiveLogicErrorHandler(gamesFinder);
                     var message = anteErrorHandler.GetErrorMessage(TournamentSetting.GameName);

@@ -3,6 +3,7 @@ using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Satellite.Settings.TournamentTickets
 {
@@ -49,7 +50,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
                 return false;
             }
 
-            return tickets.All(ticket => ticket.Status == TicketStatus.Reserved || ticket.Status == TicketStatus.Inactive);
+            return tickets.All(ticket => ticket.Status == TicketStatus.Active || ticket.Status == TicketStatus.Inactive);
         }
 
         protected override void Execute(IList<BLBase> selectedObjects, IServer server)

@@ -61,7 +61,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
             // InZoneStrictly throws when the local time is skipped or ambiguous in that zone. An
             // example is 02:30 on a day when clocks jump from 02:00 to 03:00.
             return new BLEnableTournamentArgs(tournamentId, timeZone,
-                new[] { date.InZoneStrictly(timeZone) });
+                new[] { date.InZoneStrictly(timeZone) }, null);
         }
     }
 }

@@ -28,6 +28,7 @@ using DevExpress.Mvvm;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Windfall.Core
 {
@@ -63,10 +64,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
       this.gamesService = new PokerWindfallGamesService(server);
       // Wallets are limited to those with the General attribute. The bean's wallet list comes from
       // here.
-      this.gamesFinder = new PokerGamesFinder((IPokerGamesService) this.gamesService, (IEnumerable<BLWalletTypeBLBaseGUIDBased>) WalletAttributes.General, server);
+      this.gamesFinder = new PokerGamesFinder(this.gamesService, WalletAttributes.General, server);
       this.featureManagerService = new WindfallFeatureManagerService(server);
       this.windfallJackpotActionLogic = new WindfallJackpotActionLogic(server);
-      this.windfallService = new PokerWindfallService(server, (IPokerGamesFinderService) this.gamesFinder, gameCategoriesService, (WindfallFeatureManagerService) this.featureManagerService);
+      this.windfallService = new PokerWindfallService(server, this.gamesFinder, gameCategoriesService, this.featureManagerService);
     }
 
     /// <summary>
@@ -146,7 +147,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
     {
       Messenger messenger = new Messenger();
       LocalizedTextComparer localizedTextComparer = new LocalizedTextComparer(this.sessionData.Options.DefaultLanguageCode);
-      PokerWindfallSettingsViewModel viewModel = new PokerWindfallSettingsViewModel((IMessenger) messenger, (IPokerWindfallService) this.windfallService, (IPayoutTableService<PayoutTable.PlayerPayout>) this.payoutTableService, this.InitPokerLevelStructureNavigationServices(), (IJackpotNavigationService) new JackpotNavigationService(this.server), (IBountyJackpotService) new BountyJackpotService(this.server), (IWindfallJackpotActionLogic) this.windfallJackpotActionLogic, this.GetPlayerAccessRuleNavigationService(), this.serverFormatProvider, (IComparer<string>) localizedTextComparer);
+      PokerWindfallSettingsViewModel viewModel = new PokerWindfallSettingsViewModel(messenger, this.windfallService, this.payoutTableService, this.InitPokerLevelStructureNavigationServices(), new JackpotNavigationService(this.server), new BountyJackpotService(this.server), this.windfallJackpotActionLogic, this.GetPlayerAccessRuleNavigationService(), this.serverFormatProvider, localizedTextComparer);
       PokerWindfallSettingsBean windfallBean = this.CreateWindfallBean();
       viewModel.Init(windfallBean);
       new PokerWindfallSettingsWindow(viewModel).Show();

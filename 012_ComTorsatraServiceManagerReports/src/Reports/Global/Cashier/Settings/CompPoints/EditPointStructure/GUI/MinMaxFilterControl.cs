@@ -27,7 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Co
         /// <summary>
         /// Both bounds get the same preset list and default; each call appends to both lists.
         /// </summary>
-        public void SetMinMaxValues(Decimal[] comboValues, Decimal defaultValue)
+        public void SetMinMaxValues(Decimal[] comboValues, Decimal defaultValue = 0)
         {
             this.minValueEdit.SetComboValues(comboValues, defaultValue);
             this.maxValueEdit.SetComboValues(comboValues, defaultValue);

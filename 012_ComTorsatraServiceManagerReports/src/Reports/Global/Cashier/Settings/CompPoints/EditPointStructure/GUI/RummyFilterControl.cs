@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Co
             Invoke(new MethodInvoker(delegate()
             {
                 seatsList.CheckedListBoxControl.Items.Clear();
-                CheckedComboHelper.AddComboDictionaryItems(list, seatsList.CheckedListBoxControl);
+                CheckedComboHelper.AddComboDictionaryItems<BLBaseGUID>(list, seatsList.CheckedListBoxControl);
                 // The read-only state is re-applied after the items are reloaded, so the new list
                 // follows the current ReadOnly setting.
                 this.seatsList.ReadOnly = this.isReadOnly;
@@ -38,7 +38,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Co
         /// </summary>
         public void GetSeats(ListSelector list)
         {
-            CheckedComboHelper.SelectItems(list, seatsList.CheckedListBoxControl);
+            CheckedComboHelper.SelectItems<BLBaseGUID>(list, seatsList.CheckedListBoxControl);
         }
 
         public void AddGames(CheckedComboDictionaryItems<BLBaseGUID> list)

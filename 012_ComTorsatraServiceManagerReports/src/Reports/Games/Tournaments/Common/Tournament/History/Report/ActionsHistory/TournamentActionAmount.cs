@@ -150,7 +150,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
 
 		private static Money GetValue(Money money, PocketType? pocket)
 		{
-			return new Money(money.Value, money.Wallet, pocket, isEditable: false);
+			return new Money(money.Value, money.Wallet, pocket);
 		}
 
 		/// <summary>

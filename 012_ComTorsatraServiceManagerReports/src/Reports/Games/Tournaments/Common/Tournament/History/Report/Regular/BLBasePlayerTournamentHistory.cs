@@ -23,6 +23,10 @@ internal abstract class BLBasePlayerTournamentHistory : BLBasePlayerSitNGoHistor
     [DisplayText("Tournament status")]
     public string TournamentStatus => StatusName;
 
+    protected BLBasePlayerTournamentHistory()
+    {
+    }
+
     protected BLBasePlayerTournamentHistory(TPokerTournamentPlayerHistory obj, IServer server)
         : base(obj, server)
     {

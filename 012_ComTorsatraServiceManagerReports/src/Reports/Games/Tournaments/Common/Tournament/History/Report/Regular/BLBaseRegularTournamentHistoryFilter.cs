@@ -119,6 +119,10 @@ internal abstract class BLBaseRegularTournamentHistoryFilter : BLBaseSitNGoHisto
         return base.InitFilter(baseFilter);
     }
 
+    protected BLBaseRegularTournamentHistoryFilter()
+    {
+    }
+
     protected BLBaseRegularTournamentHistoryFilter(IServer server)
         : base(server)
     {

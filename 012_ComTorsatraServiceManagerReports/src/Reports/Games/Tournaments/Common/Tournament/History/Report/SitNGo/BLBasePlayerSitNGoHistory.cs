@@ -183,6 +183,10 @@ internal abstract class BLBasePlayerSitNGoHistory : BLBaseSitNGoHistory, IUnregi
 
     public int Entry { get; }
 
+    protected BLBasePlayerSitNGoHistory()
+    {
+    }
+
     protected BLBasePlayerSitNGoHistory(TPokerTournamentPlayerHistory obj, IServer server)
         : base(obj.history, server)
     {
@@ -205,7 +209,7 @@ internal abstract class BLBasePlayerSitNGoHistory : BLBaseSitNGoHistory, IUnregi
 
         // Comp points are points rather than currency, so they are not bound to the wallet pocket
         // that GetMoney uses.
-        PlayerComppoints = TLConverter.GetMoney(obj.compPoints, isCurrency: false);
+        PlayerComppoints = TLConverter.GetMoney(obj.compPoints);
         ClosingBalance = GetMoney(obj.closingBalance);
         InitialBalance = GetMoney(obj.initialBalance);
 
@@ -271,7 +275,7 @@ internal abstract class BLBasePlayerSitNGoHistory : BLBaseSitNGoHistory, IUnregi
         string playerNickname = UserHelper.GetNickName(playerInfo);
         System.Collections.Generic.List<BLBaseGUID> thirdPartySoftList = TLConverterBase.GetGUIDsList(obj.thirdPartySoft);
 
-        NicknameValue = new NicknamePlayerAttributesValue(playerNickname, BanInfo, captcha, thirdPartySoftList, isSocial: false, isTournament: false, obj.entryNumber, obj.hud);
+        NicknameValue = new NicknamePlayerAttributesValue(playerNickname, BanInfo, captcha, thirdPartySoftList, false, false, obj.entryNumber, obj.hud);
 
         BountyJpFee = GetMoney(obj.bountyJpFee);
         Statistics = obj.statisticsList.Create(server);

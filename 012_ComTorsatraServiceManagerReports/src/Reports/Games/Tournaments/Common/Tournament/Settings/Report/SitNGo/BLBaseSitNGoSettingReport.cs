@@ -21,9 +21,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         protected BLBaseSitNGoSettingReport(TAbstractTournamentSettings transport, IServer server)
             : base(transport, server)
         {
-            // A missing object keeps every property here null; callers must not assume the cost
+            // An object in error keeps every property here null; callers must not assume the cost
             // details are set.
-            if (StatusState == ObjectStatus.MISSING_OBJECT)
+            if (StatusState == ObjectStatus.Error)
             {
                 return;
             }

@@ -21,6 +21,7 @@ using DevExpress.Xpf.Core.Native;
 using System.Diagnostics.Tracing;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using TournamentTypes = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.TourneyTypes;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General
 {
@@ -303,7 +304,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             BombPotAdditionalViewModel.Init(tournamentSetting);
             // This check and the matching one in Save must agree, so that a section is saved only
             // when it was initialised.
-            if (bean.TournamentType == TournamentTypes.Regular)
+            if (bean.TourneyType == TournamentTypes.Regular)
             {
                 BoostViewModel.Init(tournamentSetting);
                 KickInactivePlayersViewModel.Init(tournamentSetting);
@@ -363,7 +364,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             BombPotAdditionalViewModel.Save();
             // Boost and kick-inactive are saved only for regular tournaments, matching Init, so
             // other types never write these options.
-            if (bean.TournamentType == TournamentTypes.Regular)
+            if (bean.TourneyType == TournamentTypes.Regular)
             {
                 BoostViewModel.Save();
                 KickInactivePlayersViewModel.Save();

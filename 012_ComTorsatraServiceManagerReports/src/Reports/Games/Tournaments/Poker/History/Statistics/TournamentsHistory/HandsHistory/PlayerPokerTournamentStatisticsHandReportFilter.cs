@@ -78,17 +78,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 
             // The player comes from the inherited Ids, not from a login or nickname search as in
             // the cross-player filter.
-            transportFilter.players = TLConverter.PrepareGUIDArray(values: Ids);
-            transportFilter.startDate = TLConverter.PrepareDateRange(dateRange: StartDate);
-            transportFilter.finishDate = TLConverter.PrepareDateRange(dateRange: EndDate);
-            transportFilter.tournamentTypes = TLConverter.PrepareGUIDArray(values: TourneyTypes);
+            transportFilter.players = TLConverter.PrepareGUIDArray(Ids);
+            transportFilter.startDate = TLConverter.PrepareDateRange(StartDate);
+            transportFilter.finishDate = TLConverter.PrepareDateRange(EndDate);
+            transportFilter.tournamentTypes = TLConverter.PrepareGUIDArray(TourneyTypes);
             transportFilter.gameNames = Games.GetGameNames(walletIds: Wallets.GetSelectedIds()).ToArray();
-            transportFilter.seats = TLConverter.PrepareInRangeFilter(tInt: Seats);
-            transportFilter.buyInCost = TLConverter.PrepareDecimalRange(buyInCost: BuyInCost);
-            transportFilter.tournamentAttributes = TLConverter.PrepareAttributeStates(attributes: TournamentAttributes.States);
-            transportFilter.tournamentIds = TLConverter.PrepareGuidArray(ids: TournamentIds);
-            transportFilter.handAttributes = TLConverter.PrepareAttributeStates(attributes: HandAttributes.States);
-            transportFilter.playerPositions = TLConverter.PrepareGUIDArray(values: PlayerPosition);
+            transportFilter.seats = TLConverter.PrepareInRangeFilter(Seats);
+            transportFilter.buyInCost = TLConverter.PrepareDecimalRange(BuyInCost);
+            transportFilter.tournamentAttributes = TLConverter.PrepareAttributeStates(TournamentAttributes.States);
+            transportFilter.tournamentIds = TLConverter.PrepareGuidArray(TournamentIds);
+            transportFilter.handAttributes = TLConverter.PrepareAttributeStates(HandAttributes.States);
+            transportFilter.playerPositions = TLConverter.PrepareGUIDArray(PlayerPosition);
             transportFilter.tags = Tags.Tags;
 
             return base.InitFilter(baseFilter: transportFilter);

@@ -55,7 +55,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
             // stays null and the column is empty.
             if (PlayerNickname != null) {
                 TournamentPlayerNickName =
-                    new TournamentPlayerNickName(nickName: PlayerNickname, entryNumber: transport.entryNumber);
+                    new TournamentPlayerNickName(PlayerNickname, transport.entryNumber);
             }
         }
 

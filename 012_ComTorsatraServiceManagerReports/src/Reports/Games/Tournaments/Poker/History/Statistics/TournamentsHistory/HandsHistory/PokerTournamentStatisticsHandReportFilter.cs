@@ -84,25 +84,25 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
             // Expects a TPokerTournamentStatisticsHandFilter; the cast throws InvalidCastException
             // for any other type.
             var transportFilter = (TPokerTournamentStatisticsHandFilter) baseFilter;
-            transportFilter.startDate = TLConverter.PrepareDateRange(dateRange: StartDate);
-            transportFilter.finishDate = TLConverter.PrepareDateRange(dateRange: EndDate);
-            transportFilter.tournamentTypes = TLConverter.PrepareGUIDArray(values: TourneyTypes);
+            transportFilter.startDate = TLConverter.PrepareDateRange(StartDate);
+            transportFilter.finishDate = TLConverter.PrepareDateRange(EndDate);
+            transportFilter.tournamentTypes = TLConverter.PrepareGUIDArray(TourneyTypes);
             transportFilter.gameNames = Games.GetGameNames(walletIds: Wallets.GetSelectedIds()).ToArray();
-            transportFilter.seats = TLConverter.PrepareInRangeFilter(tInt: Seats);
-            transportFilter.buyInCost = TLConverter.PrepareDecimalRange(buyInCost: BuyInCost);
+            transportFilter.seats = TLConverter.PrepareInRangeFilter(Seats);
+            transportFilter.buyInCost = TLConverter.PrepareDecimalRange(BuyInCost);
             transportFilter.tournamentAttributes =
-                TLConverter.PrepareAttributeStates(attributes: TournamentAttributes.States);
-            transportFilter.tournamentIds = TLConverter.PrepareGuidArray(ids: TournamentIds);
-            transportFilter.handAttributes = TLConverter.PrepareAttributeStates(attributes: HandAttributes.States);
-            transportFilter.playerPositions = TLConverter.PrepareGUIDArray(values: PlayerPosition);
+                TLConverter.PrepareAttributeStates(TournamentAttributes.States);
+            transportFilter.tournamentIds = TLConverter.PrepareGuidArray(TournamentIds);
+            transportFilter.handAttributes = TLConverter.PrepareAttributeStates(HandAttributes.States);
+            transportFilter.playerPositions = TLConverter.PrepareGUIDArray(PlayerPosition);
             transportFilter.tags = Tags.Tags;
             // Explicit player ids are sent together with the login and nickname conditions below.
-            transportFilter.players = TLConverter.PrepareGuidArray(ids: playerIds);
+            transportFilter.players = TLConverter.PrepareGuidArray(playerIds);
             // These objects must exist before SetUploadFilterData fills them.
             transportFilter.playerNickname = new THistoryGamerNickname();
             transportFilter.playerLogin = new THistoryGamerLogin();
-            SetUploadFilterData(nickname: PlayerNickname, thistory: transportFilter.playerNickname);
-            SetUploadFilterData(login: PlayerLogin, thistory: transportFilter.playerLogin);
+            SetUploadFilterData(PlayerNickname, transportFilter.playerNickname);
+            SetUploadFilterData(PlayerLogin, transportFilter.playerLogin);
             return base.InitFilter(baseFilter: transportFilter);
         }
 

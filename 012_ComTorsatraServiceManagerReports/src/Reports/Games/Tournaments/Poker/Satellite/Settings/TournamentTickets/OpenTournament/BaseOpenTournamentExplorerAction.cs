@@ -27,5 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
         protected override bool Check(BLTournamentTicket tournamentTicket) => tournamentTicket.TournamentId != null;
 
         protected abstract ExplorerLink GetExplorerLink(BLGUID tournamentId);
+
+        protected override void Execute(BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

@@ -53,7 +53,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
             // A date earlier than the current local time is a blocking error, not a warning.
             if (propertyName == nameof(ExpirationDate)
                 && ExpirationDate < TimeZoneManager.Instance.GetLocalNow()) {
-                yield return new ValidationError("Expiration date must be greater than the current moment", isWarning: false);
+                yield return new ValidationError("Expiration date must be greater than the current moment");
             }
         }
     }

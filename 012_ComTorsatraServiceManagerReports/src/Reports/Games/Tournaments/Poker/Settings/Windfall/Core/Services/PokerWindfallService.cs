@@ -303,7 +303,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
                 return ListCallResult<BLEntityItem>.EmptyList;
             }
 
-            var result = await this.jackpotRepository.GetJackpotNames(new[] { constants.JackpotType.BountyJackpot });
+            var result = await this.jackpotRepository.GetJackpotNames(new[] { constants.JackpotType.BountyJackpot }, null, null, null);
             return result.IsLoaded ? new ListCallResult<BLEntityItem>(result.Objects.ToList()) : ListCallResult<BLEntityItem>.EmptyList;
         }
 

@@ -77,8 +77,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
                 playerId: playerId,
                 registrationType: registrationType,
                 ticketStartingStack: ticketStartingStack,
-                tournamentStatus: null,
-                tournamentSettingId: tournamentSettingId          
+                tournamentId: null,
+                tournamentSettingsGuid: tournamentSettingId          
             );
 
             return SimplifiedServiceCall.AsyncCallTask(

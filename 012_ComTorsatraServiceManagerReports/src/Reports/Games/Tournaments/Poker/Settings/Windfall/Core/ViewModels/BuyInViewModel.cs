@@ -19,6 +19,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CompPo
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Items;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Windfall.Core.ViewModels
 {

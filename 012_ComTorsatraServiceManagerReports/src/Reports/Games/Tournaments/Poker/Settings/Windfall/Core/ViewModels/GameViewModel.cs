@@ -321,7 +321,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
 		/// </summary>
 		public void InitGameParameters(OperationType operationType)
 		{
-			if (operationType == OperationType.Add || operationType == OperationType.Clone)
+			if (operationType == OperationType.Create || operationType == OperationType.Clone)
 			{
 				foreach (var tournamentType in bean.AvailableTournamentTypes)
 				{

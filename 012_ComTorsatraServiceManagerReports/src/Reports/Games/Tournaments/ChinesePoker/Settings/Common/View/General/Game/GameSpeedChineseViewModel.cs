@@ -93,7 +93,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.ChineseP
         {
             if (propertyName == nameof(FantasyTimeout) && IsEnabledFantasyTimeout && FantasyTimeout == 0)
             {
-                yield return new ValidationError("Fantasy timeout must be greater than 0", isWarning: false);
+                yield return new ValidationError("Fantasy timeout must be greater than 0");
             }
         }
     }

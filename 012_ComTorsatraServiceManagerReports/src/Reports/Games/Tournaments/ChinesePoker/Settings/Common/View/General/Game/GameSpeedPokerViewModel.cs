@@ -27,7 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.ChineseP
         {
             base.SetDefault();
             // Any tourney type other than these three keeps the existing value.
-            if (TourneyType == TourneyTypes.SitAndGo || TourneyType == TourneyTypes.NONE)
+            if (TourneyType == TourneyTypes.SitAndGo || TourneyType == TourneyTypes.Regular)
             {
                 ActionTimeOutInSeconds = 30;
             }

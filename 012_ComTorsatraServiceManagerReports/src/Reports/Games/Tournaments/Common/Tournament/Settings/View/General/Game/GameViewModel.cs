@@ -623,7 +623,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             BlindPositionList = ComboUtils.GetGuidItemViewModels(bean.BlindPositionNames);
             bean.OnWalletChanged += SetGames;
             TournamentType tournamentType = bean.TournamentType;
-            if (bean.OperationType == OperationType.New || bean.OperationType == OperationType.Clone || (bean.OperationType == OperationType.Edit && bean.IsSatellite))
+            if (bean.OperationType == OperationType.Create || bean.OperationType == OperationType.Clone || (bean.OperationType == OperationType.Edit && bean.IsSatellite))
             {
                 bean.OnLoadLevelStructures = SetLevelsStructures;
                 foreach (TournamentType availableTournamentType in bean.AvailableTournamentTypes)

@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tourn
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
 using DevExpress.Mvvm;
 using IMessenger = DevExpress.Mvvm.IMessenger;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.GuaranteedPrize
 {

@@ -62,6 +62,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             tournamentSetting.LateRegistrationProtection = false;
         }
 
+        public override void SetDefault()
+        {
+            OptionChecked = false;
+        }
+
         protected override bool CalcCheckOption(BLBaseTournamentSetting tournamentSetting)
         {
             return tournamentSetting.LateRegistrationProtection;

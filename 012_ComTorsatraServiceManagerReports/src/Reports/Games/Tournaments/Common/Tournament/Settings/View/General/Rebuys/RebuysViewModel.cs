@@ -603,12 +603,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
 
                 case nameof(AllowCompPoints):
                     // compPointsSettings must be set through SetCompPointsSettings before this
-                    // runs, or this throws. The warning is marked fatal, so it blocks even though
-                    // it is a warning.
+                    // runs, or this throws. The message blocks saving, so it is given as an error.
                     if (AllowCompPoints && !compPointsSettings.CompPointsEnabled)
                     {
                         var err = Resources.COMP_POINTS_ARE_DISABLED_ON_SERVER;
-                        yield return new ValidationError(ErrorType.Warning, err, isFatal: true);
+                        yield return new ValidationError(ErrorType.Error, err);
                     }
 
                     break;

@@ -9,6 +9,7 @@ using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using DevExpress.Mvvm;
 using NodaTime;
 using NodaTime.Extensions;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.Schedule.Timeline
 {

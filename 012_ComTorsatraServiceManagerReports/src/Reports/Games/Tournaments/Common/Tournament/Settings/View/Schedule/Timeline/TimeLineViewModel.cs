@@ -193,7 +193,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         {
             this.bean = bean;
             IsReadOnly = bean.IsScheduleSettingsReadOnly;
-            IsCreateMode = bean.OperationType is OperationType.New or OperationType.Clone;
+            IsCreateMode = bean.OperationType is OperationType.Create or OperationType.Clone;
         }
 
         /// <summary>

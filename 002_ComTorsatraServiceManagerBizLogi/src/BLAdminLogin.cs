@@ -40,6 +40,19 @@ namespace Com.Torsatra.ServiceManager.BizLogic
 
       public long SessionTimeout => sessionTimeout;
 
+      /// <summary>
+      /// An admin without faces has every face; a faces admin needs one of the given faces.
+      /// </summary>
+      public bool HasAnyFace(IEnumerable<string> otherFaces)
+      {
+        if (!IsFacesAdmin)
+          return true;
+        foreach (string face in otherFaces)
+          if (System.Array.IndexOf(faces, face) >= 0)
+            return true;
+        return false;
+      }
+
       #region Свойства
 
     private readonly BLBaseGUID adminId;

@@ -36,6 +36,11 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             return GetStringFromList(list, "• ", "\r\n");
         }
 
+        public static string GetStringFromList(this ICollection<string> list, string beforeItem)
+        {
+            return GetStringFromList(list, beforeItem, string.Empty);
+        }
+
         public static string GetStringFromList(ICollection<string> list, string beforeItem, string afterItem)
         {
             StringBuilder result = new StringBuilder();

@@ -98,7 +98,7 @@ namespace Com.Torsatra.ServiceManager.Helpers
         }
 
 
-        public static void ShowErrorMessage(string msg)
+        public static void ShowErrorMessage(this string msg)
         {
             ShowErrorMessage(msg, Resources.COMMON_ERROR);
         }
@@ -136,7 +136,7 @@ namespace Com.Torsatra.ServiceManager.Helpers
             dlg.BeginInvoke(msg, null, null);
         }
 
-        public static void ShowWarningMessage(string msg)
+        public static void ShowWarningMessage(this string msg)
         {
             ShowWarningMessage(msg, MessageBoxButtons.OK);
         }
@@ -152,12 +152,12 @@ namespace Com.Torsatra.ServiceManager.Helpers
             return ShowWarningMessage(msg, MessageBoxButtons.YesNo);
         }
 
-        public static DialogResult ShowWarningMessage(string msg, MessageBoxButtons buttons)
+        public static DialogResult ShowWarningMessage(this string msg, MessageBoxButtons buttons)
         {
             return ShowMessageBox(msg, Resources.COMMON_WARNING, MessageBoxIcon.Warning, buttons);
         }
 
-        public static DialogResult ShowQuestionMessage(string msg)
+        public static DialogResult ShowQuestionMessage(this string msg)
         {
             // Questions without a caption reuse the warning caption resource.
             return ShowQuestionMessage(msg, Resources.COMMON_WARNING);

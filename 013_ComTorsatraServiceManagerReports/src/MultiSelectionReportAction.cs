@@ -67,7 +67,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             Execute((IList<BLBase>)selectedObjects, controller.CurrentServer);
         }
 
-        protected abstract void Execute(IList<BLBase> selectedObjects, IServer server);
+        protected virtual void Execute(IList<BLBase> selectedObjects, IServer server) { }
 
         private static bool IsDeletedInSelection(IReadOnlyList<BLBase> selectedObjects)
         {

@@ -14,7 +14,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         protected ServerTreeAction()
         { }
 
-        protected abstract void Execute(IServer server);
+        protected virtual void Execute(IServer server) { }
 
 
         /// <summary>

@@ -13,8 +13,7 @@ namespace Com.Torsatra.ServiceManager.Tests
 {
     public class AppStartupTests
     {
-        // AppStartup compiles once Reports' MainRegistrator (part 012) does; see part 005's Pending.props.
-        [Fact(Skip = "AppStartup is pending until Reports' MainRegistrator builds")]
+        [Fact]
         public void CancelledLoginEndsTheStartWithoutCreatingApp()
         {
             // The launcher runs in a domain of its own, on its shipped settings (CMClient's

@@ -1395,10 +1395,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// A null transport reads as zero, so the result is never null whatever allowNull says;
         /// GetMoneyNullable keeps the null.
         /// </summary>
-        public static Money GetMoney(this TMoney money, bool extendedPrecision = false, bool allowNull = false)
+        public static Money GetMoney(this TMoney money, bool extendedPrecision = false, bool allowNull = false, bool hideZero = false)
         {
-            // TMoney has no pocket, so Cash is always assumed.
-            return money == null
+            // TMoney has no pocket, so Cash is always assumed. With hideZero a zero amount is kept
+            // without its wallet, and a zero without a wallet is shown blank.
+            return money == null || hideZero && GetDecimal(money.value) == decimal.Zero
                        ? new Money(decimal.Zero, null, PocketType.Cash, false)
                        : new Money(GetDecimal(money.value), money.wallet.GetBaseGUID(), PocketType.Cash, extendedPrecision);
         }

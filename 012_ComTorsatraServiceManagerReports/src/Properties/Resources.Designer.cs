@@ -45,6 +45,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Properties {
             }
         }
         
+        internal static string EDIT_TAGS {
+            get {
+                return ResourceManager.GetString("EDIT_TAGS", resourceCulture);
+            }
+        }
+        
         internal static string ACTIVATE_MISSION {
             get {
                 return ResourceManager.GetString("ACTIVATE_MISSION", resourceCulture);

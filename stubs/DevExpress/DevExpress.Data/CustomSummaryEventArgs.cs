@@ -24,6 +24,5 @@ namespace DevExpress.Data
 
         public object TotalValue { get; set; }
 
-        public bool TotalValueReady { get; set; }
     }
 }

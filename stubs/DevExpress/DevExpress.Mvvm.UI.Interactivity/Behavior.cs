@@ -16,8 +16,6 @@ namespace DevExpress.Mvvm.UI.Interactivity
 
         protected DependencyObject AssociatedObject { get; private set; }
 
-        public bool IsAttached => AssociatedObject != null;
-
         public void Attach(DependencyObject obj)
         {
             if (obj != null && !associatedType.IsInstanceOfType(obj))

@@ -15,9 +15,5 @@ namespace DevExpress.Utils
             keys[index] = name;
         }
 
-        public string GetKeyName(int index)
-        {
-            return keys.TryGetValue(index, out var name) ? name : string.Empty;
-        }
     }
 }

@@ -45,22 +45,6 @@ namespace DevExpress.Utils
 
         public event ToolTipControllerShowEventHandler BeforeShow;
 
-        /// <summary>Asks GetActiveObjectInfo about <paramref name="point"/> of <paramref name="control"/> and shows the answer.</summary>
-        public void ShowFor(Control control, Point point)
-        {
-            var e = new ToolTipControllerGetActiveObjectInfoEventArgs(control, point);
-            GetActiveObjectInfo?.Invoke(this, e);
-            ActiveObject = e.Info?.Object;
-            if (e.Info == null || string.IsNullOrEmpty(e.Info.Text))
-            {
-                toolTip.Hide(control);
-                return;
-            }
-            var show = new ToolTipControllerShowEventArgs { ToolTip = e.Info.Text, SelectedControl = control };
-            BeforeShow?.Invoke(this, show);
-            if (show.Show) toolTip.Show(show.ToolTip, control, point.X, point.Y + 20);
-        }
-
         public void ShowHint(string text, Control control, ToolTipLocation location)
         {
             if (control != null) toolTip.Show(text ?? string.Empty, control, 0, control.Height);

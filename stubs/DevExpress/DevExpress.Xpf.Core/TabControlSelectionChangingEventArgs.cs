@@ -6,12 +6,8 @@ namespace DevExpress.Xpf.Core
     /// <summary>A WPF tab control is about to show another tab; a handler may cancel.</summary>
     public class TabControlSelectionChangingEventArgs : CancelEventArgs
     {
-        public int OldSelectedIndex { get; set; }
-
-        public int NewSelectedIndex { get; set; }
 
         public object OldSelectedItem { get; set; }
 
-        public object NewSelectedItem { get; set; }
     }
 }

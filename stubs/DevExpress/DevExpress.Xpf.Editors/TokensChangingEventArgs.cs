@@ -7,7 +7,6 @@ namespace DevExpress.Xpf.Editors
     /// <summary>Tokens are about to be added or removed; a handler may cancel.</summary>
     public class TokensChangingEventArgs : CancelEventArgs
     {
-        public IList<object> AddedTokens { get; set; } = new List<object>();
 
         public IList<object> RemovedTokens { get; set; } = new List<object>();
 

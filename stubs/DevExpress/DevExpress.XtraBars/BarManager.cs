@@ -65,8 +65,6 @@ namespace DevExpress.XtraBars
 
         public Bar MainMenu { get; set; }
 
-        public Bar StatusBar { get; set; }
-
         public void BeginInit()
         {
         }

@@ -32,8 +32,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
 
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-
         public BorderStyles BorderStyle { get; set; }
 
         public bool AllowFocused { get; set; } = true;

@@ -19,11 +19,5 @@ namespace DevExpress.XtraEditors.Repository
 
         public event DevExpress.XtraEditors.Controls.OpenLinkEventHandler OpenLink;
 
-        /// <summary>Raises <see cref="Click"/> and then <see cref="OpenLink"/> for the link <paramref name="link"/>.</summary>
-        public void RaiseOpenLink(object sender, object link)
-        {
-            Click?.Invoke(sender, System.EventArgs.Empty);
-            OpenLink?.Invoke(sender, new DevExpress.XtraEditors.Controls.OpenLinkEventArgs(link));
-        }
     }
 }

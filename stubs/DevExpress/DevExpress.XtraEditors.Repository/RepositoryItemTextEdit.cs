@@ -35,8 +35,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public string NullValuePrompt { get; set; }
 
-        public bool NullValuePromptShowForEmptyValue { get; set; }
-
         /// <summary>The text shown for <paramref name="value"/>: formatted by the mask when it serves as display format.</summary>
         public override string GetDisplayText(object value)
         {
@@ -63,13 +61,5 @@ namespace DevExpress.XtraEditors.Repository
 
         public event DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler FormatEditValue;
 
-        /// <summary>The text shown for a value, after the <see cref="FormatEditValue"/> handlers.</summary>
-        public string FormatEditValueText(object value)
-        {
-            if (FormatEditValue == null) return GetDisplayText(value);
-            var e = new DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs(value);
-            FormatEditValue(this, e);
-            return System.Convert.ToString(e.Value);
-        }
     }
 }

@@ -8,6 +8,5 @@ namespace DevExpress.XtraEditors.TableLayout
 
         public int PaddingLeft { get; set; }
 
-        public int PaddingRight { get; set; }
     }
 }

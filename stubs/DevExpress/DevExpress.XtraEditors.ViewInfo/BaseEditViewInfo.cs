@@ -21,8 +21,6 @@ namespace DevExpress.XtraEditors.ViewInfo
 
         public Rectangle ContentRect { get; protected set; }
 
-        public Rectangle FocusRect => fFocusRect;
-
         public string DisplayText { get; set; }
 
         public object EditValue { get; set; }

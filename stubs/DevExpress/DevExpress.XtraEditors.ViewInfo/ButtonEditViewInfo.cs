@@ -14,8 +14,6 @@ namespace DevExpress.XtraEditors.ViewInfo
         {
         }
 
-        public EditorButtonPainter ButtonPainter => buttonPainter ?? (buttonPainter = CreateButtonPainter());
-
         protected virtual EditorButtonPainter CreateButtonPainter()
         {
             return new EditorButtonPainter(new UltraFlatButtonObjectPainter());

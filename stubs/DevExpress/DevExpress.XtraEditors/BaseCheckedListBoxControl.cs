@@ -29,6 +29,20 @@ namespace DevExpress.XtraEditors
             base.OnItemCheck(ice);
         }
 
+        /// <summary>Raised for each item drawn; a handler that sets Handled draws the item itself.</summary>
+        public new event ListBoxDrawItemEventHandler DrawItem;
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (DrawItem != null && e.Index >= 0 && e.Index < base.Items.Count)
+            {
+                var args = new ListBoxDrawItemEventArgs(new DevExpress.Utils.Drawing.GraphicsCache(e.Graphics), new DevExpress.Utils.AppearanceObject(), e.Bounds, base.Items[e.Index], e.Index, e.State);
+                DrawItem(this, args);
+                if (args.Handled) return;
+            }
+            base.OnDrawItem(e);
+        }
+
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
 }

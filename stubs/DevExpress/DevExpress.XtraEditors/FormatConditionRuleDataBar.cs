@@ -25,13 +25,5 @@ namespace DevExpress.XtraEditors
             catch (System.Exception e) when (e is System.FormatException || e is System.InvalidCastException) { return null; }
         }
 
-        /// <summary>The share (0..1) of the bar a value fills.</summary>
-        public decimal GetBarShare(object value)
-        {
-            var number = ConvertToNumeric(value);
-            if (number == null || Maximum == Minimum) return 0;
-            var share = (number.Value - Minimum) / (Maximum - Minimum);
-            return share < 0 ? 0 : share > 1 ? 1 : share;
-        }
     }
 }

@@ -21,6 +21,5 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 
         public bool InDataRow => InRow && RowHandle >= 0;
 
-        public bool InColumn => HitTest == GridHitTest.Column;
     }
 }

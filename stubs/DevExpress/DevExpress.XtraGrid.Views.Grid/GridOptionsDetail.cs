@@ -6,6 +6,5 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool ShowDetailTabs { get; set; } = true;
 
-        public bool EnableMasterViewMode { get; set; } = true;
     }
 }

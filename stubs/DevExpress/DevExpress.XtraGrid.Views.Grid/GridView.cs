@@ -125,24 +125,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
 
-        /// <summary>Runs the custom summary of a column over the rows: start, each value, finalize.</summary>
-        public object CalculateCustomSummary(GridColumn column)
-        {
-            if (CustomSummaryCalculate == null) return null;
-            var start = new DevExpress.Data.CustomSummaryEventArgs(DevExpress.Data.CustomSummaryProcess.Start, null, DevExpress.XtraGrid.GridControl.InvalidRowHandle, null);
-            CustomSummaryCalculate(this, start);
-            var total = start.TotalValue;
-            for (var i = 0; i < RowCount; i++)
-            {
-                var e = new DevExpress.Data.CustomSummaryEventArgs(DevExpress.Data.CustomSummaryProcess.Calculate, GetRowCellValue(i, column), i, null) { TotalValue = total };
-                CustomSummaryCalculate(this, e);
-                total = e.TotalValue;
-            }
-            var end = new DevExpress.Data.CustomSummaryEventArgs(DevExpress.Data.CustomSummaryProcess.Finalize, null, DevExpress.XtraGrid.GridControl.InvalidRowHandle, null) { TotalValue = total };
-            CustomSummaryCalculate(this, end);
-            return end.TotalValue;
-        }
-
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
 
         /// <summary>The field shown in a row's preview section.</summary>

@@ -12,8 +12,6 @@ namespace DevExpress.XtraGrid.Views.Tile.ViewInfo
 
         public TileViewItemInfo ItemInfo { get; set; }
 
-        public bool InItem => ItemInfo != null;
-
         public DevExpress.XtraEditors.TileControlHitTest HitTest { get; set; }
     }
 }

@@ -79,10 +79,5 @@ namespace DevExpress.XtraGrid.Views.Tile
             ItemClick?.Invoke(this, new TileViewItemClickEventArgs(new TileViewItem(rowHandle)));
         }
 
-        /// <summary>Clicks a context button of a row's tile.</summary>
-        public void PerformContextButtonClick(ContextItem item, int rowHandle)
-        {
-            ContextButtonClick?.Invoke(this, new ContextItemClickEventArgs(item, new TileViewItem(rowHandle)));
-        }
     }
 }

@@ -8,6 +8,5 @@ namespace DevExpress.XtraTab
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
 
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 }

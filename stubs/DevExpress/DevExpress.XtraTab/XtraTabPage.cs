@@ -19,6 +19,9 @@ namespace DevExpress.XtraTab
             set { ToolTipText = value; }
         }
 
+        /// <summary>The picture shown in the page header beside its text.</summary>
+        public System.Drawing.Image Image { get; set; }
+
         public bool PageEnabled
         {
             get { return Enabled; }

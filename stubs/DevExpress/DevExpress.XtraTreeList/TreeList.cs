@@ -187,13 +187,13 @@ namespace DevExpress.XtraTreeList
             return node;
         }
 
-        /// <summary>Adds a node as <see cref="AppendNode(object, TreeListNode)"/> does, keeping <paramref name="tag"/> as its Tag.</summary>
         /// <summary>Makes a node for <see cref="AppendNode(object, TreeListNode)"/>; a derived list makes its own kind.</summary>
         protected virtual TreeListNode CreateNode(int nodeID, TreeListNodes owner, object tag)
         {
             return new TreeListNode(nodeID, owner);
         }
 
+        /// <summary>Adds a node as <see cref="AppendNode(object, TreeListNode)"/> does, keeping <paramref name="tag"/> as its Tag.</summary>
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
         {
             var node = AppendNode(nodeData, parentNode);
@@ -294,7 +294,16 @@ namespace DevExpress.XtraTreeList
             {
                 syncing = false;
             }
-            if (focused != null && IsShown(focused)) SelectedNode = focused.ViewNode;
+            if (focused == null || !IsShown(focused)) return;
+            focusing = true;
+            try
+            {
+                SelectedNode = focused.ViewNode;
+            }
+            finally
+            {
+                focusing = false;
+            }
         }
 
         private static void Fill(TreeNodeCollection target, TreeListNodes source)
@@ -619,14 +628,6 @@ namespace DevExpress.XtraTreeList
             var e = new GetNodeDisplayValueEventArgs(column, node) { Value = node.GetValue(column) };
             GetNodeDisplayValue?.Invoke(this, e);
             return Convert.ToString(e.Value);
-        }
-
-        /// <summary>Compares two nodes by a column, through <see cref="CompareNodeValues"/> when handled.</summary>
-        public int CompareNodes(TreeListNode node1, TreeListNode node2, TreeListColumn column)
-        {
-            var e = new CompareNodeValuesEventArgs(node1, node2, node1.GetValue(column), node2.GetValue(column), column);
-            CompareNodeValues?.Invoke(this, e);
-            return e.Result;
         }
 
         /// <summary>Asks <see cref="BeforeDragNode"/> whether a node may be dragged.</summary>

@@ -297,7 +297,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
 
 		private OtherAccessRuleNavigationService CreateAccessRuleNavigationService(BLBaseGUID accessRuleType)
 		{
-			return new OtherAccessRuleNavigationService(server, new[] { accessRuleType });
+			return new OtherAccessRuleNavigationService(server, new[] { accessRuleType }, null);
 		}
 
 		/// <summary>

@@ -58,7 +58,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Statistics
 			GainLossMetric = constants.PlayerMetricsTypes.GainLoss;
 			GameCurrencyDimension = constants.MetricsDimensionTypes.Wallet;
 
-			BLBaseGUID dataFilterGuid = constants.UserAccessAreas.StatisticsDataFilter;
+			dataFilterGuid = constants.UserAccessAreas.StatisticsDataFilter;
 			// The statistics data-filter area is the only creatable type and also the preselected
 			// one.
 			BLBaseGUID[] creatableAccessAreasTypes = { dataFilterGuid };

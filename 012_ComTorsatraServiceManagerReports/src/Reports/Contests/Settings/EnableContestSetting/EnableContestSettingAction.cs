@@ -49,6 +49,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.EnableCo
             window.Show();
         }
 
-        protected override void Execute(BLBase selectedObject) => throw new NotSupportedException();
     }
 }

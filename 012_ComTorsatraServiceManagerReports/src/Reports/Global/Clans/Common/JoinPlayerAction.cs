@@ -44,7 +44,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Common
             // The search is limited to users of player type with active status, scoped to this
             // clan and its face.
             BLUserTypeAndStatuses userFilter = new BLUserTypeAndStatuses(
-                constants.UserTypes.Player, constants.PlayerStatus.Active);
+                constants.UserTypes.Player, new[] { constants.PlayerStatus.Active });
             FindUserService findService = new FindUserService(
                 new[] {userFilter}, clanReport.Guid, clanReport.Face, server);
             // One messenger is shared by the search and join view models, so a player selection

@@ -31,8 +31,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.GameTemplates
 			IServer server = selectedObject.Server;
 			// Users without the edit permission get the window in read-only mode.
 			OperationType operationType = PermissionsUtils.Check("Edit clan game template", server)
-				? OperationType.Editing
-				: OperationType.ReadOnly;
+				? OperationType.Edit
+				: OperationType.View;
 			var service = new GameTemplateService(server);
 			// A single messenger is shared by the stakes navigation service and the view model so
 			// they can message each other.

@@ -1,5 +1,7 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl;
 
@@ -19,6 +21,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
             : base(server)
         {
         }
+
+        protected BLSessionData SessionData => SessionDataCache.Instance[TargetServer];
+
+        protected BLConstants Constants => SessionData.Constants;
 
         /// <summary>
         /// Filters without a help page give null.

@@ -201,6 +201,11 @@ internal abstract partial class BLBaseReportFilterView
         return string.Format(formatProvider, RANGE_FORMAT, FormatValue(from), FormatValue(to));
     }
 
+    /// <summary>
+    /// A bound is written as it is; the format provider of the range call formats it.
+    /// </summary>
+    private static object? FormatValue(object? value) => value;
+
     private static string? FormatRange(BLReadOnlyDateTimeRange range, IFormatProvider? formatProvider = null)
     {
         return FormatRange(range.From, range.To, formatProvider);

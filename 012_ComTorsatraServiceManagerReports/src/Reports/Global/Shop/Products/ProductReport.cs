@@ -28,7 +28,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products
         public ProductReport(TProductListItem transport, IServer server) : base(transport, server)
         {
             // Removed rows keep only base fields. The properties below stay at their defaults.
-            if (StatusState == ObjectStatus.Removed)
+            if (StatusState == ObjectStatus.Deleted)
             {
                 return;
             }

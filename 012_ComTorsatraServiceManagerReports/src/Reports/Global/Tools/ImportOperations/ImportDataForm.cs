@@ -84,7 +84,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.ImportOperati
         // After validation the comment field appears and both import and re-upload become
         // available.
         ShowCommentControl();
-        SetTextLabel(ValidationText, infoMessage: true);
+        SetTextLabel(ValidationText, successfulValidation: true);
 
         EnableImport = true;
         EnableUpload = true;

@@ -23,7 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News
     protected BLNewsListItem(TNewsListItem transport, IServer server) : base(transport, server)
     {
       // Deleted rows keep only base data; every property below stays at its default.
-      if (StatusState == ObjectStatus.maDeleted)
+      if (StatusState == ObjectStatus.Deleted)
         return;
 
       // Actual publish date wins over planned; a planned-only date is marked as planned, and

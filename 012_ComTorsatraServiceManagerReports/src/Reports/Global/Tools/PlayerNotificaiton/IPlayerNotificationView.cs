@@ -55,6 +55,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.PlayerNotific
         Finished,
         [EnumDescription("MessageStatus_Scheduled")]
         Scheduled,
+        [EnumDescription("MessageStatus_Draft")]
+        Draft,
 
     }
 

@@ -11,6 +11,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Searc
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Search.Tournament;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.InternalLinks;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using System;
 using System.Collections.Generic;

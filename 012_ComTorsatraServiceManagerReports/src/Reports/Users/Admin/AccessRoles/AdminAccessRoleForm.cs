@@ -18,7 +18,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.ViewInfo;
-using TreeListCellToolTipInfo = DevExpress.XtraTreeList.ViewInfo.TreeListCellToolTipInfo;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Admin.AccessRoles
 {

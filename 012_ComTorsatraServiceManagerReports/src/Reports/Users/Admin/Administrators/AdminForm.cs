@@ -24,7 +24,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.ViewInfo;
 using DevExpress.XtraEditors.Controls;
 using Com.Torsatra.ServiceManager.General;
-using TreeListCellToolTipInfo = DevExpress.XtraTreeList.ViewInfo.TreeListCellToolTipInfo;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Admin.Administrators
 {

@@ -17,7 +17,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents
             return "Approve document";
         }
 
-        protected override string Permission => "Approve attached documents";
+        protected override string Permission => "Manage attached documents";
 
         protected override bool CheckState(IList<BLBase> selectedObjects)
         {
@@ -36,7 +36,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents
             new ApproveDocumentWindow(viewModel).ShowDialog();
         }
 
-        protected override void Execute(IList<BLBase> selectedObjects, IServer server) => throw new System.NotSupportedException();
 
         private static IReadOnlyList<AttachedDocumentReport> GetExecutable(IEnumerable<BLBase> objects)
         {

@@ -19,7 +19,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents
             return "Attach document";
         }
 
-        protected override string Permission => "Attach documents";
+        protected override string Permission => "Attach documents to player account";
 
         protected override async void Execute(IController controller)
         {
@@ -39,6 +39,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents
             new AttachDocumentWindow(viewModel).ShowDialog();
         }
 
-        protected override void Execute(IServer server) => throw new System.NotSupportedException();
     }
 }

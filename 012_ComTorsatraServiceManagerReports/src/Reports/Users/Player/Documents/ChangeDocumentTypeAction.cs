@@ -28,7 +28,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents
             }
         }
 
-        protected override string Permission => "Change attached document type";
+        protected override string Permission => "Manage attached documents";
 
         protected override bool CheckState(BLBase selectedObject)
         {
@@ -41,6 +41,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents
                 controller.CurrentReportContext.ReloadReport();
         }
 
-        protected override void Execute(BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

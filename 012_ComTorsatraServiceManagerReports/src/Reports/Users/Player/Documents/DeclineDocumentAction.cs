@@ -16,7 +16,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents
             return "Decline document";
         }
 
-        protected override string Permission => "Decline attached documents";
+        protected override string Permission => "Manage attached documents";
 
         protected override IReadOnlyList<AttachedDocumentReport> GetExecutableObjects(IEnumerable<AttachedDocumentReport> objects, IServer server)
         {

@@ -49,6 +49,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestricti
 
         #endregion
 
-        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

@@ -35,6 +35,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.InactivitySet
                 OpenObjectManager.Instance.OpenObject(obj);
         }
 
-        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

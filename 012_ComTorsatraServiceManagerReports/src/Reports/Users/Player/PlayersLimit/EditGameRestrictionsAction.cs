@@ -38,6 +38,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PlayersLimit
 			new GameRestrictionsActionLogic(restriction.Player, server, controller.CurrentReportContext, hasPermissions).Call();
 		}
 
-		protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
 	}
 }

@@ -24,7 +24,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Verification
             return "Verify player";
         }
 
-        protected override string Permission => "Verify player";
+        protected override string Permission => "Verify player data";
 
         public override ActionState CheckActionState(ActionArgs args)
         {
@@ -42,6 +42,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Verification
             new VerificationService(server).VerifyPlayer(playerId, contextMenue);
         }
 
-        protected override void Execute(IServer server) => throw new System.NotSupportedException();
     }
 }

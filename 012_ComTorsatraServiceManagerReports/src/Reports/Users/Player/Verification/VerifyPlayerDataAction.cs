@@ -38,6 +38,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Verification
             new VerificationService(server).VerifyPlayer(summaryInfo.Player.Guid, false);
         }
 
-        protected override void Execute(IServer server) => throw new System.NotSupportedException();
     }
 }

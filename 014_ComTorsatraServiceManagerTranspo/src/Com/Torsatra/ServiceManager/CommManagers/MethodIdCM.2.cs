@@ -38,6 +38,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers {
 		public static readonly MethodId ACTIVATE_CLAN_MEMBERS = CreateMethodId("activateClanMembers");
 		public static readonly MethodId ACTIVATE_GEO_IP_PROVIDER = CreateMethodId("activateGeoIpProvider");
 		public static readonly MethodId ACTIVATE_PREPAID_CARDS = CreateMethodId("activatePrepaidCards");
+		public static readonly MethodId ACTIVATE_PROMOTION = CreateMethodId("activatePromotion");
 		public static readonly MethodId ADD_CONTEST_PARTICIPANT = CreateMethodId("addContestParticipant");
 		public static readonly MethodId ADD_LOTTERY_PRIZE_PAYMENT = CreateMethodId("addLotteryPrizePayment");
 		public static readonly MethodId ADD_PLAYER_DOCUMENT = CreateMethodId("addPlayerDocument");

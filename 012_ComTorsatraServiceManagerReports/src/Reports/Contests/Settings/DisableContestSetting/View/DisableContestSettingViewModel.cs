@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Leaderboards;
+using LeaderboardsList = Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Leaderboards.LeaderboardsList;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.DisableContestSetting.View

@@ -37,8 +37,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Room
             gameMachinesNumber = 0;
             coinValue = Game_Constants.GameMachineConsts.MIN_COIN_VALUE;
             name = string.Empty;
-            // Created with is_enumerable set, like the filter's selector on the same dictionary.
-            usedGameParameters = TLConverter.GetTypesSelector("DYID_USED_GAME_PARAMETERS", server, is_enumerable: true);
+            // Like the filter's selector on the same dictionary, it starts on the first entry.
+            usedGameParameters = TLConverter.GetTypesSelector("DYID_USED_GAME_PARAMETERS", server);
         }
 
         /// <summary>

@@ -249,9 +249,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cre
 			TWithdrawalFilter filter = (TWithdrawalFilter)(object)baseFilter;
 			filter.userLogin = TLConverter.PrepareString(userLogin);
 			filter.initiators = ConvertInitiatorFilters(InitiatorFilters);
-			// Only statuses pass includeNothingSelected: false. The other selectors use the
+			// Only statuses pass checkNone: false. The other selectors use the
 			// converter default, so an empty selection may convert differently.
-			filter.statuses = TLConverter.PrepareGUIDArray(statuses, includeNothingSelected: false);
+			filter.statuses = TLConverter.PrepareGUIDArray(statuses, checkAll: true, checkNone: false);
 			filter.cashoutId = TLConverter.PrepareGuid(cashoutId);
 			filter.faces = TLConverter.PrepareNetworkNamesArray(networkNames);
 			filter.paymentSystemTypes = TLConverter.PrepareGUIDArray(paymentSystemTypes);

@@ -24,9 +24,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filte
 
 		#region Properties
 
-		public (bool IsAll, IReadOnlyList<string> Items)? Face { get; }
+		public (bool all, IReadOnlyList<string> data)? Face { get; }
 
-		public (bool IsAll, IReadOnlyList<string> Items)? LimitTypes { get; }
+		public (bool all, IReadOnlyList<string> data)? LimitTypes { get; }
 
 		public string Limits { get; }
 

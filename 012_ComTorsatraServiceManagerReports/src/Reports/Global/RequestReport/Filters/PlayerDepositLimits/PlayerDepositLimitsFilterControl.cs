@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
@@ -301,7 +302,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filte
 
 			currencyLabelControl.Text = currency;
 
-			CheckedComboHelper.AddComboDictionaryItems(filter.LimitTypes, limitTypeCheckedComboBoxEdit);
+			CheckedComboHelper.AddComboDictionaryItems<BLBaseGUID>(filter.LimitTypes, limitTypeCheckedComboBoxEdit);
 
 			ShowAll = filter.ShowAll;
 
@@ -353,7 +354,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filte
 			{
 				_filter.Limits.From = LimitAmountFrom;
 				_filter.Limits.To = LimitAmountTo;
-				CheckedComboHelper.SelectItems(_filter.LimitTypes, limitTypeCheckedComboBoxEdit);
+				CheckedComboHelper.SelectItems<BLBaseGUID>(_filter.LimitTypes, limitTypeCheckedComboBoxEdit);
 				_filter.ShowAll = false;
 			}
 

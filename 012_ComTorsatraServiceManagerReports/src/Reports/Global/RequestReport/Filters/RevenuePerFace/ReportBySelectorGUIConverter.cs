@@ -18,8 +18,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filte
 
         public ReportBySelectorGUIConverter()
         {
-            monthsConverter = DateRangeGuiConverterFactory.Create("MMMM yyyy", eOptions: 0);
-            periodConverter = DateTimeRangeGuiConverterFactory.Create(null, eOptions: 0);
+            monthsConverter = DateRangeGuiConverterFactory.Create("MMMM yyyy", options: 0);
+            periodConverter = DateTimeRangeGuiConverterFactory.Create(null, options: 0);
             control = new ReportByControl(monthsConverter.Control, periodConverter.Control);
         }
 

@@ -38,7 +38,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filte
             if (!bean.IsMultipleGeneralWallets)
                 view.ShowInclude(false);
 
-            view.AddFilterTypes(filter.FilterType.Dictionary);
+            view.AddFilterTypes((IDictionary<BLBaseGUID, string>)filter.FilterType.Dictionary);
 
             view.AddFaces(filter.Face.GroupedItems);
             view.AddWallets(filter.Wallet.Wallets);

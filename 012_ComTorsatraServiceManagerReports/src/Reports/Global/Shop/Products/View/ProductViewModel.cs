@@ -153,7 +153,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.View 
         PriceProperties = priceTypeViewModel.Save(),
         ProductType = productType,
         ProductProperties = productTypeViewModel.Save(),
-        Status = activateNow ? ProductStatus.Active : ProductStatus.Inactive
+        Status = activateNow ? ProductStatus.Active : ProductStatus.Disabled
       };
 
       var response = await repository.SetProduct(product);

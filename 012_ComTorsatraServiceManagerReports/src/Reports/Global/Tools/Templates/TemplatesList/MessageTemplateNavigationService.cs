@@ -44,7 +44,7 @@ internal class MessageTemplateNavigationService
 
 	public void Edit(BLBaseGUID templateId, Action<bool, BLTemplate> action)
 	{
-		EmailTemplateActionLogic emailTemplateActionLogic = new EmailTemplateActionLogic(templateId, readOnly: false, server);
+		EmailTemplateActionLogic emailTemplateActionLogic = new EmailTemplateActionLogic(templateId, isReadonly: false, server);
 		if (action != null)
 		{
 			emailTemplateActionLogic.AfterSaving += action;
@@ -54,7 +54,7 @@ internal class MessageTemplateNavigationService
 
 	public void View(BLBaseGUID templateId)
 	{
-		EmailTemplateActionLogic emailTemplateActionLogic = new EmailTemplateActionLogic(templateId, readOnly: true, server);
+		EmailTemplateActionLogic emailTemplateActionLogic = new EmailTemplateActionLogic(templateId, isReadonly: true, server);
 		emailTemplateActionLogic.Call();
 	}
 

@@ -138,7 +138,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Summar
             new MakeUserWalletPreferredActionLogic((BLAgentWallet)selectedObject, controller.CurrentReportContext).Call();
         }
 
-        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 
     internal class SetAgentWalletVisibilityAction : SingleSelectionAction {
@@ -165,6 +164,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Summar
             new SetUserWalletVisibilityActionLogic((BLAgentWallet)selectedObject, controller.CurrentReportContext).Call();
         }
 
-        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

@@ -12,6 +12,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.Refe
 
 		protected override string Permission => "Activate agent-player link (Agent Explorer)";
 
-		protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
 	}
 }

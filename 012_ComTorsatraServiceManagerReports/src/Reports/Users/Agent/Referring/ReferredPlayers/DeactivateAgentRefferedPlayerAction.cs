@@ -10,6 +10,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.Refe
 
         protected override string Permission => "Deactivate agent-player link (Agent Explorer)";
 
-        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

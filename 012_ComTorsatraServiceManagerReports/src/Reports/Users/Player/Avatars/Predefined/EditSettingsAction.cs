@@ -34,6 +34,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Prede
 			};
 		}
 
-		protected override void Execute(BizLogic.IServer server) => throw new System.NotSupportedException();
 	}
 }

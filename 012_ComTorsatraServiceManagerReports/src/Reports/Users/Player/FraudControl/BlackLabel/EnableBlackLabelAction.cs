@@ -25,6 +25,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.
             return !((BLBlackLableSettings) selectedObject).CheckBlackLabel;
         }
 
-        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

@@ -54,6 +54,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.P2PTransfers.
 
         #endregion
 
-        protected override void Execute(System.Collections.Generic.IList<BizLogic.BLBase> selectedObjects, BizLogic.IServer server) => throw new System.NotSupportedException();
     }
 }

@@ -31,6 +31,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Settings.Bonu
 				depositBonusSetting.Server, controller.CurrentReportContext).Call();
 		}
 
-		protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
 	}
 }

@@ -13,6 +13,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Settings.Sett
         protected override string Permission => "Disable player email settings (Player Explorer)";
         protected override bool Enable => false;
 
-        protected override void Execute(System.Collections.Generic.IList<BizLogic.BLBase> selectedObjects, BizLogic.IServer server) => throw new System.NotSupportedException();
     }
 }

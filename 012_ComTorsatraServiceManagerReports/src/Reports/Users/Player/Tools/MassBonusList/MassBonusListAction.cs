@@ -36,6 +36,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Tools.MassBon
 			new MassBonusListActionLogic(filter, controller.CurrentServer).Call();
 		}
 
-		protected override void Execute(System.Collections.Generic.IList<BizLogic.BLBase> selectedObjects, BizLogic.IServer server) => throw new System.NotSupportedException();
 	}
 }

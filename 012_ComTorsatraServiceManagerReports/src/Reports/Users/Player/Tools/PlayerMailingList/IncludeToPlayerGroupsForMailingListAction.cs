@@ -26,6 +26,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Tools.PlayerM
 			new IncludeToPlayerGroupsActionLogic(players, server).Call();
 		}
 
-		protected override void Execute(System.Collections.Generic.IList<BizLogic.BLBase> selectedObjects, BizLogic.IServer server) => throw new System.NotSupportedException();
 	}
 }

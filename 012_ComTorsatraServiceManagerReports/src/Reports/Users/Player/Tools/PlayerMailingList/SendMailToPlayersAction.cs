@@ -32,6 +32,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Tools.PlayerM
             new PlayersMailingListActionLogic(filter, server).Call();
         }
 
-        protected override void Execute(System.Collections.Generic.IList<BizLogic.BLBase> selectedObjects, BizLogic.IServer server) => throw new System.NotSupportedException();
     }
 }

@@ -12,6 +12,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
             get { return "Activate affiliate-affiliate link (Affiliate Explorer)"; }
         }
 
-        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

@@ -17,6 +17,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
             get { return "Deactivate affiliate-affiliate link (Affiliate Explorer)"; }
         }
 
-        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

@@ -15,6 +15,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
         /// </summary>
         protected override string Permission => "Deactivate affiliate-player link (Affiliate Explorer)";
 
-        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

@@ -45,6 +45,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Settings.A
             action.Call();
         }
 
-        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

@@ -36,6 +36,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Tools.Affi
             new AffiliatesMailingListActionLogic(filter, server).Call();
         }
 
-        protected override void Execute(System.Collections.Generic.IList<BizLogic.BLBase> selectedObjects, BizLogic.IServer server) => throw new System.NotSupportedException();
     }
 }

@@ -18,6 +18,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         /// </summary>
         protected override string Permission => "View detailed hands history";
 
-        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

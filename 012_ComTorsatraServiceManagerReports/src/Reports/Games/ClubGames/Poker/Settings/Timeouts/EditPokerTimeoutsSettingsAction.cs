@@ -58,7 +58,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
 			execForm.Show();
 		}
 
-		protected override void Execute(BLBase selectedObject) => throw new System.NotSupportedException();
 		#endregion
 	}
 }

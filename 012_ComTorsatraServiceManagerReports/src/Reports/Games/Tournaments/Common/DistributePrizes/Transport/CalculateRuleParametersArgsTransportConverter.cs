@@ -16,8 +16,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.D
 			var ruleConverter = new PrizesDistributionRuleEnumConverter(SessionDataCache.Instance[server].Constants.PrizesDistributionRules);
 			return new TCanceledTournamentCalculateRuleParametersArgs
 			{
-				distributionRule = PrepareGuid(ruleConverter.CreateId(args.Rule)),
-				tournamentGuid = PrepareGuid(args.TournamentId),
+				distributionRule = TLConverter.PrepareGuid(ruleConverter.CreateId(args.Rule)),
+				tournamentGuid = TLConverter.PrepareGuid(args.TournamentId),
 				config = RuleConfigTransportConverter.CreateTransport(args.Config)
 			};
 		}

@@ -6,6 +6,7 @@ using System.Windows.Input;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.DistributePrizes.CanceledPlayers.View;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.DistributePrizes.TournamentState;
@@ -75,7 +76,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.D
 			// during the screen's lifetime.
 			ViewSettingCommand = new DelegateCommand(openSettingAction, () => openSettingEnabled);
 			ViewSettingEnabled = openSettingEnabled;
-			PeriodTypeList = GetItemViewModels((IReadOnlyDictionary<DatePeriod, string>)new Dictionary<DatePeriod, string>
+			PeriodTypeList = ComboUtils.GetItemViewModels((IReadOnlyDictionary<DatePeriod, string>)new Dictionary<DatePeriod, string>
 			{
 				{ DatePeriod.Minute, "Minutes" },
 				{ DatePeriod.Hour, "Hours" },
@@ -181,12 +182,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.D
 				
 				if (result.LogicErrors.Any())
 				{
-					ShowLogicErrorMessages(result.LogicErrors);
+					GUIUtils.ShowLogicErrorMessages(result.LogicErrors);
 				}
 			}
 			catch (Exception e)
 			{
-				ProcessError(e);
+				MessageHelper.ProcessError(e);
 			}
 			// Not in a finally block, so it is reached only because the catch above handles every
 			// exception.
@@ -206,7 +207,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.D
 
 			// Every allowed rule must have an entry in RuleNames, or the indexer throws; the
 			// allowed list must not be null.
-			RulesList = GetItemViewModels((IDictionary<PrizesDistributionRule, string>)state.AllowedDistributionRules.ToDictionary(x => x, x => data.RuleNames[x]));
+			RulesList = ComboUtils.GetItemViewModels((IDictionary<PrizesDistributionRule, string>)state.AllowedDistributionRules.ToDictionary(x => x, x => data.RuleNames[x]));
 
 			// Default rule: ticket-for-surviving structures return contributions; otherwise the
 			// default depends on whether the prize zone was reached.
@@ -283,7 +284,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.D
 			}
 			catch (Exception e)
 			{
-				ProcessError(e);
+				MessageHelper.ProcessError(e);
 			}
 		}
 

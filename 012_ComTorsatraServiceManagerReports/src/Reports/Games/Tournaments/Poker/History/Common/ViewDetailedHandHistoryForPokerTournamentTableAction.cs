@@ -31,6 +31,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
                 table.Server);
         }
 
-        protected override void Execute(BLBase selectedObject) => throw new NotSupportedException();
     }
 }

@@ -26,6 +26,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
             );
         }
 
-        protected override void Execute(BLBase selectedObject) => throw new NotSupportedException();
     }
 }

@@ -36,5 +36,4 @@ internal class ExploreOpponentAction : MultiSelectionReportAction
             controller);
     }
 
-    protected override void Execute(IList<BLBase> selectedObjects, IServer server) => throw new System.NotSupportedException();
 }}

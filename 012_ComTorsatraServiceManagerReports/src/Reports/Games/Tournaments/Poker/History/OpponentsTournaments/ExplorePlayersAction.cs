@@ -38,5 +38,4 @@ internal class ExplorePlayersAction : MultiSelectionReportAction
             controller);
     }
 
-    protected override void Execute(IList<BLBase> selectedObjects, IServer server) => throw new System.NotSupportedException();
 }}

@@ -37,5 +37,4 @@ internal class ExploreTournamentAction : MultiSelectionReportAction
             controller);
     }
 
-    protected override void Execute(IList<BLBase> selectedObjects, IServer server) => throw new System.NotSupportedException();
 }}

@@ -24,6 +24,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
             DetailedHandHistoryService.ViewTournamentPlayerHandHistory(tournament.Guid, tournamentPlayer.Guid, tournamentPlayer.Entry, tournamentPlayer.Server);
         }
 
-        protected override void Execute(BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

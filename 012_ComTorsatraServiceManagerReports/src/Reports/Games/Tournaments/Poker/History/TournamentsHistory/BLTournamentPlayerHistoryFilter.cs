@@ -176,7 +176,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 			};
 			filter.hud = Hud;
 			// The false argument is passed as given to PrepareArray for the statistics selection.
-			filter.statistics = TLConverter.PrepareArray(Statistics, false);
+			filter.statistics = TLConverter.PrepareArray<string>(Statistics, false);
 
 			// The base fills the shared filter fields last, after the poker-specific ones are set.
 			return base.InitFilter(baseFilter);

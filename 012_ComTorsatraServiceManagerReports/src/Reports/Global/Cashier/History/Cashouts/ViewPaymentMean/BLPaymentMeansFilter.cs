@@ -129,7 +129,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cas
             paymentMeansListFilter.pmNumber = TLConverter.PrepareString(PaymentMeansNumber);
             paymentMeansListFilter.type = TLConverter.PrepareGUIDArray(paymentMeansType);
             // Only the date part of the range is sent.
-            paymentMeansListFilter.lastDeposit = TLConverter.PrepareDateRange(LastDeposit, includeTime: false);
+            paymentMeansListFilter.lastDeposit = TLConverter.PrepareDateRange(LastDeposit, hasTime: false);
             paymentMeansListFilter.status = TLConverter.PrepareGUIDArray(PaymentMeansStatus);
 
             // Fresh transport objects are created before copying so the upload data always has a

@@ -241,7 +241,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Tables.Settin
             DisconnectionViewModel.EnableOption(template.DisconnectionProtection);
             DisconnectionViewModel.EnableRequiredOption(template.DisconnectionProtection);
 
-            var accessRuleItem = new AccessRuleItemViewModel(template.UserAccessRuleId, template.UserAccessRuleName);
+            var accessRuleItem = new AccessRuleItemViewModel(template.UserAccessRuleId, template.UserAccessRuleName, false);
             AccessRuleViewModel.Items = new ObservableCollection<AccessRuleItemViewModel> { accessRuleItem };
             AccessRuleViewModel.SelectedItem = accessRuleItem;
 

@@ -24,6 +24,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transf
             new CreateTransferBetweenAgentsActionLogic(refAgent, agent).Call();
         }
 
-        protected override void Execute(BizLogic.BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

@@ -63,7 +63,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transf
             bean.TransferAmount = 0;
             bean.FormatProvider = SessionDataCache.Instance.GetServerFormatProvider(server);
             var directionTypes = Dictionaries.AllDictionaries.Instance.GetDictionary("DYID_TRANSFER_DIRECTION_TYPES", server);
-            bean.TransferTypesItems = ComboHelper.CreateComboDictionaryItems<BLBaseGUID, string>(directionTypes);
+            bean.TransferTypesItems = ComboHelper.CreateComboDictionaryItems((System.Collections.Generic.IDictionary<BLBaseGUID, string>)directionTypes);
 
             var trForm = new TransferToPlayerForm(bean);
             trForm.Show();

@@ -55,7 +55,7 @@ internal abstract class MinBetCasinoGameMissionDetailsViewModel<TMission> : Casi
             // general wallet types throws from the indexer.
             if(this.SetPropertyValue(ref selectedWallet, value)) 
             {
-                var walletTypeInfo = sessionData.GetWalletTypes (Common.WalletAttributes.General)[selectedWallet];
+                var walletTypeInfo = sessionData.GetWalletTypes (WalletAttributes.General)[selectedWallet];
                 IsCurrencyCodeWallet = walletTypeInfo.WalletAttribute.HasFlag (WalletAttribute.CurrencyCode);
             }
         }
@@ -82,8 +82,8 @@ internal abstract class MinBetCasinoGameMissionDetailsViewModel<TMission> : Casi
     public override void Init( MissionBasedContestBean bean )
     {
         base.Init( bean );
-        IReadOnlyDictionary<BLBaseGUID, string> walletNames = sessionData.GetWalletTypes (Common.WalletAttributes.General).Keys.ToDictionary( walletId => walletId, walletId => sessionData.GetWalletCurrencyCode (walletId));
-        Wallets = Common.GUI.ComboUtils.GetGuidItemViewModels(walletNames);
+        IReadOnlyDictionary<BLBaseGUID, string> walletNames = sessionData.GetWalletTypes (WalletAttributes.General).Keys.ToDictionary( walletId => walletId, walletId => sessionData.GetWalletCurrencyCode (walletId));
+        Wallets = ComboUtils.GetGuidItemViewModels(walletNames);
         SelectedWallet = sessionData.Options.DefaultWalletId;
     }
 

@@ -1,7 +1,7 @@
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.Missions.PokerTournaments.PlayTournaments
 {
     using System.Collections.Generic;
-    using General;
+    using Com.Torsatra.ServiceManager.General;
     using MissionName = Missions.Name.MissionName;
 
     /// <summary>

@@ -26,25 +26,25 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.D
 		/// </summary>
 		private static CanceledTournamentState Create(TCanceledTournamentState transport, IServer server)
 		{
-			return new CanceledTournamentState(GetBaseGUID(transport.guid))
+			return new CanceledTournamentState(TLConverterBase.GetBaseGUID(transport.guid))
 			{
 				MemoText = new BLTextSources(transport.memoText, server),
 				AllowedDistributionRules = CreateRulesList(transport.allowedDistributionRules, server),
 				Caption = transport.caption,
 				LostStackEntries = transport.lostStackEntries,
-				PayoutStructureType = GetBaseGUID(transport.payoutStructureType),
-				PlayersHouseFee = GetDecimal(transport.playersHouseFee),
-				PlayersJpFee = GetDecimal(transport.playersJpFee),
-				PlayersBountyJpFee = GetDecimal(transport.playersBountyJpFee),
-				PlayersKoFee = GetDecimal(transport.playersKoFee),
+				PayoutStructureType = TLConverterBase.GetBaseGUID(transport.payoutStructureType),
+				PlayersHouseFee = TLConverter.GetDecimal(transport.playersHouseFee),
+				PlayersJpFee = TLConverter.GetDecimal(transport.playersJpFee),
+				PlayersBountyJpFee = TLConverter.GetDecimal(transport.playersBountyJpFee),
+				PlayersKoFee = TLConverter.GetDecimal(transport.playersKoFee),
 				PrizeZoneIsReached = transport.prizeZoneIsReached,
-				RemainingKoPool = GetDecimal(transport.remainingKoPool),
-				RemainingOverlay = GetDecimal(transport.remainingOverlay),
-				TotalBountyJpFee = GetDecimal(transport.totalBountyJpFee),
-				TourneyType = GetBaseGUID(transport.tourneyType),
-				WalletType = GetBaseGUID(transport.walletType),
+				RemainingKoPool = TLConverter.GetDecimal(transport.remainingKoPool),
+				RemainingOverlay = TLConverter.GetDecimal(transport.remainingOverlay),
+				TotalBountyJpFee = TLConverter.GetDecimal(transport.totalBountyJpFee),
+				TourneyType = TLConverterBase.GetBaseGUID(transport.tourneyType),
+				WalletType = TLConverterBase.GetBaseGUID(transport.walletType),
 				Visibility = transport.visibility,
-				PocketId = GetBaseGUID(transport.pocket)
+				PocketId = TLConverterBase.GetBaseGUID(transport.pocket)
 			};
 		}
 

@@ -31,7 +31,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
             // Wallet types are resolved from the first item's server, so all selected tickets are
             // treated as belonging to it.
             BLSessionData sessionData = SessionDataCache.Instance[selectedObjects.First().Server];
-            ServerConstants constants = sessionData.Constants;
+            ServerConstants.BLConstants constants = sessionData.Constants;
 
             bool isLiveTournamentTicket = tickets.Any(ticket => ticket.TournamentType == ServerConstants.TourneyTypes.Live);
 

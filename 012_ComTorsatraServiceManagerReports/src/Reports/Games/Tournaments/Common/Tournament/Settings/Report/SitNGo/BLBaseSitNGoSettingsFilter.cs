@@ -29,7 +29,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         {
             // The tournament type is fixed to sit-and-go for filters built against a server; the
             // serialization constructor leaves it to base state.
-            SessionDataCache cache = SessionDataCache.Instance[server];
+            BLSessionData cache = SessionDataCache.Instance[server];
             tourneyType = cache.Constants.TourneyTypes.SitAndGo;
         }
 

@@ -28,6 +28,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
 
         protected abstract ExplorerLink GetExplorerLink(BLGUID tournamentId);
 
-        protected override void Execute(BLBase selectedObject) => throw new System.NotSupportedException();
     }
 }

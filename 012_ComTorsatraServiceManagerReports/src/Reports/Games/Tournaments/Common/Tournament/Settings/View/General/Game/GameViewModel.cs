@@ -14,6 +14,7 @@ using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.Game.TeenPattiSettingMaximum;
 using Com.Torsatra.ServiceManager.Reports.Properties; using Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem; using Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem.View;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.ChinesePoker.Settings.Common.View.General.Game;

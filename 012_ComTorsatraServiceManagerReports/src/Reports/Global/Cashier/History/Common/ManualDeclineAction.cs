@@ -1,0 +1,12 @@
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Common
+{
+    /// <summary>
+    /// Manual decline of locked payments: the server rolls their transactions back.
+    /// </summary>
+    internal class ManualDeclineAction : Transactions.RollbackTransactionAction
+    {
+        public override string GetCaption() => "Manual decline";
+
+        protected override string Permission => "Manual decline (Server Explorer)";
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.RevenuePerFace;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.TopPlayers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.WinnersLosersList;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.CreateReport
+{
+    /// <summary>
+    /// Report-creation wizard: the report type picked above shows that type's filter control below.
+    /// Save writes the control into its filter and hands the filter to bean.Save.
+    /// </summary>
+    internal class RequestedReportWizardForm : Form
+    {
+        private readonly RequestedReportBean bean;
+        private readonly IServer server;
+        private readonly ComboBox reportTypeComboBox = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly Panel filterPanel = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
+        private Func<bool> saveFilter;
+
+        public RequestedReportWizardForm(RequestedReportBean bean, IServer server)
+        {
+            this.bean = bean;
+            this.server = server;
+            Text = "Create report";
+            Width = 640;
+            Height = 560;
+            var saveButton = new Button { Text = "Save", Dock = DockStyle.Bottom };
+            saveButton.Click += (sender, e) => SaveReport();
+            Controls.Add(filterPanel);
+            Controls.Add(reportTypeComboBox);
+            Controls.Add(saveButton);
+            reportTypeComboBox.DisplayMember = "Value";
+            reportTypeComboBox.DataSource = bean.ReportTypes.ToList();
+            reportTypeComboBox.SelectedIndexChanged += (sender, e) => ShowFilter();
+            ShowFilter();
+        }
+
+        private void ShowFilter()
+        {
+            var reportType = ((KeyValuePair<BLBaseGUID, string>)reportTypeComboBox.SelectedItem).Key;
+            filterPanel.Controls.Clear();
+            Control control;
+            if (reportType.Equals(bean.RequestedReportTypes.TopPlayers))
+            {
+                var filter = new BLTopPlayersFilter(server);
+                var view = new TopPlayersFilterControl();
+                var presenter = new TopPlayersFilterPresenter(view, filter, new ReportBySelectorGUIConverter(), bean);
+                view.Presenter = presenter;
+                presenter.Init();
+                bean.RequestedReportWizard = new BLRequestedReportWizard(filter, server);
+                saveFilter = presenter.Save;
+                control = view;
+            }
+            else
+            {
+                var filter = new BLWinnersLosersListFilter(server);
+                var view = new WinnersLosersRequestReportControl();
+                var presenter = new WinnersLosersRequestReportPresenter(view, filter, bean);
+                view.Presenter = presenter;
+                presenter.Init();
+                bean.RequestedReportWizard = new BLRequestedReportWizard(filter, server);
+                saveFilter = () =>
+                {
+                    presenter.Save();
+                    return true;
+                };
+                control = view;
+            }
+            control.Dock = DockStyle.Fill;
+            filterPanel.Controls.Add(control);
+        }
+
+        private void SaveReport()
+        {
+            if (!saveFilter())
+                return;
+            bean.Save();
+            Close();
+        }
+    }
+}

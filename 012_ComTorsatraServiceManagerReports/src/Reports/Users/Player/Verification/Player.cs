@@ -23,10 +23,4 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Verification
 
         public Player Next { get; set; }
     }
-
-    internal enum Direction
-    {
-        Prev,
-        Next
-    }
 }

@@ -5,9 +5,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.SummableValue
 {
     /// <summary>
     /// Formats summary values and their keys: money through the server's formats, a money key as
-    /// its wallet or currency code, any other key as its type.
+    /// its wallet or currency code, any other key as its type. Exports read money codes through it
+    /// as through the server's formats.
     /// </summary>
-    internal class SummableValueFormatProvider : IFormatProvider, ICustomFormatter
+    internal class SummableValueFormatProvider : IFormatProvider, ICustomFormatter, IMoneyExportFormatter
     {
         private readonly ServerFormatProvider serverFormatProvider;
 
@@ -40,6 +41,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.SummableValue
                 default:
                     return arg?.ToString() ?? string.Empty;
             }
+        }
+
+        public string FormatCurrencyCode(IMoney money)
+        {
+            return serverFormatProvider.FormatCurrencyCode(money);
+        }
+
+        public string FormatPocketCode(IMoney money)
+        {
+            return serverFormatProvider.FormatPocketCode(money);
         }
     }
 }

@@ -8,7 +8,7 @@ namespace HTMLConverter
     /// <summary>
     /// Converts HTML text into the XAML of a WPF FlowDocument (or of a Section): block tags become
     /// Paragraphs, Lists and Tables, inline tags become Bold, Italic, Underline, Hyperlink and
-    /// LineBreak, font colors and sizes become attributes of a Span.
+    /// LineBreak, font colors become the Foreground of a Span.
     /// </summary>
     public static class HtmlToXamlConverter
     {
@@ -30,7 +30,7 @@ namespace HTMLConverter
 
         /// <summary>
         /// Adds block elements for the nodes; runs of inline nodes between blocks are gathered into
-        /// one Paragraph.
+        /// one Paragraph, and white space alone between blocks makes none.
         /// </summary>
         private static void AddBlocks(XElement parent, HtmlNodeCollection nodes)
         {
@@ -42,7 +42,7 @@ namespace HTMLConverter
                     paragraph = null;
                     parent.Add(ConvertBlock(node));
                 }
-                else
+                else if (paragraph != null || node.NodeType != HtmlNodeType.Text || !string.IsNullOrWhiteSpace(node.InnerText))
                 {
                     if (paragraph == null)
                     {

@@ -13,6 +13,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.JoiningReques
     /// </summary>
     internal abstract class ApproveDeclineRequestAction : MultiSelectionReportAction
     {
+        protected override string Permission => "Manage clan joining requests";
+
         protected override bool CheckState(IList<BLBase> selectedObjects)
         {
             return GetPending(selectedObjects).Any();
@@ -35,8 +37,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.JoiningReques
 
     internal class ApproveRequestAction : ApproveDeclineRequestAction
     {
-        protected override string Permission => "Approve clan joining requests";
-
         public override string GetCaption() => "Approve";
 
         protected override Task<AsyncCallEventArgs> Send(ClansRepository repository, ICollection<BLBaseGUID> requestIds)
@@ -45,8 +45,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.JoiningReques
 
     internal class DeclineRequestAction : ApproveDeclineRequestAction
     {
-        protected override string Permission => "Decline clan joining requests";
-
         public override string GetCaption() => "Decline";
 
         protected override Task<AsyncCallEventArgs> Send(ClansRepository repository, ICollection<BLBaseGUID> requestIds)

@@ -52,7 +52,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Members
 
     internal class ExcludeFromClanAction : MemberAction
     {
-        protected override string Permission => "Change clan member status";
+        protected override string Permission => "Exclude member from clan";
 
         public override string GetCaption() => "Exclude from clan";
 

@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
 using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
@@ -17,7 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
     /// deposit or referrer.
     /// </summary>
     [ClassVersion("1.0")]
-    internal class BLPromoUsage : BLReportBase
+    internal class BLPromoUsage : BLReportBase, IPromotion
     {
         protected BLPromoUsage()
         {
@@ -40,6 +43,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
             PromoType = TLConverter.GetDictionaryValueByKey("DYID_PROMO_TYPE", transport.promoType, server);
             PromotionId = transport.promotionId.GetBaseGUID();
             PromotionName = transport.promotionName;
+            DepositCurrencyCode = CurrencyExtensions.Create(transport.depositCurrency);
+            DepositPaymentSystem = TLConverterBase.GetBaseGUID(transport.depositPaymentSystem);
+            ManualBonusSettings = BonusSettingsTransportConverter.GetSettings(transport.manualBonusSettings, server);
             PromoCodeAlias = transport.promoCodeAlias;
             StatusId = transport.status.GetBaseGUID();
             Status = TLConverter.GetDictionaryValueByKey("DYID_PROMO_USAGE_STATUS", transport.status, server);
@@ -121,6 +127,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
         public string PromoType { get; }
 
         public BLBaseGUID PromotionId { get; }
+
+        public CurrencyCode DepositCurrencyCode { get; }
+
+        public BLBaseGUID DepositPaymentSystem { get; }
+
+        public IReadOnlyList<BLBaseBonusSetting> ManualBonusSettings { get; }
 
         [CommonCategory]
         [DisplayText("Promotion")]

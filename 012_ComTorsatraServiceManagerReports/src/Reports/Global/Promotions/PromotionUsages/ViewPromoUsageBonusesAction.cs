@@ -18,10 +18,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
 
         public override string GetCaption() => "View bonus rewards";
 
-        protected override void Execute(BLBase selectedObject)
-        {
-        }
-
         protected override void Execute(BLBase selectedObject, IController controller)
         {
             controller.LinksManager.Goto(new[] { selectedObject }, "BONUS_REWARDS_LINK");

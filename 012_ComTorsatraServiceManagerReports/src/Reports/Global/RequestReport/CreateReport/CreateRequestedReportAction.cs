@@ -13,7 +13,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
             return "Create report";
         }
 
-        protected override string Permission => "Create requested reports";
+        protected override string Permission => "Request report (Server Explorer)";
 
         protected override void Execute(IServer server)
         {

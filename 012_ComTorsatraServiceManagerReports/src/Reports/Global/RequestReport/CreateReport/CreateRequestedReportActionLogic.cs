@@ -41,7 +41,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
                 ClubGamesEnabled = featureManager.HasFeature(new Feature(FeatureKeys.RING_GAMES_BASE), server),
                 TournamentsEnabled = featureManager.HasFeature(new Feature(FeatureKeys.TOURNAMENTS), server),
                 CasinoGamesEnabled = featureManager.HasFeature(new Feature(FeatureKeys.CASINO_GAMES), server),
-                RemoteGamesEnabled = featureManager.HasFeature(new Feature(FeatureKeys.EXTERNAL_GAMES), server)
+                RemoteGamesEnabled = featureManager.HasFeature(new Feature(FeatureKeys.REMOTE_GAMES_BASE), server)
             };
             bean.Save = () => SimplifiedServiceCall.AsyncCall(MethodIdCM.CREATE_REQUESTED_REPORT, server,
                 new object[] { bean.RequestedReportWizard.CreateTransport() }, typeof(BLRequestedReport));

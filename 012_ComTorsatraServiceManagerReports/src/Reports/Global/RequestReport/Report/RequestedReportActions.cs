@@ -14,7 +14,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Repor
     /// </summary>
     internal class DeleteRequestedReportAction : MultiSelectionReportAction
     {
-        protected override string Permission => "Delete requested reports";
+        protected override string Permission => "Delete requested report";
 
         public override string GetCaption() => "Delete";
 
@@ -35,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Repor
     /// </summary>
     internal class CancelRequestedAction : SingleSelectionAction
     {
-        protected override string Permission => "Cancel requested reports";
+        protected override string Permission => "Cancel report request";
 
         public override string GetCaption() => "Cancel";
 
@@ -57,7 +57,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Repor
     /// </summary>
     internal abstract class DownloadRequestedReportAction : SingleSelectionAction
     {
-        protected override string Permission => "Requested reports list";
+        protected override string Permission => "Requested report export data";
 
         protected abstract string Format { get; }
 

@@ -40,6 +40,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents
 
         [CommonCategory]
         [DisplayText("File name")]
+        [ShowLinkButton("File")]
         public string FileName { get; }
 
         [CommonCategory]

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -15,8 +14,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Accounting.Transact
     {
         private readonly ServerFormatProvider formatProvider;
         private string name;
-        private long number;
-        private DateTime date;
         private IReadOnlyList<KeyValuePair<string, string>> parameters;
         private ObservableCollection<TransactionItemViewModel> transactions;
 
@@ -30,18 +27,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Accounting.Transact
         {
             get => name;
             private set => SetPropertyValue(ref name, value);
-        }
-
-        public long Number
-        {
-            get => number;
-            private set => SetPropertyValue(ref number, value);
-        }
-
-        public DateTime Date
-        {
-            get => date;
-            private set => SetPropertyValue(ref date, value);
         }
 
         public IReadOnlyList<KeyValuePair<string, string>> Parameters
@@ -65,8 +50,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Accounting.Transact
             {
                 var operation = callResult.Value;
                 Name = operation.Name;
-                Number = operation.Number;
-                Date = operation.Date;
                 Parameters = operation.Parameters;
                 Transactions = new ObservableCollection<TransactionItemViewModel>(
                     operation.Transactions.Select(txn => new TransactionItemViewModel(txn, formatProvider)));

@@ -5,6 +5,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Com
     /// </summary>
     internal class ManualApproveForPlayerAction : ManualApproveAction
     {
-        protected override string Permission => "Manual approve (Player Explorer)";
+        protected override string Permission => "Commit transaction (Player Explorer)";
     }
 }

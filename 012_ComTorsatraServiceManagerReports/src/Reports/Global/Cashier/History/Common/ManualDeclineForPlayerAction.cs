@@ -5,6 +5,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Com
     /// </summary>
     internal class ManualDeclineForPlayerAction : ManualDeclineAction
     {
-        protected override string Permission => "Manual decline (Player Explorer)";
+        protected override string Permission => "Rollback transaction (Player Explorer)";
     }
 }

@@ -38,7 +38,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo.
 
       Nickname = player.Nickname;
       // Input mask comes from the server's validity expression for nicknames.
-      NicknameMask = BLExpressionsValidityCheck.GetValidityData(EditMaskKeys.NicknameExp, context.Constants.ExpValCheck).RegExpMask;
+      NicknameMask = BLExpressionsValidityCheck.GetValidityData(EditMaskKeys.NickName, context.Constants.ExpValCheck).RegExpMask;
 
       ResetPasswrodCommand = new DelegateCommand(()=> playerPersonalService.ResetPassword(player));
       ClearSecretQuestionCommand = new AsyncCommand(()=> playerPersonalService.ClearSecretQuestion(player.Id));

@@ -22,9 +22,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo.
             this.context = context;
             
             var addressMask = GetMask(EditMaskKeys.Address);
-            CityMask = GetMask(EditMaskKeys.DenyEmpty);
+            CityMask = GetMask(EditMaskKeys.City);
             StateMask = GetMask(EditMaskKeys.Name);
-            ZipCodeMask = GetMask(EditMaskKeys.ZipCode);
+            ZipCodeMask = GetMask(EditMaskKeys.Zipcode);
             
             // City, State and ZipCode are set before AddressViewModel exists, so the
             // null-conditional call in OnValueChanged skips resetting the address verification

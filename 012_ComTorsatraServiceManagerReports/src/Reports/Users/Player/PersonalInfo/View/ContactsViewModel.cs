@@ -15,7 +15,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo.
             this.player = player;
             this.context = context;
 
-            EmailViewModel = new VerifiableFieldViewModel("email", player.Email, player.EmailVerified, GetMask(EditMaskKeys.Email));
+            EmailViewModel = new VerifiableFieldViewModel("email", player.Email, player.EmailVerified, GetMask(EditMaskKeys.Mail));
             PhoneViewModel = new VerifiableFieldViewModel("phone", player.Phone, player.PhoneVerified, GetMask(EditMaskKeys.Phone));
         }
 

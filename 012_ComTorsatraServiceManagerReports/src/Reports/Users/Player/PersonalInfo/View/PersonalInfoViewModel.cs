@@ -27,9 +27,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo.
             SsnFeatureEnabled = context.Features.Contains(FeatureKeys.SSN);
             if (SsnFeatureEnabled)
             {
-                SsnViewModel = new VerifiableFieldViewModel("SSN", player.Ssn, player.SsnVerified, GetMask(EditMaskKeys.Ssn));
+                SsnViewModel = new VerifiableFieldViewModel("SSN", player.Ssn, player.SsnVerified, GetMask(EditMaskKeys.PersonSocialSecurityNumber));
             }
-            NameMask = GetMask(EditMaskKeys.NameSpace);
+            NameMask = GetMask(EditMaskKeys.Name);
             
             FirstName = player.FirstName;
             LastName = player.LastName;

@@ -4,13 +4,13 @@ using System.Linq;
 namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.HTMLEditor.Simple.Commands.Font
 {
     /// <summary>
-    /// Moves the font size of the selection (or of the word at the caret) one step along the seven
-    /// HTML font sizes.
+    /// Moves the font size of the selection (or of the word at the caret) one step among small,
+    /// normal and big, the three sizes HtmlParser and HtmlVisitor keep.
     /// </summary>
     public abstract class FontSizeCommand : HtmlEditorCommand
     {
-        /// <summary>The point sizes of the HTML font sizes 1 to 7.</summary>
-        private static readonly float[] FontSizes = { 8, 10, 12, 14, 18, 24, 36 };
+        /// <summary>The point sizes of the HTML font sizes 2 to 4; 12 is the editor's normal size.</summary>
+        private static readonly float[] FontSizes = { 10, 12, 14 };
 
         protected FontSizeCommand(HtmlRichEditControl richEditControl) : base(richEditControl)
         {

@@ -24,7 +24,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
 
         public void Call()
         {
-            var constants = SessionDataCache.Instance[server].Constants;
+            var sessionData = SessionDataCache.Instance[server];
+            var constants = sessionData.Constants;
             var types = constants.RequestedReportTypes;
             var featureManager = FeatureManager.Instance;
             var bean = new RequestedReportBean
@@ -36,6 +37,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
                 },
                 RequestedReportTypes = types,
                 TopPlayersFilterTypes = constants.TopPlayersFilterType,
+                TopPlayersColumnsConfig = sessionData.TopPlayersColumnsConfig,
                 IsMultipleGeneralWallets = featureManager.HasFeature(new Feature(FeatureKeys.MULTIPLE_GENERAL_WALLETS), server),
                 FinancialActivityEnabled = featureManager.HasFeature(new Feature(FeatureKeys.DEPOSITS), server),
                 ClubGamesEnabled = featureManager.HasFeature(new Feature(FeatureKeys.RING_GAMES_BASE), server),

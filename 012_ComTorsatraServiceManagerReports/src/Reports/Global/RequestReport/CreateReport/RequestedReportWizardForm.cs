@@ -10,8 +10,9 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.W
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.CreateReport
 {
     /// <summary>
-    /// Report-creation wizard: the report type picked above shows that type's filter control below.
-    /// Save writes the control into its filter and hands the filter to bean.Save.
+    /// Report-creation wizard: the report type picked above shows that type's filter control below
+    /// (top players with the player columns to show). Save writes the controls into their filter and
+    /// hands the filter to bean.Save.
     /// </summary>
     internal class RequestedReportWizardForm : Form
     {
@@ -51,8 +52,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
                 var presenter = new TopPlayersFilterPresenter(view, filter, new ReportBySelectorGUIConverter(), bean);
                 view.Presenter = presenter;
                 presenter.Init();
+                var columns = new PlayerVisibleColumnsControl { Dock = DockStyle.Bottom };
+                columns.Init(bean.TopPlayersColumnsConfig);
+                filterPanel.Controls.Add(columns);
                 bean.RequestedReportWizard = new BLRequestedReportWizard(filter, server);
-                saveFilter = presenter.Save;
+                saveFilter = () =>
+                {
+                    filter.SetVisibleColumns(columns.GetSelectedPlayersColumns());
+                    return presenter.Save();
+                };
                 control = view;
             }
             else

@@ -33,11 +33,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
                 ReportTypes = new Dictionary<BLBaseGUID, string>
                 {
                     { types.TopPlayers, "Top players" },
+                    { types.PlayersDepositLimits, "Players deposit limits" },
+                    { types.RevenuePerSlotMachineAvailabilityType, "Revenue per slot machine" },
+                    { types.TournamentStatistics, "Tournament statistics" },
                     { types.WinnersLosersList, "Winners and losers list" }
                 },
                 RequestedReportTypes = types,
                 TopPlayersFilterTypes = constants.TopPlayersFilterType,
                 TopPlayersColumnsConfig = sessionData.TopPlayersColumnsConfig,
+                CurrencyCode = sessionData.DefaultWalletCurrencyCode,
                 IsMultipleGeneralWallets = featureManager.HasFeature(new Feature(FeatureKeys.MULTIPLE_GENERAL_WALLETS), server),
                 FinancialActivityEnabled = featureManager.HasFeature(new Feature(FeatureKeys.DEPOSITS), server),
                 ClubGamesEnabled = featureManager.HasFeature(new Feature(FeatureKeys.RING_GAMES_BASE), server),

@@ -3,15 +3,22 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.PlayerDepositLimits;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.RevenuePerFace;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.RevenuePerSlotMachine;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.TopPlayers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.TournamentStatistics;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.WinnersLosersList;
+using Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range;
+using DevExpress.Mvvm;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.CreateReport
 {
     /// <summary>
     /// Report-creation wizard: the report type picked above shows that type's filter control below
-    /// (top players with the player columns to show). Save writes the controls into their filter and
+    /// (top players with the player columns to show, deposit limits, revenue per slot machine,
+    /// tournament statistics, winners and losers). Save writes the controls into their filter and
     /// hands the filter to bean.Save.
     /// </summary>
     internal class RequestedReportWizardForm : Form
@@ -61,6 +68,41 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
                     filter.SetVisibleColumns(columns.GetSelectedPlayersColumns());
                     return presenter.Save();
                 };
+                control = view;
+            }
+            else if (reportType.Equals(bean.RequestedReportTypes.PlayersDepositLimits))
+            {
+                var filter = new BLPlayerDepositLimitsFilter(server);
+                var view = new PlayerDepositLimitsFilterControl();
+                view.Init(bean.CurrencyCode, filter);
+                bean.RequestedReportWizard = new BLRequestedReportWizard(filter, server);
+                saveFilter = view.Save;
+                control = view;
+            }
+            else if (reportType.Equals(bean.RequestedReportTypes.RevenuePerSlotMachineAvailabilityType))
+            {
+                var filter = new RevenuePerSlotMachineAvailabilityTypeFilter(server);
+                var viewModel = new RevenuePerSlotMachineViewModel(new DateTimeRangeViewModel(TimeZoneManager.Instance, new Messenger()));
+                viewModel.SetData(filter);
+                var view = new RevenuePerSlotMachineControl();
+                view.SetDataSource(viewModel);
+                bean.RequestedReportWizard = new BLRequestedReportWizard(filter, server);
+                saveFilter = () =>
+                {
+                    view.Save();
+                    return true;
+                };
+                control = view;
+            }
+            else if (reportType.Equals(bean.RequestedReportTypes.TournamentStatistics))
+            {
+                var filter = new BLTournamentStatisticsFilter(server);
+                bean.TournamentStatisticsFilterBean = new TournamentStatisticsFilterBean();
+                new TournamentStatisticsReportActionLogic(bean.TournamentStatisticsFilterBean, filter, server);
+                var view = new TournamentStatisticsFilterControl();
+                view.Init(bean.TournamentStatisticsFilterBean);
+                bean.RequestedReportWizard = new BLRequestedReportWizard(filter, server);
+                saveFilter = view.Save;
                 control = view;
             }
             else

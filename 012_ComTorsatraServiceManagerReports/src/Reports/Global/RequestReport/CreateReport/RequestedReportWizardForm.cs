@@ -122,6 +122,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
             }
             control.Dock = DockStyle.Fill;
             filterPanel.Controls.Add(control);
+            // Docked last, so the filter fills what the columns control leaves.
+            control.BringToFront();
         }
 
         private void SaveReport()

@@ -1,30 +1,53 @@
+using System;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transfers.TransfersToAgents;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
-using System;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transfers.TransfersToAgents;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer.PaymentHistory
 {
     /// <summary>
-    /// Agent Explorer report listing the agent's transfers to other agents, loaded through the
-    /// agent-to-agent transfers call with its own filter type.
+    /// Transfers received by an agent. No filter type is overridden here, so the base descriptor's
+    /// choice applies.
     /// </summary>
     public class TransfersToAgentForAgentDescriptor : ReportDescriptor, ITreeConfigReportItem
     {
-        public override string Title { get { return "Transfers to agents"; } }
-        
-        public override MethodId LoadingMethodId => MethodIdCM.GET_AGENT_TO_AGENT_TRANSFERS;
+        public override string Title
+        {
+            get
+            {
+                return "Transfers to agent";
+            }
+        }
 
-        public override Type TargetObjectType => typeof (BLTransfersToAgentForAgent);
+        public override MethodId LoadingMethodId
+        {
+            get { return MethodIdCM.GET_AGENT_TRANSFER_TO_AGENT_HISTORY; }
+        }
 
-        public override Type FilterReportType => typeof (BLTransfersToAgentForAgentFilter);
+        public override Type TargetObjectType
+        {
+            get { return typeof(BLTransferToAgentHistoryListItemForAgent); }
+        }
+
+        public override PermissionsInfo PermissionsInfo
+        {
+            get
+            {
+                return new PermissionsInfo("Transfers to agent (Agent Explorer)");
+            }
+        }
 
         /// <summary>
-        /// Access is granted by this exact permission name, so renaming the string changes which
-        /// users can open the report.
+        /// Double-clicking a row opens the comment action for the selected transfer.
         /// </summary>
-        public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Transfers from agent to agents (Agent Explorer)");
+        public override Type DefaultActionType
+        {
+            get
+            {
+                return typeof (CommentForTransferToAgentForAgentAction);
+            }
+        }
     }
 }

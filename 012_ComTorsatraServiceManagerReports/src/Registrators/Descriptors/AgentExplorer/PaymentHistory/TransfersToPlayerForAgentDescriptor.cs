@@ -1,30 +1,54 @@
+using System;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transfers.TransfersToPlayers;
+using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
-using System;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transfers.TransfersToPlayers;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer.PaymentHistory
 {
     /// <summary>
-    /// Agent Explorer report listing the agent's transfers to players, parallel to the
-    /// agent-to-agent transfers report.
+    /// Transfers from an agent to players. No filter type is overridden, so the base descriptor's
+    /// choice applies.
     /// </summary>
     public class TransfersToPlayerForAgentDescriptor : ReportDescriptor, ITreeConfigReportItem
     {
-        public override string Title { get { return "Transfers to players"; } }
+        public override string Title
+        {
+            get
+            {
+                return "Transfers to players";
+            }
+        }
 
-        public override MethodId LoadingMethodId => MethodIdCM.GET_AGENT_TO_PLAYER_TRANSFERS;
+        public override MethodId LoadingMethodId
+        {
+            get { return MethodIdCM.GET_AGENT_TRANSFER_TO_PLAYER_HISTORY; }
+        }
 
-        public override Type TargetObjectType => typeof(BLTransfersToPlayerForAgent);
+        public override Type TargetObjectType
+        {
+            get { return typeof(BLTransferToPlayerHistoryListItemForAgent); }
+        }
 
-        public override Type FilterReportType => typeof(BLTransfersToPlayerForAgentFilter);
+        public override PermissionsInfo PermissionsInfo
+        {
+            get
+            {
+                return new PermissionsInfo("Transfers to players (Agent Explorer)");
+            }
+        }
 
         /// <summary>
-        /// The permission is looked up by this exact string, so a rename changes who can open the
-        /// report.
+        /// Double-clicking a row opens the comment action for that transfer, as in the
+        /// transfers-to-agent report.
         /// </summary>
-        public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Transfers from agent to players (Agent Explorer)");
-        
+        public override Type DefaultActionType
+        {
+            get
+            {
+                return typeof (CommentForTransferToPlayerForAgentAction);
+            }
+        }
     }
 }

@@ -37,6 +37,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PlayersLimit
 
 			new GameRestrictionsActionLogic(restriction.Player, server, controller.CurrentReportContext, hasPermissions).Call();
 		}
-
 	}
 }

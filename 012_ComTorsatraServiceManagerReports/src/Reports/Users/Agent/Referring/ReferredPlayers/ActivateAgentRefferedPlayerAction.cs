@@ -11,6 +11,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.Refe
 		}
 
 		protected override string Permission => "Activate agent-player link (Agent Explorer)";
-
 	}
 }

@@ -33,6 +33,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Prede
 					controller.CurrentReportContext.ReloadReport();
 			};
 		}
-
 	}
 }

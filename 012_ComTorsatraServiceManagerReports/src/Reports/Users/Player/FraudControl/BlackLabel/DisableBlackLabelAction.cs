@@ -24,6 +24,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.
         {
             return ((BLBlackLableSettings) selectedObject).CheckBlackLabel;
         }
-
     }
 }

@@ -53,6 +53,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.P2PTransfers.
         }
 
         #endregion
-
     }
 }

@@ -30,6 +30,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Settings.Bonu
 			new AllDepositBonusSettingsActionLogic(depositBonusSetting, depositBonusSetting.Player,
 				depositBonusSetting.Server, controller.CurrentReportContext).Call();
 		}
-
 	}
 }

@@ -12,6 +12,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Settings.Sett
 
         protected override string Permission => "Disable player email settings (Player Explorer)";
         protected override bool Enable => false;
-
     }
 }

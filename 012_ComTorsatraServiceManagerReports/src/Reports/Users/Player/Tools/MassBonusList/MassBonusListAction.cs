@@ -35,6 +35,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Tools.MassBon
 			filter.SetQuery(list.CurrentQueryId);
 			new MassBonusListActionLogic(filter, controller.CurrentServer).Call();
 		}
-
 	}
 }

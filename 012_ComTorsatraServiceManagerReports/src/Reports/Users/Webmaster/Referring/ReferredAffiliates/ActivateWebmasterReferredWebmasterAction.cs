@@ -11,6 +11,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
         {
             get { return "Activate affiliate-affiliate link (Affiliate Explorer)"; }
         }
-
     }
 }

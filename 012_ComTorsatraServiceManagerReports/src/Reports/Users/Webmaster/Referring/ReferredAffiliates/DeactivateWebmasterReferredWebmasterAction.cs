@@ -16,6 +16,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
         {
             get { return "Deactivate affiliate-affiliate link (Affiliate Explorer)"; }
         }
-
     }
 }

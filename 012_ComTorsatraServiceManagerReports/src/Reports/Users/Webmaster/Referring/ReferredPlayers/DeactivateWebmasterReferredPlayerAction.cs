@@ -14,6 +14,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
         /// Требуемое разрешение.
         /// </summary>
         protected override string Permission => "Deactivate affiliate-player link (Affiliate Explorer)";
-
     }
 }

@@ -44,6 +44,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Settings.A
                     GetCaption());
             action.Call();
         }
-
     }
 }

@@ -35,6 +35,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Tools.Affi
             var server=controller.FirstSelectedObject.Server;
             new AffiliatesMailingListActionLogic(filter, server).Call();
         }
-
     }
 }

@@ -17,6 +17,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         /// Checked by permission name, so this string must match the name granted to users exactly.
         /// </summary>
         protected override string Permission => "View detailed hands history";
-
     }
 }

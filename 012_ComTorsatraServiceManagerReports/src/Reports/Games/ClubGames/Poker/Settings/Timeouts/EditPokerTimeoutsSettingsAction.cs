@@ -57,7 +57,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
 			// through the Saved handler.
 			execForm.Show();
 		}
-
 		#endregion
 	}
 }

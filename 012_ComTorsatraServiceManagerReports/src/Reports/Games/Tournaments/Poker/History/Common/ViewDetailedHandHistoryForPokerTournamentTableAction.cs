@@ -30,6 +30,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
                 filter.DatePeriod,
                 table.Server);
         }
-
     }
 }

@@ -25,6 +25,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
                 selectedHand.Server
             );
         }
-
     }
 }

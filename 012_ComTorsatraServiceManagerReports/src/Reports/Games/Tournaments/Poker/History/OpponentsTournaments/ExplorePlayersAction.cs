@@ -37,5 +37,4 @@ internal class ExplorePlayersAction : MultiSelectionReportAction
             links,
             controller);
     }
-
 }}

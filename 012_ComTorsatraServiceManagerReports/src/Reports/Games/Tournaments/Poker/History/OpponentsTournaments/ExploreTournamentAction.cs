@@ -36,5 +36,4 @@ internal class ExploreTournamentAction : MultiSelectionReportAction
             links,
             controller);
     }
-
 }}

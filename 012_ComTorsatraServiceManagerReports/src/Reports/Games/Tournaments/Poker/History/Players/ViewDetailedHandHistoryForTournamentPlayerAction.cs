@@ -23,6 +23,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
             // particular entry; the player's own server is used.
             DetailedHandHistoryService.ViewTournamentPlayerHandHistory(tournament.Guid, tournamentPlayer.Guid, tournamentPlayer.Entry, tournamentPlayer.Server);
         }
-
     }
 }

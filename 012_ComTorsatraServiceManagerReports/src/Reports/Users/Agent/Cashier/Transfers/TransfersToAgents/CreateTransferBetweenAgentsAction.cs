@@ -23,6 +23,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transf
             var agent = (BLAgentSummaryInfo)controller.GetRootObject();
             new CreateTransferBetweenAgentsActionLogic(refAgent, agent).Call();
         }
-
     }
 }

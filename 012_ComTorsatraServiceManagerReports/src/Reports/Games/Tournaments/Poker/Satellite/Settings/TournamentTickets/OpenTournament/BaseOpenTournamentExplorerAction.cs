@@ -27,6 +27,5 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
         protected override bool Check(BLTournamentTicket tournamentTicket) => tournamentTicket.TournamentId != null;
 
         protected abstract ExplorerLink GetExplorerLink(BLGUID tournamentId);
-
     }
 }

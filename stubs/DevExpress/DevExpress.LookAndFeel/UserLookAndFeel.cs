@@ -7,11 +7,9 @@ namespace DevExpress.LookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
 
-        public string SkinName { get; private set; } = "DevExpress Style";
-
+        /// <summary>The controls here draw in the system's look, whatever the skin.</summary>
         public void SetSkinStyle(string skinName)
         {
-            SkinName = skinName;
         }
 
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;

@@ -8,12 +8,9 @@ namespace DevExpress.Skins
     {
         public static SkinManager Default { get; } = new SkinManager();
 
-        /// <summary>True once forms take the skin for their borders and title bars.</summary>
-        public static bool FormSkinsEnabled { get; private set; }
-
+        /// <summary>Forms would take the skin for their borders and title bars; here they keep the system's.</summary>
         public static void EnableFormSkins()
         {
-            FormSkinsEnabled = true;
         }
 
         public SkinContainerCollection Skins { get; } = new SkinContainerCollection();

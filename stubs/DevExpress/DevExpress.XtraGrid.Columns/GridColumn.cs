@@ -27,6 +27,7 @@ namespace DevExpress.XtraGrid.Columns
                 if (visible == value) return;
                 visible = value;
                 if (value && VisibleIndex < 0) VisibleIndex = View?.Columns.Count ?? 0;
+                View?.GridControl?.ShowColumns();
             }
         }
 

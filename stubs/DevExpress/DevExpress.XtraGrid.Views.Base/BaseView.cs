@@ -6,8 +6,16 @@ using System.Windows.Forms;
 namespace DevExpress.XtraGrid.Views.Base
 {
     /// <summary>A way of showing a grid's data; it raises the mouse and key events of its grid.</summary>
-    public class BaseView : Component
+    public class BaseView : Component, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         private GridControl gridControl;
 
         public GridControl GridControl

@@ -130,10 +130,38 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The field shown in a row's preview section.</summary>
         public string PreviewFieldName { get; set; }
 
-        /// <summary>The open detail view of a master row; details are not shown here, so there is none.</summary>
+        private GridView detailView;
+        private int detailRowHandle = GridControl.InvalidRowHandle;
+
+        /// <summary>The open detail view of a master row, or null when the row's detail is not open.</summary>
         public BaseView GetDetailView(int rowHandle, int relationIndex)
         {
-            return null;
+            return rowHandle == detailRowHandle && relationIndex == 0 ? detailView : null;
+        }
+
+        /// <summary>Opens the detail of a master row (a data row whose table has a child relation), or closes
+        /// it when open: a view of this view's kind over the row's child rows through the first relation,
+        /// shown under the grid; then raises <see cref="MasterRowExpanded"/>. One detail is open at a time.</summary>
+        internal void ToggleMasterRow(int rowHandle)
+        {
+            var wasOpen = rowHandle == detailRowHandle;
+            CloseDetail();
+            var row = GetRow(rowHandle) as System.Data.DataRowView;
+            if (wasOpen || row == null || row.Row.Table.ChildRelations.Count == 0) return;
+            var children = row.CreateChildView(row.Row.Table.ChildRelations[0]);
+            detailView = (GridView)Activator.CreateInstance(GetType());
+            detailView.GridControl = new GridControl { Dock = DockStyle.Bottom, Height = GridControl.Height / 2 };
+            detailView.GridControl.DataSource = children;
+            GridControl.Parent?.Controls.Add(detailView.GridControl);
+            detailRowHandle = rowHandle;
+            MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs(rowHandle, 0));
+        }
+
+        internal void CloseDetail()
+        {
+            detailView?.GridControl.Dispose();
+            detailView = null;
+            detailRowHandle = GridControl.InvalidRowHandle;
         }
     }
 }

@@ -44,9 +44,31 @@ namespace DevExpress.XtraGrid
             set
             {
                 dataSource = value;
+                (mainView as Views.Grid.GridView)?.CloseDetail();
                 base.DataSource = value;
+                PopulateColumns();
                 ShowColumns();
             }
+        }
+
+        public new string DataMember
+        {
+            get { return base.DataMember; }
+            set
+            {
+                base.DataMember = value;
+                PopulateColumns();
+                ShowColumns();
+            }
+        }
+
+        /// <summary>Binding gives a view without columns one column per field of the bound list.</summary>
+        private void PopulateColumns()
+        {
+            if (!(mainView is ColumnView view) || view.Columns.Count > 0 || !view.OptionsBehavior.AutoPopulateColumns
+                || dataSource == null || dataSource is DataSet && string.IsNullOrEmpty(DataMember)) return;
+            foreach (System.ComponentModel.PropertyDescriptor field in ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(dataSource, DataMember)))
+                if (!typeof(System.Collections.IList).IsAssignableFrom(field.PropertyType)) view.Columns.AddField(field.Name);
         }
 
         public IDXMenuManager MenuManager { get; set; }
@@ -214,6 +236,13 @@ namespace DevExpress.XtraGrid
             if (e.RowIndex >= 0 && mainView is Views.Grid.GridView view)
                 view.RaiseRowClick(e.RowIndex, e.ColumnIndex >= 0 ? Columns[e.ColumnIndex].Tag as Columns.GridColumn : null);
             if (e.RowIndex >= 0 && mainView is Views.Tile.TileView tileView) tileView.RaiseItemClick(e.RowIndex);
+        }
+
+        /// <summary>Double-clicking a master row opens or closes its detail.</summary>
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0) (mainView as Views.Grid.GridView)?.ToggleMasterRow(e.RowIndex);
         }
 
         protected override void OnRowValidating(DataGridViewCellCancelEventArgs e)

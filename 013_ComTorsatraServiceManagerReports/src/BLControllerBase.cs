@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Nodes;
 using Com.Torsatra.ServiceManager.ReportsBase.Properties;
+using Com.Torsatra.ServiceManager.ReportsBase.Temporary;
 using Com.Torsatra.ServiceManager.UIComponents;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.Explorer;
@@ -310,6 +311,10 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             InitExplorer();
             PerformanceTracer.Instance.Trace(GetType().Name, "Init", "InitExplorer - done");
 
+            // Detached in ClearAll, or the singleton would keep a closed explorer alive.
+            LoginLogoutManager.Instance.OnLogin += OnLoginEvent;
+            LoginLogoutManager.Instance.OnLogout += OnLogoutEvent;
+
             ClearAndLoadTree();
             PerformanceTracer.Instance.Trace(GetType().Name, "Init", "LoadTree - done");
 
@@ -380,6 +385,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             // Detaches from the process-wide time zone manager. Without this, the singleton keeps
             // the closed controller alive.
             TimeZoneManager.Instance.OnTimeOffsetChanged -= TimeZoneManager_OnTimeOffsetChanged;
+            LoginLogoutManager.Instance.OnLogin -= OnLoginEvent;
+            LoginLogoutManager.Instance.OnLogout -= OnLogoutEvent;
             ReleaseFilter();
             ReleaseExplorer();
 
@@ -1079,6 +1086,22 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
                 Cursor.Current = cursor;
             }
             return exceptions;
+        }
+
+        /// <summary>
+        /// The login manager raises its events for every server, possibly off the UI thread; only
+        /// servers with a root in this tree are handled, on the UI thread.
+        /// </summary>
+        private void OnLoginEvent(ServerConnect server)
+        {
+            if (ContainsObjectFromServer(server))
+                MainManager.InvokeLoginLogoutHandler(OnLogin, server);
+        }
+
+        private void OnLogoutEvent(ServerConnect server)
+        {
+            if (ContainsObjectFromServer(server))
+                MainManager.InvokeLoginLogoutHandler(OnLogout, server);
         }
 
         protected virtual void OnLogin(ServerConnect server)

@@ -20,5 +20,24 @@ namespace DevExpress.Xpf.Bars
             get { return (System.Collections.IEnumerable)GetValue(ItemLinksSourceProperty); }
             set { SetValue(ItemLinksSourceProperty, value); }
         }
+
+        public static readonly DependencyProperty ItemTemplateProperty =
+            DependencyProperty.Register(nameof(ItemTemplate), typeof(DataTemplate), typeof(BarSubItem));
+
+        public static readonly DependencyProperty ItemTemplateSelectorProperty =
+            DependencyProperty.Register(nameof(ItemTemplateSelector), typeof(System.Windows.Controls.DataTemplateSelector), typeof(BarSubItem));
+
+        /// <summary>The template whose bar item shows each item of <see cref="ItemLinksSource"/>.</summary>
+        public DataTemplate ItemTemplate
+        {
+            get { return (DataTemplate)GetValue(ItemTemplateProperty); }
+            set { SetValue(ItemTemplateProperty, value); }
+        }
+
+        public System.Windows.Controls.DataTemplateSelector ItemTemplateSelector
+        {
+            get { return (System.Windows.Controls.DataTemplateSelector)GetValue(ItemTemplateSelectorProperty); }
+            set { SetValue(ItemTemplateSelectorProperty, value); }
+        }
     }
 }

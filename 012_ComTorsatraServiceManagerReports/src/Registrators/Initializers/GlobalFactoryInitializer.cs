@@ -67,6 +67,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Importe
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.ImportOperations;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotions;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Purchases;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PaymentSystemSettings;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.PlayerNotificaiton;
@@ -335,11 +336,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Initializers
             factory.Register(typeof(AccClansBalanceReport), typeof(TransportLayer.TAccCasinoBalance));
             factory.Register(typeof(FindClanMemberResultTransportConverter), typeof(TransportLayer.TSearchClanMembersResult));
 
-            // Products, SMS providers, deposit page settings and cashout page settings each map a
-            // list or report type to a row or list item transport. The converter maps to the full
-            // object transport.
+            // Products, purchases, SMS providers, deposit page settings and cashout page settings
+            // each map a list or report type to a row or list item transport. The converter maps
+            // to the full object transport.
             factory.Register(typeof(ProductReport), typeof(TransportLayer.TProductListItem));
             factory.Register(typeof(ProductTransportConverter), typeof(TransportLayer.TProduct));
+            factory.Register(typeof(PurchaseReport), typeof(TransportLayer.TPurchase));
             factory.Register(typeof(RandomPrizeTemplateTransportConverter), typeof(TransportLayer.TRandomPrizeTemplate));
             factory.Register(typeof(SmsProviderReport), typeof(TransportLayer.TSmsProviderListItem));
             factory.Register(typeof(SmsProviderTransportConverter), typeof(TransportLayer.TSmsProvider));

@@ -23,7 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Cha
             // Only the table and player calls pass the range through PrepareDateRange(true); the
             // tournament call takes no range at all.
             return SimplifiedServiceCall.AsyncCallTask(MethodIdCM.GET_GAME_TABLE_CHAT_HISTORY, server,
-                tableId, dateRange.PrepareDateRange(true), typeof(BLGameChatHistory));
+                new object[] { tableId, dateRange.PrepareDateRange(true) }, typeof(BLGameChatHistory));
         }
 
         public Task<AsyncCallEventArgs> GetTournamentChatHistory(BLBaseGUID tournamentId)

@@ -110,7 +110,11 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             return true;
         }
 
-        protected IServer TargetServer => targetServer;
+        protected IServer TargetServer
+        {
+            get => targetServer;
+            set => targetServer = value;
+        }
 
         public string Name { get => name;
             set => name = value;

@@ -1,5 +1,6 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -11,15 +12,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
     /// Base of the filters of a requested report. Each filter builds its own transport filter,
     /// which the report wizard sends with the report type.
     /// </summary>
-    internal abstract class BLBaseRequestReportFilter : BLBaseFilter, IContextHelp
+    internal abstract class BLBaseRequestReportFilter : BLReportBaseFilter, IContextHelp
     {
         protected BLBaseRequestReportFilter()
         {
         }
 
+        /// <summary>
+        /// Only the server is kept: each filter builds its fields in its own constructor, and the
+        /// base constructor that takes the server would build every selector field from a
+        /// selector attribute these fields do not carry.
+        /// </summary>
         protected BLBaseRequestReportFilter(IServer server)
-            : base(server)
         {
+            TargetServer = server;
         }
 
         protected BLSessionData SessionData => SessionDataCache.Instance[TargetServer];
@@ -34,7 +40,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
         /// <summary>
         /// Property order for the layout editor. Filters edited by their own control list none.
         /// </summary>
-        public virtual string[] GetOrderProperties()
+        public override string[] GetOrderProperties()
         {
             return new string[0];
         }

@@ -4,12 +4,26 @@ using System.Linq;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.PlayerDepositLimits;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.PlayerExclusions;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.PlayersBalanceTurnoverPerFace;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.PlayersStackInActiveTournaments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.RakesForStakes;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.RevenueFromMicrogamingBingo;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.RevenuePerClientFromClubByDaysFilter;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.RevenuePerClientFromClubFilter;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.RevenuePerClientType;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.RevenuePerCountry;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.RevenuePerFace;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.RevenuePerFaceByDays;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.RevenuePerSlotMachine;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.TopPlayers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.TournamentStatistics;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.TransactionsReport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.WinnersLosersList;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range;
 using DevExpress.Mvvm;
 
@@ -18,8 +32,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
     /// <summary>
     /// Report-creation wizard: the report type picked above shows that type's filter control below
     /// (top players with the player columns to show, deposit limits, revenue per slot machine,
-    /// tournament statistics, winners and losers). Save writes the controls into their filter and
-    /// hands the filter to bean.Save.
+    /// tournament statistics, winners and losers), or the generic property editor for the filters
+    /// that have no control. Save writes the controls into their filter and hands the filter to
+    /// bean.Save.
     /// </summary>
     internal class RequestedReportWizardForm : Form
     {
@@ -105,7 +120,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
                 saveFilter = view.Save;
                 control = view;
             }
-            else
+            else if (reportType.Equals(bean.RequestedReportTypes.WinnersLosersList))
             {
                 var filter = new BLWinnersLosersListFilter(server);
                 var view = new WinnersLosersRequestReportControl();
@@ -120,10 +135,52 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
                 };
                 control = view;
             }
+            else
+            {
+                var filter = CreateEditorFilter(reportType);
+                var editors = new FilterLayoutEditorsControl();
+                editors.SetGuiConvertersFactory(new ReportGUIConvertersFactory());
+                editors.SetFormatProvider(SessionDataCache.Instance[server].ServerFormatProvider);
+                editors.LoadObject(new ObjectLayoutEditorsModel(filter));
+                bean.RequestedReportWizard = new BLRequestedReportWizard(filter, server);
+                saveFilter = () =>
+                {
+                    if (!editors.ValidateControls())
+                        return false;
+                    editors.UpdateAndSaveModel();
+                    return true;
+                };
+                control = editors;
+            }
             control.Dock = DockStyle.Fill;
             filterPanel.Controls.Add(control);
             // Docked last, so the filter fills what the columns control leaves.
             control.BringToFront();
+        }
+
+        /// <summary>
+        /// The filters that have no control of their own; the generic property editor shows them
+        /// in the order each filter gives.
+        /// </summary>
+        private BLBaseRequestReportFilter CreateEditorFilter(BLBaseGUID reportType)
+        {
+            var types = bean.RequestedReportTypes;
+            var filters = new Dictionary<BLBaseGUID, Func<BLBaseRequestReportFilter>>
+            {
+                { types.PlayersExclusions, () => new BLPlayerExclusionsFilter(server) },
+                { types.PlayersBalanceTurnoverPerFace, () => new BLPlayersBalanceTurnoverPerFaceFilter(server) },
+                { types.PlayersStackInActiveTournaments, () => new BLPlayersStackInActiveTournamentsFilter(server) },
+                { types.RakeForStakes, () => new BLRakesForStakesFilter(server) },
+                { types.RevenueFromMicroGamingBingo, () => new BLRevenueFromMicrogamingBingoFilter(server) },
+                { types.RevenuePerClientFromClub, () => new BLRevenuePerClientFromClubFilter(server) },
+                { types.RevenuePerClientFromClubByDays, () => new BLRevenuePerClientFromClubByDaysFilter(server) },
+                { types.RevenuePerClientType, () => new BLRevenuePerClientTypeFilter(server) },
+                { types.RevenuePerCountry, () => new BLRevenuePerCountryFilter(server) },
+                { types.RevenuePerFace, () => new BLRevenuePerFaceFilter(server) },
+                { types.RevenuePerFaceByDays, () => new BLRevenuePerFaceByDaysFilter(server) },
+                { types.Transactions, () => new BLTransactionsReportFilter(server) }
+            };
+            return filters[reportType]();
         }
 
         private void SaveReport()

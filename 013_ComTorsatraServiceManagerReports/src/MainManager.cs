@@ -5,6 +5,7 @@ using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.ReportsBase.Preferences;
 using Com.Torsatra.ServiceManager.UIComponents;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.Time;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI;
 using Com.Torsatra.ServiceManager.Utils;
 using System;
@@ -235,6 +236,9 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             // forwarded.
             ServerSessionUpdater.Instance.OnLogout += Temporary.LoginLogoutManager.Instance.Logout;
             PerformanceTracer.Instance.Trace(GetType().Name, "CompleteInit", "SessionUpdater - done");
+
+            SystemClock.Instance.TickChanged += now => Tick();
+            SystemClock.Instance.Start();
         }
 
         private void On_NeedRestart(object sender, EventArgs e)

@@ -7,7 +7,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI
 {
     /// <summary>
     /// The splash window shown while the main window loads: the first step shows it, each step
-    /// moves its progress bar, Close removes it. Calls from other threads run on the UI thread.
+    /// moves its progress bar, Close removes it for good. Calls from other threads run on the UI thread.
     /// </summary>
     public static class Splash
     {
@@ -16,11 +16,14 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI
 
         private static Window window;
         private static ProgressBar progressBar;
+        private static bool closed;
 
         public static void DoStep(int steps)
         {
             Run(() =>
             {
+                if (closed)
+                    return;
                 if (window == null)
                 {
                     progressBar = new ProgressBar { Maximum = EXPECTED_STEPS, Height = 8 };
@@ -49,6 +52,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI
         {
             Run(() =>
             {
+                closed = true;
                 window?.Close();
                 window = null;
                 progressBar = null;

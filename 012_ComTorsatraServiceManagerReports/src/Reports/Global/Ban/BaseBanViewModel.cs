@@ -176,6 +176,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Ban
             KickOperationTooltipText = GetKickOperationTooltipText();
             // The help page is read when the command runs, so a subclass can pick the page.
             OpenHelpCommand = new DelegateCommand(() => GetHelpWebPage().Open(service.WebDocPageUrl));
+            // The window binds before it calls Load, and the texts above do not notify, so every
+            // binding is refreshed once here.
+            OnPropertyChanged(string.Empty);
         }
 
         protected virtual string GetKickOperationTooltipText()

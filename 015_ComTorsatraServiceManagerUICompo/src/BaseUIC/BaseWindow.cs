@@ -28,6 +28,13 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
 			Loaded += OnLoaded;
 			if (settingsViewModel is ICloseViewModel closeViewModel)
 				closeViewModel.Closed += CloseAsync;
+			// A decided dialog result closes the dialog and is what ShowDialog returns.
+			if (settingsViewModel is DialogViewModel dialogViewModel)
+				dialogViewModel.PropertyChanged += (sender, args) =>
+				{
+					if (args.PropertyName == nameof(DialogViewModel.DialogResult) && dialogViewModel.DialogResult.HasValue)
+						DialogResult = dialogViewModel.DialogResult;
+				};
 		}
 
 		private void OnInitialized(object sender, EventArgs eventArgs)

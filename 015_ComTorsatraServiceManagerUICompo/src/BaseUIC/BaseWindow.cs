@@ -28,6 +28,14 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
 			Loaded += OnLoaded;
 			if (settingsViewModel is ICloseViewModel closeViewModel)
 				closeViewModel.Closed += CloseAsync;
+			if (settingsViewModel is DialogViewModel dialogViewModel)
+				dialogViewModel.PropertyChanged += (sender, args) =>
+				{
+					// A confirmed dialog view model closes its modal window with its result;
+					// a failed check (null) leaves the window open.
+					if (args.PropertyName == nameof(DialogViewModel.DialogResult) && dialogViewModel.DialogResult != null)
+						DialogResult = dialogViewModel.DialogResult;
+				};
 		}
 
 		private void OnInitialized(object sender, EventArgs eventArgs)

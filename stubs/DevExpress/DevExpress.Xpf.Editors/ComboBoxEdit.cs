@@ -25,5 +25,7 @@ namespace DevExpress.Xpf.Editors
         }
 
         public int SelectedIndex { get; set; } = -1;
+
+        public event System.Windows.RoutedEventHandler SelectedIndexChanged;
     }
 }

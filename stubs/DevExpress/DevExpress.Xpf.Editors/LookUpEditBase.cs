@@ -37,12 +37,6 @@ namespace DevExpress.Xpf.Editors
 
         public ObservableCollection<object> SelectedItems { get; } = new ObservableCollection<object>();
 
-        /// <summary>The item property shown for each item.</summary>
-        public string DisplayMember { get; set; }
-
-        /// <summary>The item property that makes the edit value.</summary>
-        public string ValueMember { get; set; }
-
         public event ItemsSourceChangedEventHandler ItemsSourceChanged;
     }
 }

@@ -157,21 +157,22 @@ namespace Com.Torsatra.ServiceManager.CommManagers
                 return;
             }
 
-            // The value is passed straight to Timer as milliseconds and fires once, since the
-            // period is -1. Calling again restarts the countdown.
-            long timeOutSeconds = server.Admin.SessionTimeout;
-            if (timeOutSeconds == 0)
+            // The server gives the timeout in minutes; the timer takes milliseconds and fires
+            // once, since the period is -1. Calling again restarts the countdown.
+            long timeOutMinutes = server.Admin.SessionTimeout;
+            if (timeOutMinutes == 0)
             {
                 throw new ArgumentException("session timeout can't be zero");
             }
+            long timeOutMilliseconds = timeOutMinutes * 60L * 1000L;
 
             if (sessionTimeoutTimers.ContainsKey(server))
             {
-                sessionTimeoutTimers[server].Change(timeOutSeconds, -1L);
+                sessionTimeoutTimers[server].Change(timeOutMilliseconds, -1L);
             }
             else
             {
-                var timer = new Timer(TimerTick, server, timeOutSeconds, -1L);
+                var timer = new Timer(TimerTick, server, timeOutMilliseconds, -1L);
                 sessionTimeoutTimers.Add(server, timer);
             }
         }

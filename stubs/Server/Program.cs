@@ -17,9 +17,11 @@ namespace StandIn.Server
                 ? args[1]
                 : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.json");
 
+            var data = ServerData.Load(dataFile);
             var sessions = new Sessions();
             var server = new JsonRpcHttpServer(port, sessions);
-            server.AddService("connect", new ConnectService(ServerData.Load(dataFile), sessions));
+            server.AddService("connect", new ConnectService(data, sessions));
+            server.AddService("manager", new ManagerService(data));
             server.Start();
             Console.WriteLine($"Listening on {server.Url}");
             Thread.Sleep(Timeout.Infinite);

@@ -1,4 +1,5 @@
-// Stand-in for the platform's server: the admins and features it serves, read from its data file.
+// Stand-in for the platform's server: the admins, features and session data it serves, read from
+// its data file.
 using System.Collections.Generic;
 using System.IO;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -14,6 +15,9 @@ namespace StandIn.Server
         public List<AdminRecord> admins = new List<AdminRecord>();
 
         public TFeature[] features = new TFeature[0];
+
+        /// <summary>What getSessionData answers: edit masks, dictionaries, countries, options.</summary>
+        public TSessionData sessionData;
 
         public static ServerData Load(string path) => JsonConvert.DeserializeObject<ServerData>(File.ReadAllText(path));
     }

@@ -52,14 +52,17 @@ namespace Com.Torsatra.ServiceManager.Tests
 
                 TaskJournalManager.Instance.CancelTask(call.CallId);
                 Assert.True(failed.Wait(TimeSpan.FromSeconds(30)));
-                // The call's thread and its server session each record the abort, on their own
-                // threads; the journal reads the list once all three are in.
-                Assert.True(SpinWait.SpinUntil(() => call.ErrorList.Count == 3, TimeSpan.FromSeconds(30)));
+                // The call's thread records the abort, on its own thread; its server session records
+                // the abort too (twice) or, when the cancelled request returns first (as once the
+                // report service's proxy is built), the request's error. The journal reads the list
+                // once all are in.
+                Assert.True(SpinWait.SpinUntil(() => call.ErrorList.Count == 3
+                    || call.ErrorList.Count == 2 && !call.ErrorList.All(e => e is ThreadAbortException), TimeSpan.FromSeconds(30)));
                 MainManager.Instance.Tick();
 
                 Assert.Equal("Fault;getPlayers", Shown(journal, "popupContainerEdit"));
                 Assert.Equal("Execution tasks: 0, faults: 1", Shown(journal, "label"));
-                Assert.IsType<ThreadAbortException>(call.ErrorList.First());
+                Assert.Contains(call.ErrorList, e => e is ThreadAbortException);
             }
             finally
             {

@@ -11,10 +11,28 @@ namespace DevExpress.Xpf.Editors
             DependencyProperty.Register(nameof(ItemsSource), typeof(object), typeof(LookUpEditBase),
                 new PropertyMetadata(null, (d, e) => ((LookUpEditBase)d).ItemsSourceChanged?.Invoke(d, new ItemsSourceChangedEventArgs(e.OldValue, e.NewValue))));
 
+        public static readonly DependencyProperty DisplayMemberProperty =
+            DependencyProperty.Register(nameof(DisplayMember), typeof(string), typeof(LookUpEditBase));
+
+        public static readonly DependencyProperty ValueMemberProperty =
+            DependencyProperty.Register(nameof(ValueMember), typeof(string), typeof(LookUpEditBase));
+
         public object ItemsSource
         {
             get { return GetValue(ItemsSourceProperty); }
             set { SetValue(ItemsSourceProperty, value); }
+        }
+
+        public string DisplayMember
+        {
+            get { return (string)GetValue(DisplayMemberProperty); }
+            set { SetValue(DisplayMemberProperty, value); }
+        }
+
+        public string ValueMember
+        {
+            get { return (string)GetValue(ValueMemberProperty); }
+            set { SetValue(ValueMemberProperty, value); }
         }
 
         public ObservableCollection<object> SelectedItems { get; } = new ObservableCollection<object>();

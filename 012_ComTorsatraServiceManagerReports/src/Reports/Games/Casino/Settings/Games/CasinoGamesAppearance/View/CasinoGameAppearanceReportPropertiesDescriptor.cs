@@ -22,10 +22,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         public override void Configure()
         {
             WithProperty(report => report.Games)
-               .HasResourceName("CasinoGameAppearanceResources.xaml", "d:\\jenkins\\workspace\\SM\\jobs\\60\\sm-client\\sources\\client_common\\Reports\\Reports\\Games\\Casino\\Settings\\Games\\CasinoGamesAppearance\\View\\CasinoGameAppearanceReportPropertiesDescriptor.cs")
+               .HasResourceName("CasinoGameAppearanceResources.xaml")
                .HasValueTemplateKey(ImageListTemplate);
             WithProperty(report => report.CasinoTab)
-               .HasResourceName("CasinoGameAppearanceResources.xaml", "d:\\jenkins\\workspace\\SM\\jobs\\60\\sm-client\\sources\\client_common\\Reports\\Reports\\Games\\Casino\\Settings\\Games\\CasinoGamesAppearance\\View\\CasinoGameAppearanceReportPropertiesDescriptor.cs")
+               .HasResourceName("CasinoGameAppearanceResources.xaml")
                .HasValueTemplateKey(CasinoTabTemplate);
             WithProperty(report => report.Total)
                .HasColorFormatter(FormatTotal);

@@ -1,7 +1,8 @@
 // Stand-in for the platform's server: answers JSON-RPC 2.0 POSTs to
 // http://127.0.0.1:<port>/smservices/jsonrpc/<service>, with named (or positional) arguments,
 // reading and writing the TransportLayer types as the client does (its SerializationBinder,
-// $type short names, UTC dates). A call with a sessionId argument needs an open session.
+// $type short names, UTC dates). A call with a sessionId argument needs an open session. It also
+// answers GETs of the plain JSON files added to it (revision.server.json).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,6 +25,7 @@ namespace StandIn.Server
 
         private readonly HttpListener listener = new HttpListener();
         private readonly Dictionary<string, object> services = new Dictionary<string, object>();
+        private readonly Dictionary<string, object> files = new Dictionary<string, object>();
         private readonly Sessions sessions;
         private readonly JsonSerializer serializer = new JsonSerializer
         {
@@ -43,6 +45,9 @@ namespace StandIn.Server
         public string Url { get; }
 
         public void AddService(string name, object service) => services.Add(name, service);
+
+        /// <summary>Answers a GET of the path with the content as plain JSON.</summary>
+        public void AddFile(string path, object content) => files.Add(path, content);
 
         public void Start()
         {
@@ -75,6 +80,11 @@ namespace StandIn.Server
             try
             {
                 var path = context.Request.Url.AbsolutePath;
+                if (context.Request.HttpMethod == "GET" && files.TryGetValue(path, out var file))
+                {
+                    Write(response, "application/json; charset=utf-8", JsonConvert.SerializeObject(file));
+                    return;
+                }
                 if (context.Request.HttpMethod != "POST" || !path.StartsWith(SERVICES_PATH)
                     || !services.TryGetValue(path.Substring(SERVICES_PATH.Length), out var service))
                 {
@@ -94,15 +104,20 @@ namespace StandIn.Server
                     response.StatusCode = 204;
                     return;
                 }
-                var body = Encoding.UTF8.GetBytes(reply.ToString(Formatting.None));
-                response.ContentType = "application/json-rpc; charset=utf-8";
-                response.ContentLength64 = body.Length;
-                response.OutputStream.Write(body, 0, body.Length);
+                Write(response, "application/json-rpc; charset=utf-8", reply.ToString(Formatting.None));
             }
             finally
             {
                 response.Close();
             }
+        }
+
+        private static void Write(HttpListenerResponse response, string contentType, string text)
+        {
+            var body = Encoding.UTF8.GetBytes(text);
+            response.ContentType = contentType;
+            response.ContentLength64 = body.Length;
+            response.OutputStream.Write(body, 0, body.Length);
         }
 
         private JObject Invoke(object service, JObject request)

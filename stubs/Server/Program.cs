@@ -22,6 +22,7 @@ namespace StandIn.Server
             var server = new JsonRpcHttpServer(port, sessions);
             server.AddService("connect", new ConnectService(data, sessions));
             server.AddService("manager", new ManagerService(data));
+            server.AddFile("/revision.server.json", data.revision);
             server.Start();
             Console.WriteLine($"Listening on {server.Url}");
             Thread.Sleep(Timeout.Infinite);

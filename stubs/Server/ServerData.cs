@@ -1,5 +1,5 @@
-// Stand-in for the platform's server: the admins, features and session data it serves, read from
-// its data file.
+// Stand-in for the platform's server: the admins, features, session data and revision it serves,
+// read from its data file.
 using System.Collections.Generic;
 using System.IO;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -16,8 +16,11 @@ namespace StandIn.Server
 
         public TFeature[] features = new TFeature[0];
 
-        /// <summary>What getSessionData answers: edit masks, dictionaries, countries, options.</summary>
+        /// <summary>What getSessionData answers: edit masks, dictionaries, countries, options, wallet types, ...</summary>
         public TSessionData sessionData;
+
+        /// <summary>What revision.server.json answers (read by the client in test mode).</summary>
+        public RevisionRecord revision;
 
         public static ServerData Load(string path) => JsonConvert.DeserializeObject<ServerData>(File.ReadAllText(path));
     }
@@ -29,5 +32,12 @@ namespace StandIn.Server
         public string password;
         public string[] faces = new string[0];
         public string[] permissions = new string[0];
+    }
+
+    public class RevisionRecord
+    {
+        public string revision;
+        public string branch;
+        public string vendor;
     }
 }

@@ -169,6 +169,23 @@ namespace Com.Torsatra.ServiceManager.Tests
         }
 
         [Fact]
+        public void AfterALoginTheSessionDataAnswersItsDefaultWalletCurrenciesAndLanguages()
+        {
+            // What the explorers' reports read once the login has built their trees.
+            var server = NewServer(StandInServer.PASSWORD);
+            var served = standIn.Data.sessionData;
+            Assert.Null(Login(server));
+
+            var sessionData = SessionData(server);
+            var wallet = served.walletTypes.Single(w => w.guid.value == served.options.defaultWalletId.value);
+            Assert.Equal(wallet.name, sessionData.DefaultWalletType.Name);
+            Assert.Equal(wallet.shortName, sessionData.DefaultWalletCurrencyCode);
+            Assert.Equal(served.currencies.Select(c => c.name), sessionData.CurrencyNames.Values);
+            Assert.Equal(served.languages.Select(l => l.name), sessionData.LanguageNames.Values);
+            LoginLogoutManager.Instance.Logout(server);
+        }
+
+        [Fact]
         public void AWrongPasswordFailsTheLoginWithTheProgramsMessage()
         {
             var server = NewServer("wrong");

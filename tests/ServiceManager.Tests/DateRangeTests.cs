@@ -39,5 +39,30 @@ namespace Com.Torsatra.ServiceManager.Tests
             // The end takes in the whole last minute.
             Assert.Equal(new DateTime(2024, 3, 7, 18, 0, 59, 999), viewModel.DateTimeRange.To);
         }
+
+        [Fact]
+        public void PopupPeriodChoiceSetsTheRangeAndTheFieldShowsItAsPlainText()
+        {
+            var viewModel = new DateTimeRangeViewModel(TimeZoneManager.Instance, new Messenger());
+            viewModel.SetMask("d");
+            viewModel.SetDateTimeRange(new BLDateTimeRange());
+            Assert.Null(viewModel.FormattedDateRange);
+            Assert.True(viewModel.IsToDateVisible);
+
+            // The popup's rolling-period list.
+            viewModel.RollingPeriod = RollingPeriodType.ThisWeek;
+            Assert.Equal(RollingPeriodType.ThisWeek, viewModel.DateTimeRange.RollingPeriod);
+            Assert.Equal(PeriodType.Rolling, viewModel.Period);
+            Assert.False(viewModel.IsToDateVisible);
+            Assert.StartsWith("This week ", viewModel.FormattedDateRange);
+            Assert.DoesNotContain("<", viewModel.FormattedDateRange);
+
+            // Custom dates, applied.
+            viewModel.FromViewModel.DateTime = new DateTime(2024, 3, 5);
+            viewModel.ToViewModel.DateTime = new DateTime(2024, 3, 7, 10, 0, 0);
+            viewModel.ApplyCommand.Execute(null);
+            Assert.Equal(PeriodType.Custom, viewModel.Period);
+            Assert.Equal("05.03.2024 – 07.03.2024", viewModel.FormattedDateRange);
+        }
     }
 }

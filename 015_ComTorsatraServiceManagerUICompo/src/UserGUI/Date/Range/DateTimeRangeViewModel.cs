@@ -3,6 +3,7 @@
 using DevExpress.Mvvm;
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.DateRange;
 using Com.Torsatra.ServiceManager.Helpers;
@@ -21,6 +22,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range
         private BLDateTimeRange? dateTimeRange;
         private IReadOnlyList<RollingPeriodType>? rollingPeriodTypes;
         private DateTimeRangeFormatViewModel? dateTimeRangeFormatViewModel;
+        private PeriodType period;
 
         public DateTimeRangeViewModel(TimeZoneManager timeZoneManager, IMessenger messenger)
         {
@@ -76,6 +78,54 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range
             set => this.SetPropertyValue(ref this.rollingPeriodTypes, value);
         }
 
+        /// <summary>
+        /// The range as the WinForms date field shows it, without that field's colour and size
+        /// markup; null while both ends are empty.
+        /// </summary>
+        public string? FormattedDateRange => this.DateTimeRangeFormatViewModel is null ? null : Regex.Replace(this.dateTimeRange!.Period switch
+        {
+            PeriodType.Calendar => DateTimeFormatter.FormatCalendarPeriod(this.dateTimeRange, this.IsMonthYear),
+            PeriodType.Rolling => DateTimeFormatter.FormatRollingPeriod(this.dateTimeRange, this.IsMonthYear),
+            _ => DateTimeFormatter.FormatCustomPeriod(this.dateTimeRange, this.IsMonthYear, this.TimeMask),
+        }, "<[^>]*>", string.Empty);
+
+        /// <summary>
+        /// The kind of period the popup edits: the range's own until the user picks another.
+        /// Custom shows the To date; a calendar or rolling period shows the period sections instead.
+        /// </summary>
+        public PeriodType Period
+        {
+            get => this.period;
+            set
+            {
+                this.SetPropertyValue(ref this.period, value);
+                this.OnPropertyChanged(nameof(this.IsToDateVisible));
+            }
+        }
+
+        public IReadOnlyList<PeriodType> PeriodTypes { get; } = (PeriodType[])Enum.GetValues(typeof(PeriodType));
+
+        public bool IsToDateVisible => this.Period == PeriodType.Custom;
+
+        public string FromHeaderLabel => "From";
+
+        public string ToHeaderLabel => "To";
+
+        /// <summary>
+        /// The range's rolling period; choosing one does what a period button does.
+        /// </summary>
+        public RollingPeriodType? RollingPeriod
+        {
+            get => this.dateTimeRange?.RollingPeriod;
+            set
+            {
+                if (value.HasValue && value != this.RollingPeriod)
+                {
+                    this.OnSetRollingPeriod(value.Value);
+                }
+            }
+        }
+
         private DateTime? From
         {
             get => this.FromViewModel.DateTime;
@@ -118,10 +168,13 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date.Range
             // The range is changed in place by the period commands and Save, so the setter alone
             // would see the same instance and not notify.
             this.OnPropertyChanged(nameof(this.DateTimeRange));
+            this.OnPropertyChanged(nameof(this.RollingPeriod));
+            this.Period = this.dateTimeRange.Period;
             this.CalendarPeriodEnabled = this.dateTimeRange.Period == PeriodType.Calendar ||
                                         (this.dateTimeRange.Period == PeriodType.Rolling && this.dateTimeRange.RollingPeriod != null);
             // This is null only when both ends are empty.
             this.DateTimeRangeFormatViewModel = this.From is null && this.To is null ? null : new DateTimeRangeFormatViewModel(this.dateTimeRange, this.TimeMask, this.IsMonthYear);
+            this.OnPropertyChanged(nameof(this.FormattedDateRange));
         }
 
         private void OnSetRollingPeriod(RollingPeriodType rollingPeriod)

@@ -7,7 +7,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF.Documents.Editors.Input
 {
     /// <summary>
     /// A text field for a date or, with EnableTimeSpan, a time of day. EditValue is shown in
-    /// DisplayFormatString (or EditMask, or Mask) and typed text is parsed back into it.
+    /// DisplayFormatString (or EditMask, or Mask) and typed text is parsed back into it; an
+    /// EditValue binding with an explicit trigger gets the value when the field loses the focus.
     /// </summary>
     public class DateInputControl : TextBox
     {
@@ -73,6 +74,12 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF.Documents.Editors.Input
             {
                 showing = false;
             }
+        }
+
+        protected override void OnLostFocus(RoutedEventArgs e)
+        {
+            base.OnLostFocus(e);
+            GetBindingExpression(EditValueProperty)?.UpdateSource();
         }
 
         protected override void OnTextChanged(TextChangedEventArgs e)

@@ -43,5 +43,7 @@ namespace DevExpress.Xpf.Grid
         public System.Collections.Generic.IList<SummaryItemBase> TotalSummaries { get; } = new System.Collections.ObjectModel.ObservableCollection<SummaryItemBase>();
 
         public bool ReadOnly { get; set; }
+
+        public System.Windows.Controls.DataTemplateSelector CellTemplateSelector { get; set; }
     }
 }

@@ -63,7 +63,14 @@ namespace DevExpress.Xpf.Grid
 
         public MultiSelectMode SelectionMode { get; set; }
 
-        public DataTemplate ColumnGeneratorTemplate { get; set; }
+        public static readonly DependencyProperty ColumnGeneratorTemplateProperty =
+            DependencyProperty.Register(nameof(ColumnGeneratorTemplate), typeof(DataTemplate), typeof(DataControlBase));
+
+        public DataTemplate ColumnGeneratorTemplate
+        {
+            get { return (DataTemplate)GetValue(ColumnGeneratorTemplateProperty); }
+            set { SetValue(ColumnGeneratorTemplateProperty, value); }
+        }
 
         public string FilterString { get; set; }
 

@@ -8,8 +8,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.Explorer
     public partial class ExplorerView : UserControl, IDisposable
     {
         /// <summary>
-        /// Setting the view model as DataContext here lets the filter and grid navigator child
-        /// views inherit it.
+        /// Setting the view model as DataContext here lets the child views inherit it; the filter
+        /// view takes its FilterViewModel from it.
         /// </summary>
         public ExplorerView(ExplorerViewModel explorerViewModel)
         {

@@ -32,6 +32,7 @@ namespace Com.Torsatra.ServiceManager.Tests
         public void FirstStartAsksForANewPasswordAndStoresTheUserEncodedWithIt()
         {
             ClientAuthConfig.Instance.User = "";
+            ClientAuthConfig.Instance.Save();
             var login = new GlobalLogin();
 
             bool ok = Dialogs.Answer(() => login.Login(),
@@ -45,6 +46,7 @@ namespace Com.Torsatra.ServiceManager.Tests
         public void NextStartAcceptsOnlyThatPassword()
         {
             ClientAuthConfig.Instance.User = Account.Encode("secret");
+            ClientAuthConfig.Instance.Save();
             var login = new GlobalLogin();
             var shown = new List<Form>();
 
@@ -62,6 +64,7 @@ namespace Com.Torsatra.ServiceManager.Tests
         public void ChangePasswordReEncodesTheUser()
         {
             ClientAuthConfig.Instance.User = Account.Encode("old secret");
+            ClientAuthConfig.Instance.Save();
             var login = new GlobalLogin();
 
             Dialogs.Answer(() => { login.ChangePassword(); return true; },

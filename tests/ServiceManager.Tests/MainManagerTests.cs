@@ -24,6 +24,8 @@ namespace Com.Torsatra.ServiceManager.Tests
         internal static void LoginLocally(string password)
         {
             ClientAuthConfig.Instance.User = Account.Encode(password);
+            // Saved, so that the config's file poll, reloading after another test's save, reads the same user.
+            ClientAuthConfig.Instance.Save();
             Assert.True(Dialogs.Answer(() => MainManager.Instance.Login(), Dialogs.Fill<GlobalLoginForm>(("passwordEdit", password))));
         }
 

@@ -33,6 +33,7 @@ namespace Com.Torsatra.ServiceManager.CMClient
 			// The settings dialog is where the auto-update options of AutoUpdaterConfig are
 			// changed (with the mail, filter preset, font, proxy and time offset settings).
 			SettingsCommand = new DelegateCommand(() => new ApplicationSettingsForm().ShowDialog());
+			SendPreferencesCommand = new DelegateCommand(SendPreferences.Send);
 			// The skins are registered once, by WPFSkinManager.Init at the start.
 			Skins = skinManager.GetRegisteredSkinsName()
 				.Select(name => new KeyValuePair<string, ICommand>(name, new DelegateCommand(() => skinManager.ApplySkin(name))))
@@ -47,6 +48,11 @@ namespace Com.Torsatra.ServiceManager.CMClient
 		public ICommand CheckUpdateCommand { get; }
 
 		public ICommand SettingsCommand { get; }
+
+		/// <summary>
+		/// Mails the preference files and the logs' tails, zipped, to the support address.
+		/// </summary>
+		public ICommand SendPreferencesCommand { get; }
 
 		/// <summary>
 		/// True only in test mode, when the skins folder the launcher's config names exists.

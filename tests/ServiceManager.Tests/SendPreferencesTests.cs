@@ -3,8 +3,10 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.Config.Settings;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.ReportsBase;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
@@ -12,7 +14,7 @@ namespace Com.Torsatra.ServiceManager.Tests
     public class SendPreferencesTests
     {
         [Fact]
-        public void SendMailsThePreferenceAndLogFoldersPacked()
+        public void TheMenuMailsThePreferenceAndLogFoldersPacked()
         {
             // The folders it packs: <application data>/<company>/<product> and log/ beside the program.
             string prefs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Application.CompanyName, Application.ProductName);
@@ -30,7 +32,9 @@ namespace Com.Torsatra.ServiceManager.Tests
             {
                 MailConfig.Instance.To = "support@example.com";
 
-                SendPreferences.Send();
+                // As AppStartup hands the managers to the main window.
+                var menu = new MainViewModel(MainManager.Instance, ControllersManager.Instance, AutoUpdaterConfig.Instance, WPFSkinManager.Instance);
+                menu.SendPreferencesCommand.Execute(null);
 
                 string message = File.ReadAllText(Directory.GetFiles(outbox, "message.txt", SearchOption.AllDirectories).Single());
                 Assert.StartsWith("To: Service Manager error report <SMTP:support@example.com>\nSubject: SM preferences pack (version ", message);

@@ -8,8 +8,8 @@ using System.Collections.Generic;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.ExtendedConditionsControl
 {
     /// <summary>
-    /// Builds the filter nodes: plain DevExpress group nodes and clause nodes that each get their
-    /// own currency editor and per-row data.
+    /// Builds the filter nodes: group nodes without the built-in menu items and clause nodes that
+    /// each get their own currency editor and per-row data.
     /// </summary>
     internal abstract class ExtendedConditionsControlNodesFactory : INodesFactory
     {
@@ -22,7 +22,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Extended
 
         public IGroupNode Create(GroupType type, ICollection<INode> subNodes)
         {
-            return new DevExpress.Xpf.Editors.Filtering.FilterControlNodesFactory().Create(type, subNodes);
+            var groupNode = new ExtendedGroupNode { NodeType = type };
+            foreach (INode subNode in subNodes)
+            {
+                groupNode.SubNodes.Add(subNode);
+            }
+
+            return groupNode;
         }
 
         public IClauseNode Create(ClauseType type, OperandProperty firstOperand, ICollection<CriteriaOperator> operands)

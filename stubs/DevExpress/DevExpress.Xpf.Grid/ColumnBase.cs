@@ -45,5 +45,7 @@ namespace DevExpress.Xpf.Grid
         public bool ReadOnly { get; set; }
 
         public System.Windows.Controls.DataTemplateSelector CellTemplateSelector { get; set; }
+
+        public DataTemplate CellTemplate { get; set; }
     }
 }

@@ -26,5 +26,7 @@ namespace DevExpress.Xpf.Editors
             get { return GetValue(ContentProperty); }
             set { SetValue(ContentProperty, value); }
         }
+
+        public event RoutedEventHandler Click;
     }
 }

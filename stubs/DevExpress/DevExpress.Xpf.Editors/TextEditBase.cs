@@ -23,5 +23,15 @@ namespace DevExpress.Xpf.Editors
         public void Paste()
         {
         }
+
+        public static readonly System.Windows.DependencyProperty MaxLengthProperty =
+            System.Windows.DependencyProperty.Register(nameof(MaxLength), typeof(int), typeof(TextEditBase));
+
+        /// <summary>The most characters the editor takes; 0 is no limit.</summary>
+        public int MaxLength
+        {
+            get { return (int)GetValue(MaxLengthProperty); }
+            set { SetValue(MaxLengthProperty, value); }
+        }
     }
 }

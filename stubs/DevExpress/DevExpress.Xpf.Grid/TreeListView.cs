@@ -62,5 +62,8 @@ namespace DevExpress.Xpf.Grid
         public bool ShowColumnHeaders { get; set; } = true;
 
         public event DevExpress.Xpf.Grid.TreeList.TreeListNodeEventHandler NodeCheckStateChanged;
+
+        /// <summary>Chooses each row's template from its row data.</summary>
+        public System.Windows.Controls.DataTemplateSelector DataRowTemplateSelector { get; set; }
     }
 }

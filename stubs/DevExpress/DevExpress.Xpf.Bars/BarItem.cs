@@ -22,6 +22,15 @@ namespace DevExpress.Xpf.Bars
         public static readonly DependencyProperty IsVisibleProperty =
             DependencyProperty.Register(nameof(IsVisible), typeof(bool), typeof(BarItem), new PropertyMetadata(true));
 
+        public static readonly DependencyProperty GlyphProperty =
+            DependencyProperty.Register(nameof(Glyph), typeof(System.Windows.Media.ImageSource), typeof(BarItem));
+
+        public System.Windows.Media.ImageSource Glyph
+        {
+            get { return (System.Windows.Media.ImageSource)GetValue(GlyphProperty); }
+            set { SetValue(GlyphProperty, value); }
+        }
+
         public object Content
         {
             get { return GetValue(ContentProperty); }

@@ -14,5 +14,8 @@ namespace DevExpress.Xpf.Editors.Settings
         }
 
         public EditSettingsHorizontalAlignment HorizontalContentAlignment { get; set; }
+
+        /// <summary>The format the cells' values are shown in.</summary>
+        public string DisplayFormat { get; set; }
     }
 }

@@ -21,9 +21,23 @@ namespace DevExpress.Xpf.Grid
 
         public bool AllowFocus { get; set; } = true;
 
-        public object Header { get; set; }
+        public static readonly DependencyProperty HeaderProperty =
+            DependencyProperty.Register(nameof(Header), typeof(object), typeof(ColumnBase));
 
-        public bool Visible { get; set; } = true;
+        public object Header
+        {
+            get { return GetValue(HeaderProperty); }
+            set { SetValue(HeaderProperty, value); }
+        }
+
+        public static readonly DependencyProperty VisibleProperty =
+            DependencyProperty.Register(nameof(Visible), typeof(bool), typeof(ColumnBase), new PropertyMetadata(true));
+
+        public bool Visible
+        {
+            get { return (bool)GetValue(VisibleProperty); }
+            set { SetValue(VisibleProperty, value); }
+        }
 
         public int VisibleIndex { get; set; }
 
@@ -42,8 +56,45 @@ namespace DevExpress.Xpf.Grid
         /// <summary>The total summaries shown under the column.</summary>
         public System.Collections.Generic.IList<SummaryItemBase> TotalSummaries { get; } = new System.Collections.ObjectModel.ObservableCollection<SummaryItemBase>();
 
-        public bool ReadOnly { get; set; }
+        public static readonly DependencyProperty ReadOnlyProperty =
+            DependencyProperty.Register(nameof(ReadOnly), typeof(bool), typeof(ColumnBase));
 
-        public System.Windows.Controls.DataTemplateSelector CellTemplateSelector { get; set; }
+        public bool ReadOnly
+        {
+            get { return (bool)GetValue(ReadOnlyProperty); }
+            set { SetValue(ReadOnlyProperty, value); }
+        }
+
+        public static readonly DependencyProperty CellTemplateSelectorProperty =
+            DependencyProperty.Register(nameof(CellTemplateSelector), typeof(System.Windows.Controls.DataTemplateSelector), typeof(ColumnBase));
+
+        public System.Windows.Controls.DataTemplateSelector CellTemplateSelector
+        {
+            get { return (System.Windows.Controls.DataTemplateSelector)GetValue(CellTemplateSelectorProperty); }
+            set { SetValue(CellTemplateSelectorProperty, value); }
+        }
+
+        public static readonly DependencyProperty AllowCellMergeProperty =
+            DependencyProperty.Register(nameof(AllowCellMerge), typeof(bool?), typeof(ColumnBase));
+
+        /// <summary>Whether equal neighbouring cells of the column are shown as one.</summary>
+        public bool? AllowCellMerge
+        {
+            get { return (bool?)GetValue(AllowCellMergeProperty); }
+            set { SetValue(AllowCellMergeProperty, value); }
+        }
+
+        public static readonly DependencyProperty SortModeProperty =
+            DependencyProperty.Register(nameof(SortMode), typeof(DevExpress.XtraGrid.ColumnSortMode), typeof(ColumnBase));
+
+        /// <summary>How the column's rows are compared; Custom asks the grid's CustomColumnSort handlers.</summary>
+        public DevExpress.XtraGrid.ColumnSortMode SortMode
+        {
+            get { return (DevExpress.XtraGrid.ColumnSortMode)GetValue(SortModeProperty); }
+            set { SetValue(SortModeProperty, value); }
+        }
+
+        /// <summary>The editor that shows and edits the column's cells.</summary>
+        public DevExpress.Xpf.Editors.Settings.BaseEditSettings EditSettings { get; set; }
     }
 }

@@ -74,6 +74,53 @@ namespace DevExpress.Xpf.Grid
 
         public string FilterString { get; set; }
 
+        public static readonly DependencyProperty ColumnGeneratorTemplateSelectorProperty =
+            DependencyProperty.Register(nameof(ColumnGeneratorTemplateSelector), typeof(DataTemplateSelector), typeof(DataControlBase));
+
+        /// <summary>Chooses, per item of <see cref="ColumnsSource"/>, the template whose column is generated.</summary>
+        public DataTemplateSelector ColumnGeneratorTemplateSelector
+        {
+            get { return (DataTemplateSelector)GetValue(ColumnGeneratorTemplateSelectorProperty); }
+            set { SetValue(ColumnGeneratorTemplateSelectorProperty, value); }
+        }
+
+        public static readonly DependencyProperty BandsSourceProperty =
+            DependencyProperty.Register(nameof(BandsSource), typeof(IEnumerable), typeof(DataControlBase));
+
+        /// <summary>The items each generating a band through <see cref="BandGeneratorTemplate"/>.</summary>
+        public IEnumerable BandsSource
+        {
+            get { return (IEnumerable)GetValue(BandsSourceProperty); }
+            set { SetValue(BandsSourceProperty, value); }
+        }
+
+        public DataTemplate BandGeneratorTemplate { get; set; }
+
+        public static readonly DependencyProperty TotalSummarySourceProperty =
+            DependencyProperty.Register(nameof(TotalSummarySource), typeof(IEnumerable), typeof(DataControlBase));
+
+        /// <summary>The items each generating a total summary through <see cref="TotalSummaryGeneratorTemplate"/>.</summary>
+        public IEnumerable TotalSummarySource
+        {
+            get { return (IEnumerable)GetValue(TotalSummarySourceProperty); }
+            set { SetValue(TotalSummarySourceProperty, value); }
+        }
+
+        public DataTemplate TotalSummaryGeneratorTemplate { get; set; }
+
+        public static readonly DependencyProperty CustomSummaryCommandProperty =
+            DependencyProperty.Register(nameof(CustomSummaryCommand), typeof(System.Windows.Input.ICommand), typeof(DataControlBase));
+
+        /// <summary>Computes the custom summaries, called with a <c>DevExpress.Mvvm.Xpf.RowSummaryArgs</c> per step.</summary>
+        public System.Windows.Input.ICommand CustomSummaryCommand
+        {
+            get { return (System.Windows.Input.ICommand)GetValue(CustomSummaryCommandProperty); }
+            set { SetValue(CustomSummaryCommandProperty, value); }
+        }
+
+        /// <summary>Raised when the grid's filter changes the rows it shows.</summary>
+        public event RoutedEventHandler FilterChanged;
+
         public event ItemsSourceChangedEventHandler ItemsSourceChanged;
 
         public event SelectedItemChangedEventHandler SelectedItemChanged;

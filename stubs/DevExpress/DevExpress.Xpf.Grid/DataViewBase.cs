@@ -17,7 +17,26 @@ namespace DevExpress.Xpf.Grid
             set { SetValue(FocusedRowHandleProperty, value); }
         }
 
-        public bool AllowEditing { get; set; }
+        public static readonly DependencyProperty AllowEditingProperty =
+            DependencyProperty.Register(nameof(AllowEditing), typeof(bool), typeof(DataViewBase));
+
+        public bool AllowEditing
+        {
+            get { return (bool)GetValue(AllowEditingProperty); }
+            set { SetValue(AllowEditingProperty, value); }
+        }
+
+        /// <summary>Posts an edited cell's value at once (a check box's click) instead of on leaving the cell.</summary>
+        public bool EnableImmediatePosting { get; set; }
+
+        public Style CellStyle { get; set; }
+
+        public Style RowStyle { get; set; }
+
+        public bool ShowTotalSummary { get; set; }
+
+        /// <summary>Chooses the template of each total summary shown under a column.</summary>
+        public System.Windows.Controls.DataTemplateSelector TotalSummaryItemTemplateSelector { get; set; }
 
         public DataControlBase DataControl { get; internal set; }
 

@@ -81,5 +81,17 @@ namespace DevExpress.Xpf.Grid
         }
 
         public AutoGenerateColumnsMode AutoGenerateColumns { get; set; } = AutoGenerateColumnsMode.AddNew;
+
+        public static readonly System.Windows.DependencyProperty GroupSummarySourceProperty =
+            System.Windows.DependencyProperty.Register(nameof(GroupSummarySource), typeof(System.Collections.IEnumerable), typeof(GridControl));
+
+        /// <summary>The items each generating a group summary through <see cref="GroupSummaryGeneratorTemplate"/>.</summary>
+        public System.Collections.IEnumerable GroupSummarySource
+        {
+            get { return (System.Collections.IEnumerable)GetValue(GroupSummarySourceProperty); }
+            set { SetValue(GroupSummarySourceProperty, value); }
+        }
+
+        public System.Windows.DataTemplate GroupSummaryGeneratorTemplate { get; set; }
     }
 }

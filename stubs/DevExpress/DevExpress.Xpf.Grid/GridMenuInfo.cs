@@ -6,5 +6,7 @@ namespace DevExpress.Xpf.Grid
     public class GridMenuInfo
     {
         public ColumnBase Column { get; set; }
+
+        public DataViewBase View { get; set; }
     }
 }

@@ -12,5 +12,15 @@ namespace DevExpress.Xpf.Grid
         public event InvalidRowExceptionEventHandler InvalidRowException;
 
         public event GridRowValidationEventHandler ValidateRow;
+
+        public static readonly System.Windows.DependencyProperty CellValueChangedCommandProperty =
+            System.Windows.DependencyProperty.Register(nameof(CellValueChangedCommand), typeof(System.Windows.Input.ICommand), typeof(GridViewBase));
+
+        /// <summary>Runs with a <c>DevExpress.Mvvm.Xpf.CellValueChangedArgs</c> when an edited cell's value is posted.</summary>
+        public System.Windows.Input.ICommand CellValueChangedCommand
+        {
+            get { return (System.Windows.Input.ICommand)GetValue(CellValueChangedCommandProperty); }
+            set { SetValue(CellValueChangedCommandProperty, value); }
+        }
     }
 }

@@ -3,8 +3,8 @@ using System.Windows.Controls;
 
 namespace DevExpress.Xpf.Grid
 {
-    /// <summary>The element showing a cell.</summary>
-    public class LightweightCellEditor : Decorator
+    /// <summary>The element showing a cell; a view's CellStyle targets it.</summary>
+    public class LightweightCellEditor : Control
     {
     }
 }

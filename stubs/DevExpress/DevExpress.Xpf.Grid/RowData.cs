@@ -10,5 +10,7 @@ namespace DevExpress.Xpf.Grid
         public object Row { get; set; }
 
         public RowHandle RowHandle { get; set; }
+
+        public DataViewBase View { get; set; }
     }
 }

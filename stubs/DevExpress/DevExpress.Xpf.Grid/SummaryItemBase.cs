@@ -4,13 +4,25 @@ using DevExpress.Data;
 
 namespace DevExpress.Xpf.Grid
 {
-    /// <summary>A summary of a grid column.</summary>
-    public class SummaryItemBase : DependencyObject
+    /// <summary>A summary of a grid column; Tag carries the caller's own data.</summary>
+    public class SummaryItemBase : FrameworkContentElement
     {
-        public string FieldName { get; set; }
+        public static readonly DependencyProperty FieldNameProperty =
+            DependencyProperty.Register(nameof(FieldName), typeof(string), typeof(SummaryItemBase));
 
-        public SummaryItemType SummaryType { get; set; }
+        public static readonly DependencyProperty SummaryTypeProperty =
+            DependencyProperty.Register(nameof(SummaryType), typeof(SummaryItemType), typeof(SummaryItemBase));
 
-        public object Tag { get; set; }
+        public string FieldName
+        {
+            get { return (string)GetValue(FieldNameProperty); }
+            set { SetValue(FieldNameProperty, value); }
+        }
+
+        public SummaryItemType SummaryType
+        {
+            get { return (SummaryItemType)GetValue(SummaryTypeProperty); }
+            set { SetValue(SummaryTypeProperty, value); }
+        }
     }
 }

@@ -12,6 +12,25 @@ namespace DevExpress.Xpf.Grid
     {
         public bool AllowMasterDetail { get; set; }
 
+        public static readonly DependencyProperty AllowCellMergeProperty =
+            DependencyProperty.Register(nameof(AllowCellMerge), typeof(bool), typeof(TableView));
+
+        /// <summary>Whether equal neighbouring cells of the columns that allow it are shown as one.</summary>
+        public bool AllowCellMerge
+        {
+            get { return (bool)GetValue(AllowCellMergeProperty); }
+            set { SetValue(AllowCellMergeProperty, value); }
+        }
+
+        public static readonly DependencyProperty ShowBandsPanelProperty =
+            DependencyProperty.Register(nameof(ShowBandsPanel), typeof(bool), typeof(TableView), new PropertyMetadata(true));
+
+        public bool ShowBandsPanel
+        {
+            get { return (bool)GetValue(ShowBandsPanelProperty); }
+            set { SetValue(ShowBandsPanelProperty, value); }
+        }
+
         public BindingBase IsDetailButtonVisibleBinding { get; set; }
 
         public bool AutoWidth { get; set; }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.CustomExport;
@@ -40,6 +42,16 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Grid.W
         public void Print()
         {
             this.TableView.ShowPrintPreviewDialog(System.Windows.Application.Current.MainWindow);
+        }
+
+        private void OnGridControlRowsChanged(object sender, EventArgs e)
+        {
+            // The rows the grid shows (its filter applied) are handed to the view model, whose
+            // GetObjects gives them to the report's actions over all rows and to the export.
+            IList rows = (IList) this.GridControl.ItemsSource ?? new object[0];
+            this.ViewModel.VisibleRows = new ObservableCollection<object>(Enumerable.Range(0, rows.Count)
+                .Where(listIndex => this.GridControl.IsValidRowHandle(this.GridControl.GetRowHandleByListIndex(listIndex)))
+                .Select(listIndex => rows[listIndex]));
         }
 
         private void OnCopyGridColumnCellsCommandCanExecute(object sender, CanExecuteRoutedEventArgs e)

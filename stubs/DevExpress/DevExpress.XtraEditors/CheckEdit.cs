@@ -63,6 +63,11 @@ namespace DevExpress.XtraEditors
             base.OnEditValueChanged();
             CheckedChanged?.Invoke(this, EventArgs.Empty);
             CheckStateChanged?.Invoke(this, EventArgs.Empty);
+            // Checking one editor of a radio group index unchecks the others of its parent.
+            if (Checked && Properties.RadioGroupIndex != -1 && Parent != null)
+                foreach (Control other in Parent.Controls)
+                    if (other != this && other is CheckEdit edit && edit.Properties.RadioGroupIndex == Properties.RadioGroupIndex)
+                        edit.Checked = false;
         }
 
         protected internal override void OnPropertiesChanged()

@@ -84,6 +84,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
                 bean.Sexes = dictionaries.GetDictionary("SYNTH_PLAYER_SEXTYPE");
                 bean.TrustedTypes = dictionaries.GetDictionary("SYNTH_TRUSTED_NOT_TRUSTED_ANY");
                 bean.PlayerGroups = bean.BonusSettingsData.PlayerGroupNames.ToDictionary(pair => pair.Key, pair => pair.Value.Name);
+                bean.PromotionDeferredPayment = sessionData.Constants.PromotionDeferredPayment;
+                bean.IsMonthRecurrence = sessionData.Constants.PromotionRecurrence?.Month.Equals(bean.Promotion.Recurrence) == true;
 
                 var promotionTypes = new[] { promoTypes.SingleDeposit, promoTypes.AccumulativeDeposit, promoTypes.ByApi };
                 IDictionary<BLBaseGUID, string> promotionTypeNames = dictionaries.GetDictionary("DYID_PROMO_TYPE");

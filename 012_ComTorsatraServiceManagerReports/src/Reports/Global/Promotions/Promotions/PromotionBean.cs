@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Currencies;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.User;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common;
@@ -24,5 +25,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
 		public IDictionary<BLBaseGUID, string> PlayerGroups { get; set; }
 		public IDictionary<BLBaseGUID, string> Sexes { get; set; }
 		public IDictionary<BLBaseGUID, string> TrustedTypes { get; set; }
+		public BLPromotionDeferredPayment PromotionDeferredPayment { get; set; }
+		public bool IsMonthRecurrence { get; set; }
 	}
 }

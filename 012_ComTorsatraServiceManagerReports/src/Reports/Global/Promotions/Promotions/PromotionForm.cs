@@ -39,6 +39,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
         private PanelControl typePanelControl;
         private LabelControl typeLabelControl;
         private ComboBoxEdit typeComboBoxEdit;
+        private SimpleButton bonusPaymentButton;
         private PromotionNameControl promotionNameControl;
         private PromotionScheduleControl promotionScheduleControl;
         private GroupControl limitsGroupControl;
@@ -70,6 +71,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
 
             ComboHelper.AddComboDictionaryItems(promotionTypes, promotion.PromotionType, typeComboBoxEdit);
             typeComboBoxEdit.Enabled = isCreate;
+            // The payment dialog edits the deferred payment the promotion has, so it opens only with one.
+            bonusPaymentButton.Enabled = promotion.DeferredPayment != null;
 
             promotion.Names.TryGetValue(languageCode, out string name);
             promotion.Descriptions.TryGetValue(languageCode, out string description);
@@ -156,6 +159,22 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
             addLimitButton.Enabled = limitTypeComboBoxEdit.Properties.Items.Count > 0;
         }
 
+        private void bonusPaymentButton_Click(object sender, EventArgs e)
+        {
+            BLPromotion promotion = bean.Promotion;
+            using (var form = new ChangeBonusPaymentSettingsForm(promotion.DeferredPayment, promotion.DeferredPaymentParameter,
+                bean.IsMonthRecurrence, bean.PromotionDeferredPayment))
+            {
+                form.Save = (deferredPayment, deferredPaymentParameter) =>
+                {
+                    promotion.DeferredPayment = deferredPayment;
+                    promotion.DeferredPaymentParameter = deferredPaymentParameter;
+                };
+                form.ShowDialog(this);
+            }
+            bonusPaymentButton.Enabled = promotion.DeferredPayment != null;
+        }
+
         private void addLimitButton_Click(object sender, EventArgs e)
         {
             AddLimit(((ComboDictionaryItem<PromotionLimitType>)limitTypeComboBoxEdit.SelectedItem).Key);
@@ -232,6 +251,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
             typePanelControl = new PanelControl();
             typeLabelControl = new LabelControl();
             typeComboBoxEdit = new ComboBoxEdit();
+            bonusPaymentButton = new SimpleButton();
             promotionNameControl = new PromotionNameControl();
             promotionScheduleControl = new PromotionScheduleControl();
             limitsGroupControl = new GroupControl();
@@ -252,6 +272,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
             typePanelControl.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             typePanelControl.Controls.Add(typeLabelControl);
             typePanelControl.Controls.Add(typeComboBoxEdit);
+            typePanelControl.Controls.Add(bonusPaymentButton);
             typePanelControl.Dock = DockStyle.Top;
             typePanelControl.Height = 30;
             typeLabelControl.Location = new Point(9, 9);
@@ -259,6 +280,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
             typeComboBoxEdit.Location = new Point(100, 6);
             typeComboBoxEdit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             typeComboBoxEdit.Size = new Size(250, 20);
+            bonusPaymentButton.Location = new Point(360, 4);
+            bonusPaymentButton.Name = "bonusPaymentButton";
+            bonusPaymentButton.Size = new Size(110, 23);
+            bonusPaymentButton.Text = "Bonus payment...";
+            bonusPaymentButton.Click += bonusPaymentButton_Click;
             // 
             // promotionNameControl, promotionScheduleControl
             // 

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common.Languages;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests
+{
+    /// <summary>The Reports part's WinForms dialogs, opened the way the program opens them.</summary>
+    public class ReportsFormsTests
+    {
+        private const string Reports = "Com.Torsatra.ServiceManager.Reports.Reports.";
+
+        [Fact]
+        public void AMailingListFilterLoadsTheListOnlyWhenTheUserChoosesToViewIt()
+        {
+            var list = (BLViewListBase)Create("Users.Player.Tools.PlayerMailingList.BLMailingList");
+
+            Assert.True(Dialogs.Answer(() => list.ApplyFilter(null), Press("MailingApplyFilterForm", "viewSimpleButton")));
+            Assert.False(Dialogs.Answer(() => list.ApplyFilter(null), Press("MailingApplyFilterForm", "cancelSimpleButton")));
+        }
+
+        [Fact]
+        public void ThePromotionEditorHandsTheChosenBonusPaymentToThePromotion()
+        {
+            var payments = new BLPromotionDeferredPayment(new TPromotionDeferredPayment
+            {
+                FIRST_DAY_OF_NEXT_MONTH = 1, FIRST_WEEKDAY_OF_NEXT_MONTH = 2, NEAREST_WEEKDAY = 3,
+                NEXT_DAY = 4, NEXT_HOUR = 5, WEEKDAY_OF_NEXT_WEEK = 6
+            });
+            var singleDeposit = new BLBaseGUID(0, 1);
+            var promotion = Create("Global.Promotions.Promotions.BLPromotion");
+            Set(promotion, "PromotionType", singleDeposit);
+            Set(promotion, "DeferredPayment", payments.NearestWeekday);
+            Set(promotion, "DeferredPaymentParameter", 3);
+            var bean = Create("Global.Promotions.Promotions.PromotionBean");
+            Set(bean, "Promotion", promotion);
+            Set(bean, "PromotionDeferredPayment", payments);
+
+            using (var form = (Form)Create("Global.Promotions.Promotions.PromotionForm", bean, Create("Global.Promotions.Common.BonusSettingsBean"),
+                       new Dictionary<BLBaseGUID, string> { { singleDeposit, "Single deposit" } }, LanguageCode.English, false))
+            {
+                form.Show();
+                Dialogs.Answer(() => { ((Button)Find(form, "bonusPaymentButton")).PerformClick(); return true; }, dialog =>
+                {
+                    if (dialog.GetType().Name != "ChangeBonusPaymentSettingsForm") return false;
+                    // The same weekday as the current one, now in the next week.
+                    ((CheckEdit)Find(dialog, "weekdayOfNextWeekCheckEdit")).Checked = true;
+                    ((ComboBoxEdit)Find(dialog, "weekdayOfNextWeekComboBoxEdit")).SelectedIndex = ((ComboBoxEdit)Find(dialog, "nearestWeekdayComboBoxEdit")).SelectedIndex;
+                    ((Button)Find(dialog, "saveSimpleButton")).PerformClick();
+                    return true;
+                });
+
+                Assert.Equal(payments.WeekdayOfNextWeek, Get(promotion, "DeferredPayment"));
+                Assert.Equal(3, Get(promotion, "DeferredPaymentParameter"));
+            }
+        }
+
+        private static object Create(string type, params object[] args) =>
+            Activator.CreateInstance(typeof(BizObjectFactoryInitializer).Assembly.GetType(Reports + type, true),
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);
+
+        private static object Get(object target, string property) => target.GetType().GetProperty(property).GetValue(target);
+
+        private static void Set(object target, string property, object value) => target.GetType().GetProperty(property).SetValue(target, value);
+
+        private static Control Find(Form form, string name) => form.Controls.Find(name, true).Single();
+
+        private static Func<Form, bool> Press(string form, string button) => dialog =>
+        {
+            if (dialog.GetType().Name != form) return false;
+            ((Button)Find(dialog, button)).PerformClick();
+            return true;
+        };
+    }
+}

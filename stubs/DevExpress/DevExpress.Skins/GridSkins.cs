@@ -8,9 +8,12 @@ namespace DevExpress.Skins
     {
         public const string SkinGridEmptyArea = "GridEmptyArea";
 
+        /// <summary>The grid's skin; it always holds its empty-area element, in the system's colours.</summary>
         public static Skin GetSkin(UserLookAndFeel lookAndFeel)
         {
-            return SkinManager.GetSkin(SkinProductId.Grid, lookAndFeel);
+            var skin = SkinManager.GetSkin(SkinProductId.Grid, lookAndFeel);
+            if (skin[SkinGridEmptyArea] == null) skin[SkinGridEmptyArea] = new SkinElement(SkinGridEmptyArea);
+            return skin;
         }
     }
 }

@@ -8,7 +8,7 @@ using System.Linq;
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
     /// <summary>Shows error icons with their texts beside controls.</summary>
-    public class DXErrorProvider : Component
+    public class DXErrorProvider : Component, ISupportInitialize
     {
         private readonly ErrorProvider provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
 
@@ -86,6 +86,14 @@ namespace DevExpress.XtraEditors.DXErrorProvider
                 if (!string.IsNullOrEmpty(provider.GetError(control))) yield return control;
                 foreach (Control child in control.Controls) stack.Push(child);
             }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

@@ -5,7 +5,7 @@ using DevExpress.XtraEditors.Controls;
 namespace DevExpress.XtraEditors
 {
     /// <summary>The base of the checked list boxes: their items, and <see cref="ItemChecking"/> before a check changes.</summary>
-    public class BaseCheckedListBoxControl : CheckedListBox
+    public class BaseCheckedListBoxControl : CheckedListBox, System.ComponentModel.ISupportInitialize
     {
         public new CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
 
@@ -44,5 +44,13 @@ namespace DevExpress.XtraEditors
         }
 
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 }

@@ -5,7 +5,7 @@ using DevExpress.Utils;
 namespace DevExpress.XtraEditors
 {
     /// <summary>A list box; <see cref="CustomItemDisplayText"/> sets the text an item shows.</summary>
-    public class BaseListBoxControl : ListBox
+    public class BaseListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
     {
         public BaseListBoxControl()
         {
@@ -29,6 +29,14 @@ namespace DevExpress.XtraEditors
             var args = new CustomItemDisplayTextEventArgs(e.ListItem, System.Convert.ToString(e.Value));
             CustomItemDisplayText(this, args);
             e.Value = args.DisplayText;
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

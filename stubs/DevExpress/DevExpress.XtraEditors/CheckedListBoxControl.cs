@@ -26,13 +26,16 @@ namespace DevExpress.XtraEditors
 
         public new event Controls.ItemCheckEventHandler ItemCheck;
 
+        /// <summary>The Windows Forms list's own items, which show <see cref="Items"/>.</summary>
+        private ObjectCollection ShownItems => ((CheckedListBox)this).Items;
+
         private void ShowItems()
         {
             syncing = true;
             try
             {
-                base.Items.Clear();
-                foreach (var item in Items) base.Items.Add(item, item.CheckState);
+                ShownItems.Clear();
+                foreach (var item in Items) ShownItems.Add(item, item.CheckState);
             }
             finally
             {
@@ -44,7 +47,7 @@ namespace DevExpress.XtraEditors
         {
             var index = Items.IndexOf(item);
             if (index < 0) return;
-            if (!syncing && index < base.Items.Count)
+            if (!syncing && index < ShownItems.Count)
             {
                 syncing = true;
                 try { SetItemCheckState(index, item.CheckState); } finally { syncing = false; }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace DevExpress.XtraEditors
 {
     /// <summary>A line separating controls.</summary>
-    public class SeparatorControl : Control
+    public class SeparatorControl : Control, System.ComponentModel.ISupportInitialize
     {
         public SeparatorControl()
         {
@@ -17,6 +17,14 @@ namespace DevExpress.XtraEditors
             base.OnPaint(e);
             var y = Height / 2;
             e.Graphics.DrawLine(SystemPens.ControlDark, Padding.Left, y, Width - Padding.Right, y);
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

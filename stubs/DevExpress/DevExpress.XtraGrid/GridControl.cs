@@ -257,10 +257,19 @@ namespace DevExpress.XtraGrid
             (mainView as ColumnView)?.RaiseRowCountChanged();
         }
 
+        private bool disposing;
+
+        /// <summary>Disposing clears the rows; the view's row count is not changed by that.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            this.disposing = true;
+            base.Dispose(disposing);
+        }
+
         protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
         {
             base.OnRowsRemoved(e);
-            (mainView as ColumnView)?.RaiseRowCountChanged();
+            if (!disposing) (mainView as ColumnView)?.RaiseRowCountChanged();
         }
 
         protected override void OnGotFocus(EventArgs e)

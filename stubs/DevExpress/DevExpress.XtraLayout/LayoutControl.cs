@@ -19,6 +19,7 @@ namespace DevExpress.XtraLayout
 
         public LayoutControl()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Root = new LayoutControlGroup { GroupBordersVisible = false, TextVisible = false };
         }
 

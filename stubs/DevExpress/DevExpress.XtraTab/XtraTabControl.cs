@@ -7,7 +7,7 @@ using DevExpress.Utils;
 namespace DevExpress.XtraTab
 {
     /// <summary>A tab control; <see cref="SelectedTabPage"/> is the page shown.</summary>
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
         public XtraTabPage SelectedTabPage
         {
@@ -78,5 +78,13 @@ namespace DevExpress.XtraTab
         public new XtraTabPageCollection TabPages => tabPages ?? (tabPages = new XtraTabPageCollection(base.TabPages));
 
         private XtraTabPageCollection tabPages;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 }

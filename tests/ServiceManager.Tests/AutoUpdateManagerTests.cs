@@ -10,6 +10,8 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using Com.Torsatra.ServiceManager.AutoUpdater;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Config.Settings.Logs;
+using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Managers;
 using Xunit;
@@ -110,7 +112,7 @@ namespace Com.Torsatra.ServiceManager.Tests
 
                 // A newer version: both zips are unpacked beside the launcher and its config points at them.
                 File.WriteAllText(Path.Combine(site, "autoupdate.xml"), string.Format(UpdateInfo, "1.1.0.0"));
-                string app = NewApplicationFolder(root);
+                string app = NewApplicationFolder(root, typeof(UpdateProbe), true);
                 string output = RunLauncher(app, url, "restart");
                 Assert.Contains("dialog: Service Manager update: A new version of Service Manager is available: 1.1.0.0", output);
                 Assert.Contains("restart", output);
@@ -125,7 +127,7 @@ namespace Com.Torsatra.ServiceManager.Tests
 
                 // The version it has: no dialog, no change.
                 File.WriteAllText(Path.Combine(site, "autoupdate.xml"), string.Format(UpdateInfo, "1.0.0.0"));
-                app = NewApplicationFolder(root);
+                app = NewApplicationFolder(root, typeof(UpdateProbe), true);
                 string before = File.ReadAllText(Path.Combine(app, "CMClientLoader.exe.config"));
                 Assert.Equal("nothing", RunLauncher(app, url, "nothing").Trim());
                 Assert.Equal(before, File.ReadAllText(Path.Combine(app, "CMClientLoader.exe.config")));
@@ -134,10 +136,10 @@ namespace Com.Torsatra.ServiceManager.Tests
                 // A file it names is missing: the download error is reported.
                 File.Delete(Path.Combine(site, "client.zip"));
                 File.WriteAllText(Path.Combine(site, "autoupdate.xml"), string.Format(UpdateInfo, "1.2.0.0"));
-                app = NewApplicationFolder(root);
+                app = NewApplicationFolder(root, typeof(UpdateProbe), true);
                 output = RunLauncher(app, url, "error");
                 Assert.Contains("error: Service Manager Internal Error", output);
-                Assert.Contains($"Unable to download file: {url}game-clients/sm/client.zip.", File.ReadAllText(Path.Combine(app, "main.log")));
+                Assert.Contains($"Unable to download file: {url}game-clients/sm/client.zip.", File.ReadAllText(Path.Combine(app, LogsConfig.Instance.LogInfos.Single(l => l.Name == AppConstants.LogName_Main).FileName)));
                 Assert.Equal("1.0.0.0", Setting(XDocument.Load(Path.Combine(app, "CMClientLoader.exe.config")), "application_version"));
 
                 // The assemblies of the new version are probed for from its folders.
@@ -151,8 +153,9 @@ namespace Com.Torsatra.ServiceManager.Tests
             }
         }
 
-        /// <summary>A copy of the test's output folder whose launcher config starts UpdateProbe.</summary>
-        private static string NewApplicationFolder(string root)
+        /// <summary>A copy of the test's output folder whose launcher config starts the probe's Start,
+        /// on the tests' preference folder or on the launcher's own.</summary>
+        internal static string NewApplicationFolder(string root, Type probe, bool testsPreferenceFolder)
         {
             string app = Path.Combine(root, "app-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(app);
@@ -161,9 +164,10 @@ namespace Com.Torsatra.ServiceManager.Tests
             string configFile = Path.Combine(app, "CMClientLoader.exe.config");
             XDocument config = XDocument.Load(configFile);
             Setting(config, "client_assembly", "ServiceManager.Tests");
-            Setting(config, "startup_class", typeof(UpdateProbe).FullName);
+            Setting(config, "startup_class", probe.FullName);
             Setting(config, "startup_method", nameof(UpdateProbe.Start));
-            Setting(config, "pref_application_dir", ConfigurationSetting("pref_application_dir"));
+            if (testsPreferenceFolder)
+                Setting(config, "pref_application_dir", ConfigurationSetting("pref_application_dir"));
             config.Save(configFile);
             return app;
         }

@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using Com.Torsatra.ServiceManager.Config.Settings.Logs;
+using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Managers;
 using Xunit;
@@ -15,7 +17,7 @@ namespace Com.Torsatra.ServiceManager.Tests
         {
             LogRegistrator.Register();
             MessageHelper.LogError("archived " + Guid.NewGuid().ToString("N"), null);
-            string mainLog = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "main.log");
+            string mainLog = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, LogsConfig.Instance.LogInfos.Single(l => l.Name == AppConstants.LogName_Main).FileName);
             string zip = Path.Combine(Path.GetTempPath(), "sm-logs-" + Guid.NewGuid().ToString("N") + ".zip");
 
             // Internal: the Save Logs button of the internal error form makes it (WPF dispatcher only).

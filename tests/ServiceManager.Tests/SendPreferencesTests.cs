@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -6,52 +7,77 @@ using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.Config.Settings;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
 {
+    /// <summary>
+    /// Started by the launcher, so that Application.CompanyName and ProductName are the launcher's:
+    /// registers the logs as AppStartup does, logs an error and runs the main menu's "Send preferences
+    /// to support", printing and closing each dialog shown.
+    /// </summary>
+    public static class SendPreferencesProbe
+    {
+        public static void Start(string[] args)
+        {
+            LogRegistrator.Register();
+            MessageHelper.LogError("Logged before the pack", null);
+            MailConfig.Instance.To = "support@example.com";
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+                    {
+                        Console.WriteLine(MessageHelperTests.Control(form, "labelControl").Text);
+                        form.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                // As AppStartup hands the managers to the main window.
+                new MainViewModel(MainManager.Instance, ControllersManager.Instance, AutoUpdaterConfig.Instance, WPFSkinManager.Instance).SendPreferencesCommand.Execute(null);
+            }
+        }
+    }
+
     public class SendPreferencesTests
     {
         [Fact]
-        public void TheMenuMailsThePreferenceAndLogFoldersPacked()
+        public void TheMenuMailsThePreferencesAndTheLogsTheProgramWrote()
         {
-            // The folders it packs: <application data>/<company>/<product> and log/ beside the program.
-            string prefs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Application.CompanyName, Application.ProductName);
-            string logs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log");
-            bool prefsExisted = Directory.Exists(prefs), logsExisted = Directory.Exists(logs);
-            string pref = Path.Combine(prefs, "sm-test-" + Guid.NewGuid().ToString("N") + ".xml");
-            string log = Path.Combine(logs, "sm-test-" + Guid.NewGuid().ToString("N") + ".log");
-            Directory.CreateDirectory(prefs);
-            Directory.CreateDirectory(logs);
-            File.WriteAllText(pref, "<main>preferences</main>");
-            File.WriteAllText(log, "log lines");
-            string to = MailConfig.Instance.To;
-            string outbox = ErrorReportMailTests.NewOutbox();
+            // A copy of the program on the launcher's shipped preference settings, with an application
+            // data folder and a mail outbox of its own.
+            string root = Path.Combine(Path.GetTempPath(), "sm-sendprefs-" + Guid.NewGuid().ToString("N"));
+            string app = AutoUpdateManagerTests.NewApplicationFolder(root, typeof(SendPreferencesProbe), false);
+            var start = new ProcessStartInfo("mono", "CMClientLoader.exe") { WorkingDirectory = app, UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(root, "config");
+            start.EnvironmentVariables["MAPI_OUTBOX"] = Path.Combine(root, "outbox");
             try
             {
-                MailConfig.Instance.To = "support@example.com";
-
-                // As AppStartup hands the managers to the main window.
-                var menu = new MainViewModel(MainManager.Instance, ControllersManager.Instance, AutoUpdaterConfig.Instance, WPFSkinManager.Instance);
-                menu.SendPreferencesCommand.Execute(null);
-
-                string message = File.ReadAllText(Directory.GetFiles(outbox, "message.txt", SearchOption.AllDirectories).Single());
-                Assert.StartsWith("To: Service Manager error report <SMTP:support@example.com>\nSubject: SM preferences pack (version ", message);
-                using (ZipArchive pack = ZipFile.OpenRead(Directory.GetFiles(outbox, "SM_perfcut_*.zip", SearchOption.AllDirectories).Single()))
+                using (Process launcher = Process.Start(start))
                 {
-                    Assert.Equal("<main>preferences</main>", new StreamReader(pack.GetEntry(Path.GetFileName(pref)).Open()).ReadToEnd());
-                    Assert.Equal("log lines", new StreamReader(pack.GetEntry(Path.GetFileName(log)).Open()).ReadToEnd());
+                    // No dialog: neither "Preferences folder not found" nor "Logs folder not found".
+                    Assert.Equal("", launcher.StandardOutput.ReadToEnd());
+                    Assert.True(launcher.WaitForExit(90000));
+                }
+
+                string message = File.ReadAllText(Directory.GetFiles(root, "message.txt", SearchOption.AllDirectories).Single());
+                Assert.StartsWith("To: Service Manager error report <SMTP:support@example.com>\nSubject: SM preferences pack (version ", message);
+                using (ZipArchive pack = ZipFile.OpenRead(Directory.GetFiles(root, "SM_perfcut_*.zip", SearchOption.AllDirectories).Single()))
+                {
+                    // The preference file that the first start copied, and the main log that the run wrote.
+                    string[] names = pack.Entries.Select(entry => entry.Name).ToArray();
+                    Assert.Contains("preferences.xml", names);
+                    Assert.Contains("main.log", names);
+                    Assert.Equal(File.ReadAllText(Directory.GetFiles(Path.Combine(root, "config"), "preferences.xml", SearchOption.AllDirectories).Single()), new StreamReader(pack.GetEntry("preferences.xml").Open()).ReadToEnd());
+                    Assert.Contains("Logged before the pack", new StreamReader(pack.GetEntry("main.log").Open()).ReadToEnd());
                 }
             }
             finally
             {
-                MailConfig.Instance.To = to;
-                File.Delete(pref);
-                File.Delete(log);
-                if (!prefsExisted) Directory.Delete(prefs);
-                if (!logsExisted) Directory.Delete(logs);
-                if (Directory.Exists(outbox)) Directory.Delete(outbox, true);
+                Directory.Delete(root, true);
             }
         }
     }

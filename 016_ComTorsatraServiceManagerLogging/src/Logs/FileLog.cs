@@ -6,7 +6,7 @@ namespace Com.Torsatra.ServiceManager.Logging.Logs
 {
     /// <summary>
     /// Appends each entry to a text file, opening it per entry so the file can be read or moved
-    /// while the program runs.
+    /// while the program runs; its folder is made when it is missing.
     /// </summary>
     public class FileLog : BaseLog
     {
@@ -22,6 +22,7 @@ namespace Com.Torsatra.ServiceManager.Logging.Logs
         {
             lock (mutex)
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(fileName));
                 File.AppendAllText(fileName, line + System.Environment.NewLine, Encoding.UTF8);
             }
         }

@@ -39,17 +39,45 @@ namespace DevExpress.Xpf.Grid
             set { SetValue(VisibleProperty, value); }
         }
 
-        public int VisibleIndex { get; set; }
+        public static readonly DependencyProperty VisibleIndexProperty =
+            DependencyProperty.Register(nameof(VisibleIndex), typeof(int), typeof(ColumnBase));
 
-        public double Width { get; set; } = double.NaN;
+        public int VisibleIndex
+        {
+            get { return (int)GetValue(VisibleIndexProperty); }
+            set { SetValue(VisibleIndexProperty, value); }
+        }
+
+        public static readonly DependencyProperty WidthProperty =
+            DependencyProperty.Register(nameof(Width), typeof(double), typeof(ColumnBase), new PropertyMetadata(double.NaN));
+
+        public double Width
+        {
+            get { return (double)GetValue(WidthProperty); }
+            set { SetValue(WidthProperty, value); }
+        }
 
         public double ActualWidth => double.IsNaN(Width) ? MinWidth : Width;
 
         public double MinWidth { get; set; }
 
-        public ColumnSortOrder SortOrder { get; set; }
+        public static readonly DependencyProperty SortOrderProperty =
+            DependencyProperty.Register(nameof(SortOrder), typeof(ColumnSortOrder), typeof(ColumnBase));
 
-        public int SortIndex { get; set; } = -1;
+        public ColumnSortOrder SortOrder
+        {
+            get { return (ColumnSortOrder)GetValue(SortOrderProperty); }
+            set { SetValue(SortOrderProperty, value); }
+        }
+
+        public static readonly DependencyProperty SortIndexProperty =
+            DependencyProperty.Register(nameof(SortIndex), typeof(int), typeof(ColumnBase), new PropertyMetadata(-1));
+
+        public int SortIndex
+        {
+            get { return (int)GetValue(SortIndexProperty); }
+            set { SetValue(SortIndexProperty, value); }
+        }
 
         public DataViewBase View { get; set; }
 

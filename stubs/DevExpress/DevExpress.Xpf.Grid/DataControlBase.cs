@@ -72,7 +72,14 @@ namespace DevExpress.Xpf.Grid
             set { SetValue(ColumnGeneratorTemplateProperty, value); }
         }
 
-        public string FilterString { get; set; }
+        public static readonly DependencyProperty FilterStringProperty =
+            DependencyProperty.Register(nameof(FilterString), typeof(string), typeof(DataControlBase));
+
+        public string FilterString
+        {
+            get { return (string)GetValue(FilterStringProperty); }
+            set { SetValue(FilterStringProperty, value); }
+        }
 
         public static readonly DependencyProperty ColumnGeneratorTemplateSelectorProperty =
             DependencyProperty.Register(nameof(ColumnGeneratorTemplateSelector), typeof(DataTemplateSelector), typeof(DataControlBase));

@@ -29,6 +29,12 @@ namespace DevExpress.Xpf.Grid
 
         public GridSortInfoCollection SortInfo { get; } = new GridSortInfoCollection();
 
+        /// <summary>The summaries shown under the grid.</summary>
+        public GridSummaryItemCollection TotalSummary { get; } = new GridSummaryItemCollection();
+
+        /// <summary>The summaries shown for each group.</summary>
+        public GridSummaryItemCollection GroupSummary { get; } = new GridSummaryItemCollection();
+
         public DetailDescriptorBase DetailDescriptor { get; set; }
 
         public event GridSelectionChangedEventHandler SelectionChanged;

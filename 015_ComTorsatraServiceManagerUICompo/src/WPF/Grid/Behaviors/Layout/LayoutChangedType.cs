@@ -5,5 +5,15 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF.Grid.Behaviors.Layout
     /// </summary>
     public enum LayoutChangedType
     {
+        ColumnWidth,
+        ColumnVisibleIndex,
+        ColumnVisible,
+        ColumnSortOrder,
+        ColumnSortIndex,
+        ColumnGroupIndex,
+        Columns,
+        Filter,
+        TotalSummary,
+        GroupSummary
     }
 }

@@ -669,6 +669,11 @@ namespace Com.Torsatra.ServiceManager.AutoUpdater
                     throw new TorsatraException(
                         $@"Zip entry '{entry.FullName}' points outside of the folder '{path}'");
                 }
+                Directory.CreateDirectory(Path.GetDirectoryName(fullFileName));
+                if (string.IsNullOrEmpty(entry.Name))
+                {
+                    continue;
+                }
                 ExtractFileFromZip(fullFileName, entry);
             }
         }

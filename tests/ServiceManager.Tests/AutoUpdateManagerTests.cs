@@ -144,6 +144,16 @@ namespace Com.Torsatra.ServiceManager.Tests
 
                 // The assemblies of the new version are probed for from its folders.
                 Assert.Equal("skins;client_1.1.0.0;components_1.1.0.0", privatePath);
+
+                // A zip with a folder, on a launcher config whose supportedRuntime has no sku (it is optional).
+                Zip(Path.Combine(site, "client.zip"), "lib/Client.txt", "client 1.3");
+                File.WriteAllText(Path.Combine(site, "autoupdate.xml"), string.Format(UpdateInfo, "1.3.0.0"));
+                app = NewApplicationFolder(root, typeof(UpdateProbe), true);
+                config = XDocument.Load(Path.Combine(app, "CMClientLoader.exe.config"));
+                config.Descendants("supportedRuntime").Single().Attribute("sku").Remove();
+                config.Save(Path.Combine(app, "CMClientLoader.exe.config"));
+                RunLauncher(app, url, "restart");
+                Assert.Equal("client 1.3", File.ReadAllText(Path.Combine(app, "client_1.3.0.0", "lib", "Client.txt")));
             }
             finally
             {

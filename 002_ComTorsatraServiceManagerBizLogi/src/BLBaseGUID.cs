@@ -119,7 +119,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic {
             if (string.IsNullOrEmpty(guidString)) {
                 return false;
             }
-            var regEx = new Regex(@"^([\da-fA-F]{1,16}-[\da-fA-F]{3,16})$|^([\da-fA-F]{32})$");
+            var regEx = new Regex(@"^([\da-fA-F]{1,16}-[\da-fA-F]{1,16})$|^([\da-fA-F]{32})$");
             return regEx.Match(guidString).Success;
         }
 

@@ -31,6 +31,10 @@ namespace Com.Torsatra.ServiceManager.Tests
 
             Assert.Equal(BLIntRange.Parse("3–5"), BLIntRange.Parse("3-5"));
             Assert.Null(BLIntRange.Parse("1-2-3"));
+
+            // A GUID's short form parses back, also with a low part under 0x100.
+            Assert.True(BLBaseGUID.TryParse("3-5", out BLBaseGUID guid));
+            Assert.Equal(new BLBaseGUID(3, 5), guid);
         }
 
         [Fact]

@@ -40,6 +40,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
 			: this(rollingPeriod)
 		{
 			this.toDateIsRequired = toDateIsRequired;
+			this.SetRollingPeriod(rollingPeriod);
 		}
 		/// <summary>
 		/// Initializes a new instance of the <see cref="BLDateTimeRange"/> class.
@@ -548,7 +549,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
 				// earlier in the candidate list is reported.
 				if (fromDate == fromDateTime)
 				{
-					if (To == toDateTime)
+					if (To == ConvertToDateTime(toDateTime?.ExtentsToDays()))
 					{
 						return rollingPeriod;
 					}

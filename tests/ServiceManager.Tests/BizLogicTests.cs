@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.DateRange;
+using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
 
@@ -24,6 +25,10 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.Equal(new DateTime(2021, 3, 1), dates.From);
             Assert.Equal(new DateTime(2021, 4, 1).AddMilliseconds(-1), dates.To);
             Assert.Throws<ArgumentException>(() => dates.SetRange(new DateTime(2021, 3, 2), new DateTime(2021, 3, 1)));
+            // Today's whole day is the rolling Today range.
+            DateTime today = TimeZoneManager.Instance.GetLocalToday();
+            dates.SetRange(today, today);
+            Assert.Equal(RollingPeriodType.Today, dates.RollingPeriod);
 
             // Money bounds keep two decimals: the range truncates, the pair rounds away from zero.
             Assert.Equal(1.23m, new BLDecimalRange { From = 1.239m }.From);

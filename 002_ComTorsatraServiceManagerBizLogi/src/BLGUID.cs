@@ -72,13 +72,11 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         }
 
         /// <summary>
-        /// The hash includes the server, yet Equals can be true when one server is null. Two such
-        /// equal values can then give different hashes.
+        /// The hash leaves out the server, since Equals can be true when one server is null. Two such
+        /// equal values then give the same hash.
         /// </summary>
         public override int GetHashCode()
         {
-            if (server != null)
-                return base.GetHashCode() ^ server.GetHashCode();
             return base.GetHashCode();
         }
 

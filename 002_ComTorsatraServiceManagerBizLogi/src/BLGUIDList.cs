@@ -97,9 +97,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         {
             var result = new TGuid[Count];
             var i = 0;
-            // The foreach cast throws InvalidCastException if any element is a plain BLBaseGUID
-            // rather than a BLGUID.
-            foreach (BLGUID guid in this)
+            foreach (BLBaseGUID guid in this)
                 result[i++] = guid.GetGuid();
             return result;
         }
@@ -109,10 +107,12 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             var result = new List<IServer>();
             // A null server can appear as a key. Keys keep the order in which each server is first
             // met.
-            foreach (BLGUID guid in this)
+            foreach (BLBaseGUID baseGuid in this)
             {
-                if (!result.Contains(guid.Server))
-                    result.Add(guid.Server);
+                var guid = baseGuid as BLGUID;
+                IServer guidServer = guid != null ? guid.Server : null;
+                if (!result.Contains(guidServer))
+                    result.Add(guidServer);
             }
             return result;
         }
@@ -123,12 +123,13 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             if (server == null)
                 throw new ArgumentException("Object is not an instance of IServer", "key");
             var result = new BLGUIDList();
-            foreach (BLGUID guid in this)
+            foreach (BLBaseGUID baseGuid in this)
             {
                 // Servers are compared by reference. Identifiers with no server go into every
                 // fragment.
-                if (guid.Server == server || guid.Server == null)
-                    result.Add(guid);
+                var guid = baseGuid as BLGUID;
+                if (guid == null || guid.Server == server || guid.Server == null)
+                    result.Add(baseGuid);
             }
             return result;
         }

@@ -55,16 +55,17 @@ namespace Com.Torsatra.ServiceManager.BizLogic
 
         public static T Max<T>(IEnumerable<T> items)
         {
-            // The search starts from default(T), so for int with all items negative the result is
-            // 0. An empty input also gives default(T).
+            // The search starts from the first item. An empty input gives default(T).
             T result = default(T);
+            bool first = true;
 
             foreach (T item in items)
             {
                 // Ties pick the later item because of >=. Items must implement IComparable, or the
                 // cast throws.
-                if (((IComparable) item).CompareTo(result) >= 0)
+                if (first || ((IComparable) item).CompareTo(result) >= 0)
                 {
+                    first = false;
                     result = item;
                 }
             }

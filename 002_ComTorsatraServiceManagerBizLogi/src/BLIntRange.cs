@@ -82,7 +82,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             // that cannot be parsed gives null and compares as not equal.
             var pairStr = obj as string;
             if (pairStr != null)
-                return Equals(Parse(pairStr));
+                return Equals((object)Parse(pairStr));
             return false;
         }
 

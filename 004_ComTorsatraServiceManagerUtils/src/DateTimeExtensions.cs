@@ -211,7 +211,7 @@ namespace Com.Torsatra.ServiceManager.Utils
 
         /// <summary>
         /// Drops the sub-millisecond ticks (10000 ticks per ms) before the coarser truncation
-        /// steps. The result is built from ticks alone, so Kind becomes Unspecified.
+        /// steps. The result keeps the Kind of the value.
         /// </summary>
         private static DateTime TruncateTicks(this DateTime dateTime)
         {
@@ -219,7 +219,7 @@ namespace Com.Torsatra.ServiceManager.Utils
             var currentTicks = dateTime.Ticks;
             var rest = currentTicks % TICKS_PER_MILLISECOND;
 
-            return new DateTime(currentTicks - rest);
+            return new DateTime(currentTicks - rest, dateTime.Kind);
         }
 
         public static DateTime TruncateToSeconds(this DateTime dateTime)

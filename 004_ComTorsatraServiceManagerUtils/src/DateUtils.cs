@@ -54,7 +54,7 @@ namespace Com.Torsatra.ServiceManager.Utils
 		{
 			var Ticks = dt.Ticks;
 			var rest = Ticks % TICKS_PER_MILLESECOND;
-			return new DateTime(Ticks - rest);
+			return new DateTime(Ticks - rest, dt.Kind);
 		}
 
 		#endregion

@@ -33,7 +33,8 @@ namespace Com.Torsatra.ServiceManager.Utils
 
         public static bool IsReal(Type type)
         {
-            // Unlike IsInteger, nullable double and float are not unwrapped.
+            type = GetUnderlyingType(type);
+            // Like IsInteger, nullable double and float are unwrapped.
             return type == typeof(double) || type == typeof(float);
         }
 

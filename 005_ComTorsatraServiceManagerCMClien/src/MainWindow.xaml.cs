@@ -149,7 +149,14 @@ namespace Com.Torsatra.ServiceManager.CMClient
 			// in to.
 			foreach (var task in taskList)
 			{
-				task.Wait();
+				try
+				{
+					task.Wait();
+				}
+				catch (Exception ex)
+				{
+					MessageHelper.LogGUIError(ex);
+				}
 			}
 			Splash.Close();
 			MainManager.LogTrace("MainWindow", "AfterPreloadTask", "Splash closed");

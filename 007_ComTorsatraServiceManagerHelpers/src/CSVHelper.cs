@@ -85,9 +85,10 @@ namespace Com.Torsatra.ServiceManager.Helpers
                     try
                     {
                         var fields = ParseLineWithQuotes(line, result.separator);
-                        // Every line is rewritten with ';' and with quotes removed. With a ','
-                        // separator, "a""b",c becomes a"b;c. GetDataTable expects this form.
-                        sb.AppendLine(string.Join(";", fields));
+                        // Every line is rewritten with ';' and with quotes kept only on fields that
+                        // hold ';' or a quote. With a ',' separator, "a""b",c becomes "a""b";c.
+                        // GetDataTable expects this form.
+                        sb.AppendLine(string.Join(";", fields.Select(QuoteField)));
 
                         // The first line is the header, and its field count is the count every
                         // later line must match.
@@ -123,6 +124,12 @@ namespace Com.Torsatra.ServiceManager.Helpers
             return result;
         }
 
+        private static string QuoteField(string field)
+        {
+            if (field.IndexOf(';') == -1 && field.IndexOf(QUOTE) == -1) return field;
+            return QUOTE + field.Replace(QUOTE.ToString(), DOUBLE_QUOTE) + QUOTE;
+        }
+
         public static bool HasSeparator(string text)
         {
             return FindSeparator(text) != null;
@@ -151,7 +158,7 @@ namespace Com.Torsatra.ServiceManager.Helpers
         public static string[] ParseLineWithQuotes(string s)
         {
             // The separator is detected from this one line only.
-            return ParseLineWithQuotes(s, FindSeparator(s));
+            return ParseLineWithQuotes(s, FindSeparator(s) ?? systemSeparator);
         }
         private static string[] ParseLineWithQuotes(string s, string separator)
         {

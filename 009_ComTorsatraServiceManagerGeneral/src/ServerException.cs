@@ -212,8 +212,9 @@ namespace Com.Torsatra.ServiceManager.General
         private void buildAdditionalInfo()
         {
             // Hide passwords
-            if ((this.methodName == "login") && (this.parameters != null))
+            if ((this.methodName == "login") && (this.parameters != null) && (this.parameters.Length > 1))
             {
+                this.parameters = (object[])this.parameters.Clone();
                 this.parameters[1] = "<hidden>";
             }
             this.srvExInfo += $"\r\n\r\nServer name : {this.serverName}, Method Name : {this.methodName}";
@@ -239,7 +240,7 @@ namespace Com.Torsatra.ServiceManager.General
                 }
             }
 
-            if (this.optionalMessage.Length != 0)
+            if (!string.IsNullOrEmpty(this.optionalMessage))
             {
                 // Ends with a bare LF, unlike the CRLF used elsewhere.
                 this.srvExInfo += "\r\nOptional information : " + this.optionalMessage + "\n";

@@ -16,8 +16,12 @@ namespace Com.Torsatra.ServiceManager.General
             {
                 s += ": " + Message;
             }
+            if (InnerException != null)
+            {
+                s += " ---> " + InnerException.ToString();
+            }
             // StackTrace is null until the exception has been thrown, so a freshly built instance
-            // prints only its type and message.
+            // prints no stack trace of its own.
             if (StackTrace != null)
             {
                 s += Environment.NewLine + StackTrace;

@@ -104,11 +104,19 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 
             foreach (var type in objectsByTypes.Keys)
             {
-                if (viewersByTypes.ContainsKey(type))
+                List<IViewer> viewersToRefresh = null;
+                lock (mutex)
+                {
+                    if (viewersByTypes.ContainsKey(type))
+                    {
+                        viewersToRefresh = new List<IViewer>(viewersByTypes[type]);
+                    }
+                }
+                if (viewersToRefresh != null)
                 {
                     // Copies the viewer list so a viewer can register or unregister while it
                     // refreshes.
-                    foreach (var view in new List<IViewer>(viewersByTypes[type]))
+                    foreach (var view in viewersToRefresh)
                     {
                         view.Refresh(objectsByTypes[type], context);
                     }
@@ -121,17 +129,14 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         /// </summary>
         public void Reset()
         {
-            var viewes = new List<IViewer>();
-            foreach (var viewers in viewersByTypes.Values)
+            List<IViewer> viewes;
+            lock (mutex)
             {
-                foreach (var viewer in viewers)
-                {
-                    if (!viewes.Contains(viewer))
-                    {
-                        viewes.Add(viewer);
-                        viewer.Reset();
-                    }
-                }
+                viewes = viewersByTypes.Values.SelectMany(viewers => viewers).Distinct().ToList();
+            }
+            foreach (var viewer in viewes)
+            {
+                viewer.Reset();
             }
         }
     }

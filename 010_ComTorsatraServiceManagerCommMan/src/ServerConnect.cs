@@ -208,8 +208,8 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         }
 
         /// <summary>
-        /// When the first returned object is not a BLAdminLogin, nothing changes, and
-        /// InLoginProcess stays true.
+        /// When the first returned object is not a BLAdminLogin, the connection is reset, so
+        /// InLoginProcess is cleared, and the login fails.
         /// </summary>
         private void OnLoginCompleted(BaseMethodCall sender)
         {
@@ -223,6 +223,9 @@ namespace Com.Torsatra.ServiceManager.CommManagers
                 LoginPassed?.Invoke(this);
                 return;
             }
+
+            ResetConnection(true);
+            LoginFailed?.Invoke(this, new TorsatraException("The server returned no admin login"));
         }
 
         private void OnFaultLoginCall(BaseMethodCall sender)

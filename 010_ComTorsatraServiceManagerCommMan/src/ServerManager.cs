@@ -5,8 +5,8 @@ using Com.Torsatra.ServiceManager.General;
 namespace Com.Torsatra.ServiceManager.CommManagers
 {
     /// <summary>
-    /// Process-wide list of configured servers. The list itself is not locked, so all access is
-    /// expected from one thread.
+    /// Process-wide list of configured servers. Add, Remove and GetAllActiveServers lock the list;
+    /// other access is expected from one thread.
     /// </summary>
     public class ServerManager
     {
@@ -48,12 +48,18 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 
         public void Add(ServerConnect server)
         {
-            servers.Add(server);
+            lock (servers)
+            {
+                servers.Add(server);
+            }
         }
 
         public void Remove(ServerConnect server)
         {
-            servers.Remove(server);
+            lock (servers)
+            {
+                servers.Remove(server);
+            }
         }
 
         /// <summary>
@@ -62,13 +68,16 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         public List<ServerConnect> GetAllActiveServers()
         {
             var result = new List<ServerConnect>();
-            foreach (var server in servers)
+            lock (servers)
             {
-                if (server.IsAuthorized)
+                foreach (var server in servers)
                 {
-                    result.Add(server);
+                    if (server.IsAuthorized)
+                    {
+                        result.Add(server);
+                    }
+                        
                 }
-                    
             }
             return result;
         }

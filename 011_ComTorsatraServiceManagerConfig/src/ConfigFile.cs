@@ -59,8 +59,9 @@ namespace Com.Torsatra.ServiceManager.Config
                     {
                         if (xmlDoc == null)
                         {
-                            xmlDoc = new XmlDocument();
-                            xmlDoc.Load(filename);
+                            XmlDocument doc = new XmlDocument();
+                            doc.Load(filename);
+                            xmlDoc = doc;
                         }
                     }
                 }

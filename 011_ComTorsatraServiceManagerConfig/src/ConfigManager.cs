@@ -57,7 +57,13 @@ namespace Com.Torsatra.ServiceManager.Config
                     // Polls every 10 seconds; the thread is a background thread, so it does not
                     // keep the process alive.
                     Thread.Sleep(10 * 1000);
-                    foreach (KeyValuePair<string, ConfigFile> file in configFiles)
+                    List<KeyValuePair<string, ConfigFile>> snapshot;
+                    lock (configFiles)
+                    {
+                        snapshot = new List<KeyValuePair<string, ConfigFile>>(configFiles);
+                    }
+
+                    foreach (KeyValuePair<string, ConfigFile> file in snapshot)
                     {
                         file.Value.CheckLastWriteTime();
                     }
@@ -89,7 +95,10 @@ namespace Com.Torsatra.ServiceManager.Config
                 if (GetConfigFile(file.FileName) != null)
                     throw new ConfigException("You must unregister the file first");
 
-                configFiles.Add(file.FileName, file);
+                lock (configFiles)
+                {
+                    configFiles.Add(file.FileName, file);
+                }
             }
         }
 

@@ -172,6 +172,8 @@ namespace Com.Torsatra.ServiceManager.Config.Settings
         /// </summary>
         private static Version ParseVersion(string value, string template)
         {
+            if (value == null)
+                return null;
             value = value.Replace(" ", string.Empty).ToLower();
             value = value.Replace(template.ToLower(), string.Empty);
             return new Version(value);

@@ -38,5 +38,25 @@ namespace Com.Torsatra.ServiceManager.Tests
             doc.Load(file);
             Assert.Equal(saved, doc.SelectSingleNode(UserPath).InnerText);
         }
+
+        [Fact]
+        public void ChangedProxyFlagAloneIsSaved()
+        {
+            ClientSettingsConfig settings = ClientSettingsConfig.Instance;
+            bool proxy = settings.UseSystemDefaultProxy;
+            try
+            {
+                settings.UseSystemDefaultProxy = !proxy;
+                settings.Save();
+                var doc = new XmlDocument();
+                doc.Load(Path.Combine(ConfigManager.Instance.RootDir, AppConstants.MainConfigName));
+                Assert.Equal((!proxy).ToString(), doc.SelectSingleNode("/main/settings/usesystemdefaultproxy").InnerText);
+            }
+            finally
+            {
+                settings.UseSystemDefaultProxy = proxy;
+                settings.Save();
+            }
+        }
     }
 }

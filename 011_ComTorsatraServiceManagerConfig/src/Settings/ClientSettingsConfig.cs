@@ -101,14 +101,14 @@ namespace Com.Torsatra.ServiceManager.Config.Settings
         }
 
         /// <summary>
-        /// Setting this does not raise IsChanged, so changing only this value does not by itself
-        /// mark the settings for saving.
+        /// Setting this raises IsChanged, so changing only this value marks the settings for
+        /// saving.
         /// </summary>
         private bool useSystemDefaultProxy;
         public bool UseSystemDefaultProxy
         {
             get { return useSystemDefaultProxy; }
-            set { useSystemDefaultProxy = value; }
+            set { useSystemDefaultProxy = value; IsChanged = true; }
         }
 
         /// <summary>

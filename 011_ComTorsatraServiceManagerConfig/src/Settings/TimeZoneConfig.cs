@@ -85,10 +85,9 @@ namespace Com.Torsatra.ServiceManager.Config.Settings
                                 timeOffsetStr = timeOffsetStr.Substring(1);
                             }
 
-                            // Only strings shorter than three characters get ":00", so "-3"
-                            // becomes "-3:00" but "-10" is passed on as it is and TimeSpan.Parse
-                            // reads it as days.
-                            if (timeOffsetStr.Length < 3)
+                            // Bare hours of up to two digits, after an optional "-", get ":00", so "-3"
+                            // becomes "-3:00" and "-10" becomes "-10:00" instead of being read as days.
+                            if (timeOffsetStr.Length < (timeOffsetStr.StartsWith("-") ? 4 : 3))
                             {
                                 timeOffsetStr += ":00";
                             }

@@ -159,7 +159,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             CheckCurrency(d1, d2);
             if (d2.Value == decimal.Zero)
-                return default(CurrencyMoney);
+                return new CurrencyMoney(decimal.Zero, d1.CurrencyCode);
             return new CurrencyMoney(decimal.Divide(d1.Value, d2.Value), d1.CurrencyCode);
         }
 

@@ -159,9 +159,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             CheckWallets(d1, d2);
             if (d2.Value == 0)
             {
-                // Dividing by a zero amount gives the default Money (0, null wallet, null pocket)
-                // rather than throwing.
-                return default;
+                // Dividing by a zero amount gives zero in the same wallet and pocket rather than
+                // throwing.
+                return new Money(0m, d1.Wallet, d1.Pocket, d1.ExtendedPrecision);
             }
 
             return new Money(d1.Value / d2.Value, d1.Wallet, d1.Pocket, d1.ExtendedPrecision);

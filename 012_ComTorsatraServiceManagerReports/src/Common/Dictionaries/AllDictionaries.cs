@@ -43,27 +43,33 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Dictionaries
 
         public void ClearAllDictionaries(IServer server)
         {
-            // Clearing an unknown server does nothing.
-            if (!dictionaries.ContainsKey(server))
+            lock (mutex)
             {
-                return;
-            }
+                // Clearing an unknown server does nothing.
+                if (!dictionaries.ContainsKey(server))
+                {
+                    return;
+                }
 
-            // Contents are cleared before the set is dropped. The next GetDictionaries call builds
-            // a fresh, empty set.
-            dictionaries[server].ClearAllDictionaries();
-            dictionaries.Remove(server);
+                // Contents are cleared before the set is dropped. The next GetDictionaries call builds
+                // a fresh, empty set.
+                dictionaries[server].ClearAllDictionaries();
+                dictionaries.Remove(server);
+            }
         }
 
         public ServerDictionaries GetDictionaries(IServer server)
         {
-            // Creates the set on first request, so this never returns null.
-            if (!dictionaries.ContainsKey(server))
+            lock (mutex)
             {
-                dictionaries.Add(server, new ServerDictionaries(server));
-            }
+                // Creates the set on first request, so this never returns null.
+                if (!dictionaries.ContainsKey(server))
+                {
+                    dictionaries.Add(server, new ServerDictionaries(server));
+                }
 
-            return dictionaries[server];
+                return dictionaries[server];
+            }
         }
 
         public GUIDDictionary GetDictionary(string dictionaryId, IServer server)

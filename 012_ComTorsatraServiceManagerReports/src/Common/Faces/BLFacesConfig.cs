@@ -21,7 +21,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Faces
 
             // An unknown or null default leaves both default properties null, and the domains stay
             // in plain sorted order.
-            if (FacesDictionary.Keys.Contains(defaultFace))
+            if (defaultFace != null && FacesDictionary.Keys.Contains(defaultFace))
             {
                 DefaultFaceName = defaultFace;
                 DefaultFacesDomain = FacesDictionary[DefaultFaceName].Domain;

@@ -28,7 +28,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 
 				// Selection is matched by key equality while filling, so the last entry whose key
 				// equals Selected wins; if none match, SelectedItem is left as it was.
-				if (selector.Selected.Equals(entry.Key))
+				if (Equals(selector.Selected, entry.Key))
 					combo.SelectedItem = dictionaryItem;
 			}
 		}

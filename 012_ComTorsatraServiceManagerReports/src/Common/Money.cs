@@ -76,7 +76,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             }
 
             // A null wallet sorts before any wallet.
-            if (Wallet == null)
+            if (Wallet == null && other.Wallet != null)
             {
                 return -1;
             }

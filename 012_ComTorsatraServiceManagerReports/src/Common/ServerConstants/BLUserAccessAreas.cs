@@ -16,7 +16,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
             PlayerDeposit = new BLBaseGUID(0, userAccessAreas.PLAYER_DEPOSIT);
             SingleGame = new BLBaseGUID(0, userAccessAreas.SINGLE_GAME);
             Tournament = new BLBaseGUID(0, userAccessAreas.TOURNAMENT);
-            AgentLogin = new BLBaseGUID(0, userAccessAreas.AFFILIATE_LOGIN);
+            AgentLogin = new BLBaseGUID(0, userAccessAreas.AGENT_LOGIN);
             AgentDeposit = new BLBaseGUID(0, userAccessAreas.AGENT_DEPOSIT);
             AffiliateLogin = new BLBaseGUID(0, userAccessAreas.AFFILIATE_LOGIN);
             PrivateClubGames = new BLBaseGUID(0, userAccessAreas.PRIVATE_CLUB_GAMES);

@@ -73,20 +73,29 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             get
             {
-                // Reads take no lock and throw KeyNotFoundException for a server that was never
+                // Reads take the lock and throw KeyNotFoundException for a server that was never
                 // added or was removed.
-                return sessionDataDictionary[server];
+                lock (mutex)
+                {
+                    return sessionDataDictionary[server];
+                }
             }
         }
 
         public IFormatProvider GetServerFormatProvider(IServer server)
         {
-            return sessionDataDictionary[server].ServerFormatProvider;
+            lock (mutex)
+            {
+                return sessionDataDictionary[server].ServerFormatProvider;
+            }
         }
 
         public bool ContainsServer(IServer server)
         {
-            return sessionDataDictionary.ContainsKey(server);
+            lock (mutex)
+            {
+                return sessionDataDictionary.ContainsKey(server);
+            }
         }
 
         public void AddContestEditorConfig(IServer server, ContestEditorConfig config)
@@ -104,12 +113,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public bool ContainsContestEditorConfig(IServer server)
         {
-            return contestEditorConfigDictionary.ContainsKey(server);
+            lock (mutex)
+            {
+                return contestEditorConfigDictionary.ContainsKey(server);
+            }
         }
 
         public ContestEditorConfig GetContestEditorConfig(IServer server)
         {
-            return contestEditorConfigDictionary[server];
+            lock (mutex)
+            {
+                return contestEditorConfigDictionary[server];
+            }
         }
     }
 }

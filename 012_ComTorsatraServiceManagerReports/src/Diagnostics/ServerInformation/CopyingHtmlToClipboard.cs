@@ -38,7 +38,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Diagnostics.ServerInformation
 
             stringBuilder.AppendLine("<!DOCTYPE HTML  PUBLIC \"-//W3C//DTD HTML 4.0  Transitional//EN\">");
             // The StartFragment and EndFragment markers show pasting targets which part to insert.
-            stringBuilder.Append($"<html><body><!--StartFragment-->{html}<!--EndFragment--></body></html>");
+            stringBuilder.Append("<html><body><!--StartFragment-->");
+            var fragmentStart = Encoding.UTF8.GetByteCount(stringBuilder.ToString());
+            stringBuilder.Append(html);
+            var fragmentEnd = Encoding.UTF8.GetByteCount(stringBuilder.ToString());
+            stringBuilder.Append("<!--EndFragment--></body></html>");
+            var htmlEnd = Encoding.UTF8.GetByteCount(stringBuilder.ToString());
+
+            // The clipboard HTML format starts with a header giving byte offsets into the UTF-8 data.
+            const string header = "Version:0.9\r\nStartHTML:{0:D10}\r\nEndHTML:{1:D10}\r\nStartFragment:{2:D10}\r\nEndFragment:{3:D10}\r\n";
+            var headerLength = string.Format(header, 0, 0, 0, 0).Length;
+            stringBuilder.Insert(0, string.Format(header, headerLength, headerLength + htmlEnd,
+                headerLength + fragmentStart, headerLength + fragmentEnd));
 
             return stringBuilder.ToString();
         }

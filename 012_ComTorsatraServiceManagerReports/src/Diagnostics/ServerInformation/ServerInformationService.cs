@@ -76,7 +76,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Diagnostics.ServerInformation
             string smNumber;
             // A branch "unknown" links to the root; otherwise only the part before the first "-"
             // names the job, "123-fix" giving "job/SM-123".
-            if (SMBranch == "unknown")
+            if (SMBranch == null || SMBranch == "unknown")
             {
                 smNumber = "";
             }

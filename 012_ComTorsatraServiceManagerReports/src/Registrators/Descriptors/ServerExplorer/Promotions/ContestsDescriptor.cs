@@ -37,10 +37,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
         };
 
         /// <summary>
-        /// Double-click pays prizes, a money-moving action, rather than opening the edit dialog
-        /// placed first in the menu.
+        /// Double-click opens the edit dialog placed first in the menu.
         /// </summary>
-        public override Type DefaultActionType => typeof(PayPrizesAction);
+        public override Type DefaultActionType => typeof(EditContestSettingAction);
 
         /// <summary>
         /// Hide and show both appear; the menu lists them together, grouped with payout and closing

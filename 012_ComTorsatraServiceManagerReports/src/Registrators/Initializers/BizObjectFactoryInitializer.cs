@@ -24,7 +24,6 @@ public static class BizObjectFactoryInitializer
 		factoryInstance.Register(typeof (BLOptions), typeof (TOptions));
 		factoryInstance.Register(typeof (BLReturnObjects), typeof (TReturnObjects));
 		factoryInstance.Register(typeof (BLSessionData), typeof (TSessionData));
-		factoryInstance.Register(typeof (BLSessionData), typeof (TDecimal));
 
 		// The area initializers run after the core types are registered, in a fixed order.
 		CommonFactoryInitializer.RegisterAll();

@@ -61,9 +61,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports
                 if (transport.comfortablePlay != null)
                 {
                     comfortablePlay = new BLComfortablePlay(transport.comfortablePlay);
-                    // Relies on gameMath having been loaded above. A transport with comfortable
-                    // play but no game math throws here.
-                    comfortablePlay.SupportsComfortablePlay = gameMath.SupportsComfortablePlay;
+                    // Relies on gameMath having been loaded above. Without game math the flag
+                    // keeps its default.
+                    if (gameMath != null)
+                    {
+                        comfortablePlay.SupportsComfortablePlay = gameMath.SupportsComfortablePlay;
+                    }
                 }
 
                 this.server = server;

@@ -85,8 +85,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.AuditLog
                     var auditLogObjectTypes = auditLogRecord.Constants.AuditLogObjectTypes;
                     if (blAuditLogObject.ObjectType.Equals(auditLogObjectTypes.GameMachine))
                     {
-                        // The short form of the record's own Guid is used here, not the object's.
-                        return "Table #" + auditLogRecord.Guid.ToShortString() + "\r\n" + blAuditLogObject.ObjectName;
+                        // The short form of the object's Guid is used here.
+                        return "Table #" + blAuditLogObject.Guid.ToShortString() + "\r\n" + blAuditLogObject.ObjectName;
                     }
                     return null;
                 }

@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors.Repository;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Conditions.ConditionTypeConverters
@@ -62,6 +63,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Conditions.Conditio
 
         public override string GetRuleColumnValue(string value)
         {
+            DateTime date;
+            if (DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out date))
+            {
+                return date.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+            }
+
             return ConvertToTransportDate(value);
         }
 
@@ -73,11 +80,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Conditions.Conditio
                 return null;
             }
 
-            // Reads the value as year, month and day. An impossible month or day makes the
-            // DateTime constructor throw instead of adding an error.
+            // Reads the value as year, month and day. An impossible year, month or day adds an
+            // error.
             int year = int.Parse(value.Substring(0, 4));
             int month = int.Parse(value.Substring(4, 2));
             int day = int.Parse(value.Substring(6, 2));
+
+            if (year < 1 || month < 1 || month > 12 || day < 1 || day > DateTime.DaysInMonth(year, month))
+            {
+                errors.Add($"Invalid date: {value}");
+                return null;
+            }
 
             return new DateTime(year, month, day);
         }

@@ -116,6 +116,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Conditions.Parser
                     // instead of a NotNode.
                     return unaryNot ? conditionOperationsIds.IsNotNullOrEmpty : conditionOperationsIds.IsNullOrEmpty;
                 case FunctionOperatorType.Like:
+                case FunctionOperatorType.Contains:
                     return unaryNot ? conditionOperationsIds.IsNotLike : conditionOperationsIds.IsLike;
                 default:
                     throw new TorsatraException("Unsupported function operator type: " + type.ToString());

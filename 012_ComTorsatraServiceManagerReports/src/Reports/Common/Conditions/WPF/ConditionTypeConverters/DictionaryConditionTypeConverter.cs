@@ -22,14 +22,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Conditions.WPF.Cond
             this.conditionListName = conditionListName;
             this.sorted = sorted;
 
-            // When the source is empty, items stays null. CreateColumnEditor and
-            // GetRuleColumnValue would then fail, and only GetControlColumnValue reports it.
+            // When the source is empty, items is an empty dictionary, which GetControlColumnValue
+            // reports as a missing list.
             if (dictionary.Any())
             {
                 items = new Dictionary<string, string>(dictionary.Count);
 
                 foreach (KeyValuePair<T, string> keyValuePair in dictionary)
                     items.Add(keyValuePair.Key.ToString(), keyValuePair.Value);
+            }
+            else
+            {
+                items = new Dictionary<string, string>();
             }
         }
 
@@ -64,7 +68,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Conditions.WPF.Cond
 
         public override object GetControlColumnValue(string value, List<string> errors)
         {
-            if (items == null)
+            if (items.Count == 0)
             {
                 errors.Add(conditionListName + " list is NULL");
 

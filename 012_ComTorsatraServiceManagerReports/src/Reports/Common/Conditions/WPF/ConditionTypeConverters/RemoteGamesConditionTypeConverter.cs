@@ -27,11 +27,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Conditions.WPF.Cond
         public override string GetRuleColumnValue(string value)
         {
             value = base.GetRuleColumnValue(value);
-            // A name or category that itself holds " (" or ")" splits into more pieces, and then
-            // the wrong parts end up in name and category.
-            string[] values = value.Split(new[] { " (", ")" }, System.StringSplitOptions.RemoveEmptyEntries);
-            string name = values[0];
-            string category = values[1];
+            // The category is taken from the last " (" up to the closing ")", so a name that itself
+            // holds " (" or ")" stays whole.
+            int index = value.LastIndexOf(" (", System.StringComparison.Ordinal);
+            string name = value.Substring(0, index);
+            string category = value.Substring(index + 2, value.Length - index - 3);
 
             return separator + category + separator + name;
         }

@@ -70,7 +70,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Currencies
                 // repeats a code or also contains the default.
                 bean.ExchangesDictionary = new Dictionary<CurrencyCode, decimal>(ratesList.Count)
                 {
-                    [SessionDataCache.Instance[server].Options.DefaultCurrencyCode] = 1
+                    [bean.DefaultCurrencyCode] = 1
                 };
 
                 foreach (var currencyExchangeRate in ratesList)

@@ -24,8 +24,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Currencies
 
         private decimal DepositSum
         {
-            // EditValue must hold a boxed decimal; unboxing any other type throws.
-            get => (decimal)depositTextEdit.EditValue;
+            // EditValue must hold a boxed decimal or null (read as zero); unboxing any other type throws.
+            get => depositTextEdit.EditValue == null ? decimal.Zero : (decimal)depositTextEdit.EditValue;
             set => depositTextEdit.EditValue = value;
         }
 

@@ -32,7 +32,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters
 	    {
 		    // A null value in the source is replaced with an empty one, so Value is never null
 		    // after cloning.
-		    Value = selector.Value ?? new BLAliasFilterValue();
+		    Value = new BLAliasFilterValue();
+		    var source = selector.Value;
+		    if (source != null)
+		    {
+			    if (source.AliasMask != null)
+			    {
+				    Value.SetMask(source.AliasMask);
+			    }
+			    if (source.AliasIsSet != null)
+			    {
+				    Value.SetIsSet(source.AliasIsSet.Value);
+			    }
+		    }
 	    }
 	    
 	    public BLAliasFilterValue Value { get; private set; }

@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.DateRange;
+using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
 
@@ -55,6 +58,22 @@ namespace Com.Torsatra.ServiceManager.Tests
             var transport = (TBaseFilter)loaded.GetTransport();
             Assert.Equal(20, transport.firstRecord);
             Assert.Equal(50, transport.maxCountRecord);
+        }
+
+        [Fact]
+        public void ASavedDateFilterOfAPagedListComesBack()
+        {
+            // The data import batches list keeps this filter in the report tree like the others.
+            var type = typeof(BizObjectFactoryInitializer).Assembly
+                .GetType("Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters.BLDateWithPagingFilter", true);
+            var server = new ServerConnect { ServerName = "Main", Url = "http://127.0.0.1:9001" };
+            var filter = (BLBaseFilter)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { server }, null);
+            filter.Name = "June imports";
+
+            var loaded = BLBaseFilter.DeserializeFilter(BLBaseFilter.SerializeFilter(filter), server);
+
+            Assert.IsType(type, loaded);
+            Assert.Equal("June imports", loaded.Name);
         }
 
         [Fact]

@@ -36,7 +36,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters
     }
 
     /// <summary>
-    /// This variant adds paging. It has no SerializationInfo constructor, unlike its siblings.
+    /// This variant adds paging.
     /// </summary>
     [PagingAttribute()]
     [ClassVersion("1.3")]
@@ -44,6 +44,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters
     internal class BLDateWithPagingFilter : BLDateFilter
     {
         protected BLDateWithPagingFilter(IServer server) : base(server) { }
+        protected BLDateWithPagingFilter(SerializationInfo si, StreamingContext ctx) : base(si, ctx) { }
         protected BLDateWithPagingFilter() { }
 
         public override string[] GetOrderProperties()

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Formulas
@@ -69,9 +70,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Formulas
 
         public void VisitNumberNode(NumberNode node)
         {
-            // The decimal is appended in the current culture's format, so the separator can differ
-            // from the one parsed.
-            output.Append(node.Number);
+            // The decimal is appended in the invariant culture's format, so the separator matches
+            // the one parsed.
+            output.Append(node.Number.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>

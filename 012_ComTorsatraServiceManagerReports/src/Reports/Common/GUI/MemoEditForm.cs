@@ -92,6 +92,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GUI
           {
             if (isLoaded)
             {
+              this.DialogResult = System.Windows.Forms.DialogResult.OK;
               Close();
             }
             else
@@ -113,6 +114,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GUI
       {
         return;
       }
+
+      // The form stays open until OnSave answers.
+      this.DialogResult = System.Windows.Forms.DialogResult.None;
 
       bean.Comment = MemoText;
 

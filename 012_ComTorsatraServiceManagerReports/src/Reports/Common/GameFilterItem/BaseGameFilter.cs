@@ -38,10 +38,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem
 
         protected virtual void CopyTo(BaseGameFilter<T> filter)
         {
-            // Shares the same dictionary and selection list with the clone, so selecting on one
-            // changes both unless a list is replaced, as SelectAll does.
+            // Shares the same dictionary with the clone; the selection list is copied, so
+            // selecting on one does not change the other.
             filter.gameCategoriesDictionary = gameCategoriesDictionary;
-            filter.selectedGameItems = selectedGameItems;
+            filter.selectedGameItems = new List<GameItem<T>>(selectedGameItems);
             filter.sessionData = sessionData;
         }
 

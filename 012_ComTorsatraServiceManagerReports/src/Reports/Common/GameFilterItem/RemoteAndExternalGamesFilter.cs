@@ -32,8 +32,11 @@ internal class RemoteAndExternalGamesFilter : IBaseMultiSelector, ICloneable
 
   private RemoteAndExternalGamesFilter(RemoteAndExternalGamesFilter filter)
   {
+    this.sessionData = filter.sessionData;
     this.groupedGamesDictionary = filter.groupedGamesDictionary;
-    this.selectedGameItems = filter.selectedGameItems;
+    this.allGameItemIds = filter.allGameItemIds;
+    this.selectedGameItems = filter.selectedGameItems.ToList();
+    this.selectedAll = filter.selectedAll;
   }
 
   public void Init(IReadOnlyList<BLRemoteSystemGames> remoteSystemExternalGames)

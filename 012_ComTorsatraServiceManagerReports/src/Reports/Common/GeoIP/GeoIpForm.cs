@@ -58,8 +58,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GeoIP
 
         private int UpdatePeriod
         {
-            // EditValue must hold a boxed int for this cast to succeed.
-            get { return (int)updatePeriodTextEdit.EditValue; }
+            // EditValue may hold a boxed int, text or null. An empty or unreadable value keeps the
+            // selected provider's current period.
+            get
+            {
+                int period;
+                return int.TryParse(Convert.ToString(updatePeriodTextEdit.EditValue), out period) ? period : bean.SelectedProvider.UpdatePeriodDays;
+            }
             set { updatePeriodTextEdit.EditValue = value; }
         }
 

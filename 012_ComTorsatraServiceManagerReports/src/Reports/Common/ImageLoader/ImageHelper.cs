@@ -208,6 +208,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.ImageLoader
 				var data = await imageWebClient.DownloadDataTaskAsync(uri);
 				SetImageProperties(GetImageFromBytes(data));
 			}
+			catch (OperationCanceledException)
+			{
+				// A cancelled download leaves the state set by whoever cancelled it.
+			}
 			catch (Exception e)
 			{
 				ImageUrl = null;

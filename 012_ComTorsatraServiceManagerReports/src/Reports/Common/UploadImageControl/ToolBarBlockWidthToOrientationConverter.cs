@@ -24,7 +24,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.UploadImageControl
             }
 
             //если значения не являются числами - значит ещё инициализируются
-            if (!values.Any(value => TypeHelper.IsNumeric(value.GetType())))
+            if (values.Take(3).Any(value => !TypeHelper.IsNumeric(value.GetType())))
             {
                 return Orientation.Vertical;  //по умолчанию вертикальный
             }

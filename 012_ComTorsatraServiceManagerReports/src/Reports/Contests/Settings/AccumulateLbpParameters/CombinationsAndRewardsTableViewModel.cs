@@ -67,7 +67,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Accumula
                 .ToList();
 
             // Listeners receive the whole table, not only the changed rows.
-            messenger.Send(new CombinationsAndRewardsChangedMessage(result));
+            messenger.Send(new CombinationsAndRewardsChangedMessage(GameType, result));
         }
     }
 }

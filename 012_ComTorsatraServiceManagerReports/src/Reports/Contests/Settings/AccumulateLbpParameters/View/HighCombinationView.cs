@@ -23,9 +23,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Accumula
     /// without the form holding a reference to it.
     /// </summary>
     class CombinationsAndRewardsChangedMessage {
-        public CombinationsAndRewardsChangedMessage(IReadOnlyList<CombinationsAndRewardsTableRow> combinationsAndRewardsTableRows) {
+        public CombinationsAndRewardsChangedMessage(BLBaseGUID gameType, IReadOnlyList<CombinationsAndRewardsTableRow> combinationsAndRewardsTableRows) {
+            GameType = gameType;
             CombinationsAndRewardsTableRows = combinationsAndRewardsTableRows;
         }
+        public BLBaseGUID GameType { get; }
         public IReadOnlyList<CombinationsAndRewardsTableRow> CombinationsAndRewardsTableRows { get; }
     }
     
@@ -78,8 +80,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Accumula
             this.messenger = messenger;
             this.clubGameTypes = clubGameTypes;
             // The registration lives as long as the messenger keeps this view model, and rows
-            // saved from any rewards form are applied to whichever game type is selected when the
-            // message arrives.
+            // saved from a rewards form are applied to the game type the form was opened for.
             messenger.Register<CombinationsAndRewardsChangedMessage>(this, OnSaveCombinationsAndRewards);
             combinationsAndRewardsTableRowsByGameTypes = new Dictionary<BLBaseGUID, IReadOnlyList<CombinationsAndRewardsTableRow>>();
             ChangeGameTypeCommand = new DelegateCommand(GameTypeChanged);
@@ -196,8 +197,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Accumula
         }
 
         void OnSaveCombinationsAndRewards(CombinationsAndRewardsChangedMessage combinationsAndRewardsChangedMessage) {
-            // Replaces the rows for the game type selected at the moment the message arrives.
-            CombinationsAndRewards = combinationsAndRewardsChangedMessage.CombinationsAndRewardsTableRows;
+            // Replaces the rows for the game type the rewards form was opened for.
+            combinationsAndRewardsTableRowsByGameTypes[combinationsAndRewardsChangedMessage.GameType] = combinationsAndRewardsChangedMessage.CombinationsAndRewardsTableRows;
         }
 
         /// <summary>

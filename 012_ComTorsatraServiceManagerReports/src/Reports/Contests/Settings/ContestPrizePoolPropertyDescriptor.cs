@@ -74,10 +74,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
             Money? totalPaid = value.TotalPaid;
 
             decimal percent = 0;
-            if (totalPaid is {} total && limit is {} totalLimit)
+            if (totalPaid is {} total && limit is {} totalLimit && totalLimit.Value != 0)
             {
-                // Example: paid 250 of a 1000 limit gives 25. A zero limit throws
-                // DivideByZeroException, and paying more than the limit gives over 100.
+                // Example: paid 250 of a 1000 limit gives 25. A zero limit leaves the bar
+                // empty, and paying more than the limit gives over 100.
                 percent = total.Value / totalLimit.Value * 100;
             }
 

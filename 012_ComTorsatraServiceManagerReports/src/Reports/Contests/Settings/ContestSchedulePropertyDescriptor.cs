@@ -51,10 +51,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
                 text = context.ServerDictionaries.GetDictionary("DYID_CONTEST_SETTINGS_PERIOD")[periodId];
             }
 
-            // && binds tighter than ||, so the From check only applies to OnlyOnce, which has
-            // already returned above; in practice only an end time other than 23:59 shows the
-            // range.
-            if (schedulePeriod == ContestSchedulePeriod.OnlyOnce && schedule.ActivityPeriodFrom.HasValue &&
+            // && binds tighter than ||, so a start time other than midnight or an end time other
+            // than 23:59 shows the range.
+            if (schedule.ActivityPeriodFrom.HasValue &&
                 schedule.ActivityPeriodFrom != TimeSpan.Zero ||
                 schedule.ActivityPeriodTo.HasValue &&
                 DateUtils.GetHoursAndMinutesTimeSpan(schedule.ActivityPeriodTo.Value) !=

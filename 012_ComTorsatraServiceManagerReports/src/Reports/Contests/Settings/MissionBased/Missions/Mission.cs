@@ -11,7 +11,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionB
     /// </summary>
     internal abstract class Mission : ICloneable<Mission>
     {
-        private readonly MultiLanguageContent<MissionName> names;
+        private MultiLanguageContent<MissionName> names;
 
         public abstract MissionType MissionType { get; }
 
@@ -43,13 +43,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionB
         public bool Hidden { get; set; }
 
         /// <summary>
-        /// This is a shallow copy, so InstantPrize and the names container are shared with the
-        /// source. The copy always starts unpaused.
+        /// This is a shallow copy, so InstantPrize is shared with the source; the names container
+        /// is copied. The copy always starts unpaused.
         /// </summary>
         public Mission Clone()
         {
             var mission = (Mission) MemberwiseClone();
             mission.Paused = false;
+            mission.names = new MultiLanguageContent<MissionName>(Names);
             return mission;
         }
     }

@@ -187,11 +187,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.SessionB
       }
       else
       {
-        // This replaces the collection instead of filling it, so the CollectionChanged handler
-        // from the constructor does not follow the new list.
+        // A new collection makes the conditions control reload its rows, so the handler from
+        // the constructor is attached to it again.
         Conditions =
           new ObservableCollection<ExtendedCondition>(
             rows.Select(CreateCondition));
+        Conditions.CollectionChanged += (sender, args) => Validate(nameof(Conditions));
       }
     }
 

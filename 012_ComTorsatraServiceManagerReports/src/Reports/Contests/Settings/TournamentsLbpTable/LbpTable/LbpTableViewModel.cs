@@ -68,6 +68,13 @@ internal class LbpTableViewModel : BaseViewModel
     private void OnValidateRange(GridRowValidationEventArgs args)
     {
         int row = args.RowHandle;
+        // The first range always starts at place 1, so its To must be at least 1.
+        if (row == 0 && places[0].Range.To < 1)
+        {
+            args.IsValid = false;
+            args.ErrorContent = "TO value must be at least 1 (FROM value of this range).\nTo undo changes press Esc.";
+            return;
+        }
         // The first row has no previous range to compare.
         if (row < 1) return;
         Range rangeCurrent = places[row].Range;

@@ -39,6 +39,7 @@ internal class LbpTableViewModel : BaseViewModel
                 // Place counts become consecutive ranges, e.g. counts 1, 2, 5 give 1–1, 2–3, 4–8.
                 int to = rangeStartingPlace + row.Places.Value - 1;
                 var placesRow = new PlacesRowViewModel(rangeStartingPlace, to, row.Points);
+                placesRow.EditCanceled += OnEditCanceled;
                 places.Add(placesRow);
                 rangeStartingPlace = to + 1;
             }
@@ -88,9 +89,16 @@ internal class LbpTableViewModel : BaseViewModel
 
     private void OnRangeChanged(CellValueChangedEventArgs args)
     {
-        if (args.Value is not Range range) return;
+        if (args.Value is Range) AlignRanges(args.RowHandle);
+    }
 
-        int row = args.RowHandle;
+    /// <summary>
+    /// An undone edit puts back the row's range, so the neighbours are realigned to it.
+    /// </summary>
+    private void OnEditCanceled(PlacesRowViewModel placesRow) => AlignRanges(places.IndexOf(placesRow));
+
+    private void AlignRanges(int row)
+    {
         if (row == 0)
         {
             // The first range always starts at place 1; only its To is kept.
@@ -116,7 +124,9 @@ internal class LbpTableViewModel : BaseViewModel
         // rows move down by one.
         int selectedRow = selectedItems.Max(item => places.IndexOf(item));
         int newPlace = places[selectedRow].Range.To + 1;
-        places.Insert(selectedRow + 1, new PlacesRowViewModel(newPlace, newPlace, 0m));
+        var placesRow = new PlacesRowViewModel(newPlace, newPlace, 0m);
+        placesRow.EditCanceled += OnEditCanceled;
+        places.Insert(selectedRow + 1, placesRow);
         ShiftRanges();
     }
 

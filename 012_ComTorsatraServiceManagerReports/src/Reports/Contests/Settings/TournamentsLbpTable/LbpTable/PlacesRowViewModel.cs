@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 
@@ -21,6 +22,8 @@ internal class PlacesRowViewModel : BaseViewModel, IEditableObject
 
     public Range Range { get => range; set => SetPropertyValue(ref range, value); }
 
+    public event Action<PlacesRowViewModel> EditCanceled;
+
     public decimal Points { get => points; set => SetPropertyValue(ref points, value); }
 
     public void BeginEdit()
@@ -38,8 +41,9 @@ internal class PlacesRowViewModel : BaseViewModel, IEditableObject
 
     public void CancelEdit()
     {
-        // Restores only Range, through the field, so no change notification is raised.
-        range = new Range(backup.From, backup.To);
+        // Restores Range through the property, and the table then realigns neighbouring rows.
+        Range = new Range(backup.From, backup.To);
         isEditing = false;
+        EditCanceled?.Invoke(this);
     }
 }

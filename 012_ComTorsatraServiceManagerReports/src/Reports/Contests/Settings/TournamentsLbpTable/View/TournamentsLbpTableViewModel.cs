@@ -170,7 +170,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Tourname
       }
       else
       {
+        // A new collection makes the conditions control reload its rows, so the handler from
+        // the constructor is attached to it again.
         Conditions = new ObservableCollection<ExtendedCondition>(tables.Select(CreateCondition));
+        Conditions.CollectionChanged += (sender, args) => Validate(nameof(Conditions));
       }
 
       // The multipliers switch is on only when the loaded parameters carry at least one

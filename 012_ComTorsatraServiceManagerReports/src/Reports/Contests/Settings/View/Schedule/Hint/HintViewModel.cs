@@ -164,6 +164,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.View.Sch
                 NoNewContest = ScheduleStartDate < ActiveContestFinishDate.DateTime
                     && DisableSchedule && period.GetNextPeriodStart(ActiveContestFinishDate.DateTime) > DisableScheduleDate;
             }
+            else
+            {
+                NoNewContest = false;
+            }
         }
     }
 }

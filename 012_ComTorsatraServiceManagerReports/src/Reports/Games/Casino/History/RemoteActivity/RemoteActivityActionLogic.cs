@@ -22,6 +22,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.Remot
     private readonly IServer server;
     private readonly RemoteActivityBean bean;
     private BLPlayer player;
+    private readonly bool playerLocked;
     private FindSingleObjectPresenter<FoundUserRow> findPlayerPresenter;
 
     public RemoteActivityActionLogic(IServer server)
@@ -42,6 +43,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.Remot
       : this(server)
     {
       this.player = player;
+      playerLocked = true;
     }
 
     private BLSessionData SessionData
@@ -91,8 +93,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.Remot
 
     private void Save()
     {
-      // Resolved lazily from the finder; once set it is reused for later saves from the same form.
-      if (player == null)
+      // Resolved from the finder on each save unless the player was supplied and the finder locked.
+      if (player == null || !playerLocked)
       {
         player = new BLPlayer(findPlayerPresenter.Selected.User, server);
       }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Languages;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
@@ -61,6 +62,25 @@ namespace Com.Torsatra.ServiceManager.Tests
 
                 Assert.Equal(payments.WeekdayOfNextWeek, Get(promotion, "DeferredPayment"));
                 Assert.Equal(3, Get(promotion, "DeferredPaymentParameter"));
+            }
+        }
+
+        [Fact]
+        public void EscapeLeavesTheCloseRemoteGameSessionDialogWithoutClosingTheSession()
+        {
+            var saved = false;
+            var bean = Create("Games.Casino.History.RemoteGameSession.RemoteGameSessionBean");
+            Set(bean, "SeamlessWalletFeatureEnabled", true);
+            Set(bean, "SelectedWalletType", new BLWalletType(new TWalletType { name = "Cash" }));
+            bean.GetType().GetField("Save").SetValue(bean, (Func<bool>)(() => saved = true));
+
+            using (var form = (Form)Create("Games.Casino.History.RemoteGameSession.CloseRemoteGameSessionForm", bean))
+            {
+                form.Show();
+                typeof(Form).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Keys.Escape });
+
+                Assert.False(form.Visible);
+                Assert.False(saved);
             }
         }
 

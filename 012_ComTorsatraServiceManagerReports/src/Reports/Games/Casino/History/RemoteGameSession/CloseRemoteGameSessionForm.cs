@@ -944,7 +944,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.Remot
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.saveButton;
+            this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(331, 446);
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.saveButton);

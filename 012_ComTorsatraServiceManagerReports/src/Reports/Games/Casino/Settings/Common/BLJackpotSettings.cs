@@ -88,9 +88,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
       set
       {
         this.SetChanged(this.currentAmount, value);
-        // Compares Value only. Setting 10 and then setting it back to 10 clears this flag, but
-        // Changed stays set.
-        this.currentAmountChanged = this.currentAmount.Value != value.Value;
+        // Compares Value only. Once set, this flag stays set, like Changed.
+        this.currentAmountChanged |= this.currentAmount.Value != value.Value;
         this.currentAmount = value;
       }
     }
@@ -213,9 +212,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
         rinstance.currentAmount = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareMoney(new Com.Torsatra.ServiceManager.Reports.Common.Money?(this.currentAmount));
       rinstance.initialAmount = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareMoney(new Com.Torsatra.ServiceManager.Reports.Common.Money?(this.initialAmount));
       rinstance.name = this.name;
-      // This sends the fraction, not the value times 100 that was received. A round trip of 25
-      // sends 0.25.
-      rinstance.percent = this.percent;
+      // The fraction is multiplied back by 100, as the server expects. A round trip of 25
+      // sends 25.
+      rinstance.percent = this.percent * 100.0;
       rinstance.simulated = new bool?(this.simulated);
       rinstance.simulatedAmount = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareMoney(new Com.Torsatra.ServiceManager.Reports.Common.Money?(this.simulatedAmount));
       rinstance.singleIncreaseByBots = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareDecimal(new decimal?(this.singleIncreaseByBots));

@@ -232,7 +232,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
 
         public void BeginUpdateGameMathSettings()
         {
-            Invoke(delegate { this.layoutControlGroup.BeginUpdate(); });
+            Invoke(delegate { this.layoutControl.BeginUpdate(); });
         }
 
         public void EndUpdateGameMathSettings()

@@ -421,6 +421,30 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
             // no server call is made.
             jackpot.ResetChanged();
 
+            // Only the amount the game uses is checked against the initial amount: the simulated
+            // one when simulation is on, otherwise the real one. Declining the raise returns false
+            // and keeps the form open without writing the edited values into the jackpot.
+            if (form.Simulator) 
+            {
+                if (form.CurrentSimulatedAmount < form.InitialAmount) 
+                {
+                    if (MessageHelper.ShowQuestionMessage(string.Format(Resources.INCREASE_AMOUNT_TO_INITIAL_AMOUNT, "Simulated")) == DialogResult.Yes) 
+                        form.CurrentSimulatedAmount = form.InitialAmount;
+                    else 
+                        return false;
+                }
+            } 
+            else 
+            {
+                if (form.CurrentAmount < form.InitialAmount) 
+                {
+                    if (MessageHelper.ShowQuestionMessage(string.Format(Resources.INCREASE_AMOUNT_TO_INITIAL_AMOUNT, "Jackpot")) == DialogResult.Yes) 
+                        form.CurrentAmount = form.InitialAmount;
+                    else 
+                        return false;
+                }
+            }
+
             BLBaseGUID walletID = jackpot.WalletId;
             jackpot.CurrentAmount = new Money(form.CurrentAmount, walletID);
             jackpot.InitialAmount = new Money(form.InitialAmount, walletID);
@@ -433,31 +457,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
             // An inverted bot range is not rejected; both bounds are reset to zero instead.
             if (jackpot.LowerBoundForBotToHitJackpot > jackpot.UpperBoundForBotToHitJackpot) 
                 jackpot.LowerBoundForBotToHitJackpot = jackpot.UpperBoundForBotToHitJackpot = Money.ZERO;
-
-            Money initialAmount = jackpot.InitialAmount;
-            // Only the amount the game uses is checked against the initial amount: the simulated
-            // one when simulation is on, otherwise the real one. Declining the raise returns false
-            // and keeps the form open with the edited values already written into the jackpot.
-            if (jackpot.Simulated) 
-            {
-                if (jackpot.SimulatedAmount < initialAmount) 
-                {
-                    if (MessageHelper.ShowQuestionMessage(string.Format(Resources.INCREASE_AMOUNT_TO_INITIAL_AMOUNT, "Simulated")) == DialogResult.Yes) 
-                        jackpot.SimulatedAmount = initialAmount;
-                    else 
-                        return false;
-                }
-            } 
-            else 
-            {
-                if (jackpot.CurrentAmount < initialAmount) 
-                {
-                    if (MessageHelper.ShowQuestionMessage(string.Format(Resources.INCREASE_AMOUNT_TO_INITIAL_AMOUNT, "Jackpot")) == DialogResult.Yes) 
-                        jackpot.CurrentAmount = initialAmount;
-                    else 
-                        return false;
-                }
-            }
 
             form.Close();
 

@@ -105,6 +105,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Defa
             if (!CollectionUtils.IsEmpty(issues))
             {
                 MessageHelper.ShowErrorMessage(BLHelper.GetStringFromList(issues));
+                this.bean.UpdateGUIAfterSaving?.Invoke(false);
                 return;
             }
 

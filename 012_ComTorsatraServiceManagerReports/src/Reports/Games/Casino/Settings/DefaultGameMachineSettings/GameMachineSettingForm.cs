@@ -183,8 +183,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Defa
         #region Event handlers
         private void saveButton_Click(object sender, EventArgs e)
         {
-            if (bean.Save != null)
+            if (bean.Save != null && saveButton.Enabled)
             {
+                EnableSaving(false);
                 bean.Save();
             }
         }

@@ -176,6 +176,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             if (!errors.IsEmpty())
             {
             	MessageHelper.ShowErrorMessage(BLHelper.GetStringFromList(errors));
+            	bean.OnSave?.Invoke(false);
             	return;
             }
             

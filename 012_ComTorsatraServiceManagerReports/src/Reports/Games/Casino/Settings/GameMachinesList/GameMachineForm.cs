@@ -171,6 +171,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
 
             if (this.bean.Save != null)
             {
+                this.EnableSaving(false);
                 this.bean.Save();
             }
         }
@@ -233,7 +234,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
                 else
                 {
                     // A save that did not complete turns the Save button back on and keeps the
-                    // form open. EnableSaving is only ever called with true in this file.
+                    // form open. A Save click turns the button off until this callback runs.
                     this.EnableSaving(true);
                 }
             }));

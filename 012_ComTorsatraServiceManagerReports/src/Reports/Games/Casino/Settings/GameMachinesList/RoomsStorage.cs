@@ -43,6 +43,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
 			// returns drop out.
 			if (allRooms.ContainsKey(server))
 				allRooms[server].Clear();
+			else
+				allRooms.Add(server, new Dictionary<BLBaseGUID, BLGameRoom>());
 			foreach (BLGameRoom r in call.ReturnedObjects)
 			{
 				UpdateRoomInStorage(r);

@@ -219,7 +219,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
 
             // After adding, the last game becomes the only selected item.
             SelectedItems.Clear();
-            SelectedItems.Add(Games.Last());
+            var lastGame = Games.LastOrDefault();
+            if (lastGame != null)
+            {
+                SelectedItems.Add(lastGame);
+            }
         }
 
         private bool EnableDeleteSelectedItems()

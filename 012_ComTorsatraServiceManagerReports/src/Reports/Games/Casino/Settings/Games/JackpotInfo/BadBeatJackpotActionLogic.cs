@@ -56,9 +56,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
 
             // The minimum-combination configs are fetched before the form exists; ToDictionary
             // throws if two configs share a GameType.
-            var arg = await GetBadBeatMinCombinationsConfig();
-            // Keyed by game type so the form can look up the minimum hand for the selected game.
-            bean.MinCombinations = arg.Objects.Cast<BLBadBeatMinCombinationConfig>().ToDictionary(config => config.GameType);
+            try
+            {
+                var arg = await GetBadBeatMinCombinationsConfig();
+                // Keyed by game type so the form can look up the minimum hand for the selected game.
+                bean.MinCombinations = arg.Objects.Cast<BLBadBeatMinCombinationConfig>().ToDictionary(config => config.GameType);
+            }
+            catch (Exception e)
+            {
+                e.ProcessError();
+                return;
+            }
 
             bean.GameTypes = sessionData.GamesConfig.BbjGameTypes;
 

@@ -803,11 +803,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
 
             decimal high = this.TablesHighStake;
             decimal percent = this.PayPercentOfJackpot;
-            // Zero in either field stops the add with an exception instead of adding an empty
+            // Zero in either field stops the add with a message instead of adding an empty
             // range.
             if (high == 0 || percent == 0)
             {
-                throw new ArgumentException("tablesHighStake or payPercentOfJackpot cant be empty or null");
+                MessageHelper.ShowWarningMessage("Tables high stake and pay % of jackpot must be greater than zero.");
+                return;
             }
 
             // The range is added to the list of the payout wallet selected at this moment.

@@ -42,9 +42,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         {
             if (propertyName == nameof(Prize))
             {
-                // Only zero is rejected here, so a negative value produces no error from this
-                // check.
-                if (Prize == 0)
+                // Zero and negative values are rejected here.
+                if (Prize <= 0)
                 {
                     yield return new ValidationError("The value must be greater than 0", false);
                 }
@@ -57,7 +56,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             }
             if (propertyName == nameof(Probability))
             {
-                if (Probability == 0)
+                if (Probability <= 0)
                 {
                     yield return new ValidationError("The value must be greater than 0", false);
                 }

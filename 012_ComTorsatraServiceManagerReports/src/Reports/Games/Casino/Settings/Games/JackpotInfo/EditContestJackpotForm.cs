@@ -10,6 +10,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         #region "vars"
 
         private readonly EditContestJackpotBean bean;
+        private Money previousAmount;
 
         #endregion
 
@@ -74,6 +75,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         private void adjustButton_Click(object sender, EventArgs e)
         {
             // The stored amount is replaced before Save runs, so Save sees the edited value.
+            previousAmount = bean.Jackpot.CurrentAmount;
             bean.Jackpot.CurrentAmount = new Money(CurrentAmount, bean.Jackpot.MoneyType, false);
             bean.Comment = commentMemoEdit.Text;
 
@@ -94,6 +96,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         {
             // AfterSave may be raised off the UI thread, so control changes are marshalled through
             // Invoke.
+            if (IsDisposed || Disposing)
+                return;
             Invoke(new MethodInvoker(() =>
             {
                 // A true result closes the dialog; otherwise editing is re-enabled so the user can
@@ -104,6 +108,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
                 }
                 else
                 {
+                    bean.Jackpot.CurrentAmount = previousAmount;
                     SetEditEnabled(true);
                 }
             }));

@@ -196,9 +196,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
 
         private decimal InitialJackpotAmount
         {
-            // Init stores a decimal here, and this getter casts EditValue straight back to
-            // decimal.
-            get => (decimal)initialAmountTextEdit.EditValue;
+            // Init stores a decimal here, and this getter converts EditValue back to decimal,
+            // reading empty text as zero as validation does.
+            get => !string.IsNullOrWhiteSpace(initialAmountTextEdit.Text)
+                ? Convert.ToDecimal(initialAmountTextEdit.EditValue)
+                : decimal.Zero;
             set => initialAmountTextEdit.EditValue = value;
         }
 

@@ -36,7 +36,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             Name = jackpot.Name;
             WalletId = jackpot.WalletId;
             // Value is read directly, so a jackpot without a current or initial amount fails here.
-            CurrentAmount = jackpot.CurrentAmount.Value;
+            // The field is set, not the property, so the loaded amount does not count as a change.
+            currentAmount = jackpot.CurrentAmount.Value;
             InitialAmount = jackpot.InitialAmount.Value;
             // This cast fails unless the jackpot already holds tournament settings.
             Settings = (BLTournamentJackpotSettings)jackpot.JackpotSettings;
@@ -51,9 +52,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             get => currentAmount;
             set
             {
-                // Records only whether the latest assignment changed the value; setting the same
-                // value again clears the flag.
-                currentAmountChanged = currentAmount != value;
+                // Records whether any assignment changed the value; setting the same value again
+                // keeps the flag.
+                currentAmountChanged |= currentAmount != value;
                 currentAmount = value;
             }
         }

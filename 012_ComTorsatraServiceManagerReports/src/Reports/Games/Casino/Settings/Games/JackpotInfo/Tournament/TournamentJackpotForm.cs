@@ -170,10 +170,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         private void UpdateInitialAmountTooltip()
         {
             // Before a wallet is chosen or when the amount is zero, the tooltip falls back to
-            // generic wording. With a positive amount, the wallet must exist in
-            // walletCurrencyCodes or the indexer throws.
-            var initialAmountWithIso = InitialAmount > 0
-                ? $"{InitialAmount} {walletCurrencyCodes[Wallet]}"
+            // generic wording. A wallet missing from walletCurrencyCodes also falls back to
+            // the generic wording.
+            var wallet = Wallet;
+            string currencyCode = null;
+            var initialAmountWithIso = InitialAmount > 0 && !ReferenceEquals(wallet, null)
+                    && walletCurrencyCodes.TryGetValue(wallet, out currencyCode)
+                ? $"{InitialAmount} {currencyCode}"
                 : "initial amount";
             var text = "If jackpot is less than " + initialAmountWithIso + " system will automatically add money to jackpot";
 

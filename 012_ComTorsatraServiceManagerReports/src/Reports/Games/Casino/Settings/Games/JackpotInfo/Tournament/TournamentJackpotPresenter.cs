@@ -92,6 +92,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         // ReSharper disable once UnusedMember.Global
         public void Save()
         {
+            if (prizePoolDistributionPresenter == null || payoutSettingsPresenter == null)
+            {
+                view.OnSaveCompleted(false);
+                return;
+            }
+
             var jackpot = service.Jackpot;
 
             jackpot.Name = view.JackpotName;

@@ -84,9 +84,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
                 {
                     var result = await repository.GetJackpot(jackpotId);
 
-                    // If the server reports not loaded, the blank jackpot stays in place without
-                    // an error.
-                    if (result.IsLoaded)
+                    // If the server reports not loaded, an error is reported and the form is not
+                    // filled from the blank jackpot.
+                    if (!result.IsLoaded)
+                    {
+                        throw new InvalidOperationException("The jackpot could not be loaded.");
+                    }
+
                     {
                         var loadedJackpot = result
                             .Objects

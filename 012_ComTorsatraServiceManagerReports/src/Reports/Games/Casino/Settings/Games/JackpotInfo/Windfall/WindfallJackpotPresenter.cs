@@ -11,6 +11,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         private readonly WindfallJackpotForm view;
         private readonly WindfallJackpotBean bean;
         private BLWindfallJackpot windfallJackpot;
+        private decimal loadedAmount;
 
         public WindfallJackpotPresenter ( WindfallJackpotForm view, WindfallJackpotBean bean )
         {
@@ -39,6 +40,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             view.UpdateWindfallSettingsLink(bean.WindfallSettingsEdited);
             view.SetJackpotName(windfallJackpot.Name);
             view.Amount = windfallJackpot.CurrentAmount;
+            loadedAmount = windfallJackpot.CurrentAmount;
             BLBaseGUID walletId = windfallJackpot.WalletId;
             // The jackpot's wallet must be one of the game wallets, or these lookups throw.
             view.SetWallet(bean.CurrencyCodes[walletId], bean.WalletTypes[walletId]);
@@ -54,7 +56,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             decimal amount = view.Amount;
             // An unchanged amount closes the form without a server call, and the comment is
             // dropped.
-            if (amount == windfallJackpot.CurrentAmount)
+            if (amount == loadedAmount)
             {
                 view.Close();
                 return;

@@ -120,8 +120,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             {
                 enabled = autoplayParameters.Enabled,
                 maximumSpins = autoplayParameters.MaximumSpins?.ToArray(),
-                singleWinLimits = autoplayParameters.SingleWinLimits.ConvertToTransport(),
-                totalLossLimits = autoplayParameters.TotalLossLimits.ConvertToTransport()
+                singleWinLimits = autoplayParameters.SingleWinLimits?.ConvertToTransport(),
+                totalLossLimits = autoplayParameters.TotalLossLimits?.ConvertToTransport()
             };
         }
 

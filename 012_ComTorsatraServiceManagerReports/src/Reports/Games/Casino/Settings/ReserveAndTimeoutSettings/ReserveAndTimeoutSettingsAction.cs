@@ -103,7 +103,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Rese
 			AvailabilityTypeNames = AllDictionaries.Instance.GetDictionary("DYID_SLOT_MACHINE_AVAILABILITY_TYPE", server);
 			AvailabilityTypes = SessionDataCache.Instance[server].Constants.SlotMachineAvailabilityTypes;
 			// Throws or blocks here, at construction, before any settings are loaded.
-			PermissionsUtils.Check("Edit email template", server);
+			PermissionsUtils.Check("Edit reserve and timeout settings for casino games", server);
 		}
 
 		public IDictionary<BLBaseGUID, string> AvailabilityTypeNames { get; }

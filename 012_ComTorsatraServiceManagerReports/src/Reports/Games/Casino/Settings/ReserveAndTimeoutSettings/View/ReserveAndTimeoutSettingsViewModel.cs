@@ -106,7 +106,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Rese
 
         public int SlowPlayMinSpins { get => slowPlayMinSpins; set => SetPropertyValue(ref slowPlayMinSpins, value); }
 
-        public int SlowPlayTimeout { get => slowPlayTimeout; set => SetPropertyValue(ref slowPlayTimeout, value); }
+        public int SlowPlayTimeout { get => slowPlayTimeout; set { if (SetPropertyValue(ref slowPlayTimeout, value)) { Validate(nameof(SlowPlayTimeBeforeWarning)); } } }
 
         public int SlowPlayTimeBeforeWarning { get => slowPlayTimeBeforeWarning; set => SetPropertyValue(ref slowPlayTimeBeforeWarning, value); }
 
@@ -292,7 +292,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Rese
                 }
 
                 // For example, a 10 minute timeout allows a warning of 1 to 9 minutes. Changing
-                // SlowPlayTimeout does not re-run this check.
+                // SlowPlayTimeout re-runs this check.
                 if (SlowPlayTimeBeforeWarning >= SlowPlayTimeout)
                 {
                     yield return new ValidationError("Value must be less than slow play timeout", false);

@@ -94,7 +94,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Room
                     machinesCount = machinesCount,
                     gameName = game.Name,
                     name = TLConverter.PrepareString(name),
-                    payoutPercent = payoutPercent,
+                    payoutPercent = payoutPercent / 100.0,
                     realPayoutPercent = TLConverter.PrepareDecimal(realPayoutPercent),
                     roomBank = TLConverter.PrepareMoney(roomBank),
                     roomJackpotSum = TLConverter.PrepareMoney(roomJackpotSum),

@@ -135,9 +135,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Room
                 // from ChangeGame.
                 InitCoinValueEditor(control, server);
 
-                // Selecting the stored level raises ChangeParameter, which sets which pages are
-                // enabled.
-                control.SelectedParameter = gameRoomWizard.UsedGameParameters.Selected;
+                // The stored level is selected by the caller once the settings pages are loaded,
+                // since ChangeParameter sets which pages are enabled.
                 control.IsEditMode = true;
             }
             else {
@@ -240,6 +239,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Room
                 // The settings pages are filled from the stored room wizard, not from the server's
                 // game defaults.
                 GameSettingsHelper.InitGameSettingsForm(form, gameRoomWizard, gameName);
+
+                // Selecting the stored level raises ChangeParameter, which reads the loaded
+                // settings pages, so it comes after InitGameSettingsForm.
+                form.GeneralGameRoomControl.SelectedParameter = gameRoomWizard.UsedGameParameters.Selected;
 
                 form.EnableSaving = true;
             };

@@ -89,7 +89,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Room
 		{
 			get
 			{
-				return (int)numberEdit.EditValue;
+				return Convert.ToInt32(numberEdit.EditValue);
 			}
 			set
 			{

@@ -182,8 +182,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Stat
 
             BLStatisticsRecords statistics = this.bean.Statistics;
 
-            DateTime? periodFrom = statistics.PeriodFrom;
-            DateTime? periodTo = statistics.PeriodTo;
+            DateTime? periodFrom = statistics?.PeriodFrom;
+            DateTime? periodTo = statistics?.PeriodTo;
 
             if (periodFrom != null && periodTo != null) {
                 statisticsPeriod = String.Format("From {0} to {1}", TimeZoneManager.Instance.GetLocal(periodFrom.Value), TimeZoneManager.Instance.GetLocal(periodTo.Value));

@@ -48,8 +48,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Cha
         private static void OnParametersChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             ChatHistoryView view = (ChatHistoryView) obj;
-            // The value is converted with ToString, so setting Selected back to null would throw
-            // here.
+            // The value is converted with ToString; setting Selected back to null leaves the
+            // current selection as it is.
+            if (args.NewValue == null)
+                return;
             view.OnParametersChanged(args.NewValue.ToString());
         }
 

@@ -202,11 +202,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Cha
             {
                 // Keeps the current table when it still exists, looked up by name because
                 // FilteredTables gets fresh instances.
-                BLGameChatHistory selectedTable = this.tournamentChatHistory.FirstOrDefault(table => table.Name == this.SelectedTable?.TableName);
+                BLGameChatHistory selectedTable = currentChatHistory.FirstOrDefault(table => table.Name == this.SelectedTable?.TableName);
                 this.FilteredTables = this.FilterTables(currentChatHistory);
                 this.IsNotFoundNickname = false;
-                // The current table is looked up in the full history, so if the filter removed it,
-                // FilteredTables has no match and the selection becomes null.
+                // The current table is looked up in the filtered history, so if the filter removed it,
+                // the first filtered table is selected instead.
                 this.SelectedTable = selectedTable != null ? this.SelectTableByName(selectedTable.Name) : this.FilteredTables.FirstOrDefault();
             }
         }

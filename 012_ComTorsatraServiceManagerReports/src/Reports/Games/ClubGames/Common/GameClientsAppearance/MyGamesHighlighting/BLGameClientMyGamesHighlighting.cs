@@ -15,7 +15,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Gam
         public BLGameClientMyGamesHighlighting(TGameClientMyGamesHighlighting transport,BLGameClientAppearanceTypes clientTypes):base(transport) {
             clientAppearanceTypes = clientTypes;
             // Formats matching neither client type are skipped; if two match one client, the later
-            // wins. A client with no format leaves its property null.
+            // wins. A client with no format gets a default one.
+            DesktopFormat = new BLGameClientTextFormat();
+            MobileFormat = new BLGameClientTextFormat();
             foreach (TGameClientTextFormat format in transport.formats) {
                 var clientGuid = format.clientType.GetBaseGUID();
                 if (clientGuid.Equals(clientAppearanceTypes.DesktopClient)) {

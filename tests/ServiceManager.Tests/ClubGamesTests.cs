@@ -1,0 +1,37 @@
+using System;
+using System.Reflection;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests
+{
+    /// <summary>Club games' settings and history objects, as their reports build and save them.</summary>
+    public class ClubGamesTests
+    {
+        private const string ClubGames = "Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.";
+
+        [Fact]
+        public void MyGamesHighlightingReadWithoutAMobileFormatIsSavedWithOneForEachClient()
+        {
+            var types = new BLGameClientAppearanceTypes(new TGameClientAppearanceTypes { DESKTOP = 1, MOBILE = 2 });
+            var desktop = new TGameClientTextFormat { clientType = new BLBaseGUID(0, 1).GetGuid(), color = "#FF8000" };
+            var highlighting = Create("Common.GameClientsAppearance.MyGamesHighlighting.BLGameClientMyGamesHighlighting",
+                new TGameClientMyGamesHighlighting { formats = new[] { desktop } }, types);
+
+            var saved = (TGameClientMyGamesHighlighting)Call(highlighting, "CreateTransport");
+
+            Assert.Equal("#FF8000", saved.formats[0].color);
+            Assert.Equal(types.MobileClient, new BLBaseGUID(saved.formats[1].clientType));
+        }
+
+        private static object Create(string type, params object[] args) =>
+            Activator.CreateInstance(typeof(BizObjectFactoryInitializer).Assembly.GetType(ClubGames + type, true),
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);
+
+        private static object Call(object target, string method, params object[] args) =>
+            target.GetType().GetMethod(method, Array.ConvertAll(args, arg => arg.GetType())).Invoke(target, args);
+    }
+}

@@ -185,11 +185,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Gam
             // FromHtml turns null or empty text into Color.Empty. A value such as "#FF8000"
             // becomes RGB 255, 128, 0.
             DesktopClientColor = ColorTranslator.FromHtml(parameters.DesktopFormat.Color);
-            DesktopFontWeight = parameters.DesktopFormat.Weight;
+            DesktopFontWeight = parameters.DesktopFormat.Weight ?? string.Empty;
             DesktopClientBackground = ColorTranslator.FromHtml(parameters.DesktopFormat.BackgroundColor);
 
             MobileClientColor = ColorTranslator.FromHtml(parameters.MobileFormat.Color);
-            MobileFontWeight = parameters.MobileFormat.Weight;
+            MobileFontWeight = parameters.MobileFormat.Weight ?? string.Empty;
             MobileClientBackground = ColorTranslator.FromHtml(parameters.MobileFormat.BackgroundColor);
         }
 

@@ -71,7 +71,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Gam
         {
             gridView.CloseEditor();
 
-            var selection = GetSelectedRows();
+            var selection = GetSelectedRows().OrderBy(row => row).ToArray();
             // Clears the selection before deleting, so that the selection-changed handler does not
             // run against rows that are being removed.
             gridView.ClearSelection();
@@ -261,9 +261,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Gam
         }
         protected void weightRepositoryItemComboBox_CloseUp(object sender, CloseUpEventArgs e)
         {
-            var selected = (ComboDictionaryItem<string>)e.Value;
+            var selected = e.Value as ComboDictionaryItem<string>;
             // Stores only the item key in the cell, not the combo item itself.
-            e.Value = selected.Key;
+            if (selected != null)
+                e.Value = selected.Key;
         }
 
         protected void weightRepositoryItemComboBox_DrawItem(object sender, ListBoxDrawItemEventArgs e)

@@ -27,6 +27,14 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.Equal(types.MobileClient, new BLBaseGUID(saved.formats[1].clientType));
         }
 
+        [Fact]
+        public void CardsShowTheirRankAndColouredSuitSymbol()
+        {
+            var formatter = Create("Poker.Common.PokerCardsFormatter", true);
+
+            Assert.Equal("<color=#E10907>A♥</color> <color=#1E46F2>K♦</color>", Call(formatter, "Format", "Ah Kd"));
+        }
+
         private static object Create(string type, params object[] args) =>
             Activator.CreateInstance(typeof(BizObjectFactoryInitializer).Assembly.GetType(ClubGames + type, true),
                 BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);

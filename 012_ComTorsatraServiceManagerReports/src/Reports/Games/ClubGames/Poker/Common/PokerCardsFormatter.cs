@@ -55,7 +55,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Comm
             var suit = cards[1];
 
             // GetSuit runs before GetSuitColor, so an unknown suit throws from GetSuit first.
-            var card = cards[0] + GetSuit(suit);
+            var card = cards[0].ToString() + GetSuit(suit);
 
             return $"<color={GetSuitColor(suit)}>{card}</color>";
         }

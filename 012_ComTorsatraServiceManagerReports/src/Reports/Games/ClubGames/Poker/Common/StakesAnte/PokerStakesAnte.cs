@@ -51,7 +51,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Comm
         }
 
         public bool Equals(PokerStakesAnte other) {
-            return Stakes.Equals( other.Stakes ) && Ante.Equals( other.Ante ) && PointScore.Equals( other.PointScore );
+            return Stakes.Equals( other.Stakes ) && Ante.Equals( other.Ante ) && PointScore.Equals( other.PointScore )
+                   && IsTurkishPoker == other.IsTurkishPoker && IsTeenPatti == other.IsTeenPatti;
         }
 
         int IComparable.CompareTo(object obj) {

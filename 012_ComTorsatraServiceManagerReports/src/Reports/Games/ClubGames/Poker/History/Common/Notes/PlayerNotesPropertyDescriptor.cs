@@ -62,8 +62,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 
         public static Image FormatIcon(PlayerNotes playerNotes)
         {
-            // The icon appears only when both notes are present.
-            if (playerNotes.OpponentNote == null || playerNotes.PlayerNote == null)
+            // The icon appears when at least one note is present.
+            if (playerNotes.OpponentNote == null && playerNotes.PlayerNote == null)
             {
                 return null;
             }

@@ -66,8 +66,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
             handDetails.Clear();
             matchDetails.Clear();
             var result = await LoadHandsTask();
-            // The total is set only while it is still zero, so later reloads keep the first count.
-            if (result.IsLoaded && Pager.TotalRecords == 0)
+            // The total is set on every successful load, so each reload takes its own count.
+            if (result.IsLoaded)
             {
                 Pager.TotalRecords = (int)result.TotalRecords;
             }

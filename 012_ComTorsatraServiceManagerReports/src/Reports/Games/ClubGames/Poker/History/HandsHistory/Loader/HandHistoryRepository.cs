@@ -22,8 +22,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 	internal class HandHistoryRepository : BaseRepository
 	{
 		/// <summary>
-		/// Empty until the first list response that carries a query id. After that it is kept and
-		/// sent with every paged request and page lookup.
+		/// Empty until the first list response that carries a query id. After that it holds the
+		/// latest id received and is sent with every paged request and page lookup.
 		/// </summary>
 		private String queryId;
 
@@ -207,9 +207,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 		/// </summary>
 		private ListCallResult<HistoryHand> CreateHandsList(AsyncCallEventArgs result)
 		{
-			// Only the first query id received is kept. Later ids from the server are ignored for
-			// the life of this repository.
-			if (String.IsNullOrEmpty(queryId) && !String.IsNullOrEmpty(result.QueryId))
+			// The latest query id received from the server replaces any earlier one.
+			if (!String.IsNullOrEmpty(result.QueryId))
 			{
 				queryId = result.QueryId;
 			}

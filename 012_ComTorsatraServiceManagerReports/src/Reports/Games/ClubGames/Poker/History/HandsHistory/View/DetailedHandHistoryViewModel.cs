@@ -383,12 +383,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 
 		private async Task LoadHandDetails()
 		{
-			HistoryHand hand = SelectedHand.Hand;
+			HandViewModel selected = SelectedHand;
+			HistoryHand hand = selected.Hand;
 			// Match rows load whole-match details. A match row's Hand is always a
 			// ChinesePokerHand, as built in CreateHandViewModels.
 			CallResult<BLPokerHandHistoryDetails> handDetailsResult = SelectedHand.IsMatch
 				? await loader.LoadMatchDetails(hand as ChinesePokerHand)
 				: await loader.LoadDetails(hand);
+
+			if (SelectedHand != selected)
+			{
+				return;
+			}
 
 			BLPokerHandHistoryDetails handDetails = handDetailsResult.Value;
 
@@ -541,6 +547,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 			{
 				SetHands(result.Value, null);
 			}
+			else
+			{
+				IsLoading = false;
+				NextHandsCommand.RaiseCanExecuteChanged();
+				PrevHandsCommand.RaiseCanExecuteChanged();
+			}
 		}
 
 		private Task NextHands()
@@ -572,12 +584,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 			IsLoading = true;
 
 			HandViewModel hand = SelectedHand;
+			HandHistoryLoader previousLoader = loader;
 
 			// The loader is replaced so that paging and searching afterwards work on the selected
 			// hand's table, not on the original list.
 			loader = loader.CreateFromHand(hand.Hand);
 
 			await LoadHandsPage(hand);
+			if (Hands.Contains(hand))
+			{
+				loader = previousLoader;
+				return;
+			}
+
 			ViewMode = ViewMode.Regular;
 		}
 
@@ -600,6 +619,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 			ListCallResult<HistoryHand> result = await loader.LoadHandsPage(hand.Hand);
 			if (!result.IsLoaded)
 			{
+				IsLoading = false;
+				NextHandsCommand.RaiseCanExecuteChanged();
+				PrevHandsCommand.RaiseCanExecuteChanged();
 				return;
 			}
 

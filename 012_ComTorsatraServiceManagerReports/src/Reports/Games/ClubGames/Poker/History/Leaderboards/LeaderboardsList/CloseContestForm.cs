@@ -92,7 +92,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
                 
                 // When this is true, it takes the radio selection away from the option checked in
                 // the constructor.
-                payCheckEdit.Checked = contest.AutomaticPrizePayment;
+                payCheckEdit.Checked = contest.AutomaticPrizePayment && bean.ContestType != ContestType.Lottery && bean.ContestType != ContestType.CashDropV2;
                 
                 applyButton.Enabled = true;
             }));

@@ -272,9 +272,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
     /// a single month-free, day or hour value.
     /// </summary>
     private string FormatPeriod() {
-      // The UTC clock is compared with a contest finish already shifted into the contest time
-      // zone, so the gap includes that zone's offset.
-      var now = LocalDateTime.FromDateTime(DateTime.UtcNow);
+      // The contest time zone clock is compared with a contest finish already shifted into the
+      // contest time zone.
+      var now = LocalDateTime.FromDateTime(TimeZoneViewModel.Now);
       var contestFinishLocal = LocalDateTime.FromDateTime(contestFinishDate);
       var period = Period.Between(now, contestFinishLocal);
       var months = period.Years * 12 + period.Months;

@@ -60,7 +60,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
             nickGridColumn.FieldName = "OwnersString";
             prizeGridColumn.FieldName = "Comment";
             deleteGridColumn.FieldName = "Delete";
-            dxValidationProvider.SetValidationRule(ticketsListButtonEdit, new PositiveValidationRule());
+            dxValidationProvider.SetValidationRule(ticketsListButtonEdit, new RequiredValidationRule());
 
             // Both result controls fill the same panel, and the code keeps only one visible at a
             // time.

@@ -89,9 +89,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
                         SelectedPaytableTemplate = bean.PayTableTemplates[paytableTemplateId];
                     }
 
-                    // Without a placeholder the first entry is selected, replacing any selection
-                    // made from the saved id above.
-                    if (!needEmptyItem)
+                    // Without a placeholder the first entry is selected when the saved id above
+                    // selected nothing.
+                    if (!needEmptyItem && SelectedPaytableTemplate == null)
                     {
                         paytableTemplateComboBoxEdit.SelectedIndex = 0;
                     }
@@ -199,11 +199,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
             {
                 if (isLoaded)
                 {
-                    // With a placeholder, only the selection is cleared. Otherwise the selected
-                    // entry is removed from the list.
+                    // With a placeholder, the selected entry is removed and the placeholder
+                    // selected. Otherwise the selected entry is removed from the list.
                     if (needEmptyItem)
                     {
+                        ContestPaytableTemplate deletedTemplate = SelectedPaytableTemplate;
                         SelectedPaytableTemplate = null;
+                        if (deletedTemplate != null)
+                        {
+                            paytableTemplateComboBoxEdit.Properties.Items.Remove(deletedTemplate);
+                        }
                     }
                     else
                     {

@@ -36,7 +36,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             // Names follow the dictionary's order, not the transport's. Ids missing from the
             // dictionary are dropped.
             var gameTypesFiltered = SessionData.GamesConfig.PokerGameTypesDictionary
-                .Where(item => gameTypes.Contains(item.Key))
+                .Where(item => gameTypes != null && gameTypes.Contains(item.Key))
                 .Select(item => item.Value);
             IReadOnlyList<string> gameTypesList = gameTypesFiltered.ToList();
             // The visibility flag comes from limitsVisible. The formatter uses it to mark only the
@@ -44,7 +44,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             Games = new ValueVisible<GamesLimits>(new GamesLimits(gameTypesList, transport.limits), transport.limitsVisible);
             // Must be set before GetStakes and before the descriptors run, since both switch
             // between antes and stakes on this flag.
-            IsTurkishPoker = gameTypes.Contains(Constants.ClubGameTypes.Turkish);
+            IsTurkishPoker = gameTypes != null && gameTypes.Contains(Constants.ClubGameTypes.Turkish);
 
             IReadOnlyList<Stakes> antes = GetStakes(transport.stakes, transport.ante, IsTurkishPoker);
             if (antes != null)

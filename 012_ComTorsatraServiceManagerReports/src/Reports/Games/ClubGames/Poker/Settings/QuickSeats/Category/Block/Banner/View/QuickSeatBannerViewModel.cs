@@ -98,9 +98,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         
         private void SetIsFilled()
         {
-            // A field that is turned off counts as filled, so IsFilled is true as soon as any
-            // single field is either turned off or has text. For example, with the header off, the
-            // result is true even if every field is empty.
+            // A field that is turned off is ignored, so IsFilled is true as soon as any
+            // turned-on field has text. For example, with the header off, the result is false
+            // when every field is empty.
             IsFilled = IsStringFilled(Header, HeaderAvailable) || IsStringFilled(Description, DescriptionAvailable) || IsStringFilled(LoadImageViewModel.SourceUrl, BannerAvailable);
         }
 
@@ -179,7 +179,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         private static bool IsStringFilled(string? value, bool available)
         {
             // Whitespace-only text counts as empty.
-            return !available || !string.IsNullOrWhiteSpace(value);
+            return available && !string.IsNullOrWhiteSpace(value);
         }
         
         

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
@@ -35,11 +36,28 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.Equal("<color=#E10907>A♥</color> <color=#1E46F2>K♦</color>", Call(formatter, "Format", "Ah Kd"));
         }
 
+        [Fact]
+        public void RemovingTheLastRakeRangeOpensThePreviousOneAndAddingAfterTheOnlyOneStartsAgain()
+        {
+            var structure = Create("Poker.Settings.RakeStructure.BLRakeStructure");
+            var added = (BaseRange<int>)Call(structure, "AddNew");
+
+            Call(structure, "Remove", added);
+            var first = Assert.Single(Ranges(structure));
+            Assert.Equal(new int?[] { 2, -1 }, new[] { first.From, first.To });
+
+            Call(structure, "Remove", first);
+            Call(structure, "AddNew");
+            Assert.Equal(2, Assert.Single(Ranges(structure)).From);
+        }
+
         private static object Create(string type, params object[] args) =>
             Activator.CreateInstance(typeof(BizObjectFactoryInitializer).Assembly.GetType(ClubGames + type, true),
                 BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);
 
         private static object Call(object target, string method, params object[] args) =>
             target.GetType().GetMethod(method, Array.ConvertAll(args, arg => arg.GetType())).Invoke(target, args);
+
+        private static ICollection<BaseRange<int>> Ranges(object structure) => (ICollection<BaseRange<int>>)Call(structure, "GetRanges");
     }
 }

@@ -138,30 +138,38 @@ class BLRakeStructure : BLBaseLogicTransportable<TRakeStructure>, IBizObjectVeri
     }
 
     /// <summary>
-    /// The next range takes over the removed range's From, so no gap is left.
+    /// The next range takes over the removed range's From, so no gap is left; when the last range
+    /// goes, the previous one takes over its To.
     /// </summary>
     public void Remove(BaseRange<int> range)
     {
-        var nextNode = GetCurrentNode(range).Next.Value;
+        var currentNode = GetCurrentNode(range);
+        var nextNode = currentNode.Next?.Value;
+        var previousNode = currentNode.Previous?.Value;
 
         rakeSettingsDictionary.Remove(range);
-        nextNode.From = range.From;
+        if (nextNode != null)
+            nextNode.From = range.From;
+        else if (previousNode != null)
+            previousNode.To = range.To;
     }
 
     /// <summary>
     /// Closes the current last range at From+1 and appends a new open-ended range after it. For
-    /// example, 2..open becomes 2-3, and the new range is 4..open.
+    /// example, 2..open becomes 2-3, and the new range is 4..open. With no range left, the new one
+    /// is 2..open, as in a new structure.
     /// </summary>
     public BaseRange<int> AddNew()
     {
-        var lastRange = GetKeys().Last.Value;
-        lastRange.To = lastRange.From + 1;
+        var lastRange = GetKeys().Last?.Value;
+        if (lastRange != null)
+            lastRange.To = lastRange.From + 1;
 
         var range = new BLIntRangeFilter()
                     {
                         UseValueAndMoreToStringFormat = true,
                         AndMoreValue = -1,
-                        From = lastRange.To + 1,
+                        From = lastRange?.To + 1 ?? 2,
                         To = -1,
                     };
         var setting = new BLRakeSettings(range);

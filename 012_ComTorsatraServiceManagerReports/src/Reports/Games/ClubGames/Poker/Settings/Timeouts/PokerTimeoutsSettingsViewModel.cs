@@ -382,8 +382,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
 
         private void OpenEmailTemplate()
         {
-            // This assumes a loaded reminder config with a template. With no config loaded, it
-            // fails on null.
+            // This needs a loaded reminder config with a template. With no config loaded, it
+            // does nothing.
+            if (settings?.TicketExpirationReminderConfig?.Template == null)
+            {
+                return;
+            }
             var id = settings.TicketExpirationReminderConfig.Template.Id;
             messageTemplateNavigationService.Open(id);
         }
@@ -399,15 +403,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             if (result.IsLoaded)
             {
                 // If the load fails, settings keeps whatever it held before. On a first failed
-                // load it is null, and Init below dereferences it.
+                // load it is null, and Init below is skipped.
                 settings = result.Value;
             }
 
-            // Init runs even when the load failed. It relies on settings having been set by this
-            // or an earlier load.
-            Init();
+            // Init runs even when the load failed, as long as settings was set by this or an
+            // earlier load.
+            if (settings != null)
+            {
+                Init();
+            }
 
             IsLoading = false;
+            // With no settings loaded there is nothing to save.
+            SaveEnabled = settings != null;
         }
 
         private static int GetSeconds(TimeSpan? timeSpan)
@@ -603,9 +612,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
                 settings.RematchHuSng = RematchHuSng;
                 settings.TimeToAcceptRejectRematch = TimeToAcceptRejectRematch;
                 settings.PlaySameSng = PlaySameSng;
-                // This field is written under the tournaments feature, while its validation sits
-                // in the ring-games block below. Which feature is on decides whether it is checked
-                // and whether it is saved.
+                // This field is written under the tournaments feature, and its validation sits in
+                // the tournaments block below.
                 settings.TimeoutToShowCanceledTournaments = TimeSpan.FromSeconds(TimeoutToShowCanceledTournaments);
             }
             else
@@ -662,9 +670,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
                 settings.ChineseShowWinnerCombination = null;
             }
 
-            // TicketExpirationReminderConfig is dereferenced here without a null check, although
-            // Init allows it to be null.
-            if (EmailNotificationEnabled && TicketEnabled)
+            // TicketExpirationReminderConfig may be null, as Init allows, and is then left as is.
+            if (EmailNotificationEnabled && TicketEnabled && settings.TicketExpirationReminderConfig != null)
             {
                 if (SendNotification)
                 {
@@ -722,14 +729,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
 
                     case nameof(TimeToShowMuckPocketCards):
                         if (TimeToShowMuckPocketCards == 0)
-                        {
-                            yield return new ValidationError(Resources.VALUE_MUST_BE_POSITIVE);
-                        }
-
-                        break;
-
-                    case nameof(TimeoutToShowCanceledTournaments):
-                        if (TimeoutToShowCanceledTournaments == 0)
                         {
                             yield return new ValidationError(Resources.VALUE_MUST_BE_POSITIVE);
                         }
@@ -823,6 +822,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
                         // This is checked only while unregistering is on. Clearing the box
                         // triggers revalidation through OnUnregisterPlayersChecked.
                         if (UnregisterPlayersChecked && UnregisterLoggedOutPlayersFromSng == 0)
+                        {
+                            yield return new ValidationError(Resources.VALUE_MUST_BE_POSITIVE);
+                        }
+
+                        break;
+
+                    case nameof(TimeoutToShowCanceledTournaments):
+                        if (TimeoutToShowCanceledTournaments == 0)
                         {
                             yield return new ValidationError(Resources.VALUE_MUST_BE_POSITIVE);
                         }

@@ -36,14 +36,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         }
 
         /// <summary>
-        /// Only the upper bound is checked, and only while the option is checked. Values below 0
-        /// pass despite the message.
+        /// Both bounds are checked, and only while the option is checked.
         /// </summary>
         protected override IEnumerable<ValidationError> ValidateProperty(string propertyName)
         {
             if (propertyName == nameof(AllInCashoutFee))
             {
-                if (OptionChecked && AllInCashoutFee > 100)
+                if (OptionChecked && (AllInCashoutFee < 0 || AllInCashoutFee > 100))
                 {
                     yield return new ValidationError("All-in cashout must be between 0 and 100", false);
                 }

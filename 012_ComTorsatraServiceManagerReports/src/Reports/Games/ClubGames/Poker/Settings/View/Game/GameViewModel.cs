@@ -687,9 +687,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             if (string.IsNullOrEmpty(gameName))
                 return;
 
-            // The dictionary is chosen by the current GameMetaType, which may still belong to the
-            // previously selected game; a name missing from that dictionary throws.
-            var walletId = GameMetaType == GameMetaType.Poker
+            // The dictionary is chosen by the meta type of the named game itself.
+            var walletId = service.GamesFinder.GetGame(gameName).GameMetaType == GameMetaType.Poker
                 ? service.GamesConfig.PokerGamesDictionary[gameName].Wallet
                 : service.GamesConfig.ChinesePokerGamesDictionary[gameName].Wallet;
 

@@ -218,7 +218,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             }
             set
             {
-                SetPropertyValue(ref isTeenPatti, value, nameof(IsTeenPatti));
+                if(SetPropertyValue(ref isTeenPatti, value, nameof(IsTeenPatti)))
+                {
+                    Validate(nameof(LowStakes));
+                }
             }
         }
 
@@ -272,6 +275,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
                     UpdateLowStakes();
 
                     Validate(nameof(LowStakes));
+                    Validate(nameof(LowBuyIn));
                 }
             }
         }
@@ -657,7 +661,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             {
                 // Limited games save no upper buy-in, so the max-versus-min check is skipped for
                 // them.
-                if (!IsLimitedGame && LowBuyIn > HighBuyIn)
+                if (!IsLimitedGame && HighBuyIn != 0m && LowBuyIn > HighBuyIn)
                 {
                     yield return new ValidationError(Resources.MAX_BUYIN_MUST_BE_NOT_LESS_MAX_BUIYIN, false);
                 }

@@ -25,10 +25,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
             : base(hand, server)
         {
             this.playerBet = TLConverter.GetMoney(hand.bet);
-            // The second half of the pair is the transport rake, not the fee used by the base
-            // class, so StakeFee here can differ from base.StakeFee.
+            // The second half of the pair is the transport fee, the same fee used by the base
+            // class.
             this.stakeFee = TLConverter.GetDecimalPair(
-                hand.stake, hand.rake);
+                hand.stake, hand.fee);
             this.playerWin = TLConverter.GetMoney(hand.win);
             // The session id is left null when the transport has none, so readers of GameSessionId
             // must check for null.

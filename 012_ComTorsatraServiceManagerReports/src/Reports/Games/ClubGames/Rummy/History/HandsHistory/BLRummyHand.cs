@@ -46,8 +46,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
             this.tableId = TLConverterBase.GetBaseGUID(transport.tableId);
             this.limit = transport.scoreLimit;
             this.name = transport.name;
-            // Stake is paired with the transport fee here, unlike the player subclass, which pairs
-            // stake with rake.
+            // Stake is paired with the transport fee here, as in the player subclass.
             this.stakeFee = TLConverter.GetDecimalPair(
                 transport.stake, transport.fee);
             

@@ -240,10 +240,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
         {
             SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_RUMMY_HANDS_HISTORY_DETAILS, server,
                                             new Object[] { tableId, handId }, typeof(BLRummyHandDetails),
-                                            LoadHandDetailsCompelted);
+                                            (sender, eventArgs) => LoadHandDetailsCompelted(sender, eventArgs, handId));
         }
 
-        private void LoadHandDetailsCompelted(Object sender, AsyncCallEventArgs eventArgs)
+        private void LoadHandDetailsCompelted(Object sender, AsyncCallEventArgs eventArgs, BLBaseGUID handId)
         {
             BLRummyHandDetails hand = null;
 
@@ -258,8 +258,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
                 else
                 {
                     hand = eventArgs.Objects.GetFirstElement<BLRummyHandDetails>();
-                    var handId = bean.SelectedHandId;
-                    // The completed details are stored under the id selected at that moment. An id
+                    // The completed details are stored under the id they were requested for. An id
                     // that is already stored keeps its first value.
                     if (!handDetailsesStorage.ContainsKey(handId))
                     {

@@ -114,6 +114,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
                 }
                 else
                 {
+                    EnableButtons(true);
                     EnableButtons();
                 }
             }));
@@ -129,7 +130,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
             handNamesGrid.ForceInitialize();
             var id = bean.SelectedHandId;
             // If no row has the selected id, the focus stays where the grid put it and
-            // SelectedHandId is not changed.
+            // SelectedHandId is set to the focused hand.
             int count = handNamesGridView.RowCount;
             for (int i = 0; i < count; i++)
             {
@@ -139,6 +140,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
                     break;
                 }
             }
+            var focusedHand = GetHand(handNamesGridView.FocusedRowHandle);
+            if (focusedHand != null)
+                bean.SelectedHandId = focusedHand.Id;
             // Subscribed only after the focus is placed on the selected hand, so positioning the
             // focus does not start a second detail request; LoadHandDetails below makes the single
             // request. LoadHands unsubscribes before the next page, keeping one subscription at a
@@ -536,6 +540,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && bean != null)
+            {
+                if (bean.OnHandsLoad != null && bean.OnHandsLoad.Target == this)
+                    bean.OnHandsLoad = null;
+                if (bean.OnLoadDetailedHandsHistory != null && bean.OnLoadDetailedHandsHistory.Target == this)
+                    bean.OnLoadDetailedHandsHistory = null;
             }
             base.Dispose(disposing);
         }

@@ -139,7 +139,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Sett
                 if(language.Equals(selectedLanguageCode)) {
                     namesTabControl.SelectedTabPage = tabPage;
                 }
-                if(bean.Names.ContainsKey(language)) {
+                if(bean.Names != null && bean.Names.ContainsKey(language)) {
                     tabPage.Content.LocalizedName = bean.Names[language];
                 }
             }

@@ -68,12 +68,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Common
 
         /// <summary>
         /// Matches by caption rather than by name, so the same game can be found in other wallets
-        /// under a different name. The named game must exist, otherwise selectedGame is null and
-        /// the lambda throws.
+        /// under a different name. If the named game does not exist, no games are returned.
         /// </summary>
         IEnumerable<BLBaseGame> FindGames(IEnumerable<BLBaseGame> games, string gameName)
         {
             BLBaseGame selectedGame = GetGame(gameName);
+            if (selectedGame == null)
+            {
+                return Enumerable.Empty<BLBaseGame>();
+            }
             return games.Where(game => game.Caption.Equals(selectedGame.Caption));
         }
 

@@ -72,10 +72,13 @@ internal class ChinesePokerPointsStructureRepository : BaseRepository
             .AsyncCallTask(MethodIdCM.GET_CHINESE_POKER_POINTS_STRUCTURE,
                 server, new object[] { pointStructureId.GetTransport() }, typeof(ChinesePokerPointsStructureTransportConverter));
 
-        // First() runs before IsLoaded is checked, so a response with no objects throws rather
-        // than returning Empty.
-        var converter = response.Objects.Cast<ChinesePokerPointsStructureTransportConverter>().First();
+        // IsLoaded is checked before the objects are read, and a response with no objects
+        // returns Empty.
+        if (!response.IsLoaded)
+            return CallResult<ChinesePokerPointsStructure>.Empty;
 
-        return response.IsLoaded ? new CallResult<ChinesePokerPointsStructure>(converter.PointsStructure) : CallResult<ChinesePokerPointsStructure>.Empty;
+        var converter = response.Objects.Cast<ChinesePokerPointsStructureTransportConverter>().FirstOrDefault();
+
+        return converter != null ? new CallResult<ChinesePokerPointsStructure>(converter.PointsStructure) : CallResult<ChinesePokerPointsStructure>.Empty;
     }
 }

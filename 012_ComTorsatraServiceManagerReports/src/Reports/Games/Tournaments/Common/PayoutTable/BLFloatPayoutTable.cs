@@ -199,6 +199,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.P
 
         private void UpdateColumnsRanges(int pos)
         {
+            if (pos == 0 && PlayersCountIndices.Count > 1)
+            {
+                // The new first range takes over the old first start.
+                PlayersCountIndices[0].From = PlayersCountIndices[1].From;
+                PlayersCountIndices[1].From = PlayersCountIndices[0].To != null ? PlayersCountIndices[0].To + 1 : null;
+                return;
+            }
             // Also needs an entry after pos; at pos equal to Count - 1 the pos + 1 access throws.
             if (pos == 0 || pos > PlayersCountIndices.Count - 1) return;
 
@@ -207,6 +214,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.P
 
         private void UpdateRowsRanges(int pos)
         {
+            if (pos == 0 && PlacesIndices.Count > 1)
+            {
+                // The new first range takes over the old first start.
+                PlacesIndices[0].From = PlacesIndices[1].From;
+                PlacesIndices[1].From = PlacesIndices[0].To != null ? PlacesIndices[0].To + 1 : null;
+                return;
+            }
             // Skips the first and last rows, which lack a neighbour on one side.
             if (pos == 0 || pos >= PlacesIndices.Count - 1) return;
 
@@ -435,23 +449,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.P
 
             PlayersCountIndices.Add(newRng);
 
-            // Every existing column gets a zero for a place, and the new column is sized
-            // PlacesIndices.Count + 1.
-            foreach (var percentRow in PercentRows)
-            {
-                percentRow.Percents.Add(decimal.Zero);
-            }
-
-            var newPaysPercents = new BLPayoutPercentsColumn(PlacesIndices.Count + 1);
+            // The new column is sized PlacesIndices.Count.
+            var newPaysPercents = new BLPayoutPercentsColumn(PlacesIndices.Count);
             PercentRows.Add(newPaysPercents);
             return newRng;
         }
 
         public void RemoveColumn(int pos)
         {
-            // The next range must take the start before the removal; for the last column pos + 1
-            // throws.
-            UpdateColumnsRangesOnDelete(pos);
+            // The next range must take the start before the removal; a last column has no
+            // following range to extend.
+            if (pos != PlayersCountIndices.Count - 1)
+                UpdateColumnsRangesOnDelete(pos);
 
             PlayersCountIndices.RemoveAt(pos);
 

@@ -1,0 +1,55 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using StandIn.Server;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests
+{
+    /// <summary>The tournament settings' payout tables, changed the way their editors change them.</summary>
+    public class TournamentSettingsTests
+    {
+        private const string Tournaments = "Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.";
+
+        [Fact]
+        public void EditingTheParticipantsRangesKeepsTheRangesChainedAndOnePercentPerPlaceInEveryColumn()
+        {
+            // The default table: columns for 2 to 4 and 5 or more players, rows for places 1 and 2.
+            var table = Create("Common.PayoutTable.BLFloatPayoutTable", Server());
+            var columns = (List<BaseRange<int>>)Get(table, "PlayersCountIndices");
+
+            Call(table, "InsertColumn", 0, 3);
+            Assert.Equal(new int?[] { 2, 4, 5 }, columns.Select(column => column.From));
+            Call(table, "AddColumn", 0);
+            Call(table, "RemoveColumn", columns.Count - 1);
+
+            Assert.Equal(3, columns.Count);
+            Assert.All(((IEnumerable)Get(table, "PercentRows")).Cast<object>(), column => Assert.Equal(2, ((IList)Get(column, "Percents")).Count));
+        }
+
+        /// <summary>A server with the session data the stand-in serves, cached as a login caches it.</summary>
+        private static IServer Server()
+        {
+            var server = new ServerConnect { ServerName = "Tournaments", Url = "http://127.0.0.1/tournaments" };
+            var served = ServerData.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.json")).sessionData;
+            var sessionData = Activator.CreateInstance(typeof(BLSessionData), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { served, server }, null);
+            var cache = typeof(BLSessionData).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache");
+            cache.GetMethod("AddSessionData").Invoke(cache.GetProperty("Instance").GetValue(null), new[] { server, sessionData });
+            return server;
+        }
+
+        private static object Create(string type, params object[] args) =>
+            Activator.CreateInstance(typeof(BLSessionData).Assembly.GetType(Tournaments + type, true),
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);
+
+        private static object Get(object target, string property) => target.GetType().GetProperty(property).GetValue(target);
+
+        private static object Call(object target, string method, params object[] args) => target.GetType().GetMethod(method).Invoke(target, args);
+    }
+}

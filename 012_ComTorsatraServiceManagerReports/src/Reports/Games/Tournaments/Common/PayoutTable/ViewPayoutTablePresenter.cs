@@ -43,7 +43,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.P
 			}
 			else
 			{
-				view.OnLoad(true, payoutTable);
+				view.OnLoad(false, payoutTable);
 			}
 		}
 	}

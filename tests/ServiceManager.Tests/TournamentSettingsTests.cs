@@ -33,6 +33,16 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.All(((IEnumerable)Get(table, "PercentRows")).Cast<object>(), column => Assert.Equal(2, ((IList)Get(column, "Percents")).Count));
         }
 
+        [Fact]
+        public void ANewWindfallPayoutTableWithANamePassesItsChecks()
+        {
+            // Each of its prize pools pays 100 percent to the first place.
+            var table = Create("Common.PayoutTable.Windfall.BLWindfallPayoutTable", Server());
+            table.GetType().GetProperty("Name").SetValue(table, "Windfall");
+
+            Assert.Empty((IEnumerable)Call(table, "Verify"));
+        }
+
         /// <summary>A server with the session data the stand-in serves, cached as a login caches it.</summary>
         private static IServer Server()
         {

@@ -77,7 +77,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.P
 			var table = (BLWindfallPayoutTable)obj;
 			table.PrizePool = new List<decimal>(PrizePool);
 			table.Probabilities = new List<decimal>(Probabilities);
-			table.Percents = new List<List<decimal>>(Percents);
+			table.Percents = Percents.Select(row => new List<decimal>(row)).ToList();
 		}
 
 		protected override TPayoutStructure CreatePayoutStructureTransport()
@@ -133,9 +133,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.P
 
 					// Checks the first three places: first must be at least second and third,
 					// second at least third. For example 50, 30, 20 passes; 30, 50, 20 fails.
-					for (int i = 0; i < 2; i++)
+					for (int i = 0; i < 2 && i + 1 < best100.Count; i++)
 					{
-						if (best100[i] < best100[i + 1] || (i == 0 && best100[i] < best100[i + 2]))
+						if (best100[i] < best100[i + 1] || (i == 0 && best100.Count > 2 && best100[i] < best100[i + 2]))
 						{
 							errMessages.Add(string.Format(
 								"Prize for {0} place must be greater than or equal to prize for {1} place in row '{2} x buy-in'",

@@ -41,7 +41,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.S
 		{
 			var transport = new TOnceSchedule
 			{
-				startDates = StartDates.Select(date => ((Instant?)date.InZoneStrictly(TimeZone).ToInstant()).PrepareDateTime()).ToArray()
+				startDates = StartDates.Select(date => ((Instant?)date.InZoneLeniently(TimeZone).ToInstant()).PrepareDateTime()).ToArray()
 			};
 
 			InitTransport(transport);

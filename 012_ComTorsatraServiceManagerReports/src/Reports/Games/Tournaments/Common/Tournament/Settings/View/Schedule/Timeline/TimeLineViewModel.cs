@@ -494,7 +494,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             if (IsOnce)
             {
                 var onceSchedule = (BLOnceSchedule)schedule;
-                var starts = onceSchedule.StartDates.Select(date => date.InZoneStrictly(onceSchedule.TimeZone).ToInstant());
+                var starts = onceSchedule.StartDates.Select(date => date.InZoneLeniently(onceSchedule.TimeZone).ToInstant());
                 AddPlanned(starts);
 
                 UpdateTooltips();

@@ -20,14 +20,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         /// </summary>
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            var paytable = (PayoutTableItemViewModel)values[0];
+            var paytable = values[0] as PayoutTableItemViewModel;
             // When the item or structure types are not bound yet, the text stays black.
             if (paytable == null)
             {
                 return BlackColorBrush;
             }
 
-            var structureType = (BLPayoutStructureTypes)values[1];
+            var structureType = values[1] as BLPayoutStructureTypes;
             if (structureType == null)
             {
                 return BlackColorBrush;

@@ -803,7 +803,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
                 {
                     // Late registration until the first break cannot work when there are no
                     // breaks.
-                    if (LateRegistrationType.Equals(lateRegistrationTypes.FirstBreak))
+                    if (LateRegistrationType != null && LateRegistrationType.Equals(lateRegistrationTypes.FirstBreak))
                     {
                         errors.Add(
                             Resources.NO_BREAKS_AND_REBUYS_FIRST_BREAK_CANNOT_BE_USED_TOGETHER);

@@ -576,6 +576,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
 
 		public virtual void Edit(BLBaseTournamentSetting tournamentSetting)
 		{
+			InitTournamentSetting(tournamentSetting);
 			Show(tournamentSetting, OperationType.Edit);
 			OnLoadEditTournamentSetting(tournamentSetting);
 		}

@@ -137,8 +137,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             };
         }
         /// <summary>
-        /// Resets every section to defaults; late registration protection is the one section not
-        /// reset here, although it is loaded, initialised and saved elsewhere.
+        /// Resets every section to defaults, including late registration protection.
         /// </summary>
         public override void SetDefault()
         {
@@ -148,6 +147,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             BuyInViewModel.SetDefault();
             PrizeViewModel.SetDefault();
             LateRegistrationViewModel.SetDefault();
+            LateRegistrationProtectionViewModel.SetDefault();
             MultiEntryViewModel.SetDefault();
             ReEntryViewModel.SetDefault();
             SingleKnockoutViewModel.SetDefault();

@@ -126,9 +126,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
             {
                 player = candidate.Player;
                 BLPlayerLevelName candidateLevel = candidate.PlayerLevel;
-                BLPokerTournamentCompPointsBuyIn compPointsBuyIn = compPointsBuyIns.FirstOrDefault(buyIn => buyIn.Face == candidate.Face && candidateLevel != null && buyIn.PlayerLevelName.Guid.Equals(candidateLevel.Guid));
+                BLPokerTournamentCompPointsBuyIn compPointsBuyIn = compPointsBuyIns?.FirstOrDefault(buyIn => buyIn.Face == candidate.Face && candidateLevel != null && buyIn.PlayerLevelName.Guid.Equals(candidateLevel.Guid));
                 bool isPlayerHasLevel = candidateLevel != null && compPointsBuyIn != null;
-                bool isPlayerFaceCanPlay = candidate.Face != null && compPointsFaces.Contains(candidate.Face);
+                bool isPlayerFaceCanPlay = candidate.Face != null && compPointsFaces != null && compPointsFaces.Contains(candidate.Face);
                 bean.AllowCompPoints = isPlayerHasLevel && isPlayerFaceCanPlay;
 
                 if (bean.AllowCompPoints && compPointsBuyIn != null)

@@ -162,10 +162,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 			stringBuilder.Append(buyIn);
 			stringBuilder.Append(", ");
 
-			// Single throws if no game or more than one game in the dictionary carries this id, so
-			// a favourite game unknown to the server config fails the whole details formatting.
-			var game = model.GamesDictionary.Values.Single(g => Equals(g.Guid, favoriteGame.GameId));
-			stringBuilder.Append(game.Caption);
+			// A favourite game unknown to the local games config leaves the caption empty instead
+			// of failing the whole details formatting.
+			var game = model.GamesDictionary.Values.FirstOrDefault(g => Equals(g.Guid, favoriteGame.GameId));
+			stringBuilder.Append(game?.Caption);
 
 			IReadOnlyCollection<string> attributes = favoriteGame.Attributes;
 			if (attributes != null && attributes.Any())

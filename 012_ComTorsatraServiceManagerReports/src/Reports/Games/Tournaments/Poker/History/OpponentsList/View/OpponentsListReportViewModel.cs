@@ -73,6 +73,7 @@ internal class OpponentsListReportViewModel :
     {
         try
         {
+            var target = DetailedViewModel;
             var response = await repository.GetDetails(
                                list.CurrentQueryId,
                                reportId,
@@ -84,7 +85,7 @@ internal class OpponentsListReportViewModel :
                 var details =
                     response.Objects.Cast<
                         TournamentOpponentStatisticsDetails>().Single();
-                DetailedViewModel?.SetDetails(details);
+                target?.SetDetails(details);
             }
         }
         catch (Exception ex)

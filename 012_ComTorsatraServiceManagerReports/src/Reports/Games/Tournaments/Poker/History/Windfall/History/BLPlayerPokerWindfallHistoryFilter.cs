@@ -199,6 +199,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 			filter.clients = TLConverter.PrepareGUIDArray(clients);
 			filter.operatingSystems = TLConverter.PrepareGUIDArray(operatingSystems);
 			filter.ipAddress = TLConverter.PrepareString(ipAddress);
+			filter.loginDeviceIds = TLConverter.PrepareGUIDArray(loginDeviceIds);
 			filter.playerIdList = TLConverter.PrepareGUIDArray(playersIds);
 			filter.playerStatus = TLConverter.PrepareGUIDArray(tournamentPlayerStatus);
 			// A fraud filter is always created, even when nothing is selected in it.

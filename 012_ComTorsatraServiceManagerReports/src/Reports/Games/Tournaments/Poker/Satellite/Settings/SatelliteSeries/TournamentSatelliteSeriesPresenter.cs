@@ -70,16 +70,26 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
                 return;
             }
 
-            if (bean.LoadPayoutTable != null)
+            try
             {
-                // Selection is disabled while the table loads, so the user cannot pick another
-                // table before the ticket rows are known.
-                form.EnablePayoutTableSelection(false);
-                await bean.LoadPayoutTable(message.PayoutTableId);
-                form.EnablePayoutTableSelection(true);
+                if (bean.LoadPayoutTable != null)
+                {
+                    // Selection is disabled while the table loads, so the user cannot pick another
+                    // table before the ticket rows are known.
+                    form.EnablePayoutTableSelection(false);
+                    await bean.LoadPayoutTable(message.PayoutTableId);
+                    form.EnablePayoutTableSelection(true);
+                }
+                
+                if (SelectedTournamentLink != null)
+                {
+                    PayoutTableChanged();
+                }
             }
-            
-            PayoutTableChanged();
+            catch (Exception e)
+            {
+                MessageHelper.ProcessError(e);
+            }
         }
 
         private TournamentSeriesLinkNodeItem FindNodeItem(
@@ -194,7 +204,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
 
         private void Update()
         {
-            bool tournamentSettingControlsVisible = tournamentSeries.Links.Count > 0;
+            bool tournamentSettingControlsVisible = tournamentSeries?.Links.Count > 0;
             form.ShowTournamentSettingInfo(tournamentSettingControlsVisible);
             EnableSave();
         }
@@ -207,7 +217,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
             // example after every tournament was deleted, but a new series needs at least one
             // link.
             bool saveAvailable = form.SeriesName.Trim().Length > 0
-                && (editOperationType || tournamentSeries.Links.Count > 0);
+                && (editOperationType || tournamentSeries?.Links.Count > 0);
             
             form.EnableSave(saveAvailable);
         }

@@ -40,6 +40,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Sa
         public void OnSave(bool isLoaded)
         {
             // Marshals to the UI thread, because the caller runs from an async completion.
+            if (IsDisposed || !IsHandleCreated)
+            {
+                return;
+            }
             Invoke(new MethodInvoker(() =>
             {
                 if (isLoaded)

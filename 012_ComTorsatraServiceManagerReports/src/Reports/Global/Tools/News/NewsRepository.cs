@@ -41,15 +41,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News
     }
 
     /// <summary>
-    /// Takes the first converted object before IsLoaded is checked, so a result with no objects
-    /// throws instead of returning Empty.
+    /// Takes the first converted object, if any, before IsLoaded is checked; a result with no
+    /// objects returns Empty.
     /// </summary>
     public async Task<CallResult<News>> GeNews(BLBaseGUID newsId)
     {
       var e = await SimplifiedServiceCall.AsyncCallTask(MethodIdCM.GET_NEWS, server, new object[] { newsId },
         typeof(NewsTransportConverter));
-      var converted = e.Objects.Cast<NewsTransportConverter>().First();
-      return e.IsLoaded ? new CallResult<News>(converted.News) : CallResult<News>.Empty;
+      var converted = e.Objects.Cast<NewsTransportConverter>().FirstOrDefault();
+      return e.IsLoaded && converted != null ? new CallResult<News>(converted.News) : CallResult<News>.Empty;
     }
 
     /// <summary>

@@ -52,8 +52,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
         }
 
         /// <summary>
-        /// The first returned object is taken before IsLoaded is checked, so the call expects at
-        /// least one object even when loading fails.
+        /// The first returned object, if any, is taken before IsLoaded is checked; when none is
+        /// returned the empty result is given.
         /// </summary>
         public async Task<CallResult<PokerBlindStructure>> GetBlindStructureById(BLBaseGUID blindStructureId)
         {
@@ -61,10 +61,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
             {
                 blindStructureId.GetTransport()
             }, typeof(PokerBlindStructureTransportConverter));
-            PokerBlindStructureTransportConverter converter = e.Objects.Cast<PokerBlindStructureTransportConverter>().First();
+            PokerBlindStructureTransportConverter converter = e.Objects.Cast<PokerBlindStructureTransportConverter>().FirstOrDefault();
             // On a failed load the caller gets the empty result rather than the converted
             // structure.
-            return e.IsLoaded ? new CallResult<PokerBlindStructure>(converter.BlindStructure) : CallResult<PokerBlindStructure>.Empty;
+            return e.IsLoaded && converter != null ? new CallResult<PokerBlindStructure>(converter.BlindStructure) : CallResult<PokerBlindStructure>.Empty;
         }
     }
 }

@@ -33,8 +33,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
                 new object[] { TLConverter.PrepareGUIDList(tournamentIds) }, 
                 typeof(PokerWindfallTransportConverter));
 
-            var convertedResult = result.Objects.Cast<PokerWindfallTransportConverter>().First();
-            return result.IsLoaded
+            var convertedResult = result.Objects.Cast<PokerWindfallTransportConverter>().FirstOrDefault();
+            return result.IsLoaded && convertedResult != null
                 ? new CallResult<PokerWindfallSetting>(convertedResult.WindfallSetting)
                 : CallResult<PokerWindfallSetting>.Empty;
         }

@@ -7,12 +7,13 @@ using System.Reflection;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.TransportLayer;
 using StandIn.Server;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
 {
-    /// <summary>The tournament settings' payout tables, changed the way their editors change them.</summary>
+    /// <summary>The tournament settings' payout tables and deal making, changed the way their editors change them.</summary>
     public class TournamentSettingsTests
     {
         private const string Tournaments = "Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.";
@@ -41,6 +42,16 @@ namespace Com.Torsatra.ServiceManager.Tests
             table.GetType().GetProperty("Name").SetValue(table, "Windfall");
 
             Assert.Empty((IEnumerable)Call(table, "Verify"));
+        }
+
+        [Fact]
+        public void DealMakingSettingsSaveBackTheCustomAndLeftToFirstPlaceDealsTheyWereLoadedWith()
+        {
+            var loaded = new TDealMakingSettings { custom = true, leftTo1stPlace = true, icm = true };
+
+            var saved = (TDealMakingSettings)Call(Create("Poker.Settings.Common.BLDealMakingSettings", loaded), "CreateTransport");
+
+            Assert.True(saved.custom && saved.leftTo1stPlace);
         }
 
         /// <summary>A server with the session data the stand-in serves, cached as a login caches it.</summary>

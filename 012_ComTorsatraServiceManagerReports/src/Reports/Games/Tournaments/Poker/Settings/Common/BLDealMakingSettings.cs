@@ -20,14 +20,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
 
         public BLDealMakingSettings(TDealMakingSettings transport)
         {
-            // Enabled is true whenever a transport exists; custom and left-to-first-place are not
-            // read and start out false.
+            // Enabled is true whenever a transport exists.
             Enabled = true;
             ByPlaces = transport.byPlaces;
-            Custom = false;
+            Custom = transport.custom;
             Equal = transport.equal;
             Icm = transport.icm;
-            LeftTo1StPlace = false;
+            LeftTo1StPlace = transport.leftTo1stPlace;
             MakeDealTimeoutMinutes = transport.makeDealTimeoutMinutes;
             ProposedDealTimeoutSeconds = transport.proposedDealTimeoutSeconds;
             MinPrizePoolBuyInRatio = TLConverter.GetDecimal(transport.minPrizePoolBuyInRatio);

@@ -306,7 +306,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
 			// check.
 			if (TagsVisible)
 			{
-				TokenViewModel.SelectedTags = tournamentSetting.Tags.ToList();
+				TokenViewModel.SelectedTags = tournamentSetting.Tags?.ToList();
 			}
 
 			TeenPattiSettingMaximum.SetSettings(tournamentSetting.TeenPattiGameParams);

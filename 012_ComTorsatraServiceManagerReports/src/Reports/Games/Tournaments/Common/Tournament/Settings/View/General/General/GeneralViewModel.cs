@@ -97,7 +97,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
 
             if (TagsVisible)
             {
-                TokenViewModel.SelectedTags = tournamentSetting.Tags.ToList();
+                TokenViewModel.SelectedTags = tournamentSetting.Tags?.ToList();
             }
         }
 

@@ -103,7 +103,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
         TournamentStatuses = this.serverDictionaries.GetDictionary("DYID_TOURNAMENT_SETTINGS_STATUS"),
         EditJackpotEnabled = PermissionsUtils.Check("Edit jackpot", this.server),
         ClubGameTypes = this.sessionData.Constants.ClubGameTypes,
-        CompPointsShortName = this.sessionData.GetWalletTypes(WalletAttribute.Points).First<KeyValuePair<BLBaseGUID, BLWalletType>>().Value.ShortName,
+        CompPointsShortName = this.sessionData.GetWalletTypes(WalletAttribute.Points).FirstOrDefault<KeyValuePair<BLBaseGUID, BLWalletType>>().Value?.ShortName,
         PokerGameTypes = this.constants.PokerGameTypes,
         WebDocPageUrl = new WebDocPageUrl(this.server.Url)
       };

@@ -37,14 +37,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
             }
 
             var result = await contestSettingRepository.GetContestEditorConfig();
-            // First() throws if the repository returns no objects, so an empty result fails here
-            // before the IsLoaded check.
+            // IsLoaded is checked before the objects are read, and only a loaded config is
+            // cached, so later calls retry the repository.
+            if (!result.IsLoaded)
+                return CallResult<ContestEditorConfig>.Empty;
             var contestEditorConfig = result.Objects.Cast<ContestEditorConfig>().First();
-            // The config is cached even when IsLoaded is false, so later calls return it as a hit
-            // instead of Empty.
             sessionDataCache.AddContestEditorConfig(server, contestEditorConfig);
 
-            return result.IsLoaded ? new CallResult<ContestEditorConfig>(contestEditorConfig) : CallResult<ContestEditorConfig>.Empty;
+            return new CallResult<ContestEditorConfig>(contestEditorConfig);
         }
     }
 }

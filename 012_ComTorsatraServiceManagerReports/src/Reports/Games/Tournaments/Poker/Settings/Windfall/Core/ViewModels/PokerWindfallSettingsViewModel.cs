@@ -121,18 +121,28 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
         /// </summary>
         public async void Create()
         {
-            Caption = "Create Poker Windfall";
-            IsCreateMode = true;
-            operationType = OperationType.Create;
+            try
+            {
+                Caption = "Create Poker Windfall";
+                IsCreateMode = true;
+                operationType = OperationType.Create;
 
-            PrizeViewModel.OperationType = operationType;
-            GameViewModel.InitGameParameters(operationType);
+                PrizeViewModel.OperationType = operationType;
+                GameViewModel.InitGameParameters(operationType);
 
-            CallResult<WindfallSettingData> data = await windfallService.LoadData();
+                CallResult<WindfallSettingData> data = await windfallService.LoadData();
 
-            RegisterCurrencyChangedMessage();
-            SetData(data);
-            SetDefault();
+                if (!data.IsLoaded)
+                    return;
+
+                RegisterCurrencyChangedMessage();
+                SetData(data);
+                SetDefault();
+            }
+            catch (System.Exception exception)
+            {
+                MessageHelper.ProcessError(exception);
+            }
         }
 
         /// <summary>

@@ -73,12 +73,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Ban
 
         protected override void OnExecuteCompleted(AsyncCallEventArgs args)
         {
-            // An error is shown only when exactly one comes back. With two or more errors, none
-            // are shown.
-            if (args.Objects != null && args.Objects.Count == 1)
+            // Every error that comes back is shown.
+            if (args.Objects != null && args.Objects.Count > 0)
             {
-                var error = args.Objects.Cast<BLUnbanError>().First();
-                service.ShowUnbanErrorMessage(error);
+                foreach (var error in args.Objects.Cast<BLUnbanError>())
+                {
+                    service.ShowUnbanErrorMessage(error);
+                }
             }
 
             this.OnSave(true);

@@ -43,11 +43,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Captcha.History
         /// </summary>
         public void OnCaptchaHistoryLoaded()
         {
+            if (IsDisposed || !IsHandleCreated)
+            {
+                return;
+            }
             Invoke(new MethodInvoker(presenter.SetCaptchaHistoryLoaded));
         }
 
         public void OnCaptchaInfoLoaded()
         {
+            if (IsDisposed || !IsHandleCreated)
+            {
+                return;
+            }
             Invoke(new MethodInvoker(presenter.SetCaptchaInfoLoaded));
         }
 

@@ -53,11 +53,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Captcha.History
         public abstract void AskCaptcha();
 
         /// <summary>
-        /// Uses only the first returned object. An empty result makes First throw.
+        /// Uses only the first returned object. A failed load or an empty result is ignored.
         /// </summary>
         protected void OnGetCaptchaHistoryCompleted(object sender, AsyncCallEventArgs eventArgs)
         {
-            var history = eventArgs.Objects.Cast<BLCaptchaHistory>().First();
+            if (!eventArgs.IsLoaded)
+            {
+                return;
+            }
+            var history = eventArgs.Objects.Cast<BLCaptchaHistory>().FirstOrDefault();
+            if (history == null)
+            {
+                return;
+            }
             OnCaptchaHistoryLoaded?.Invoke(history);
         }
 

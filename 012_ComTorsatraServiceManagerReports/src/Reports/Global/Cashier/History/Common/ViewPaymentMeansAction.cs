@@ -39,7 +39,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Com
 			// Permission gates viewing. The payment means opens editable only if the edit
 			// permission also passes on this server.
 			bool canEdit = Com.Torsatra.ServiceManager.ReportsBase.Permissions.PermissionsUtils.Check("Edit payment means (Server Explorer)", server);
-			Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.OpenPaymentMeansActionLogic action = new Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.OpenPaymentMeansActionLogic(repository, defaultPaymentMeansType, operation.PaymentMeansId, canEdit, server);
+			Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.OpenPaymentMeansActionLogic action = new Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.OpenPaymentMeansActionLogic(repository, defaultPaymentMeansType, operation.PaymentMeansId, !canEdit, server);
 			action.Call();
 		}
 	}

@@ -214,6 +214,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
                 MessageHelper.ShowErrorMessage(ex.Message);
                 return;
             }
+            catch (UnauthorizedAccessException ex)
+            {
+                this.UpdateGUIAfterError();
+                MessageHelper.ShowErrorMessage(ex.Message);
+                return;
+            }
             catch (CSVException ex)
             {
                 var pairs = new List<Tuple<int, string>>();

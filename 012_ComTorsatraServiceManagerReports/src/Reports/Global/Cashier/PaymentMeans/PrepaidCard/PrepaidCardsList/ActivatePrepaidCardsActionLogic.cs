@@ -133,9 +133,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
             bean.InvalidStatusError = result.InvalidStatusError;
             bean.TooManyCardsError = result.TooManyCardsError;
             var owner = result.Owner;
-            // MultipleOwnersError is only ever set to true and never cleared. The owner fields and
-            // CardsHaveOwner keep their earlier values here, so a later check with a single owner
-            // still shows the error.
+            // MultipleOwnersError, the owner fields and CardsHaveOwner are reset on every check, so
+            // nothing from an earlier check carries over.
+            bean.MultipleOwnersError = result.MultipleOwnersError;
+            bean.OwnerLogin = null;
+            bean.OwnerFullName = null;
+            bean.CardsHaveOwner = false;
             if (result.MultipleOwnersError)
             {
                 bean.MultipleOwnersError = true;

@@ -53,10 +53,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
             // Initialize beans
             this.bean = bean;
             // The bean calls these back when server work finishes. Each one marshals to the GUI
-            // thread through Invoke, so the form must still be open at that point.
+            // thread through Invoke, so they are detached when the form closes.
             bean.UpdateGUIAfterCheck = UpdateGUIAfterCheck;
             bean.UpdateGUIAfterCheckRange = UpdateGUIAfterCheckRange;
             bean.UpdateGUIAfterPrepaidCardsActivation = UpdateGUIAfterPrepaidCardsActivation;
+            FormClosed += delegate
+            {
+                bean.UpdateGUIAfterCheck = null;
+                bean.UpdateGUIAfterCheckRange = null;
+                bean.UpdateGUIAfterPrepaidCardsActivation = null;
+            };
         }
 
         /// <summary>

@@ -83,6 +83,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
             bean.UpdateGUIAfterAssignmentPrepaidCards = UpdateGUIAfterAssignmentPrepaidCards;
             bean.UpdateGUIAfterCheck = UpdateGUIAfterCheck;
             bean.UpdateGUIAfterCheckRange = UpdateGUIAfterCheckRange;
+            // A check or save that finishes after the form has closed must not reach it.
+            FormClosed += delegate
+            {
+                bean.UpdateGUIAfterAssignmentPrepaidCards = null;
+                bean.UpdateGUIAfterCheck = null;
+                bean.UpdateGUIAfterCheckRange = null;
+            };
             bean.FindUserView = new FindUserView(agentPopupContainerEdit)
             {
                 ObjectType = "agents",

@@ -66,6 +66,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
             this.bean = bean;
             bean.UpdateGUIAfterPrepaidCardsCreation = UpdateGUIAfterPrepaidCardsCreation;
             bean.UpdateGUIAfterLoading = UpdateGUIAfterLoading;
+            // A load or creation that finishes after the form has closed must not reach it.
+            FormClosed += delegate
+            {
+                bean.UpdateGUIAfterPrepaidCardsCreation = null;
+                bean.UpdateGUIAfterLoading = null;
+            };
         }
 
         #endregion

@@ -84,10 +84,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
             foundUser = findAgentPresenter.Selected?.User;
 
             if (foundUser != null) {
-                // GetAgentBalance returns null when the agent has no preferred wallet, so
-                // balance.Balance throws in that case.
+                // GetAgentBalance returns null when the agent has no preferred wallet; the
+                // balance is then zero.
                 var balance = GetAgentBalance(foundUser);
-                bean.AgentBalance = balance.Balance;
+                bean.AgentBalance = balance?.Balance ?? Money.ZERO;
             }
 
             bean.UserFound = foundUser != null;

@@ -196,6 +196,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
                         prepaidCardsRangesControl.SetCardsInfo(CardsInfo);
                         SetCost();
                         EnableAssignment(true);
+                        EnableSave(AssignmentType != PrepaidCardsAssignmentType.Agent || bean.UserFound);
                     }
                     else
                     {

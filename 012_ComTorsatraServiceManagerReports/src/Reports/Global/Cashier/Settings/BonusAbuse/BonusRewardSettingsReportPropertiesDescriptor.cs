@@ -43,7 +43,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Bo
 
         private static string FormatGames((IReadOnlyList<BonusAbuseGameSettings>, int) tuple) {
             var (games, total) = tuple;
-            var count = games.Count;
+            var count = games?.Count ?? 0;
             // "All" is checked before "None", so an empty group with 0 of 0 shows "All".
             if (count == total) {
                 return "All";
@@ -63,7 +63,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Bo
         /// A row gets the gray color only when at least one game is used to release.
         /// </summary>
         private static Color? FormatGamesColor((IReadOnlyList<BonusAbuseGameSettings>, int) tuple) {
-            if (!tuple.Item1.Any()) {
+            if (tuple.Item1 == null || !tuple.Item1.Any()) {
                 return null;
             }
             return UserColors.GrayColor;

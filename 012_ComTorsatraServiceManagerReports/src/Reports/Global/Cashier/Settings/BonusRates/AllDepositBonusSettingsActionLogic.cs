@@ -115,7 +115,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Bo
             // sends a second request from there before any rows are built.
             SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_DEPOSIT_BONUS_SETTINGS, this.server, new object[]
                                                                                                 {
-                                                                                                        TLConverter.PrepareGUIDArray(this.playerId)
+                                                                                                        TLConverter.PrepareGUIDArray((BLBaseGUID)null)
                                                                                                 },
                                             typeof(BLDepositBonusSettingsRow),
                                             this.CommonDepositSettingsLoadingCompleted);

@@ -86,6 +86,16 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.Empty(converter.CreateEnumList((TGuid[])null));
         }
 
+        [Fact]
+        public void ADepositBonusRuleWithoutBonusesComparesEqualToItsEditorCopy()
+        {
+            // The deposit bonus editor works on copies of the loaded rules, and Reset compares them.
+            var rule = Activator.CreateInstance(typeof(BizObjectFactoryInitializer).Assembly.GetType(
+                "Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.BonusRates.BLDepositBonusSettingsEditable", true), true);
+
+            Assert.Equal(rule, rule.GetType().GetMethod("Clone").Invoke(rule, null));
+        }
+
         [Serializable]
         [Paging]
         private sealed class PagedFilter : BLBaseFilter

@@ -86,7 +86,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Bo
         public BLDepositBonusSettingsEditable Clone()
         {
             var clone = new BLDepositBonusSettingsEditable(this) { MinDepositAmount = this.MinDepositAmount };
-            if (this.bonusSettings != null && this.bonusSettings.Any())
+            if (this.bonusSettings != null)
             {
                 // Each bonus setting is cloned, so editing the copy leaves the source list
                 // untouched.

@@ -74,7 +74,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Bo
 
 		private decimal MinDepositAmount
 		{
-			get { return (decimal)minDepositAmountTextEdit.EditValue; }
+			get { return minDepositAmountTextEdit.EditValue == null ? decimal.Zero : (decimal)minDepositAmountTextEdit.EditValue; }
 			set { minDepositAmountTextEdit.EditValue = value; }
 		}
 

@@ -66,4 +66,14 @@ public class CashoutLimits : IEquatable<CashoutLimits>
                MaxNumberForPeriod == other.MaxNumberForPeriod &&
                MaxAmountForPeriod == other.MaxAmountForPeriod;
     }
+
+    public override bool Equals(object obj)
+    {
+        return Equals(obj as CashoutLimits);
+    }
+
+    public override int GetHashCode()
+    {
+        return HashCode.Combine(WalletType, MinSingle, MaxSingle, PeriodHours, MaxNumberForPeriod, MaxAmountForPeriod);
+    }
 }

@@ -120,6 +120,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
 
         private void Refresh(IReadOnlyCollection<BLPaymentSystemSettingsRow> reports)
         {
+            // While loading, the list holds only the placeholder, which has no payment methods.
+            if (IsLoading)
+            {
+                return;
+            }
+
             // Every face gets the same rows; each face view model picks out what applies to it.
             foreach (var faceViewModel in FaceViewModelList)
             {

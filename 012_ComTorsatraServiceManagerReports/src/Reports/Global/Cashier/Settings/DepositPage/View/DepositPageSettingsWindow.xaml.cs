@@ -114,6 +114,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.De
 
         private void Refresh(IReadOnlyCollection<BLPaymentSystemSettingsRow> reports)
         {
+            // While loading, the list holds only the placeholder, which has no payment methods.
+            if (IsLoading)
+            {
+                return;
+            }
+
             foreach (FaceDepositPageSettingsViewModel vm in FaceViewModels)
             {
                 vm.UpdatePaymentMethod(reports);

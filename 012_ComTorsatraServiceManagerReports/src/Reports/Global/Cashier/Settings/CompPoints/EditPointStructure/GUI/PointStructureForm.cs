@@ -330,7 +330,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Co
             pointStructuresList.BeginUpdate();
             // The name is written straight into the selected bean. The update pair makes the list
             // repaint the renamed entry.
-            SelectedStructure.Name = PointStructureName;
+            if (SelectedStructure != null)
+            {
+                SelectedStructure.Name = PointStructureName;
+            }
             pointStructuresList.EndUpdate();
         }
 

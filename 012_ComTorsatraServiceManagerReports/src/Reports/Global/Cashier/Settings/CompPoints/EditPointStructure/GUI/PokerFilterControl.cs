@@ -78,6 +78,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Co
         {
             this.Invoke((MethodInvoker)(() =>
             {
+                this.limitList.CheckedListBoxControl.Items.Clear();
                 CheckedComboHelper.AddComboDictionaryItems(
                     limitsDictionary, limits, this.limitList.CheckedListBoxControl);
                 // A single limit entry is locked in the same way as the seats.
@@ -103,6 +104,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Co
         {
             this.Invoke((MethodInvoker)(() =>
             {
+                this.gamesList.CheckedListBoxControl.Items.Clear();
                 CheckedComboHelper.AddComboDictionaryItems(
                     gamesDictionary, games, this.gamesList.CheckedListBoxControl);
                 // A single game entry is locked in the same way as the seats.

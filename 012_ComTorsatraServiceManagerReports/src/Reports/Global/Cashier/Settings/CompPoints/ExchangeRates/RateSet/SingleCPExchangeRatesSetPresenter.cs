@@ -34,7 +34,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Co
 		{
 			// After a deletion, exchange stays checked only while the set still has a rate.
 			// Removing the last rate unchecks it.
-			EnableExchangeChecked = compPointsExchangeRatesSet.Rates.Any();
+			if (!compPointsExchangeRatesSet.Rates.Any())
+				EnableExchangeChecked = false;
 		}
 	}
 }

@@ -99,7 +99,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Cu
             {
                 var hashCode = (Rate != null ? Rate.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ AutoUpdatable.GetHashCode();
-                hashCode = (hashCode * 397) ^ RateUpdateDate.GetHashCode();
                 hashCode = (hashCode * 397) ^ (RetriverName != null ? RetriverName.GetHashCode() : 0);
                 return hashCode;
             }

@@ -438,9 +438,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Cu
       this.lastUpdatedLabel.Enabled = enabled;
       // An auto-updated rate cannot be typed over.
       this.rateTextEdit.Properties.ReadOnly = enabled;
+      var changedByUser = this.SelectedSettings.AutoUpdatable != enabled;
       this.SelectedSettings.AutoUpdatable = enabled;
       this.updateNowButton.Enabled = this.CanUpdateRateNow(this.SelectedSettings);
-      if (enabled)
+      if (enabled && changedByUser)
       {
         this.AutoUpdateRate();
       }

@@ -27,6 +27,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.De
             this.bean = bean;
             bean.OnLoadCompleted = OnLoadCompleted;
             bean.OnSaveCompleted = OnSaveCompleted;
+            // However the window is closed, a load or save that finishes later must not reach it.
+            FormClosed += delegate
+            {
+                bean.OnLoadCompleted = null;
+                bean.OnSaveCompleted = null;
+            };
 
             bool editable = bean.Editable;
 

@@ -19,8 +19,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.De
             var id = transport.guid.GetBaseGUID();
 
             var defaultAmounts = transport.defaultAmount.GetCurrencyMoneysArray();
-            // With no preset data this gives null, and the ChargeAmount constructor then throws.
-            var presetAmounts = transport.addAmountPresets?.ToDictionary(preset => preset.currency.Create(), preset => preset.amounts.GetDecimalArray());
+            // With no preset data this gives an empty set, as the ChargeAmount constructor throws on null.
+            var presetAmounts = (transport.addAmountPresets ?? Enumerable.Empty<TDepositPageAmountPreset>()).ToDictionary(preset => preset.currency.Create(), preset => preset.amounts.GetDecimalArray());
             // Each enabled flag is set apart from its amounts, so disabled amounts are still kept
             // and sent back.
             var chargeAmount = new ChargeAmount(defaultAmounts, presetAmounts)

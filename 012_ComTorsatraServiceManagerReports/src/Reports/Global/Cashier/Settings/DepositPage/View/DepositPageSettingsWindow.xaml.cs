@@ -246,9 +246,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.De
             chargeAmount.IsDefaultAmountsEnabled = IsDefaultAmountEnabled;
             if (IsSingleCurrency)
             {
-                // The single amount is saved in the session's default currency, not in the
-                // currency it was loaded with.
-                var defaultAmount = new CurrencyMoney(DefaultAmount, context.SessionData.Options.DefaultCurrencyCode);
+                // The single amount is saved in the currency it was loaded with.
+                var defaultAmount = new CurrencyMoney(DefaultAmount, chargeAmount.DefaultAmounts.Single().CurrencyCode);
                 chargeAmount.SetDefaultAmounts(new[] {defaultAmount});
             }
 

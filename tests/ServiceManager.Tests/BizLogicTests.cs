@@ -96,6 +96,18 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.Equal(rule, rule.GetType().GetMethod("Clone").Invoke(rule, null));
         }
 
+        [Fact]
+        public void ADepositMailWithNamedTemplatesButNoDefaultOneLoads()
+        {
+            var type = typeof(BizObjectFactoryInitializer).Assembly.GetType(
+                "Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PaymentSystemSettings.BLPaymentSystemTemplatesInfo", true);
+            var named = new[] { new TNamedEmailTemplate { guid = new TGuid { value = "0000000000000000000000000000002a" }, name = "Welcome" } };
+
+            var info = Activator.CreateInstance(type, null, named, null, "Player deposit approved");
+
+            Assert.Single((IDictionary<BLBaseGUID, string>)type.GetProperty("AllTemplates").GetValue(info));
+        }
+
         [Serializable]
         [Paging]
         private sealed class PagedFilter : BLBaseFilter

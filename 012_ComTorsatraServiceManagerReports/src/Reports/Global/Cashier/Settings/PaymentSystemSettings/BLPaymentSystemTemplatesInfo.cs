@@ -61,7 +61,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pa
             }
             // An id that is neither named nor default falls back to the default, so the selection
             // always names a listed entry here.
-            if (!AllTemplates.ContainsKey(TemplateId))
+            if (TemplateId != null && !AllTemplates.ContainsKey(TemplateId))
             {
                 TemplateId = DefaultEmailTemplateId;
             }

@@ -70,7 +70,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pa
         /// Must stay in step with FormatEnabledOn: gray exactly when the text reads "Disabled".
         /// </summary>
         private static Color? FormatEnabledOnColor(IReadOnlyList<string> faces, BLPaymentSystemSettingsRow report) => 
-            faces.Any() && report.IsEnabled
+            faces == null || (faces.Any() && report.IsEnabled)
                 ? null
                 : UserColors.GrayColor;
         

@@ -28,8 +28,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
         }
 
         /// <summary>
-        /// Each pass overwrites check, so only the last selected item's status decides the result;
-        /// earlier items are not combined into it.
+        /// Each pass combines into check, so the result is true only when every selected item
+        /// is inactive.
         /// </summary>
         protected override bool CheckState(IList<BLBase> selectedObjects)
         {
@@ -42,7 +42,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
 
             foreach (BLPromoCodeListItem item in selectedObjects)
             {
-                check = item.Status.Selected.Equals(status.Inactive);
+                check = check && item.Status.Selected.Equals(status.Inactive);
             }
 
             return check;

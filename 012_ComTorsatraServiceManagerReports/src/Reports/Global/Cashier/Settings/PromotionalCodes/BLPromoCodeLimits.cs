@@ -81,7 +81,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
         public TPromoCodeLimits CreateTransport()
         {
             // An empty faces list is sent as null. A null ExpirationDate is sent as
-            // default(DateTime), not as an absent value.
+            // default(DateTime), which PrepareDateTime turns into an absent value.
             var transport = new TPromoCodeLimits
             {
                 allowedFaces = AllowedFaces != null && AllowedFaces.Any() ? AllowedFaces.ToArray() : null,

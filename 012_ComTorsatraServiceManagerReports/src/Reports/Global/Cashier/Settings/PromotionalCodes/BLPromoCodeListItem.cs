@@ -103,7 +103,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
         [CommonCategory]
         [DisplayText("Successful usages")]
         [ShowLinkButton("USAGE_NUMBER_LINK")]
-        [Summary(SummaryType.Minimum)]
+        [Summary(SummaryType.Sum)]
         public NumericLinkValue UsageNumber { get; }
 
         [CommonCategory]

@@ -902,7 +902,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
             {
                 promoCode.Descriptions = DescriptionViewModel.GetContent();
                 promoCode.TileColor = TileColor;
-                TileColor = default;
             }
 
             var converter = new PromoUsageTypeEnumConverter(bean.TransactionPromoCodeType);

@@ -49,7 +49,7 @@ internal class ViewAliasesViewModel : AsyncSaveViewModel, IAsyncLoadViewModel
 
     private int usedCount;
 
-    private ObservableCollection<AliasViewModel> aliasList;
+    private ObservableCollection<AliasViewModel> aliasList = new ObservableCollection<AliasViewModel>();
 
     private int markedCount;
 

@@ -317,7 +317,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Tr
 				    // The new last item is made open-ended, as Validate requires.
 				    previousNode.Value.UpperBound = null;
 			    }
-			    else if (previousNode.Value.CurrencyCode.Equals(nextNode.Value.CurrencyCode))
+			    else if (!previousNode.Value.CurrencyCode.Equals(nextNode.Value.CurrencyCode))
+			    {
+				    // The previous item becomes the last of its currency, so it is made open-ended;
+				    // the next item becomes the first of its currency and starts at 0.
+				    if (previousNode.Value.CurrencyCode.Equals(transactionFeeSettings.CurrencyCode))
+				    {
+					    previousNode.Value.UpperBound = null;
+				    }
+				    else if (nextNode.Value.CurrencyCode.Equals(transactionFeeSettings.CurrencyCode))
+				    {
+					    nextNode.Value.LowerBound = null;
+				    }
+			    }
+			    else
 			    {
 			        BLTransactionFeeSettings next = nextNode.Value;
 			        BLTransactionFeeSettings previous = previousNode.Value;
@@ -378,10 +391,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Tr
 			    Task<AsyncCallEventArgs> resetUsersTransactionFeesTask =
 			        transactionFeesFromPlayersRepository.ResetUsersTransactionFees(user, bean.PaymentSystemId,
 				        bean.OperationTypeId);
+				await resetUsersTransactionFeesTask;
 				//Get operator fees
 			    Task<AsyncCallEventArgs> userTransactionFeesTask =  GetTransactionFeesForEdit();
-				// The reset and the reload of fees run at the same time, so the fees loaded here
-				// are not guaranteed to reflect the reset.
+				// The fees are reloaded only after the reset has finished, so they reflect the reset.
 				await Task.WhenAll(resetUsersTransactionFeesTask, userTransactionFeesTask);
 
 				AsyncCallEventArgs resetUsersTransactionFeesCallArgs =

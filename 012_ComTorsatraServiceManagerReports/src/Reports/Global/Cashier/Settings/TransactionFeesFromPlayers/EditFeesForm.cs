@@ -280,6 +280,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Tr
       var operationTypeId = ((ComboDictionaryItem<BLBaseGUID>) e.Value).Key;
       bean.OperationTypeId = operationTypeId;
       EnableSaveAndReset(false);
+      EnableControls(false);
       // An operation type change reloads through the same callback as a payment system change.
       bean.PaymentSystemChanged?.Invoke();
     }

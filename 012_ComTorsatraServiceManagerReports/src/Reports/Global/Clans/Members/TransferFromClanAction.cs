@@ -22,7 +22,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Members
             var repository = new ClansRepository(selectedObject.Server);
             // The service looks up members of the selected object's clan, and the repository is
             // shared with the transfer view model.
-            var findClanMemberService = new FindClanMemberService(selectedObject.Guid, repository);
+            var findClanMemberService = new FindClanMemberService(((MemberReport) selectedObject).ClanId, repository);
 
             var messenger = new Messenger();
             var findClanMemberViewModel = new FindClanMemberViewModel(findClanMemberService, messenger);

@@ -181,6 +181,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Tables.Settin
             {
                 Seats = SeatsList.First();
             }
+            Validate(nameof(Seats));
 
             // Template speeds are indexed 0 = hyper-turbo, 1 = turbo, 2 = regular; null entries
             // are dropped, so the list shows only the speeds the game offers.
@@ -253,6 +254,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Tables.Settin
             {
                 Expiration = ExpirationList.First().Key;
             }
+            Validate(nameof(Expiration));
         }
 
         /// <summary>

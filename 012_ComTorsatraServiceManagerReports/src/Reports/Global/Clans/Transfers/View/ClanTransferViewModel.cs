@@ -83,10 +83,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Transfers.Vie
                 }
 
                 // Member pays in: Amount -30 needs a member balance of at least 30.
-                if (Amount < 0)
+                if (Amount < 0 && FindClanMemberViewModel.SelectedItem != null)
                 {
-                    // Needs a member to be selected; SelectedItem is dereferenced with no null
-                    // check.
+                    // Compared against the selected member's balance; a missing member is
+                    // reported by FindClanMemberViewModel.
                     if (-Amount > FindClanMemberViewModel.SelectedItem.Balance!.Value)
                     {
                         yield return new ValidationError("Amount must be less than or equal to Member balance");

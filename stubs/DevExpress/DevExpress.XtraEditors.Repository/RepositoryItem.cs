@@ -46,6 +46,9 @@ namespace DevExpress.XtraEditors.Repository
 
         public FormatInfo EditFormat { get; } = new FormatInfo();
 
+        /// <summary>Settings kept by key, such as the combo popup size.</summary>
+        protected internal System.Collections.IDictionary PropertyStore { get; } = new System.Collections.Hashtable();
+
         public event EventHandler EditValueChanged;
 
         public event CustomDisplayTextEventHandler CustomDisplayText;

@@ -31,13 +31,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards
             // raises the event.
             bean.OnMedalsLoaded += OnMedalsLoaded;
             bean.OnSaveCompleted += OnSaveCompleted;
-
-            // The popup size is written into the non-public PropertyStore. Its width matches the
-            // combo, and its height is item height times the current item count (20 px × 5 items =
-            // 100 px).
-            medalComboBox.Properties.PopupSizeable = true;
-            ((IDictionary)typeof(RepositoryItem).GetProperty("PropertyStore", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(medalComboBox.Properties, null))["ComboPopupSize"] =
-                new Size(medalComboBox.Width, medalComboBox.Properties.DropDownItemHeight * medalComboBox.Properties.Items.Count);
+            FormClosed += (sender, e) =>
+                {
+                    bean.OnMedalsLoaded -= OnMedalsLoaded;
+                    bean.OnSaveCompleted -= OnSaveCompleted;
+                };
         }
 
         private void Activate()
@@ -54,6 +52,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards
                     ComboHelper.AddComboDictionaryItems(bean.Medals, medalComboBox);
                 }
             }
+
+            // The popup size is written into the non-public PropertyStore. Its width matches the
+            // combo, and its height is item height times the current item count (20 px × 5 items =
+            // 100 px).
+            medalComboBox.Properties.PopupSizeable = true;
+            ((IDictionary)typeof(RepositoryItem).GetProperty("PropertyStore", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(medalComboBox.Properties, null))["ComboPopupSize"] =
+                new Size(medalComboBox.Width, medalComboBox.Properties.DropDownItemHeight * medalComboBox.Properties.Items.Count);
 
             // With no medals loaded, OK stays disabled and the award cannot be saved.
             okButton.Enabled = medalComboBox.Properties.Items.Count > 0;
@@ -105,6 +110,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards
 
         private void okButton_Click(object sender, EventArgs e)
         {
+            if (medalComboBox.SelectedItem == null)
+            {
+                return;
+            }
             bean.SelectedMedalId = SelectedMedalId;
             bean.Comment = commentEdit.Text;
             // OK is disabled before Save so a second click cannot send the award twice. A failed

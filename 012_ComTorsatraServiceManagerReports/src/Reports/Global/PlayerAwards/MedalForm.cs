@@ -166,7 +166,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards
     private void OnLoadCompleted( bool success )
     {
       // The bean's callbacks may arrive off the UI thread, so the form is touched only through
-      // Invoke. A failed load, or a form that is already disposed, closes instead of activating.
+      // Invoke. A form that is already disposed is left alone; a failed load closes instead of
+      // activating.
+      if( IsDisposed || !IsHandleCreated )
+      {
+        return;
+      }
       Invoke( (MethodInvoker)delegate
       {
         if( success && !IsDisposed )

@@ -20,12 +20,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.BonusRew
         private bool releaseBonusPartChecked;
         private decimal releaseAmount;
         private int bonusesCount;
+        private readonly decimal unpaidBonusPart;
 
         public ReleaseBonusViewModel(ICollection<BLBaseGUID> bonusesGuids, BLBaseGUID status, decimal unpaidBonusPart, WalletFormat moneyFormat, bool isMoneyBonus, ChangeLockedBonusStatusRepository repository)
         {
             this.status = status;
             this.repository = repository;
             this.bonusesGuids = bonusesGuids;
+            this.unpaidBonusPart = unpaidBonusPart;
             BonusesCount = bonusesGuids.Count;
             // Starts at the full unpaid part. With several bonuses that is zero, so Save sends
             // zero.
@@ -76,7 +78,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.BonusRew
             var args = new BLChangeLockedBonusStatusArgs(
                 bonusesGuids,
                 status,
-                ReleaseAmount);
+                ReleaseBonusPartChecked ? ReleaseAmount : unpaidBonusPart);
 
             var result = await repository.ChangeLockedBonusStatus(args);
             // Reports success only when the server result is loaded.

@@ -108,6 +108,20 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.Single((IDictionary<BLBaseGUID, string>)type.GetProperty("AllTemplates").GetValue(info));
         }
 
+        [Fact]
+        public void LockingABonusCountsAsAChangeOfItsSettings()
+        {
+            var unlocked = Reports("Global.Promotions.Common.BLPromoBonusLockSettings");
+            var locked = Reports("Global.Promotions.Common.BLPromoBonusLockSettings");
+            locked.GetType().GetProperty("Locked").SetValue(locked, true);
+
+            Assert.NotEqual(unlocked, locked);
+        }
+
+        private static object Reports(string type, params object[] args) =>
+            Activator.CreateInstance(typeof(BizObjectFactoryInitializer).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Reports." + type, true),
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);
+
         [Serializable]
         [Paging]
         private sealed class PagedFilter : BLBaseFilter

@@ -92,7 +92,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
             // A null rate equals only a null rate, and a set rate equals only the same value;
             // PartAmount follows the same rule.
             return ((RpRate == null && other.RpRate == null) || (RpRate != null && RpRate == other.RpRate)) &&
-                   Equals(RpWallet, other.RpWallet) &&
+                   Equals(RpWallet, other.RpWallet) && Locked.Equals(other.Locked) &&
                    ((PartAmount == null && other.PartAmount == null) ||
                     (PartAmount != null && PartAmount == other.PartAmount)) && Partial.Equals(other.Partial) &&
                    Expiration.Equals(other.Expiration);
@@ -110,7 +110,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = RpRate.GetHashCode();
+                hash = (hash * 397) ^ Locked.GetHashCode();
+                hash = (hash * 397) ^ PartAmount.GetHashCode();
+                hash = (hash * 397) ^ Partial.GetHashCode();
+                return hash;
+            }
         }
 
         #endregion

@@ -113,6 +113,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.B
 
     private void amountTypeComboBoxEdit_SelectedValueChanged(object sender, EventArgs e)
     {
+      if (AmountType == null)
+      {
+        return;
+      }
+
       WalletPocket pocket = AmountType.WalletPocket;
 
       bean.WalletChanged?.Invoke(pocket.WalletId);

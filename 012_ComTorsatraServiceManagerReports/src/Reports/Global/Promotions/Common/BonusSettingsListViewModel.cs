@@ -89,8 +89,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
             }
 
             var bonus = service.Edit( selectedBonus.BonusSetting, bonusSettingsData, null );
-            SelectedBonusViewModel.BonusSetting   = bonus;
-            SelectedBonusViewModel.BonusSettingDescription = BonusSettingDescriptionViewModelFactory.GetViewModel(bonus,bonusSettingsData);
+            selectedBonus.BonusSetting   = bonus;
+            selectedBonus.BonusSettingDescription = BonusSettingDescriptionViewModelFactory.GetViewModel(bonus,bonusSettingsData);
 
         }
         private void DeleteBonus( BonusItemViewModel selectedBonus )
@@ -124,6 +124,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
             {
                 BonusList.Add(CreateItem(bonus));
             }
+
+            OnPropertyChanged( nameof(HasBonusSettings) );
         }
 
         public void SetData( IReadOnlyList<BLBaseBonusSetting> bonusSettings, BonusSettingsData bonusSettingsData )

@@ -125,9 +125,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.G
             {
                 // Overflow wraps instead of throwing. GamesFilterRuleId is left out, so settings
                 // that differ only in it can share a hash code.
-                return ((Descriptions != null ? Descriptions.GetHashCode() : 0) * 397 ^
-                    (Expiration != null ? Expiration.GetHashCode() : 0)) * 397 ^
-                    (ReleaseSettings != null ? ReleaseSettings.GetHashCode() : 0);
+                return ((Descriptions != null ? Descriptions.Count : 0) * 397 ^
+                    (Expiration != null ? Expiration.ExpirationPeriod.GetHashCode() : 0)) * 397 ^
+                    (ReleaseSettings != null ? ReleaseSettings.RpRate.GetHashCode() : 0);
             }
         }
         #endregion

@@ -59,7 +59,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.P
       return base.Equals(other)
              && DepositPercent == other.DepositPercent 
              && Equals(DepositPercentType, other.DepositPercentType) 
-             && Equals(DepositMaxBonus, other.DepositMaxBonus);
+             && (Equals(DepositMaxBonus, other.DepositMaxBonus)
+                 || (DepositMaxBonus != null && other.DepositMaxBonus != null && DepositMaxBonus.SequenceEqual(other.DepositMaxBonus)));
     }
 
     public override bool Equals(object obj)

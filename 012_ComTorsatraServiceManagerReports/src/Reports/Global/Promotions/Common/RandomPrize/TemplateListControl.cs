@@ -135,6 +135,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.R
             if (loadPopupControl.Controls.Contains(this))
                 return;
             
+            if (templateRows == null)
+            {
+                e.Cancel = true;
+                return;
+            }
+            
             // No-op when the row is absent, as on the first open.
             templateRows.Remove(TemplateRow.AddTemplateRow);
             
@@ -149,6 +155,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.R
             // reopens.
             if (savePopupControl.Controls.Contains(this))
                 return;
+            
+            if (templateRows == null)
+            {
+                e.Cancel = true;
+                return;
+            }
             
             templateRows.Add(TemplateRow.AddTemplateRow);
             

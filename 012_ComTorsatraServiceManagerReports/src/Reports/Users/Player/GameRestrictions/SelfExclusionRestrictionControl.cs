@@ -73,7 +73,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestricti
         {
             get
             {
-                return (int?)selfExclusionPeriodTextEdit.EditValue;
+                // EditValue may be null, empty, a string or a number.
+                var value = selfExclusionPeriodTextEdit.EditValue;
+                return value == null || value is DBNull || string.IsNullOrWhiteSpace(value.ToString()) ? (int?)null : Convert.ToInt32(Convert.ToDecimal(value));
             }
             set
             {

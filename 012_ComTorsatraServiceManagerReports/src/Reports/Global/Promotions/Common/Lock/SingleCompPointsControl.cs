@@ -1,3 +1,4 @@
+using System;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.ValidationRules;
@@ -20,7 +21,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.L
         /// The editor holds an int?, so a fractional rate is truncated (12.7 becomes 12).
         /// </summary>
         decimal? CompPoints {
-            get => (int?)compPointsTextEdit.EditValue;
+            get {
+                // EditValue may be null, empty, a string or a number.
+                var value = compPointsTextEdit.EditValue;
+                return value == null || value is DBNull || string.IsNullOrWhiteSpace(value.ToString()) ? (int?)null : Convert.ToInt32(Convert.ToDecimal(value));
+            }
             set => compPointsTextEdit.EditValue = (int?)value;
         }
 

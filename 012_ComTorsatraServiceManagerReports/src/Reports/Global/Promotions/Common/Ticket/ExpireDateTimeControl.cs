@@ -428,9 +428,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.T
 		/// <value>Integer value</value>
 		private int? ExpirationPeriod
 		{
-			// Relies on EditValue being null or a boxed int. The integer mask set in the
+			// EditValue may be null, empty, a string or a number. The integer mask set in the
 			// constructor governs what can be typed.
-			get { return (int?)expirationPeriodTextEdit.EditValue; }
+			get
+			{
+				var value = expirationPeriodTextEdit.EditValue;
+				if(value == null || value is DBNull || string.IsNullOrWhiteSpace(value.ToString()))
+					return null;
+				return Convert.ToInt32(Convert.ToDecimal(value));
+			}
 			set { expirationPeriodTextEdit.EditValue = value; }
 		}
 

@@ -78,11 +78,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         #region Properties
 
         /// <summary>
-        /// The cast assumes EditValue holds a boxed int or null. Any other boxed type throws
-        /// InvalidCastException.
+        /// EditValue may be null, empty, a string or a number; a blank value gives null.
         /// </summary>
-        private int? TicketNumbersFrom => (int?)ticketNumbersFromTextEdit.EditValue;
-        private int? TicketNumbersTo => (int?)ticketNumbersToTextEdit.EditValue;
+        private int? TicketNumbersFrom => ToInt(ticketNumbersFromTextEdit.EditValue);
+        private int? TicketNumbersTo => ToInt(ticketNumbersToTextEdit.EditValue);
+
+        private static int? ToInt(object value) =>
+            value == null || value is DBNull || string.IsNullOrWhiteSpace(value.ToString()) ? (int?)null : Convert.ToInt32(Convert.ToDecimal(value));
 
         private bool TicketsIssuedDateChecked => ticketsIssuedDateCheckEdit.Checked;
 

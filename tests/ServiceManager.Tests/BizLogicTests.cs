@@ -109,6 +109,18 @@ namespace Com.Torsatra.ServiceManager.Tests
         }
 
         [Fact]
+        public void APromotionScheduleReadWithoutPeriodsSavesThePeriodsAddedToIt()
+        {
+            var schedule = Reports("Global.Promotions.Promotions.Schedule.BLPromotionSchedule", new TPromotionSchedule());
+            var periods = schedule.GetType().GetProperty("ActivityPeriods").GetValue(schedule);
+            periods.GetType().GetMethod("Add").Invoke(periods, new[] { Reports("Global.Promotions.Promotions.Schedule.BLPromotionActivityPeriod") });
+
+            var saved = (TPromotionSchedule)schedule.GetType().GetMethod("CreateTransport").Invoke(schedule, null);
+
+            Assert.Single(saved.activityPeriods);
+        }
+
+        [Fact]
         public void LockingABonusCountsAsAChangeOfItsSettings()
         {
             var unlocked = Reports("Global.Promotions.Common.BLPromoBonusLockSettings");

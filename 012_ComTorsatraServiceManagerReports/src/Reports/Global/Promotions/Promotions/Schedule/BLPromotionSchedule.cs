@@ -29,9 +29,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
 		}
 
 		/// <summary>
-		/// When the transport has no periods, or an empty array, the readonly collection is left
-		/// null. The parameterless constructor gives an empty list instead, so ActivityPeriods can
-		/// be null only for objects built from server data.
+		/// When the transport has no periods, or an empty array, the readonly collection is set to
+		/// an empty list, as with the parameterless constructor, so ActivityPeriods is never null.
 		/// </summary>
 		public BLPromotionSchedule(TPromotionSchedule promotionSchedule)
 		{
@@ -52,6 +51,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
 				{
 					this.activityPeriods.Add(new BLPromotionActivityPeriod(tPromotionActivityPeriod));
 				}
+			}
+			else
+			{
+				this.activityPeriods = new List<BLPromotionActivityPeriod>();
 			}
 		}
 

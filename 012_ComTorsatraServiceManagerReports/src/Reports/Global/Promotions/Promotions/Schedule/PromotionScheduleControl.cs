@@ -203,12 +203,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
             activityPeriodForm.Show(this);
         }
 
-        private void UpdateActivityPeriod(BLPromotionActivityPeriod promotionActivityPeriod)
+        private void UpdateActivityPeriod(TreeListNode treeListNode, BLPromotionActivityPeriod promotionActivityPeriod)
         {
             PromotionActivityPeriodDescription description = new PromotionActivityPeriodDescription(promotionActivityPeriod);
-            // This replaces the description in the focused row, which is the row whose Edit link
-            // opened the form.
-            this.treeList.FocusedNode[this.descriptionTreeListColumn] = description;
+            // This replaces the description in the row whose Edit link opened the form.
+            treeListNode[this.descriptionTreeListColumn] = description;
         }
 
         private sealed class EndDateValidationRule : CompareAgainstControlValidationRule
@@ -250,10 +249,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
             public override bool Validate(Control control, object value)
             {
                 DateTime endTime = (DateTime)value;
+                // A disabled end time is accepted as is, as for the end date.
                 // On different days the times are not compared; which day comes first is checked
                 // by EndDateValidationRule. On the same day the end must be strictly later: a
                 // 10:00 start with a 10:00 end fails.
-                if (this.startDateEdit.DateTime.Date != this.endDateEdit.DateTime.Date)
+                if (!control.Enabled || this.startDateEdit.DateTime.Date != this.endDateEdit.DateTime.Date)
                 {
                     return true;
                 }
@@ -285,7 +285,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
             e.Handled = true;
             var treeListNode = this.treeList.FocusedNode;
             PromotionActivityPeriodDescription description = this.GetPromotionActivityPeriod(treeListNode);
-            this.ShowForm(description.PromotionActivityPeriod, this.UpdateActivityPeriod, OperationType.Edit);
+            this.ShowForm(description.PromotionActivityPeriod, p => this.UpdateActivityPeriod(treeListNode, p), OperationType.Edit);
         }
 
         private void deleteRepositoryItemHyperLinkEdit_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)

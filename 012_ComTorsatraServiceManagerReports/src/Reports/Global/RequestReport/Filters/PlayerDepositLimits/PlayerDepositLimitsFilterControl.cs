@@ -302,6 +302,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filte
 
 			currencyLabelControl.Text = currency;
 
+			limitAmountFromTextEdit.EditValue = filter.Limits.From;
+			limitAmountToTextEdit.EditValue = filter.Limits.To;
+
 			CheckedComboHelper.AddComboDictionaryItems<BLBaseGUID>(filter.LimitTypes, limitTypeCheckedComboBoxEdit);
 
 			ShowAll = filter.ShowAll;

@@ -284,9 +284,8 @@ internal abstract partial class BLBaseReportFilterView
     }
 
     /// <summary>
-    /// Unlike the single-id overload that takes an IDictionary, this one indexes the server
-    /// dictionary directly with no ContainsKey check. An id that is absent does not fall back to
-    /// "Unknown" here.
+    /// Like the single-id overload that takes an IDictionary, this one looks the id up in the server
+    /// dictionary. An id that is absent falls back to "Unknown" here.
     /// </summary>
     private string? FormatDictionary(string dictionaryId, BLBaseGUID? id)
     {
@@ -294,7 +293,7 @@ internal abstract partial class BLBaseReportFilterView
         {
             return null;
         }
-        return GetDictionary(dictionaryId)[id];
+        return GetDictionary(dictionaryId).TryGetValue(id, out string? name) ? name : UNKNOWN;
     }
 
     protected string? FormatDictionary(string dictionaryId, TGuid? tId)

@@ -29,8 +29,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.Price
     }
 
     protected override IEnumerable<ValidationError> ValidateProperty(string propertyName) {
-      // Only zero is rejected; a negative amount passes despite the message.
-      if(propertyName == nameof(Amount) && Amount == decimal.Zero) {
+      // Zero and negative amounts are rejected.
+      if(propertyName == nameof(Amount) && Amount <= decimal.Zero) {
         yield return new ValidationError("Value must be positive", false);
       }
     }

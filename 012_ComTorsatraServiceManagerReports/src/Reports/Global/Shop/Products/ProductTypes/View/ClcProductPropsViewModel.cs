@@ -25,8 +25,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.Produ
     }
 
     protected override IEnumerable<ValidationError> ValidateProperty(string propertyName) {
-      // Only zero is rejected; negatives pass validation.
-      if(propertyName == nameof(Amount) && Amount == decimal.Zero) {
+      // Zero and negative amounts are rejected.
+      if(propertyName == nameof(Amount) && Amount <= decimal.Zero) {
         yield return new ValidationError("Value must be positive", false);
       }
     }

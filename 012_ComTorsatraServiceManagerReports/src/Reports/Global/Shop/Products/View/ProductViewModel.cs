@@ -140,6 +140,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.View 
       ProductTypeViewModel.SetProps(product.ProductProperties);
       PriceType = product.PriceType;
       PriceTypeViewModel.SetProps(product.PriceProperties);
+      ActivateNow = product.Status == ProductStatus.Active;
     }
 
     /// <summary>

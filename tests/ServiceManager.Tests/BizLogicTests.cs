@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.DateRange;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
@@ -128,6 +129,23 @@ namespace Com.Torsatra.ServiceManager.Tests
             locked.GetType().GetProperty("Locked").SetValue(locked, true);
 
             Assert.NotEqual(unlocked, locked);
+        }
+
+        [Fact]
+        public void AMessageLinkKeepsTheNameTheServerGaveIt()
+        {
+            var types = new BLMessageInternalLinkTypes(new TMessageInternalLinkTypes
+            {
+                WEB_LINK = 1, GAME_LINK = 2, TABLE_SETTINGS_LINK = 3, TOURNAMENT_LINK = 4, TOURNAMENT_SETTINGS_LINK = 5
+            });
+            var converter = typeof(BizObjectFactoryInitializer).Assembly
+                .GetType("Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.InternalLinks.Transport.InternalLinkTransportConverter", true);
+            object Read(string name) => converter.GetMethod("Create", new[] { typeof(TInternalLink), typeof(BLMessageInternalLinkTypes) })
+                .Invoke(null, new object[] { new TInternalLink { internalLinkType = types.WebLink.GetGuid(), url = "https://example.org/spring", name = name }, types });
+            TInternalLink Save(object link) => (TInternalLink)converter.GetMethod("ConvertToTransport").Invoke(null, new[] { link, types });
+
+            Assert.Equal("Spring offer", Save(Read("Spring offer")).name);
+            Assert.Equal("internalLink", Save(Read(null)).name);
         }
 
         private static object Reports(string type, params object[] args) =>

@@ -37,20 +37,27 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.Intern
 			{
 				case InternalLinkType.Web:
 					if (string.IsNullOrWhiteSpace(tlink.url)) return null; // we should not crash if url value is wrong, we just drop it
-					return new UrlInternalLink(tlink.url);
+					return Named(new UrlInternalLink(tlink.url));
 				case InternalLinkType.Tournament:
 					var tournamentId = TLConverterBase.GetBaseGUID(tlink.tournamentEntityId);
 					if (tournamentId == null) return null; // we should not crash if Id value is wrong, we just drop it
-					return new TournamentInternalLink(tournamentId);
+					return Named(new TournamentInternalLink(tournamentId));
 				case InternalLinkType.TournamentSetting:
 					var tournamentSettingId = TLConverterBase.GetBaseGUID(tlink.tournamentSettingsEntityId);
 					if (tournamentSettingId == null) return null; // we should not crash if Id value is wrong, we just drop it
-					return new TournamentSettingInternalLink(tournamentSettingId);
+					return Named(new TournamentSettingInternalLink(tournamentSettingId));
 			}
 
 			// Types that have a server id but no case above, such as Game and TableSetting, throw
 			// here.
 			throw new TorsatraException($"Unsupported link type: {linkType}");
+
+			// A blank transport name keeps the link's default name, which may not be empty.
+			InternalLink Named(InternalLink link)
+			{
+				if (!string.IsNullOrWhiteSpace(tlink.name)) link.Name = tlink.name;
+				return link;
+			}
 		}
 
 		public static TInternalLink ConvertToTransport(this InternalLink link, BLMessageInternalLinkTypes linkTypes)

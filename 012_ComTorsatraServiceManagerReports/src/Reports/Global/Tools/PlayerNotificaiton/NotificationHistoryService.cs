@@ -72,19 +72,28 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.PlayerNotific
 						continue;
 					}
 					// Downloads run one after another before OnLoad is raised.
-					using (var response = WebRequest.Create(imageUri).GetResponse())
+					try
 					{
-						using (var stream = response.GetResponseStream())
+						using (var response = WebRequest.Create(imageUri).GetResponse())
 						{
-							if (stream == null)
+							using (var stream = response.GetResponseStream())
 							{
-								imagesByUrl[pictureUrl] = null;
-								continue;
+								if (stream == null)
+								{
+									imagesByUrl[pictureUrl] = null;
+									continue;
+								}
+								var memoryStream = new MemoryStream();
+								stream.CopyTo(memoryStream);
+								var image = Image.FromStream(memoryStream);
+								imagesByUrl[pictureUrl] = image;
+								item.Picture = image;
 							}
-							var image = Image.FromStream(stream);
-							imagesByUrl[pictureUrl] = image;
-							item.Picture = image;
 						}
+					}
+					catch (WebException)
+					{
+						imagesByUrl[pictureUrl] = null;
 					}
 				}
 			}

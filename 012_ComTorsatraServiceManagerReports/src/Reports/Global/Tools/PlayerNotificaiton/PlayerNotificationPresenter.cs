@@ -280,6 +280,12 @@ class PlayerNotificationPresenter
         else if (message.TargetIsTournament)
         {
             var foundTournamentRow = findTournamentPresenter.Selected;
+            if (foundTournamentRow == null)
+            {
+                notificationMessage.ClearLink();
+                return;
+            }
+
             var tournament = foundTournamentRow.Tournament;
             // Found rows are cached by Guid so GetMessage can reselect them when switching
             // languages.
@@ -293,6 +299,12 @@ class PlayerNotificationPresenter
         else if (message.TargetIsSetting)
         {
             var foundTournamentSettingRow = findTournamentSettingPresenter.Selected;
+            if (foundTournamentSettingRow == null)
+            {
+                notificationMessage.ClearLink();
+                return;
+            }
+
             var tournamentSetting = foundTournamentSettingRow.TournamentSetting;
             if (!service.TournamentSettings.ContainsKey(tournamentSetting.Guid))
             {

@@ -28,8 +28,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.PlayerNotific
             var currentDate = startDate.Date;
             var nowDateTime = TimeZoneManager.Instance.GetLocalNow();
 
-            //the schedule is valid if it spans at least a whole day and starts in the future
-            if ((endDate - startDate).TotalHours >= 24 && startDate >= nowDateTime)
+            //the schedule is valid if it has times, spans at least a whole day and starts in the future
+            if (times.Length > 0 && (endDate - startDate).TotalHours >= 24 && startDate >= nowDateTime)
             {
                 return true;
             }

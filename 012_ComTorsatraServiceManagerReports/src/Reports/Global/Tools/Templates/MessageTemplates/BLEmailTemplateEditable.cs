@@ -75,10 +75,13 @@ internal class BLEmailTemplateEditable : BLBaseLogicTransportable< TEmailTemplat
 
 		parameters = new List< string > ();
 
-		// Throws if the transport has no parameters array.
-		foreach ( string parameter in template.parameters )
+		// Stays empty if the transport has no parameters array.
+		if ( template.parameters != null )
 		{
-			parameters.Add ( parameter );
+			foreach ( string parameter in template.parameters )
+			{
+				parameters.Add ( parameter );
+			}
 		}
 
 		emailTemplateTexts = new Dictionary< LanguageCode, BLEmailTemplateText > ();

@@ -123,7 +123,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
         
         public IReadOnlyList<string> EnabledOnFaces => enabledOnFaces.AsReadOnly();
 
-        private readonly List<string> enabledOnFaces;
+        private readonly List<string> enabledOnFaces = new List<string>();
 
         public override string GetCaption()
         {

@@ -534,7 +534,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
 				}
 			}
 
-			if (!allValid)
+			if (!allValid || !dxValidationProvider.Validate())
 			{
 				return;
 			}
@@ -553,6 +553,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
 		/// </summary>
 		private void saveButton_Click(object sender, EventArgs e)
 		{
+			if (!dxValidationProvider.Validate())
+			{
+				return;
+			}
+
 			Save();
 
 			LanguageCode defaultLanguageCode = bean.DefaultLanguageCode;

@@ -367,6 +367,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Admin.AccessRoles
                 if (!assignedPermissions.Contains(permission))
                 {
                     assignedPermissions.Add(permission);
+                    foreach (TreeListNode node in permissionsTreeList.Nodes)
+                    {
+                        if ((string)node[allPermissionsTreeListColumn] == permission)
+                        {
+                            permissionsTreeList.DeleteNode(node);
+                            break;
+                        }
+                    }
                 }
             }
             // Rebuilds the whole left list from the merged list.

@@ -64,9 +64,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Reven
 
             // Values are copied into the shared model object in place, so the service sees them
             // when it later sends RevenueSettings.
-            var payPerAcquisitionSettings = revenueSettings.PayPerAcquisitionSettings;
-            payPerAcquisitionSettings.AllowedPlayerGroups = view.PayPerAcquisitionPlayerGroups;
-            payPerAcquisitionSettings.Percent = view.PayPerAcquisitionPercent;
+            if (agentRevenueSettingsService.PayPerAcquisitionEnabled)
+            {
+                var payPerAcquisitionSettings = revenueSettings.PayPerAcquisitionSettings;
+                payPerAcquisitionSettings.AllowedPlayerGroups = view.PayPerAcquisitionPlayerGroups;
+                payPerAcquisitionSettings.Percent = view.PayPerAcquisitionPercent;
+            }
 
             var playerGrossRevenueSettings = agentRevenueSettingsService.RevenueSettings.PlayerGrossRevenueSettings;
             playerGrossRevenueSettings.AllowedPlayerGroups = view.GrossRevenuePlayerGroups;

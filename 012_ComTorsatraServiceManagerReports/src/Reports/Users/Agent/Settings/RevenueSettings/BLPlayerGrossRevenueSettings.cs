@@ -21,10 +21,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Reven
                 ? TLConverterBase.GetGUIDsList(playerGrossRevenueSettings.allowedPlayerGroups)
                 : new List<BLBaseGUID>();
 
-            // Unlike the group list, percents has no null guard, so a null array from the server
-            // throws here.
-            percents = playerGrossRevenueSettings.percents
-                .Select(percent => new BLAgentGrossRevenuePercent(percent)).ToList();
+            // Like the group list, a null percents array from the server yields an empty list.
+            percents = playerGrossRevenueSettings.percents != null
+                ? playerGrossRevenueSettings.percents
+                    .Select(percent => new BLAgentGrossRevenuePercent(percent)).ToList()
+                : new List<BLAgentGrossRevenuePercent>();
         }
 
         public IReadOnlyList<BLBaseGUID> AllowedPlayerGroups { get; set; }

@@ -100,8 +100,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.PersonalInfo
             AffiliateWallet.SelectedWalletId = view.SelectedWalletId;
 
             view.UpdateAndSaveModel();
-            // Disabled while the request runs so it cannot be sent twice; re-enabled only if the
-            // server reports failure.
+            // Disabled while the request runs so it cannot be sent twice; re-enabled if it fails.
             EnableSave(false);
             SaveCall();
         }
@@ -114,8 +113,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.PersonalInfo
             }
             catch (Exception exception)
             {
-                // If the call throws, Save is not re-enabled here.
                 MessageHelper.ProcessError(exception);
+                EnableSave(true);
             }
 
         }

@@ -85,6 +85,7 @@ internal class EditAgentRevenueSettingsPresenter
         catch (Exception ex) 
         { 
             MessageHelper.ProcessError(ex); 
+            EnableSave(true);
         }
     }
 

@@ -11,13 +11,13 @@ using Users.Common.UploadCSVFile;
 /// </summary>
 internal class BLCsvImportBotsResult : ICSVValidationResult
 {
-    private readonly List<BLBotPerson> bots;
+    private readonly List<BLBotPerson> bots = new List<BLBotPerson>();
     private readonly BLCsvValidationResult validationResult;
 
     public BLCsvImportBotsResult(TCsvImportBotsResult result, IServer server)
     {
         var responseBots = result.bots;
-        // The bot list is created only when the response holds bots; otherwise bots stays null.
+        // The bot list is filled only when the response holds bots; otherwise bots stays empty.
         if (!Utils.CollectionUtils.IsEmpty(responseBots))
         {
             bots = new List<BLBotPerson>(responseBots.Length);
@@ -32,7 +32,7 @@ internal class BLCsvImportBotsResult : ICSVValidationResult
     #region Properties
 
     /// <summary>
-    /// Throws when the response held no bots, because bots is then null.
+    /// Empty when the response held no bots.
     /// </summary>
     public ICollection<BLBotPerson> Bots => bots.AsReadOnly();
 

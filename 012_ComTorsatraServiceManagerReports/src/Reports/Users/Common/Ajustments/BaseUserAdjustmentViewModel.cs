@@ -120,8 +120,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Ajustments
 		private void Init()
 		{
 			base.IsLoading = false;
-			// First() throws if the service reports no wallets at all.
-			BLBaseGUID walletId = GetWallets(userAdjustmentService.Wallets).First().Guid;
+			// With no wallets at all the default id is passed and InitWallets disables saving.
+			BLWalletType firstWallet = GetWallets(userAdjustmentService.Wallets).FirstOrDefault();
+			BLBaseGUID walletId = firstWallet != null ? firstWallet.Guid : default(BLBaseGUID);
 			InitWallets(userAdjustmentService.Wallets, walletId);
 		}
 		private void InitWallets(IReadOnlyDictionary<string, IReadOnlyList<BLWalletType>> groupedWallets, BLBaseGUID walletId)
@@ -129,8 +130,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Ajustments
 			IReadOnlyDictionary<BLBaseGUID, BLWalletType> wallets = GetWallets(groupedWallets).ToDictionary((BLWalletType walletType) => walletType.Guid);
 			WalletsViewModel.SetWallets(groupedWallets);
 			// Setting the selection raises SelectedItemChanged, which starts the balance load for
-			// that wallet.
-			SelectedWallet = walletId;
+			// that wallet. With no wallets there is nothing to select.
+			if (wallets.Count != 0)
+			{
+				SelectedWallet = walletId;
+			}
 			// One wallet: the selector is hidden and its name is used as the currency code. None:
 			// saving is disabled.
 			if (wallets.Count == 1)

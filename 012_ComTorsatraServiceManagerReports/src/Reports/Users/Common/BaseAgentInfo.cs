@@ -80,6 +80,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
             : base(obj, server)
         {
             Nickname = obj.nickname;
+            transportNickname = obj.nickname;
             var botUserTypeGuid = SessionDataCache.Instance[server].Constants.UserTypes.Bot;
             UserType = TLConverterBase.GetBaseGUID(obj.userType);
             // Only the nickname is marked; UserType keeps the bot type so callers can still test
@@ -87,7 +88,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
             if (@botUserTypeGuid.Equals(UserType))
             {
                 // Code point 164 is prepended to the nickname of bot users so they stand out in
-                // lists; ConverToTransport sends this prefixed nickname back.
+                // lists; ConverToTransport sends the nickname as received, without the prefix.
                 string botFlag = char.ConvertFromUtf32(164);
                 Nickname = botFlag + Nickname;
             }
@@ -110,12 +111,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
         
         public string Face { get; }
         
+        private readonly string transportNickname;
+
         protected override TGamer ConverToTransport()
         {
             return new TGamer
             {
                 login = Login,
-                nickname = Nickname,
+                nickname = transportNickname,
                 userId = UserId.PrepareGuid()
             };
         }

@@ -282,10 +282,11 @@ internal class ManualDepositViewModel : AsyncSaveViewModel, IAsyncLoadViewModel
         }
 
         CurrencyCodeList = new ObservableCollection<CurrencyCode>(currenciesResult.Value);
-        // Set last, so TopUpAmount is recomputed once the payment system data is in place.
+        // Set last, once the payment system data is in place.
         CurrencyCode = GetDefaultCurrency(CurrencyCodeList);
 
         IsLoading = false;
+        TopUpAmount = GetTopUpAmount();
     }
 
     /// <summary>

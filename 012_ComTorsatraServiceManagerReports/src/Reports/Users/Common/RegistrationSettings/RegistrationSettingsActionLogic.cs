@@ -165,8 +165,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
         }
 
         /// <summary>
-        /// When the load fails, RegistrationSettings is not set and Init does not run, but the
-        /// avatar block below still reads bean.RegistrationSettings.
+        /// When the load fails, RegistrationSettings is not set and neither Init nor the avatar
+        /// block below runs.
         /// </summary>
         private void LoadCompleted(object sender, AsyncCallEventArgs eventArgs)
         {
@@ -176,7 +176,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
                 Init();
             }
 
-            if (bean.AvatarFeatureEnabled)
+            if (bean.AvatarFeatureEnabled && eventArgs.IsLoaded)
             {
                 // Receiving all avatars available in the system.
                 var task = new AvatarsPackRepository(server).Find(null, false, 0);

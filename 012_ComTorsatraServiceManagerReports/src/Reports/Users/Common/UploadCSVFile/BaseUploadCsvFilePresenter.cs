@@ -22,6 +22,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.UploadCSVFile
 		/// </summary>
 		private static ICollection<Tuple<int, string>> GetErrors(ICollection<BLCsvValidationComment> errors)
 		{
+			if (errors == null)
+			{
+				return new List<Tuple<int, string>>();
+			}
 			ICollection<Tuple<int, string>> pairs = new List<Tuple<int, string>>(errors.Count);
 			foreach (var error in errors)
 			{

@@ -55,8 +55,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
                 else
                 {
                     // Each validation comment becomes a (line, text) pair for the form.
-                    var list = new List<Tuple<int, string>>(result.ValidationResult.Comments.Count);
-                    foreach (var item in result.ValidationResult.Comments)
+                    var list = new List<Tuple<int, string>>();
+                    foreach (var item in result.ValidationResult.Comments ?? new List<Users.Common.UploadCSVFile.BLCsvValidationComment>())
                     {
                         list.Add(new Tuple<int, string>(item.Line, item.Comment));
                     }

@@ -128,7 +128,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.UploadImageControl
         /// </summary>
         public void SetImageFromFile(string fileName)
         {
-            System.Drawing.Image picture = System.Drawing.Image.FromFile(fileName);
+            using System.Drawing.Image picture = System.Drawing.Image.FromFile(fileName);
             ReplaceImage(ImageUtils.ToByteArray(picture, picture.RawFormat));
         }
 

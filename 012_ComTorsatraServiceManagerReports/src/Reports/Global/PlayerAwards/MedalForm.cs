@@ -289,7 +289,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards
       {
         // GDI+ reports an unsupported or corrupt image file as OutOfMemoryException, which the
         // catch below turns into a warning.
-        var image = Image.FromFile(openFileDialog.FileName);
+        using var image = Image.FromFile(openFileDialog.FileName);
         if (imageBox.Tag == null)
           return;
         var validSize = (Size)imageBox.Tag;

@@ -70,9 +70,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Pseudonyms
                 return $"'{fileName}' wrong format";
             }
 
-            // The bitmap is never disposed, so the file may stay locked until the object is
-            // collected.
-            var image = new Bitmap(filePath);
+            using var image = new Bitmap(filePath);
 
             // The only size allowed is a square of exactly 208 by 208 pixels.
             if (image.Width != image.Height || image.Width != 208)
@@ -99,7 +97,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Pseudonyms
 
         private async Task<string> SetPseudonym(string filePath)
         {
-            var image = new Bitmap(filePath);
+            using var image = new Bitmap(filePath);
 
             var imageBytes = image.ToByteArray(ByteImageConverter.GetImageFormatByPixelFormat(image));
             // The pseudonym name is the file name with its extension removed, so two files such as

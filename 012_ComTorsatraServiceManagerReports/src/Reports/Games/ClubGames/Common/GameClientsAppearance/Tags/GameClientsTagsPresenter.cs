@@ -140,7 +140,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Gam
                 return;
 
             // Image.FromFile keeps the file locked until the image is disposed.
-            System.Drawing.Image img = Image.FromFile(filePath);
+            using System.Drawing.Image img = Image.FromFile(filePath);
             if (ValidateImage(img))
             {
                 control.SetImage(img);

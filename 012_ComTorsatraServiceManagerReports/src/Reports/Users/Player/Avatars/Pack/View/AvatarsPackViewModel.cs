@@ -249,7 +249,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Avatars.Pack.
 			{
 				// Image.FromFile throws OutOfMemoryException for files that are not a valid image
 				// format, hence the catch below.
-				Image image = Image.FromFile(fileName);
+				using Image image = Image.FromFile(fileName);
 
 				if (image.Size == avatarSize)
 					return ImageUtils.ToByteArray(image, image.RawFormat);

@@ -120,7 +120,8 @@ internal class PredefinedAvatarsSettingsViewModel
     #endregion
 
     /// <summary>
-    /// Registers for reload notices first, so changes during the load are not missed.
+    /// Registers for reload notices first; notices that arrive before the settings are shown are
+    /// ignored.
     /// </summary>
     public async Task Load()
     {
@@ -198,6 +199,9 @@ internal class PredefinedAvatarsSettingsViewModel
 
     private void Refresh(IEnumerable<AvatarsPacksReport> reports)
     {
+        if (SettingPacks is null)
+            return;
+
         foreach (var report in reports)
         {
             // Reports for packs not in the list are ignored; SingleOrDefault assumes ids are never

@@ -64,7 +64,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.P2PRe
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                return (index * 397) ^ (type != null ? type.GetHashCode() : 0);
+            }
         }
     }
 }

@@ -113,6 +113,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents.Vie
                 // On a read failure, the previous file name and content stay as they were.
                 return;
             }
+            catch (System.UnauthorizedAccessException ex)
+            {
+                MessageHelper.ShowErrorMessage(ex.Message);
+                return;
+            }
             catch (System.OverflowException)
             {
                 MessageHelper.ShowErrorMessage(Resources.FILE_SIZE_IS_TOO_LARGE);

@@ -159,15 +159,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.
 		}
 
 		/// <summary>
-		/// Adds an "until" time only for active bans that are not tournament kicks. Minutes.Value
-		/// assumes such bans always carry a duration. Example: banned 10:00 for 90 min shows
+		/// Adds an "until" time only for active bans that are not tournament kicks and that
+		/// carry a duration. Example: banned 10:00 for 90 min shows
 		/// "[until … 11:30]" in local time.
 		/// </summary>
 		private string GetStatusDetailsText(BLBanStatuses statuses, BLBanTypes types, BLBaseGUID currentStatus, BLBaseGUID type, BLBanInfo banInfo)
 		{
 			var statusString = ServerDictionaries.GetDictionary("DYID_BAN_STATUS")[currentStatus];
 
-			if (currentStatus.Equals(statuses.Active) && !type.Equals(types.KickFromTournament) && banInfo != null) {
+			if (currentStatus.Equals(statuses.Active) && !type.Equals(types.KickFromTournament) && banInfo != null && banInfo.Minutes != null) {
 				var untilDate = TimeZoneManager.Instance.GetLocal(banInfo.BanDate.AddMinutes(banInfo.Minutes.Value));
 				statusString = $"{statusString} [until {untilDate:dd.MM.yyyy HH:mm}]";
 			}

@@ -27,6 +27,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestricti
             RemoveCommand = new AsyncCommand(Remove);
             // Remove is offered only when both an amount and a period are set.
             CanRemove = limitsOnPokerSessions?.LossAmount.HasValue == true && limitsOnPokerSessions.LossPeriod.HasValue;
+            if (limitsOnPokerSessions == null)
+            {
+                Items = new ObservableCollection<LimitsOnPokerSessionsRestrictionsRow>();
+                return;
+            }
             // During cooldown the Remaining row leaves the loss period blank and shows only the
             // cooldown time left.
             long? left = limitsOnPokerSessions.Cooldown ? null : limitsOnPokerSessions.LossPeriodLeft;

@@ -255,9 +255,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GiveBonus
 
         protected override async Task Save()
         {
-            // Save is refused only when nothing is chosen at all; an e-mail on its own still goes
-            // through.
-            if (!UsePromoName && !BonusSettingsListViewModel.HasBonusSettings && !SendEmail)
+            // Save is refused when no bonus is chosen; an e-mail on its own is not enough.
+            if (!UsePromoName && !BonusSettingsListViewModel.HasBonusSettings)
             {
                 MessageHelper.ShowErrorMessage("No bonus to give");
                 return;

@@ -123,12 +123,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Player
                 return playerGroups;
             }
 
-            // Except compares whole key/value pairs, so only selected entries missing from
-            // playerGroups get the <s> markup, which draws as strikethrough because AllowHtmlDraw
+            // Only selected entries whose key is missing from playerGroups get the <s> markup,
+            // which draws as strikethrough because AllowHtmlDraw
             // is on. Example: playerGroups {A:"Admins"}, selected {A:"Admins", B:"Guests"} gives
             // {A:"Admins", B:"<s>Guests</s>"}.
             var deletedGroups = selectedPlayerGroups
-                                .Except(playerGroups)
+                                .Where(pair => !playerGroups.ContainsKey(pair.Key))
                                 .Select(pair => new KeyValuePair<BLBaseGUID, string>(pair.Key, $"<s>{pair.Value}</s>"));
             return playerGroups.Concat(deletedGroups).ToDictionary(pair => pair.Key, pair => pair.Value);
         }

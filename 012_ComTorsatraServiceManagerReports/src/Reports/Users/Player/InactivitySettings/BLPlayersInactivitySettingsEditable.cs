@@ -115,7 +115,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.InactivitySet
                 decreaseCpBalanceDaysPeriod = decreaseCpBalanceDaysPeriod,
                 lockAccountDaysLimit = lockAccountDaysLimit,
                 resetCpBalanceDaysLimit = resetCpBalanceDaysLimit,
-                sendNotificationDaysLimit = sendNotificationDaysLimit
+                sendNotificationDaysLimit = sendNotificationDaysLimit,
+
+                decreaseCpBalanceEmailTemplateId = TLConverter.PrepareGuid(decreaseCpBalanceEmailTemplateId),
+                lockAccountEmailTemplateId = TLConverter.PrepareGuid(lockAccountEmailTemplateId),
+                resetCpBalanceEmailTemplateId = TLConverter.PrepareGuid(resetCpBalanceEmailTemplateId),
+                sendNotificationEmailTemplateId = TLConverter.PrepareGuid(sendNotificationEmailTemplateId)
             };
 
             return transport;

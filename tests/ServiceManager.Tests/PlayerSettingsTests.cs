@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using StandIn.Server;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests
+{
+    /// <summary>The player explorer's settings and tools, worked the way their windows work them.</summary>
+    public class PlayerSettingsTests
+    {
+        [Fact]
+        public void SavedInactivitySettingsKeepTheEmailTemplatesTheyWereLoadedWith()
+        {
+            var loaded = new TPlayersInactivitySettings { lockAccountEmailTemplateId = new TGuid { value = "0-5" } };
+            var settings = Activator.CreateInstance(typeof(BLSessionData).Assembly.GetType(
+                    "Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.InactivitySettings.BLPlayersInactivitySettingsEditable", true),
+                BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { loaded, Server() }, null);
+
+            var saved = (TPlayersInactivitySettings)settings.GetType().GetMethod("CreateTransport").Invoke(settings, null);
+
+            Assert.Equal("0-5", saved.lockAccountEmailTemplateId?.value);
+        }
+
+        /// <summary>A server with the session data the stand-in serves and a comp points wallet, cached as a login caches it.</summary>
+        private static IServer Server()
+        {
+            var server = new ServerConnect { ServerName = "Player settings", Url = "http://127.0.0.1/player-settings" };
+            var served = ServerData.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.json")).sessionData;
+            served.walletTypes = served.walletTypes.Concat(new[] { new TWalletType { guid = new TGuid { value = "0-40" }, name = "Comp points", currency = served.walletTypes[0].currency, points = true } }).ToArray();
+            var sessionData = Activator.CreateInstance(typeof(BLSessionData), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { served, server }, null);
+            var cache = typeof(BLSessionData).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache");
+            cache.GetMethod("AddSessionData").Invoke(cache.GetProperty("Instance").GetValue(null), new[] { server, sessionData });
+            return server;
+        }
+    }
+}

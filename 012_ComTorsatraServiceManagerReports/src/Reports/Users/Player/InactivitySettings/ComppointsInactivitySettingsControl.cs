@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Com.Torsatra.ServiceManager.BizLogic;
@@ -23,12 +24,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.InactivitySet
         {
             // Unchecked reads as 0 whatever the box holds, so 0 is how "rule off" reaches the
             // caller.
-            get { return Checked ? (int) periodTextEdit.EditValue : 0; }
+            get { return Checked && int.TryParse(Convert.ToString(periodTextEdit.EditValue), NumberStyles.Number, CultureInfo.CurrentCulture, out int period) ? period : 0; }
         }
 
         public decimal CompPoints
         {
-            get { return Checked ? (decimal) compPointsTextEdit.EditValue : 0.0m; }
+            get { return Checked && decimal.TryParse(Convert.ToString(compPointsTextEdit.EditValue), NumberStyles.Number, CultureInfo.CurrentCulture, out decimal compPoints) ? compPoints : 0.0m; }
         }
 
         public ComppointsInactivitySettingsControl()

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Com.Torsatra.ServiceManager.BizLogic;
@@ -22,7 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.InactivitySet
         public int Period
         {
             // Unchecked reads as 0 whatever the box holds, so 0 means the rule is off.
-            get { return Checked ? (int) periodTextEdit.EditValue : 0; }
+            get { return Checked && int.TryParse(Convert.ToString(periodTextEdit.EditValue), NumberStyles.Number, CultureInfo.CurrentCulture, out int period) ? period : 0; }
         }
 
         public InactivitySettingsControl()

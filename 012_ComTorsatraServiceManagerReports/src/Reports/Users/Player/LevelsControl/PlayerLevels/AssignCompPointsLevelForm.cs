@@ -117,7 +117,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.LevelsControl
         private void levelsComboBoxEdit_SelectedValueChanged( object sender, EventArgs e )
         {
             var selectedLevel = (ComboDictionaryItem<BLBaseGUID>) levelsComboBoxEdit.SelectedItem;
-            ShowWarning(IsLevelLessThenCurrent(selectedLevel.Key));
+            ShowWarning(selectedLevel != null && IsLevelLessThenCurrent(selectedLevel.Key));
             EnableSaving(levelsComboBoxEdit.SelectedItem != null);
         }
 

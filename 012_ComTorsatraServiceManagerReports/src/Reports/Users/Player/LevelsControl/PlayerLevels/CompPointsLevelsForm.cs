@@ -313,8 +313,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.LevelsControl
 
             BLCompPointsLevelExpirations expirations = level.Expirations;
 
-            // An Era period forces the Never expiration type, whatever the expiration combo shows.
-            expirations.Type = PeriodType == DatePeriod.Era
+            // For non-manual levels, an Era period forces the Never expiration type, whatever the
+            // expiration combo shows.
+            expirations.Type = !level.Manual && PeriodType == DatePeriod.Era
                 ? bean.LevelExpirationTypes.Never
                 : ExpirationType;
 
@@ -554,13 +555,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.LevelsControl
         }
 
         /// <summary>
-        /// The period count and extension rows appear only for the specific-period expiration type
-        /// with a non-Era period. The count row also shows for manual levels, but the extension
+        /// The period count and extension rows appear only for the specific-period expiration type,
+        /// and for regular levels only with a non-Era period. The count row also shows for manual
+        /// levels, but the extension
         /// rows only for regular ones.
         /// </summary>
         private void UpdateSpecificDateVisibility(bool isSpecificDate)
         {
-            bool nonPeriod = PeriodType == DatePeriod.Era;
+            bool nonPeriod = currentLevel.IsRegular && PeriodType == DatePeriod.Era;
             bool regular = currentLevel.IsRegular;
 
             inAfterLayoutControlItem.Visibility = isSpecificDate && !nonPeriod && !currentLevel.IsDefault

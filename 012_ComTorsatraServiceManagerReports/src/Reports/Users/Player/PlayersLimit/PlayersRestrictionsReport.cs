@@ -310,7 +310,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PlayersLimit
 
             // The end is SetOnDate plus TimeLimit milliseconds; 86400000 ms after 01.01 10:00 is
             // 02.01 10:00.
-            var date = selfExclusion.SetOnDate.AddMilliseconds((double)selfExclusion.TimeLimit);
+            var date = DateLocalFormat(selfExclusion.SetOnDate.AddMilliseconds((double)selfExclusion.TimeLimit));
             // Days truncates toward zero, so under one day left shows 0d, and a past end date
             // shows a negative count.
             var days = (date - TimeZoneManager.Instance.GetLocalNow()).Days;

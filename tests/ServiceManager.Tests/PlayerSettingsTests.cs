@@ -2,9 +2,11 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Pseudonyms;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using StandIn.Server;
 using Xunit;
@@ -25,6 +27,29 @@ namespace Com.Torsatra.ServiceManager.Tests
             var saved = (TPlayersInactivitySettings)settings.GetType().GetMethod("CreateTransport").Invoke(settings, null);
 
             Assert.Equal("0-5", saved.lockAccountEmailTemplateId?.value);
+        }
+
+        [Fact]
+        public void AFileThatIsNoImageStopsThePseudonymsImportAtValidation()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                File.WriteAllText(Path.Combine(folder, "nick.png"), "not an image");
+                var import = new PseudonymsViewModel(new PseudonymsService(new ServerConnect { ServerName = "Pseudonyms", Url = "http://127.0.0.1/pseudonyms" }));
+                import.Load();
+                import.FolderPath = folder;
+
+                import.SaveCommand.ExecuteAsync(null).Wait();
+
+                Assert.True(SpinWait.SpinUntil(() => import.HasError || import.VerificationComplete, TimeSpan.FromSeconds(30)));
+                Assert.False(import.VerificationComplete);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         /// <summary>A server with the session data the stand-in serves and a comp points wallet, cached as a login caches it.</summary>

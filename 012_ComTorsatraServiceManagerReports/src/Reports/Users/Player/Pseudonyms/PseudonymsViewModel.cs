@@ -195,6 +195,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Pseudonyms
             // pass over the whole folder.
             ProcessingStarted = false;
 
+            if (e.Error != null)
+            {
+                HasError = true;
+                ErrorText = e.Error.Message;
+            }
+
             if (HasError)
             {
                 return;

@@ -47,9 +47,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Settings.Sett
 		public BLBaseGUID TypeId => typeId;
 
 		/// <summary>
-		/// This reads player.Guid directly, with no check for a null player.
+		/// This reads player.Guid, or gives the default value for a row without a player.
 		/// </summary>
-		public BLGUID ContextId => player.Guid;
+		public BLGUID ContextId => player == null ? default(BLGUID) : player.Guid;
 
 		public BLPlayer Player => player;
 

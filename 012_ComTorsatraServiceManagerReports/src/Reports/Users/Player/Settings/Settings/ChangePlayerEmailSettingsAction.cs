@@ -27,10 +27,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Settings.Sett
 
 		protected override void Execute(IReadOnlyList<BLBase> selectedObjects, IController controller)
 		{
-			var playerSettings = selectedObjects.Cast<BLPlayerEmailSetting>().ToList();
+			var playerSettings = selectedObjects.Cast<BLPlayerEmailSetting>()
+				.Where(setting => UserHelper.IsPlayerEnabled(setting.Player) && setting.Value != Enable)
+				.ToList();
 
-			// All selected rows are passed on, including rows for disabled players and rows
-			// already at the target value.
+			// Only rows for enabled players that differ from the target value are passed on.
 			new ChangePlayerEmailSettingsActionLogic(Enable, playerSettings, controller.CurrentServer, controller.CurrentReportContext).Call();
 		}
 	}

@@ -58,7 +58,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Pl
 			this.chinesePokerTournaments = transport.chinesePokerTournaments;
 			this.chinesePokerWindfalls = transport.chinesePokerWindfalls;
 
-			this.total = this.logins + this.pokerSessions + this.pokerSitNGos + this.pokerTournaments + this.pokerWindfalls + this.chinesePokerSessions + this.chinesePokerSiNGos + this.chinesePokerTournaments + this.chinesePokerWindfalls;
+			this.total = this.logins + this.casinoSessions + this.pokerSessions + this.pokerSitNGos + this.pokerTournaments + this.pokerWindfalls + this.chinesePokerSessions + this.chinesePokerSiNGos + this.chinesePokerTournaments + this.chinesePokerWindfalls;
 		}
 
 		protected BLPlayerIPs()

@@ -175,11 +175,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Verification.
         }
         
         /// <summary>
-        /// Assumes the call loads; the result is not checked before its value is used.
+        /// Returns null when the content does not load; the form is then left as it is.
         /// </summary>
         private async Task<VerifyPlayerContent> UpdatePlayer()
         {
             var callResult = await repository.GetVerifyPlayerFormContent(Player.Id);
+            
+            if (!callResult.IsLoaded)
+            {
+                return null;
+            }
             
             SetContent(callResult.Value);
 
@@ -271,6 +276,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Verification.
             if (isAttachedDocument)
             {
                 var content = await UpdatePlayer();
+                if (content == null)
+                {
+                    return;
+                }
                 // Content is expanded as in Load, then the new minimum waiting date updates the
                 // current player so previous-player availability reflects the attached document.
                 content.ExpandBlocks();

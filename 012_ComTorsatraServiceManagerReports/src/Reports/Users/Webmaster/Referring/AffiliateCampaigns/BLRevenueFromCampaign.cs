@@ -42,10 +42,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
 
         internal BLRevenueFromCampaign(TRevenueFromCampaign info, IServer server) : base(info, server)
         {
-            // If the transport object has no campaign, this field stays null. Only
-            // WebmasterAccount handles that case. The name, GUID, URL, type and start date, as
-            // well as GetCaption and Verify, all read the campaign without a null check and will
-            // throw.
+            // If the transport object has no campaign, this field stays null. The readers of the
+            // affiliate, name, GUID, URL, type and start date, as well as GetCaption and Verify,
+            // then fall back to empty or default values.
             if (info.campaign != null)
             {
                 campaign = new BLCampaign(info.campaign, server);
@@ -81,7 +80,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
         [Required]
         public string CampaignName
         {
-            get => campaign.Name;
+            get => campaign != null ? campaign.Name : string.Empty;
             // Writing through to the wrapped campaign matters because the edit action saves that
             // object, not this row.
             set => campaign.Name = value;
@@ -89,25 +88,25 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
 
         [OrderedCategory("Campaign", 6)]
         [DisplayText("Campaign ID")]
-        public BLBaseGUID CampaignGUID => campaign.Guid;
+        public BLBaseGUID CampaignGUID => campaign != null ? campaign.Guid : default(BLBaseGUID);
 
         [OrderedCategory("Campaign", 6)]
         [DisplayText("URL")]
         public string URL
         {
-            get => campaign.URL;
+            get => campaign != null ? campaign.URL : string.Empty;
             set => campaign.URL = value;
         }
 
         [OrderedCategory("Campaign", 6)]
         [DisplayText("Campaign type")]
-        public TypesSelector Program => campaign.CampaignType;
+        public TypesSelector Program => campaign != null ? campaign.CampaignType : default(TypesSelector);
 
         [DescriptionText("Campaign start date")]
         [OrderedCategory("Campaign", 6)]
         [DisplayText("Start date")]
         [DisplayFormatString("G")]
-        public DateTime StartDate => campaign.StartDate;
+        public DateTime StartDate => campaign != null ? campaign.StartDate : default(DateTime);
 
         [DescriptionText("Campaign hits")]
         [OrderedCategory("Campaign stats", 7)]
@@ -167,7 +166,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
 
         public override string GetCaption()
         {
-            return campaign.GetCaption();
+            return campaign != null ? campaign.GetCaption() : string.Empty;
         }
 
         /// <summary>
@@ -175,7 +174,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
         /// </summary>
         public override ICollection<string> Verify()
         {
-            return campaign.Verify();
+            return campaign != null ? campaign.Verify() : new List<string>();
         }
 
         /// <summary>

@@ -193,6 +193,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && bean != null)
+            {
+                bean.OnCampaignsUpdated -= OnCampaignsUpdated;
+                bean.OnReferralUpdated -= OnReferralUpdated;
+                bean.OnReferFinished -= OnReferFinished;
+                bean.OnErrorOccured -= OnErrorOccured;
+            }
+
             if (disposing && components != null)
             {
                 components.Dispose();

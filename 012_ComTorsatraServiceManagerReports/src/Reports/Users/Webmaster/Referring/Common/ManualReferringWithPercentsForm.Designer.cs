@@ -26,6 +26,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && bean != null)
+            {
+                bean.OnCampaignsUpdated -= OnCampaignsUpdated;
+                bean.OnReferralUpdated -= OnReferralUpdated;
+                bean.OnAgentPercentsUpdated -= OnAgentPercentsUpdated;
+                bean.OnReferFinished -= OnReferFinished;
+                bean.OnErrorOccured -= OnErrorOccured;
+            }
+
             if (disposing && components != null)
             {
                 components.Dispose();

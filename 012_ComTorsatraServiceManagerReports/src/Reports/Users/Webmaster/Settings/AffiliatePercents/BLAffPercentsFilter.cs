@@ -21,6 +21,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Settings.A
         /// Пустой конструктор.
         /// </summary>
         public BLAffPercentsFilter() {
+            ids = new BizLogic.BLGUIDList();
         }
 
         /// <summary>

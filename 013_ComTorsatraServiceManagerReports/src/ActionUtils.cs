@@ -24,6 +24,12 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             ActionSeparator separator = null;
             foreach (var actionItem in actionItems)
             {
+                if (actionItem is ActionSeparator pendingSep)
+                {
+                    separator = pendingSep;
+                    continue;
+                }
+
                 if (separator != null)
                     actionItemsInGrid.Add(separator);
                 actionItemsInGrid.Add(actionItem);

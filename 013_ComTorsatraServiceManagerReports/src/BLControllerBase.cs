@@ -1320,11 +1320,13 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         }
 
         /// <summary>
-        /// Detaches itself before reloading, so one toggle triggers exactly one reload.
+        /// Detaches itself before reloading, so one toggle triggers at most one reload.
         /// </summary>
         private void ListOnCompleteLoad(BLViewListBase list, bool isLoaded)
         {
-            CurrentReportContext.List.CompleteLoad -= ListOnCompleteLoad;
+            list.CompleteLoad -= ListOnCompleteLoad;
+            if (!object.ReferenceEquals(CurrentList, list))
+                return;
             LoadIgnoreContext();
         }
 

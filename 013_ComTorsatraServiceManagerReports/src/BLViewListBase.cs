@@ -389,7 +389,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// </summary>
         protected virtual bool IsSuitableNewObject(BLBase obj, IReadOnlyList<object> context)
         {
-            if (!(contextIdObjects.First() is ServerConnect))
+            if (!(contextIdObjects.FirstOrDefault() is ServerConnect))
             {
                 var blWithContext = obj as INewContextObject;
                 if (blWithContext != null)

@@ -170,8 +170,8 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 		}
 
 		/// <summary>
-		/// After the first pass, if any server still reports progress, waits one polling period and
-		/// calls the servers again.
+		/// After the first pass, while any server still reports progress, waits one polling period
+		/// and calls the servers again.
 		/// </summary>
 		protected override void OnProcess()
 		{
@@ -179,10 +179,13 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 			var progress = GetProgress();
 			ProgressChanged?.Invoke(this, progress);
 			// Null progress means every server has finished, so no further poll is made.
-			if (progress == null)
-				return;
-			Thread.Sleep(AppConstants.LONG_TIME_CALL_PERIOD);
-			base.OnProcess();
+			while (progress != null)
+			{
+				Thread.Sleep(AppConstants.LONG_TIME_CALL_PERIOD);
+				base.OnProcess();
+				progress = GetProgress();
+				ProgressChanged?.Invoke(this, progress);
+			}
 		}
 
 		/// <summary>

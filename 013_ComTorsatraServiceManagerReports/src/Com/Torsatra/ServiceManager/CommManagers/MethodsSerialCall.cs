@@ -38,6 +38,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 						enumerator.Reset();
 						currentCall = null;
 						isAborted = false;
+						isLoaded = true;
 						if (onCompleteAll != null)
 							onCompleteAll(false);
 						return;
@@ -64,8 +65,10 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 					}
 
 					enumerator.Reset();
+					var allLoaded = isLoaded;
+					isLoaded = true;
 					if (onCompleteAll != null)
-						onCompleteAll(isLoaded);
+						onCompleteAll(allLoaded);
 				}
 			}
 			catch (Exception)
@@ -103,6 +106,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 			{
 				currentCall = null;
 				isAborted = false;
+				isLoaded = true;
 			}
 			if (onCompleteAll != null)
 				onCompleteAll(false);

@@ -119,11 +119,11 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
         /// <summary>
         /// Key is the owner type, a preset marker, then string hash codes concatenated as text.
         /// Hash codes of strings can differ between processes, so the key suits only the running
-        /// session. A null owner folder throws here.
+        /// session. A null owner folder contributes nothing to the key.
         /// </summary>
         public override string ToString()
         {
-            return ownerType.GetType()?.ToString() + "\\" + "%PRESET%" + "\\" + title.GetHashCode() + explorerId.GetHashCode() + ownerType.DefaultFolder.GetHashCode();
+            return ownerType.GetType()?.ToString() + "\\" + "%PRESET%" + "\\" + title.GetHashCode() + explorerId.GetHashCode() + ownerType.DefaultFolder?.GetHashCode();
         }
     }
 }

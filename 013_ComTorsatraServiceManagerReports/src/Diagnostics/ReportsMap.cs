@@ -216,7 +216,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Diagnostics
 
         private static List<ITreeConfigActionItem> PrepareActionGroups(ReportDescriptor reportNodeType)
         {
-            List<ITreeConfigActionItem> actionTree = new List<ITreeConfigActionItem>(reportNodeType.ActionTree);
+            List<ITreeConfigActionItem> actionTree = new List<ITreeConfigActionItem>(reportNodeType.ActionTree ?? new ITreeConfigActionItem[0]);
             Type openAction = reportNodeType.DefaultActionType;
 
             if (openAction == null)

@@ -171,7 +171,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Nodes
 		/// <summary>
 		/// Действия, доступные при работе с нодой
 		/// </summary>
-		public IReadOnlyList<ITreeConfigActionItem> ActionTree => GetActions(ReportType.ActionTree.ToList());
+		public IReadOnlyList<ITreeConfigActionItem> ActionTree => ReportType.ActionTree == null ? new List<ITreeConfigActionItem>() : GetActions(ReportType.ActionTree.ToList());
 
 		public override void RemoveTreeNode()
 		{

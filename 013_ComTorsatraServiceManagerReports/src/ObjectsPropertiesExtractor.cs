@@ -82,9 +82,12 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
                     sortList.Add(prop);
             }
 
-            // Bottom names are not checked against the list; a name already present appears twice
-            // and its property is added twice.
-            sortList.AddRange(obj.GetCommonBottomProperties());
+            // Bottom names already present in the list are skipped, so each property appears once.
+            foreach (string prop in obj.GetCommonBottomProperties())
+            {
+                if (!sortList.Contains(prop))
+                    sortList.Add(prop);
+            }
 
             return CleanupPropList(list, sortList);
         }

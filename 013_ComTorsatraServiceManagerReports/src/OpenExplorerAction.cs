@@ -132,8 +132,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         }
 
         /// <summary>
-        /// A null pdc means the default explorer is used if it resolves, otherwise the last
-        /// eligible property in descriptor order, unlike EnableExplore which takes the first.
+        /// A null pdc means the default explorer is used if it resolves, otherwise the first
+        /// eligible property in descriptor order, as in EnableExplore.
         /// </summary>
         public void Open(IReadOnlyList<BLBase> objects, PropertyDescriptor pdc, IController controller)
         {
@@ -150,7 +150,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
 
             if (pdc == null)
                 foreach (PropertyDescriptor pdc_ in props)
-                    if (pdc_?.Attributes[typeof(ShowLinkButtonAttribute)] != null && typeof(IExplorerLink).IsAssignableFrom(pdc_.PropertyType))
+                    if (pdc == null && pdc_?.Attributes[typeof(ShowLinkButtonAttribute)] != null && typeof(IExplorerLink).IsAssignableFrom(pdc_.PropertyType))
                         pdc = pdc_;
 
             if (pdc == null)

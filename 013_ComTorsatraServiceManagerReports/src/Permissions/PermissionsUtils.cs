@@ -60,6 +60,9 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Permissions
 
 		public static bool Check(ICollection<string> permissions, ICollection<IServer> servers)
 		{
+			if (CollectionUtils.IsEmpty(permissions))
+				return true;
+
             foreach (var server in servers)
 			{
 				BLAdminLogin adminLogin = ServerManager.Instance.GetServer(server).Admin;

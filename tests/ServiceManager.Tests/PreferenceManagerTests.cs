@@ -49,6 +49,19 @@ namespace Com.Torsatra.ServiceManager.Tests
         }
 
         [Fact]
+        public void AClearedLastLayoutStaysClearedAfterAReload()
+        {
+            var server = new ServerConnect();
+            SavePrefs(server);
+            Assert.NotNull(PreferenceManager.Instance.LoadTablePrefs(server, Explorer, "players"));
+
+            PreferenceManager.Instance.ClearTablePrefs(server, Explorer, "players");
+            PreferenceManager.Instance.ClearCache(server);
+
+            Assert.Null(PreferenceManager.Instance.LoadTablePrefs(server, Explorer, "players"));
+        }
+
+        [Fact]
         public void ADamagedFileIsSetAsideAsBak()
         {
             var server = new ServerConnect();

@@ -68,7 +68,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Preferences
 
         public static void SaveObjectsToFile<T>(string file, IDictionary<string, T> dictionary)
         {
-            if (dictionary.Count == 0)
+            if (dictionary.Count == 0 && !File.Exists(file))
                 return;
 
             var result = new DictionaryEntry[dictionary.Count];

@@ -5,7 +5,7 @@ using System.Linq;
 namespace DevExpress.Spreadsheet
 {
     /// <summary>A sheet of cells holding values; ranges made on it carry formatting.</summary>
-    public class Worksheet
+    public class Worksheet : IRangeProvider
     {
         internal const int MaxRow = 1048575;
         internal const int MaxColumn = 16383;
@@ -30,6 +30,13 @@ namespace DevExpress.Spreadsheet
         public RowCollection Rows { get; }
 
         public AutoFilter AutoFilter { get; } = new AutoFilter();
+
+        public IRangeProvider Range => this;
+
+        CellRange IRangeProvider.FromLTRB(int leftColumnIndex, int topRowIndex, int rightColumnIndex, int bottomRowIndex)
+        {
+            return GetRange(topRowIndex, leftColumnIndex, bottomRowIndex, rightColumnIndex);
+        }
 
         internal bool AutoFitColumns { get; set; }
 

@@ -148,7 +148,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.CustomExport {
                 // example, money with a currency cell takes 2 cells and shifts later columns by 1.
                 localOffset += captions.Count - 1;
             }
-            if (isNormalGrid) CreateAutoFilterForAllColumns(worksheet);
+            if (isNormalGrid) CreateAutoFilterForAllColumns(worksheet, headerOffset);
             if (settings.IsSingleReportCurrency) CreateCurrencyHeader(worksheet, settings.CurrencyCodes);
             AutoFitAllColumns(worksheet);
         }
@@ -242,11 +242,10 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.CustomExport {
             return worksheet.Cells[row, col];
         }
 
-        private static void CreateAutoFilterForAllColumns(Worksheet worksheet) {
-            // The filter covers the printable range; in a single-currency sheet this range also
-            // takes in the header rows.
+        private static void CreateAutoFilterForAllColumns(Worksheet worksheet, int headerOffset) {
+            // The filter covers the printable range from the caption row, below any currency header rows.
             CellRange printableRange = worksheet.GetPrintableRange();
-            worksheet.AutoFilter.Apply(printableRange);
+            worksheet.AutoFilter.Apply(worksheet.Range.FromLTRB(printableRange.LeftColumnIndex, headerOffset, printableRange.RightColumnIndex, printableRange.BottomRowIndex));
         }
 
         private static void AutoFitAllColumns(Worksheet worksheet) {

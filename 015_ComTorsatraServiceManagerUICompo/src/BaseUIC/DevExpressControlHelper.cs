@@ -53,7 +53,11 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
             // CalcHeight lays the memo text out at the given width, so the result grows with
             // wrapped lines. The width excludes padding and, when asked, the vertical scroll
             // shaft.
-            return memoEdit.GetViewInfo().CalcHeight(new GraphicsCache(memoEdit.CreateGraphics()), width);
+            using (var graphics = memoEdit.CreateGraphics())
+            using (var cache = new GraphicsCache(graphics))
+            {
+                return memoEdit.GetViewInfo().CalcHeight(cache, width);
+            }
         }
 
         public static int GetMemoEditHeight(int lines)
@@ -366,13 +370,18 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
             }
 
             var checkedCount = 0;
+            var hasIndeterminate = false;
             foreach (var child in parentNode.Nodes)
             {
                 var node1 = (TreeListNode)child;
-                // An Indeterminate child is counted here only if Checked reports true for it.
-                if (node1.Checked)
+                // An Indeterminate child is not counted as checked, but it keeps the parent Indeterminate.
+                if (node1.CheckState == CheckState.Checked)
                 {
                     checkedCount++;
+                }
+                else if (node1.CheckState == CheckState.Indeterminate)
+                {
+                    hasIndeterminate = true;
                 }
             }
 
@@ -381,7 +390,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
             {
                 parentNode.CheckState = CheckState.Checked;
             }
-            else if (checkedCount == 0)
+            else if (checkedCount == 0 && !hasIndeterminate)
             {
                 parentNode.CheckState = CheckState.Unchecked;
             }

@@ -363,6 +363,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.Filter
             }
             else
             {
+                ResetData();
                 Reload();
             }
         }

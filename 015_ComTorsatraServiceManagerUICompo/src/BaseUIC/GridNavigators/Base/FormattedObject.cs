@@ -108,11 +108,16 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Base
         }
 
         /// <summary>
-        /// Hashes only the raw value, which throws when value is null; values equal by
-        /// formattedValue alone may hash differently.
+        /// Hashes the raw value when Equals compares it; otherwise hashes formattedValue, with
+        /// null giving 0.
         /// </summary>
         public override int GetHashCode()
         {
+            if (!(value is IEquatable<T>) || value is LinkValue)
+            {
+                return formattedValue?.GetHashCode() ?? 0;
+            }
+
             return value.GetHashCode();
         }
 
@@ -124,11 +129,15 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Base
         /// </summary>
         public int CompareTo(FormattedObject<T> other)
         {
+            if (other == null)
+            {
+                return 1;
+            }
+
             var comparable = value as IComparable;
             if (comparable != null)
             {
-                // Reads other.value without a null check, so a null other throws here when value
-                // is IComparable.
+                // other is known to be non-null here.
                 var otherValue = other.value;
 
                 // inside IComparable implemented checking if null. In another case need to use Value for  IComparable

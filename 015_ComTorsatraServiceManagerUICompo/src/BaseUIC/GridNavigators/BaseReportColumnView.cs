@@ -457,7 +457,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators
 
         /// <summary>
         /// With no index given, the focused column is used, and a null FocusedColumn throws. Rows
-        /// are read by visible row index from 0 up to RowCount.
+        /// are read by data row handle from 0 up to DataRowCount.
         /// </summary>
         protected void CopyColumnByIndexToClipBoard(int? columnIndex = null)
         {
@@ -468,7 +468,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators
         private static IReadOnlyList<object> GetColumnItem(ColumnView view, int columnIndex)
         {
             var column = view.Columns[columnIndex];
-            var rowCount = view.RowCount;
+            var rowCount = view.DataRowCount;
             var result = new List<object>();
             for (int rowHandle = 0; rowHandle < rowCount; rowHandle++)
             {
@@ -692,7 +692,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators
             try
             {
                 var point = GetCurrentCursorPosition();
-                if (!CheckContext(point))
+                if (GridControl.ClientRectangle.Contains(point) && !CheckContext(point))
                 {
                     return;
                 }

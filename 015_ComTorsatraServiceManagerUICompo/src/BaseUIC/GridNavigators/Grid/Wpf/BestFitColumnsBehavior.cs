@@ -29,10 +29,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Grid.W
 		protected override void OnDetaching()
 		{
 			base.OnDetaching();
-			if (ViewModel.IsSimple)
-			{
-				ViewModel.DataAdded -= OnDataAdded;
-			}
+			ViewModel.DataAdded -= OnDataAdded;
 			GridControl.Loaded -= OnGridControlLoaded;
 		}
 

@@ -105,7 +105,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Grid.W
 				// result.
 				switch (fieldValue)
 				{
-					case ISummableValuesContainer summableValuesContainer:
+					case ISummableValuesContainer summableValuesContainer when summableValuesContainer.Values != null:
 						foreach (var summableValue in summableValuesContainer.Values)
 							Calculate(summaryItem, summableValue);
 

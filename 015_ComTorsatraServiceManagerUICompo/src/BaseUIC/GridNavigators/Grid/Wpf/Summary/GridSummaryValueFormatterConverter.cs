@@ -40,8 +40,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Grid.W
 			var propertyDescriptor = columnViewModel.PropertyDescriptor;
 			var formatter = propertyDescriptor?.ValueFormatter;
 			if (formatter == null) {
-				// Without a formatter the placeholder is filled with null.
-				return null;
+				// Without a formatter the placeholder is filled with the raw value.
+				return value;
 			}
 			return formatter.Format(value, null);
 		}

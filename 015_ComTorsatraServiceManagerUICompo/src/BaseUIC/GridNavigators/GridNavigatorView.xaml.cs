@@ -249,6 +249,10 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators
         public void Dispose()
         {
             this.MainWindow.LocationChanged -= this.OnMainWindowLocationChanged;
+            if (this.waitWindow.IsValueCreated)
+            {
+                this.waitWindow.Value.Close();
+            }
             this.pageNavigatorWindowsFormsHost.Dispose();
         }
     }

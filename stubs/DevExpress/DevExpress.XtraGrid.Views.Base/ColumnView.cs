@@ -18,7 +18,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnView : BaseView
     {
         private int updateCount;
-        private int focusedRowHandle = -1;
+        private int focusedRowHandle = GridControl.InvalidRowHandle;
 
         public ColumnView()
         {

@@ -140,7 +140,7 @@ namespace DevExpress.XtraGrid
         protected override void OnCurrentCellChanged(EventArgs e)
         {
             base.OnCurrentCellChanged(e);
-            (mainView as ColumnView)?.OnFocusedRowChanged(CurrentCell?.RowIndex ?? -1);
+            (mainView as ColumnView)?.OnFocusedRowChanged(CurrentCell?.RowIndex ?? InvalidRowHandle);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

@@ -55,7 +55,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators
 			{
 				var res = new List<int>();
 				int focusedRowHandle = cardView.FocusedRowHandle;
-				if (focusedRowHandle != -1)
+				if (focusedRowHandle != GridControl.InvalidRowHandle)
 				{
 					res.Add(focusedRowHandle);
 				}

@@ -132,10 +132,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators
 			{
 				object formattedValue = value != null ? formatter.Format(value, obj) : formatter.FormatNull(obj);
 
-				if (value != null)
-				{
-					value = FormattedObjectUtils.CreateFormattedObject(descWrapper.PropertyType, value, formattedValue);
-				}
+				value = FormattedObjectUtils.CreateFormattedObject(descWrapper.PropertyType, value, formattedValue);
 			}
 			else
 			{

@@ -4,9 +4,11 @@ using System.ComponentModel;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Base;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Timeline;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
@@ -71,6 +73,47 @@ namespace Com.Torsatra.ServiceManager.Tests
             public void OpenLink(IReadOnlyList<BLBase> objects, string linkKey)
             {
             }
+        }
+
+        private class Timeline : ITimelineDataConfig
+        {
+            public readonly Dictionary<BLBase, DateTime> Starts = new Dictionary<BLBase, DateTime>();
+
+            public string CategoryCaption => "Player";
+
+            public string PrevCaption => "<";
+
+            public string NextCaption => ">";
+
+            public IReadOnlyList<TimelineLabel> Labels => new TimelineLabel[0];
+
+            public string LinkName => null;
+
+            public void UpdateTimelineGroup(TimelineGroup timelineGroup, BLBase obj)
+            {
+            }
+
+            public void UpdateTimelineItem(TimelineItem timelineItem, BLBase obj) => timelineItem.Start = timelineItem.End = Starts[obj];
+        }
+
+        [Fact]
+        public void AReloadedTimelineStartsAtItsNewEarliestItem()
+        {
+            ReflectionManager.SetObjectsPropertiesExtractorFactory((IObjectsPropertiesExtractorFactory)Activator.CreateInstance(
+                typeof(MainManager).Assembly.GetType("Com.Torsatra.ServiceManager.ReportsBase.ObjectsPropertiesExtractorFactory")));
+            var server = new ServerConnect { ServerName = "Main", Url = "http://127.0.0.1:9001" };
+            var timeline = new Timeline();
+            var data = new TimelineReportData(timeline, typeof(Player), new[] { server }, new Navigation(), new Session());
+            var january = new Player(server);
+            var march = new Player(server);
+            timeline.Starts[january] = new DateTime(2024, 1, 1);
+            timeline.Starts[march] = new DateTime(2024, 3, 1);
+
+            data.AddObjects(new BLBase[] { january });
+            // The report is loaded again (TimelineReportViewModel.AddData) and January is gone.
+            data.AddObjects(new BLBase[] { march });
+
+            Assert.Equal(TimeZoneManager.Instance.GetLocal(new DateTime(2024, 3, 1)), data.StartDate);
         }
 
         [Fact]

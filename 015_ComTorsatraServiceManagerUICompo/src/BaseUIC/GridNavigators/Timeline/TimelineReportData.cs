@@ -64,6 +64,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Timeli
         /// Throws KeyNotFoundException if an item has no entry in objects.
         /// </summary>
         public void ApplyData() {
+            this.minStartDate = DateTime.MinValue;
             foreach(var timelineItem in this.timelineItems) {
                 this.UpdateTimelineItem(timelineItem, this.objects[timelineItem]);
             }
@@ -76,6 +77,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators.Timeli
         public void AddObjects(IReadOnlyList<BLBase> objects) {
             this.timelineItems.Clear();
             this.timelineCategories.Clear();
+            this.minStartDate = DateTime.MinValue;
 
             var idCategories = new List<object>();
             foreach(var obj in objects) {

@@ -140,7 +140,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.
 
             // When closing popup check if anything has changed.
             // When changed, then set the control's EditValue to display changes
-            if (Equals(control.EditValue, value.ToString()))
+            if (Equals(control.EditValue, GetDescription()))
             {
                 e.AcceptValue = false;
             }

@@ -14,6 +14,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.
 		{
 			control = new ImageEdit();
 			control.Properties.SizeMode = PictureSizeMode.Zoom;
+			control.Properties.PictureStoreMode = PictureStoreMode.ByteArray;
 			control.Properties.ShowMenu = !isReadonly;
 		}
 

@@ -487,7 +487,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl
                     if (isReadonlyObject)
                     {
                         var propertyDescriptor = GetPropertyDescriptor(key);
-                        if (propertyDescriptor.ValueFormatter != null)
+                        if (propertyDescriptor?.ValueFormatter != null)
                         {
                             controlsDictionary[key].Value = propertyDescriptor.GetValue(model.GetValue(descWrapper), ViewedObject);
                         }

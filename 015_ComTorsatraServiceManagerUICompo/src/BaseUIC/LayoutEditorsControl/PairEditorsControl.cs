@@ -72,8 +72,10 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl 
             this.fromEdit = fromEdit;
             this.toEdit = toEdit;
             this.isRange = isRange;
-            // The from item's caption shows the separator: ':' for a range, '+' for a sum.
-            formLayoutControlItem.Text = isRange ? ":" : "+";
+            // The to item's caption shows the separator between the editors: ':' for a range, '+' for a sum.
+            toLayoutControlItem.TextVisible = true;
+            toLayoutControlItem.Text = isRange ? ":" : "+";
+            formLayoutControlItem.Text = string.Empty;
         }
 
 
@@ -138,10 +140,10 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl 
 
         /// <summary> Sets the label in the layout language. </summary>
         public void SetLabel(string label) {
-            // The to item's caption is hidden by default; it shows left of the to editor once a
+            // The from item's caption is empty by default; it shows left of the from editor once a
             // label is set.
-            toLayoutControlItem.TextVisible = true;
-            toLayoutControlItem.Text = label;
+            formLayoutControlItem.TextVisible = true;
+            formLayoutControlItem.Text = label;
         }
 
         /// <summary> Occurs when control validates input or looses focus. </summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -46,6 +47,20 @@ namespace Com.Torsatra.ServiceManager.Tests
                 // A nullable number cleared by the user is null, not zero.
                 edit.MaskBox.Text = "";
                 Assert.Null(converter.Value);
+            }
+        }
+
+        [Fact]
+        public void LabelledMoneyEditorLeftEmptyGivesNoAmount()
+        {
+            // As GUIConvertersFactory makes it for a LabelledMoney filter field, e.g. "Actual spend is more than".
+            var type = typeof(NumericGUIConverter).Assembly.GetType(typeof(NumericGUIConverter).Namespace + ".LabelledMoneyGUIConverter");
+            var converter = (IGUIConverter)Activator.CreateInstance(type, new ValidityData("[0-9]*", 9));
+
+            using (Show(converter))
+            {
+                converter.Value = new LabelledMoney(null, "USD");
+                Assert.Null(((LabelledMoney)converter.Value).Money);
             }
         }
 

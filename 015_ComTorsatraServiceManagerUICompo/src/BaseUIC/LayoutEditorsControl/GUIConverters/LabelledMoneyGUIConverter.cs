@@ -21,9 +21,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.
 
 		public override LabelledMoney Value
 		{
-			// Reading the value keeps only the amount and drops the label. A null amount becomes
-			// zero through Convert.ToDecimal.
-			get => new LabelledMoney(Convert.ToDecimal(converter.Value));
+			// Reading the value keeps only the amount and drops the label. A null amount stays null.
+			get => new LabelledMoney(converter.Value == null ? (decimal?)null : Convert.ToDecimal(converter.Value));
 			set
 			{
 				// The setter dereferences value, so it must not be null.

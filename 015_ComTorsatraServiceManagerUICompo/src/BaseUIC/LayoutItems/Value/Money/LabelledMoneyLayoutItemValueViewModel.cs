@@ -36,7 +36,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutItems.Value.Mon
 		public override LabelledMoney GetValue()
 		{
 			// The label is not carried into the result; only the amount is.
-			return new LabelledMoney((decimal?)Convert.ToDecimal(NumericLayoutItemValueViewModel.Value));
+			var amount = NumericLayoutItemValueViewModel.Value;
+			return new LabelledMoney(amount == null ? (decimal?)null : Convert.ToDecimal(amount));
 		}
 
 		public override void SetValue(LabelledMoney value)

@@ -421,7 +421,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.TaskJournal
             if (e.Button == System.Windows.Forms.MouseButtons.Right && tasksList.State == TreeListState.Regular)
             {
                 var treeListHitInfo = tasksList.CalcHitInfo(new Point(e.X, e.Y));
-                if (treeListHitInfo.HitInfoType == HitInfoType.Cell || treeListHitInfo.HitInfoType == HitInfoType.EmptyRow)
+                if ((treeListHitInfo.HitInfoType == HitInfoType.Cell || treeListHitInfo.HitInfoType == HitInfoType.EmptyRow) && treeListHitInfo.Node != null)
                 {
                     var node = treeListHitInfo.Node;
                     tasksList.Selection.Clear();

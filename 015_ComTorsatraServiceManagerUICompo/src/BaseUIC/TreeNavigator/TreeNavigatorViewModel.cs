@@ -130,6 +130,10 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.TreeNavigator
                 {
                     RemoveChildNodes(childrenNode);
                 }
+                else
+                {
+                    childrenNode.ClearToolsInGrid();
+                }
             }
             node.Nodes.Clear();
             node.ClearToolsInGrid();

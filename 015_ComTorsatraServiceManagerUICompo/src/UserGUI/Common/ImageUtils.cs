@@ -64,9 +64,10 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Common
         /// <returns>Izmenjena slika prema prosledjenim dimenzijama</returns>
         private static Image ScaleImage(Image image, int width, int height)
         {
-            // Keeps the source pixel format. Graphics.FromImage throws for indexed formats, such
-            // as palette images.
-            var bitmap = new Bitmap(width, height, image.PixelFormat);
+            // Keeps the source pixel format, except indexed formats, such as palette images, which
+            // become 32bpp ARGB because Graphics.FromImage throws for them.
+            var bitmap = new Bitmap(width, height,
+                (image.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : image.PixelFormat);
             bitmap.SetResolution(image.HorizontalResolution, image.VerticalResolution);
             // Copies metadata such as EXIF properties to the scaled bitmap.
             foreach (var prop in image.PropertyItems)
@@ -218,9 +219,9 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Common
 
             if (saveFile.ShowDialog() == DialogResult.OK)
             {
-                // The imageFormat argument only picks the dialog filter. Save(string) writes the
-                // image's own format, or PNG when no encoder matches it.
-                image.Save(saveFile.FileName);
+                // The imageFormat argument picks the dialog filter and the written format, or PNG
+                // when no encoder matches it.
+                image.Save(saveFile.FileName, imageFormat);
             }
         }
     }

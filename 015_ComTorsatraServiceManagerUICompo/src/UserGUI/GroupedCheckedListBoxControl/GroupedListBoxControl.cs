@@ -54,7 +54,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.GroupedCheckedListBox
                 {
                     // GetValue is called on each item and Equals is called on its result, so an
                     // item whose value is null would throw here. If nothing matches, the focus is
-                    // left unchanged.
+                    // cleared.
                     if (GetValue(childNode).Equals(value))
                     {
                         TreeList.FocusedNode = childNode;
@@ -62,6 +62,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.GroupedCheckedListBox
                     }
                 }
             }
+            ClearFocusedValue();
         }
 
         /// <summary>  

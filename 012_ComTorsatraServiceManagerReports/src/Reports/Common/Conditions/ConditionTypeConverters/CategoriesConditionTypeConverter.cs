@@ -121,12 +121,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Conditions.Conditio
             }
             
             listControl.SetPopupContainerEdit(edit);
-            // The current value is focused only when one exists; a null edit value leaves the
-            // list's focus as it is.
-            if (edit.EditValue != null)
-            {
-                listControl.SetFocusedValue(edit.EditValue);
-            }
+            // The current value is focused; a null edit value clears the list's focus.
+            listControl.SetFocusedValue(edit.EditValue);
         }
         
         private static void edit_CloseUp(object sender, CloseUpEventArgs e)

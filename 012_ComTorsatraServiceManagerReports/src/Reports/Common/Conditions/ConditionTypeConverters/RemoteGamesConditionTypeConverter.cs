@@ -115,11 +115,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Conditions.Conditio
 			list.SetPopupContainerEdit(edit);
 
 			string game = edit.EditValue as string;
-			if (game == null)
-			{
-				return;
-			}
-			list.SetFocusedValue(new Game(game));
+			list.SetFocusedValue(game == null ? null : new Game(game));
 		}
 
 		private void edit_CloseUp(object sender, CloseUpEventArgs e)

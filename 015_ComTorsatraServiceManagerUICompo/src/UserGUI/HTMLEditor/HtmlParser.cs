@@ -283,7 +283,9 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.HTMLEditor
                     continue;
                 }
                 var parentNode = node.ParentNode;
-                if (childNodes != null)
+                // Raw-text elements such as script, style and textarea are dropped with their
+                // content, since that content would otherwise be emitted as live markup.
+                if (childNodes != null && !HtmlNode.IsCDataElement(node.Name))
                 {
                     foreach (var childNode in childNodes)
                     {

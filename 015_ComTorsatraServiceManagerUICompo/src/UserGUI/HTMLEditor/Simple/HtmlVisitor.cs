@@ -158,7 +158,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.HTMLEditor.Simple
 
         private HtmlTextNode CreateTextNode(string text)
         {
-            return htmlDocument.CreateTextNode(text);
+            return htmlDocument.CreateTextNode(HtmlDocument.HtmlEncode(text));
         }
 
         private HtmlNode CreateNode(string tag)

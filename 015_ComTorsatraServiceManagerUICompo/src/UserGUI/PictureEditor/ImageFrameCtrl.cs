@@ -32,8 +32,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.PictureEditor
             int width = Width - BORDER_SIZE;
             int shiftX = BORDER_SHIFT;
             int shiftY = BORDER_SHIFT;
-            // Landscape fills the width. Square and portrait fill the height.
-            if (bmp.Width > bmp.Height)
+            // A bitmap proportionally wider than the control fills the width; otherwise it fills the height.
+            if ((long)bmp.Width * height > (long)bmp.Height * width)
             {
                 imageSelector.Width = width;
                 imageSelector.Height = bmp.Height * width / bmp.Width;

@@ -323,12 +323,17 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.PictureEditor
             set
             {
                 storedImage = value;
+                if (storedImage == null)
+                {
+                    base.Image = null;
+                    return;
+                }
                 Bitmap bmp = new Bitmap(Width, Height);
                 Graphics gr = Graphics.FromImage(bmp);
                 gr.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 // Code for counting area witch gonna be shown
                 gr.DrawImage(storedImage, new Rectangle(0, 0, Width, Height));
-                // A null value throws from DrawImage after storedImage has already been replaced.
+                // A null value clears the displayed image before anything is drawn.
                 gr.Dispose();
                 // end
                 base.Image = bmp;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters;
+using Com.Torsatra.ServiceManager.UIComponents.UserGUI.RangeControls;
 using DevExpress.XtraEditors;
 using Xunit;
 
@@ -61,6 +62,22 @@ namespace Com.Torsatra.ServiceManager.Tests
             {
                 converter.Value = new LabelledMoney(null, "USD");
                 Assert.Null(((LabelledMoney)converter.Value).Money);
+            }
+        }
+
+        [Fact]
+        public void ARangeBoundClearedByTheUserReadsAsNoBound()
+        {
+            var range = new NumericRangeControl();
+            using (var form = new Form())
+            {
+                form.Controls.Add(range);
+                form.Show();
+                range.From = 5;
+                range.ToTextEdit.MaskBox.Text = "";
+
+                Assert.Null(range.To);
+                Assert.Equal(5m, range.From);
             }
         }
 

@@ -55,7 +55,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.RangeControls
 
         private decimal? GetValue(TextEdit edit)
         {
-            if (edit.EditValue == null)
+            if (edit.EditValue == null || edit.EditValue is DBNull || (edit.EditValue is string text && text.Length == 0))
             {
                 return null;
             }

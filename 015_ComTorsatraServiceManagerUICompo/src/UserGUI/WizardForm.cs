@@ -56,7 +56,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI
             int count = Pages.Count;
             if (0 <= index && index < count)
             {
-                groupControl.Text = subject + Pages[index];
+                groupControl.Text = subject + Pages[index].Text;
                 for (int i = 0; i < count; i++)
                 {
                     Pages[i].Visible = (index == i);

@@ -11,6 +11,11 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF.Converters
     {
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
+            if (!(values[0] is int) || !(values[1] is int) || !(values[2] is int))
+            {
+                return string.Empty;
+            }
+
             int days = (int)values[0];
             int hours = (int)values[1];
             int minutes = (int)values[2];

@@ -11,8 +11,11 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF.Converters
     {
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            // The four values are unboxed directly, so each must be exactly an int or a bool;
-            // UnsetValue or null throws.
+            if (!(values[0] is int) || !(values[1] is int) || !(values[2] is int) || !(values[3] is bool))
+            {
+                return string.Empty;
+            }
+
             int days = (int)values[0];
             int hours = (int)values[1];
             int minutes = (int)values[2];

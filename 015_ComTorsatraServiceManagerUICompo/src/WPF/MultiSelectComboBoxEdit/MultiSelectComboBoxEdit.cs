@@ -50,8 +50,8 @@ public class MultiSelectComboBoxEdit : ComboBoxEdit
 
     private IReadOnlyList<object> GetAllItems()
     {
-        var items = (IEnumerable<object>)ItemsSource;
-        return items?.ToArray();
+        var items = (IEnumerable)ItemsSource;
+        return items?.Cast<object>().ToArray();
     }
 
     private bool GetSelectedAll(IReadOnlyList<object> allItems)

@@ -1,7 +1,11 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Reflection;
+using System.Windows.Input;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.Bounty;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
 
@@ -19,6 +23,28 @@ namespace Com.Torsatra.ServiceManager.Tests
                 BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { loaded, null }, null);
 
             Assert.Equal(25, jackpot.CreateTransport().percent);
+        }
+
+        [Fact]
+        public void DeletingBountyPrizesPickedBottomUpSelectsTheRowAboveThem()
+        {
+            var type = typeof(BizObjectFactoryInitializer).Assembly.GetType(
+                "Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.Bounty.View.PrizesViewModel", true);
+            var prizes = Activator.CreateInstance(type, true);
+            type.GetProperty("Prizes").SetValue(prizes, new List<BountyJackpotPrize>
+                { new BountyJackpotPrize(10, 40), new BountyJackpotPrize(20, 30), new BountyJackpotPrize(30, 20), new BountyJackpotPrize(40, 10) });
+            var items = (IList)type.GetProperty("Items").GetValue(prizes);
+            var selected = (IList)type.GetProperty("SelectedItems").GetValue(prizes);
+            var first = items[0];
+
+            // The user clicks the third row, then ctrl-clicks the second.
+            selected.Clear();
+            selected.Add(items[2]);
+            selected.Add(items[1]);
+            ((ICommand)type.GetProperty("DeleteSelectedItemsCommand").GetValue(prizes)).Execute(null);
+
+            Assert.Equal(2, items.Count);
+            Assert.Equal(new[] { first }, selected);
         }
     }
 }

@@ -140,19 +140,20 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
 
         /// <summary>
         /// Prefers the item before the first selected one, else the item after the last. Returns
-        /// null when the selection touches both ends. First and last follow selection order, not
-        /// list order. A non-empty selection is required, which EnableDeleteSelectedItems checks
+        /// null when the selection touches both ends. First and last follow list order, not
+        /// selection order. A non-empty selection is required, which EnableDeleteSelectedItems checks
         /// for the command.
         /// </summary>
         private T GetSelectedItemAfterDelete(IReadOnlyList<T> selectedItems)
         {
-            var firstSelectedItem = selectedItems.First();
+            var orderedSelectedItems = selectedItems.OrderBy(item => Items.IndexOf(item)).ToList();
+            var firstSelectedItem = orderedSelectedItems.First();
             if (!Items.IsFirst(firstSelectedItem))
             {
                 return Items.PrevItem(firstSelectedItem);
             }
 
-            var lastSelectedItem = selectedItems.Last();
+            var lastSelectedItem = orderedSelectedItems.Last();
             if (!Items.IsLast(lastSelectedItem))
             {
                 return Items.NextItem(lastSelectedItem);

@@ -19,12 +19,12 @@ public class RichTextBoxProperties : DependencyObject
     public static readonly DependencyProperty HtmlProperty = DependencyProperty.RegisterAttached(
         "Html", typeof(string), typeof(RichTextBoxProperties), new UIPropertyMetadata(null, OnHtmlChanged));
 
-    public static string GetDocument(DependencyObject dependencyObject)
+    public static FlowDocument GetDocument(DependencyObject dependencyObject)
     {
-        return (string)dependencyObject.GetValue(DocumentProperty);
+        return (FlowDocument)dependencyObject.GetValue(DocumentProperty);
     }
 
-    public static void SetDocument(DependencyObject dependencyObject, string value)
+    public static void SetDocument(DependencyObject dependencyObject, FlowDocument value)
     {
         dependencyObject.SetValue(DocumentProperty, value);
     }

@@ -67,7 +67,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF.ToolbarGrid
         /// </summary>
         private void OnExportCommandCanExecute(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = exportToXlsCommand.CanExecute();
+            e.CanExecute = exportToXlsCommand != null && exportToXlsCommand.CanExecute();
         }
     }
 }

@@ -333,7 +333,6 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.PictureEditor
                 gr.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 // Code for counting area witch gonna be shown
                 gr.DrawImage(storedImage, new Rectangle(0, 0, Width, Height));
-                // A null value clears the displayed image before anything is drawn.
                 gr.Dispose();
                 // end
                 base.Image = bmp;

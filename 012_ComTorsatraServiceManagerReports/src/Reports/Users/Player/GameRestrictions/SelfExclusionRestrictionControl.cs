@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.Utils;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestrictions
 {
@@ -73,9 +74,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestricti
         {
             get
             {
-                // EditValue may be null, empty, a string or a number.
-                var value = selfExclusionPeriodTextEdit.EditValue;
-                return value == null || value is DBNull || string.IsNullOrWhiteSpace(value.ToString()) ? (int?)null : Convert.ToInt32(Convert.ToDecimal(value));
+                return (int?)NumericUtils.ConvertToDecimal(selfExclusionPeriodTextEdit.EditValue);
             }
             set
             {

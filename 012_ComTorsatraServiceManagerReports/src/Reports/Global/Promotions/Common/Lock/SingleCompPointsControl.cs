@@ -1,9 +1,9 @@
-using System;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.ValidationRules;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
+using Com.Torsatra.ServiceManager.Utils;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.Lock {
     partial class SingleCompPointsControl : LockControl {
@@ -21,11 +21,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.L
         /// The editor holds an int?, so a fractional rate is truncated (12.7 becomes 12).
         /// </summary>
         decimal? CompPoints {
-            get {
-                // EditValue may be null, empty, a string or a number.
-                var value = compPointsTextEdit.EditValue;
-                return value == null || value is DBNull || string.IsNullOrWhiteSpace(value.ToString()) ? (int?)null : Convert.ToInt32(Convert.ToDecimal(value));
-            }
+            get => (int?)NumericUtils.ConvertToDecimal(compPointsTextEdit.EditValue);
             set => compPointsTextEdit.EditValue = (int?)value;
         }
 

@@ -10,6 +10,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Constants;
+using Com.Torsatra.ServiceManager.Utils;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.Ticket
 {
@@ -430,13 +431,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.T
 		{
 			// EditValue may be null, empty, a string or a number. The integer mask set in the
 			// constructor governs what can be typed.
-			get
-			{
-				var value = expirationPeriodTextEdit.EditValue;
-				if(value == null || value is DBNull || string.IsNullOrWhiteSpace(value.ToString()))
-					return null;
-				return Convert.ToInt32(Convert.ToDecimal(value));
-			}
+			get { return (int?)NumericUtils.ConvertToDecimal(expirationPeriodTextEdit.EditValue); }
 			set { expirationPeriodTextEdit.EditValue = value; }
 		}
 

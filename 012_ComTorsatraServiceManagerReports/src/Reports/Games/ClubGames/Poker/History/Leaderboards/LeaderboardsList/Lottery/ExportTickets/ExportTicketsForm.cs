@@ -11,6 +11,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
+using Com.Torsatra.ServiceManager.Utils;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Leaderboards.LeaderboardsList.Lottery.ExportTickets
 {
@@ -80,11 +81,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         /// <summary>
         /// EditValue may be null, empty, a string or a number; a blank value gives null.
         /// </summary>
-        private int? TicketNumbersFrom => ToInt(ticketNumbersFromTextEdit.EditValue);
-        private int? TicketNumbersTo => ToInt(ticketNumbersToTextEdit.EditValue);
-
-        private static int? ToInt(object value) =>
-            value == null || value is DBNull || string.IsNullOrWhiteSpace(value.ToString()) ? (int?)null : Convert.ToInt32(Convert.ToDecimal(value));
+        private int? TicketNumbersFrom => (int?)NumericUtils.ConvertToDecimal(ticketNumbersFromTextEdit.EditValue);
+        private int? TicketNumbersTo => (int?)NumericUtils.ConvertToDecimal(ticketNumbersToTextEdit.EditValue);
 
         private bool TicketsIssuedDateChecked => ticketsIssuedDateCheckEdit.Checked;
 

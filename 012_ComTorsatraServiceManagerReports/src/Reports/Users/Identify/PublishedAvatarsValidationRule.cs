@@ -31,21 +31,21 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Identify
     {
       if (!control.Enabled)
         return true;
-      List<AvatarsPackItem> list1 = ((IEnumerable<BLBaseGUID>) CheckedComboHelper.GetCheckedKeys<BLBaseGUID>((CheckedComboBoxEdit) control)).Select<BLBaseGUID, AvatarsPackItem>((Func<BLBaseGUID, AvatarsPackItem>) (id => this.packs[id])).ToList<AvatarsPackItem>();
+      List<AvatarsPackItem> checkedPacks = CheckedComboHelper.GetCheckedKeys<BLBaseGUID>((CheckedComboBoxEdit) control).Select(id => this.packs[id]).ToList();
       // Packs whose status is the enum's zero value or Archived are reported by name. Deleted
       // packs are reported by id.
-      List<string> list2 = list1.Where<AvatarsPackItem>((Func<AvatarsPackItem, bool>) (pack => pack.Status == 0 || pack.Status == AvatarsPackStatus.Archived)).Select<AvatarsPackItem, string>((Func<AvatarsPackItem, string>) (pack => pack.Name)).ToList<string>();
-      List<string> source = new List<string>();
-      if (list2.Any<string>())
-        source.Add($"{string.Join(", ", (IEnumerable<string>) list2)} are not published");
-      List<BLBaseGUID> list3 = list1.Where<AvatarsPackItem>((Func<AvatarsPackItem, bool>) (pack => pack.Status == AvatarsPackStatus.Deleted)).Select<AvatarsPackItem, BLBaseGUID>((Func<AvatarsPackItem, BLBaseGUID>) (pack => pack.Id)).ToList<BLBaseGUID>();
-      if (list3.Any<BLBaseGUID>())
-        source.Add($"{string.Join<BLBaseGUID>(", ", (IEnumerable<BLBaseGUID>) list3)} are deleted");
-      if (!source.Any<string>())
+      List<string> unpublishedNames = checkedPacks.Where(pack => pack.Status == AvatarsPackStatus.Unpublished || pack.Status == AvatarsPackStatus.Archived).Select(pack => pack.Name).ToList();
+      List<string> errors = new List<string>();
+      if (unpublishedNames.Any())
+        errors.Add($"{string.Join(", ", unpublishedNames)} are not published");
+      List<BLBaseGUID> deletedIds = checkedPacks.Where(pack => pack.Status == AvatarsPackStatus.Deleted).Select(pack => pack.Id).ToList();
+      if (deletedIds.Any())
+        errors.Add($"{string.Join(", ", deletedIds)} are deleted");
+      if (!errors.Any())
         return true;
       // Each message goes on its own line. For example, archived packs A and B plus one deleted
       // pack give "A, B are not published", then "<id> are deleted".
-      this.ErrorText = string.Join("\r\n", (IEnumerable<string>) source);
+      this.ErrorText = string.Join("\r\n", errors);
       return false;
     }
   }

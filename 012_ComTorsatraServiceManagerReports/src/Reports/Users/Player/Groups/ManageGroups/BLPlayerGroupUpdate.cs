@@ -59,7 +59,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
       get
       {
         // Callers get a read-only view; changes go only through the Set and Clear methods.
-        return (IReadOnlyList<BLPlayerGroupTriggerAction>) this.actionsOnExclude.AsReadOnly();
+        return this.actionsOnExclude.AsReadOnly();
       }
     }
 
@@ -67,7 +67,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
     {
       get
       {
-        return (IReadOnlyList<BLPlayerGroupTriggerAction>) this.actionsOnInclude.AsReadOnly();
+        return this.actionsOnInclude.AsReadOnly();
       }
     }
 
@@ -102,7 +102,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
       if (newActions == null)
         throw new ArgumentNullException(nameof (newActions));
       actions.Clear();
-      actions.AddRange((IEnumerable<BLPlayerGroupTriggerAction>) newActions);
+      actions.AddRange(newActions);
     }
 
     /// <summary>
@@ -113,17 +113,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
     {
       List<BLBaseBonusSetting> bonusSettings = new List<BLBaseBonusSetting>();
       foreach (BLGiveBonusPlayerGroupTriggerAction groupTriggerAction in this.actionsOnInclude.OfType<BLGiveBonusPlayerGroupTriggerAction>())
-        bonusSettings.Add((BLBaseBonusSetting) groupTriggerAction.BonusesSetting);
+        bonusSettings.Add(groupTriggerAction.BonusesSetting);
       foreach (BLGiveBonusPlayerGroupTriggerAction groupTriggerAction in this.actionsOnExclude.OfType<BLGiveBonusPlayerGroupTriggerAction>())
-        bonusSettings.Add((BLBaseBonusSetting) groupTriggerAction.BonusesSetting);
-      return (IReadOnlyList<BLBaseBonusSetting>) bonusSettings;
+        bonusSettings.Add(groupTriggerAction.BonusesSetting);
+      return bonusSettings;
     }
 
     private static List<BLPlayerGroupTriggerAction> CreateActions(
       TPlayerGroupTriggerAction[] tActions,
       IServer server)
     {
-      return ((IEnumerable<TPlayerGroupTriggerAction>) tActions)?.Select<TPlayerGroupTriggerAction, BLPlayerGroupTriggerAction>((Func<TPlayerGroupTriggerAction, BLPlayerGroupTriggerAction>) (tPlayerGroupTriggerAction => BLPlayerGroupUpdate.CreatePlayerGroupTriggerAction(tPlayerGroupTriggerAction, server))).ToList<BLPlayerGroupTriggerAction>() ?? new List<BLPlayerGroupTriggerAction>();
+      return tActions?.Select(tPlayerGroupTriggerAction => BLPlayerGroupUpdate.CreatePlayerGroupTriggerAction(tPlayerGroupTriggerAction, server)).ToList() ?? new List<BLPlayerGroupTriggerAction>();
     }
 
     /// <summary>
@@ -137,19 +137,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
       switch (tPlayerGroupTriggerAction)
       {
         case TSetStatusPlayerGroupTriggerAction includeActionTransport:
-          return (BLPlayerGroupTriggerAction) new BLSetStatusPlayerGroupTriggerAction(includeActionTransport);
+          return new BLSetStatusPlayerGroupTriggerAction(includeActionTransport);
         case TNotificationPlayerGroupTriggerAction includeActionTransport:
-          return (BLPlayerGroupTriggerAction) new BLNotificationPlayerGroupTriggerAction(includeActionTransport);
+          return new BLNotificationPlayerGroupTriggerAction(includeActionTransport);
         case TGiveBonusPlayerGroupTriggerAction includeActionTransport:
-          return (BLPlayerGroupTriggerAction) new BLGiveBonusPlayerGroupTriggerAction(includeActionTransport, server);
+          return new BLGiveBonusPlayerGroupTriggerAction(includeActionTransport, server);
         case TIncludeToGroupPlayerGroupTriggerAction includeActionTransport:
-          return (BLPlayerGroupTriggerAction) new BLIncludeToGroupPlayerGroupTriggerAction(includeActionTransport, server);
+          return new BLIncludeToGroupPlayerGroupTriggerAction(includeActionTransport, server);
         case TExcludeFromGroupPlayerGroupTriggerAction includeActionTransport:
-          return (BLPlayerGroupTriggerAction) new BLExcludeFromGroupPlayerGroupTriggerAction(includeActionTransport, server);
+          return new BLExcludeFromGroupPlayerGroupTriggerAction(includeActionTransport, server);
         case TResetCurrentCpCountersTriggerAction includeActionTransport:
-          return (BLPlayerGroupTriggerAction) new BLResetCpCountersPlayerGroupTriggerAction(includeActionTransport);
+          return new BLResetCpCountersPlayerGroupTriggerAction(includeActionTransport);
         default:
-          throw new TorsatraException(string.Format("Unsupported type: {0}", (object) tPlayerGroupTriggerAction));
+          throw new TorsatraException(string.Format("Unsupported type: {0}", tPlayerGroupTriggerAction));
       }
     }
 
@@ -161,8 +161,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
       return new BLPlayerGroupUpdate(this.Name)
       {
         Guid = new BLBaseGUID(this.Guid),
-        actionsOnInclude = Enumerable.ToList<BLPlayerGroupTriggerAction>(Enumerable.Select<BLPlayerGroupTriggerAction, BLPlayerGroupTriggerAction>((IEnumerable<BLPlayerGroupTriggerAction>) this.actionsOnInclude, (Func<BLPlayerGroupTriggerAction, BLPlayerGroupTriggerAction>) (playerGroupTriggerAction => playerGroupTriggerAction.Clone()))),
-        actionsOnExclude = Enumerable.ToList<BLPlayerGroupTriggerAction>(Enumerable.Select<BLPlayerGroupTriggerAction, BLPlayerGroupTriggerAction>((IEnumerable<BLPlayerGroupTriggerAction>) this.actionsOnExclude, (Func<BLPlayerGroupTriggerAction, BLPlayerGroupTriggerAction>) (playerGroupTriggerAction => playerGroupTriggerAction.Clone()))),
+        actionsOnInclude = this.actionsOnInclude.Select(playerGroupTriggerAction => playerGroupTriggerAction.Clone()).ToList(),
+        actionsOnExclude = this.actionsOnExclude.Select(playerGroupTriggerAction => playerGroupTriggerAction.Clone()).ToList(),
         AutoInclusionConditions = this.AutoInclusionConditions,
         AutoExclusionConditions = this.AutoExclusionConditions
       };
@@ -176,12 +176,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
     {
       if (obj == null)
         return false;
-      if (object.ReferenceEquals((object) this, obj))
+      if (object.ReferenceEquals(this, obj))
         return true;
       if (obj.GetType() != this.GetType())
         return false;
       BLPlayerGroupUpdate blPlayerGroupUpdate = (BLPlayerGroupUpdate) obj;
-      return object.Equals((object) blPlayerGroupUpdate.Guid, (object) this.Guid) && blPlayerGroupUpdate.Name == this.Name && this.CheckAutoInclusionExclusionConditions(blPlayerGroupUpdate) && CollectionUtils.AreIdentical<BLPlayerGroupTriggerAction>((IReadOnlyCollection<BLPlayerGroupTriggerAction>) blPlayerGroupUpdate.actionsOnInclude, (IReadOnlyCollection<BLPlayerGroupTriggerAction>) this.actionsOnInclude) && CollectionUtils.AreIdentical<BLPlayerGroupTriggerAction>((IReadOnlyCollection<BLPlayerGroupTriggerAction>) blPlayerGroupUpdate.actionsOnExclude, (IReadOnlyCollection<BLPlayerGroupTriggerAction>) this.actionsOnExclude);
+      return object.Equals(blPlayerGroupUpdate.Guid, this.Guid) && blPlayerGroupUpdate.Name == this.Name && this.CheckAutoInclusionExclusionConditions(blPlayerGroupUpdate) && CollectionUtils.AreIdentical<BLPlayerGroupTriggerAction>((IReadOnlyCollection<BLPlayerGroupTriggerAction>) blPlayerGroupUpdate.actionsOnInclude, (IReadOnlyCollection<BLPlayerGroupTriggerAction>) this.actionsOnInclude) && CollectionUtils.AreIdentical<BLPlayerGroupTriggerAction>((IReadOnlyCollection<BLPlayerGroupTriggerAction>) blPlayerGroupUpdate.actionsOnExclude, (IReadOnlyCollection<BLPlayerGroupTriggerAction>) this.actionsOnExclude);
     }
 
     public bool CheckAutoInclusionExclusionConditions(BLPlayerGroupUpdate playerGroup)
@@ -212,8 +212,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
         name = this.Name,
         autoexclusionConditions = this.AutoExclusionConditions,
         autoinclusionConditions = this.AutoInclusionConditions,
-        actionsOnInclude = Enumerable.ToArray<TPlayerGroupTriggerAction>(Enumerable.Select<BLPlayerGroupTriggerAction, TPlayerGroupTriggerAction>((IEnumerable<BLPlayerGroupTriggerAction>) this.actionsOnInclude, (Func<BLPlayerGroupTriggerAction, TPlayerGroupTriggerAction>) (action => action.CreateTransport()))),
-        actionsOnExclude = Enumerable.ToArray<TPlayerGroupTriggerAction>(Enumerable.Select<BLPlayerGroupTriggerAction, TPlayerGroupTriggerAction>((IEnumerable<BLPlayerGroupTriggerAction>) this.actionsOnExclude, (Func<BLPlayerGroupTriggerAction, TPlayerGroupTriggerAction>) (action => action.CreateTransport())))
+        actionsOnInclude = this.actionsOnInclude.Select(action => action.CreateTransport()).ToArray(),
+        actionsOnExclude = this.actionsOnExclude.Select(action => action.CreateTransport()).ToArray()
       };
     }
   }

@@ -36,7 +36,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
     }
 
     public BLPlayerGroupUpdate(TPlayerGroup transport, IServer server)
-      : base((TIdentifiableTransportObject) transport)
+      : base(transport)
     {
       this.Name = transport.name;
       // Conditions are stored in ConditionsUtils.Format form so that Equals compares formatted

@@ -26,10 +26,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
       bool recheckPlayerGroups)
     {
       this.recheckPlayerGroups = recheckPlayerGroups;
-      this.deletedGroupIds = (ICollection<BLBaseGUID>) new List<BLBaseGUID>();
-      this.newAndChangedGroups = (ICollection<BLPlayerGroupUpdate>) new List<BLPlayerGroupUpdate>();
-      IDictionary<BLBaseGUID, BLPlayerGroupUpdate> dictionary = (IDictionary<BLBaseGUID, BLPlayerGroupUpdate>) new Dictionary<BLBaseGUID, BLPlayerGroupUpdate>();
-      foreach (BLPlayerGroupUpdate playerGroup in (IEnumerable<BLPlayerGroupUpdate>) playerGroups)
+      this.deletedGroupIds = new List<BLBaseGUID>();
+      this.newAndChangedGroups = new List<BLPlayerGroupUpdate>();
+      IDictionary<BLBaseGUID, BLPlayerGroupUpdate> matchedGroups = new Dictionary<BLBaseGUID, BLPlayerGroupUpdate>();
+      foreach (BLPlayerGroupUpdate playerGroup in playerGroups)
       {
         // A group without a Guid takes the Guid of the stored group with the same name, as long as
         // no edited group already uses that Guid. This makes a removed group that is re-added
@@ -37,8 +37,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
         // throws if two stored groups share that name.
         if (playerGroup.Guid == null)
         {
-          BLPlayerGroupUpdate groupUpdate = initialPlayerGroups.Values.SingleOrDefault<BLPlayerGroupUpdate>((System.Func<BLPlayerGroupUpdate, bool>) (initialPlayerGroup => initialPlayerGroup.Name == playerGroup.Name));
-          if (groupUpdate != null && !playerGroups.Select<BLPlayerGroupUpdate, BLBaseGUID>((System.Func<BLPlayerGroupUpdate, BLBaseGUID>) (group => group.Guid)).Contains<BLBaseGUID>(groupUpdate.Guid))
+          BLPlayerGroupUpdate groupUpdate = initialPlayerGroups.Values.SingleOrDefault(initialPlayerGroup => initialPlayerGroup.Name == playerGroup.Name);
+          if (groupUpdate != null && !playerGroups.Select(group => group.Guid).Contains(groupUpdate.Guid))
             playerGroup.Guid = groupUpdate.Guid;
         }
         // A group counts as matched only when its Guid exists among the stored groups; a Guid that
@@ -46,10 +46,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
         if (playerGroup.Guid != null && initialPlayerGroups.ContainsKey(playerGroup.Guid))
         {
           // Dictionary.Add throws if two edited groups share a Guid.
-          dictionary.Add(playerGroup.Guid, playerGroup);
+          matchedGroups.Add(playerGroup.Guid, playerGroup);
           BLPlayerGroupUpdate initialPlayerGroup = initialPlayerGroups[playerGroup.Guid];
           // Unchanged matched groups are left out of the request.
-          if (!playerGroup.Equals((object) initialPlayerGroup))
+          if (!playerGroup.Equals(initialPlayerGroup))
             this.newAndChangedGroups.Add(playerGroup);
         }
         else
@@ -57,9 +57,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
       }
       // Stored groups that no edited group matched are reported as deleted. For example, stored
       // A,B,C and edited A,C,D give deleted {B}.
-      foreach (BLBaseGUID key in (IEnumerable<BLBaseGUID>) initialPlayerGroups.Keys)
+      foreach (BLBaseGUID key in initialPlayerGroups.Keys)
       {
-        if (!dictionary.ContainsKey(key))
+        if (!matchedGroups.ContainsKey(key))
           this.deletedGroupIds.Add(key);
       }
     }

@@ -41,7 +41,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
     {
       this.bean = bean;
       this.enableEmailConfirmation = enableEmailConfirmation;
-      this.gridView.CellValueChanged += (CellValueChangedEventHandler) ((_, _) => bean.FieldStatusChanged?.Invoke());
+      this.gridView.CellValueChanged += (_, _) => bean.FieldStatusChanged?.Invoke();
       BLBaseGUID required = bean.RegistrationFieldStatus.Required;
       IDictionary<BLBaseGUID, string> registrationStatusDictionary = bean.RegistrationStatusDictionary;
       if (registrationStatusDictionary.ContainsKey(required))
@@ -55,7 +55,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
 
     public void LoadData()
     {
-      this.registrationFieldsGrid.DataSource = (object) this.bean.RegistrationSettingsFields;
+      this.registrationFieldsGrid.DataSource = this.bean.RegistrationSettingsFields;
     }
 
     /// <summary>
@@ -66,8 +66,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
       RegistrationSettingsFieldBean registrationSettingsFieldBean)
     {
       ICollection<BLBaseGUID> registrationStatusesRange = registrationSettingsFieldBean.RegistrationStatusesRange;
-      IDictionary<BLBaseGUID, string> registrationStatusItems = (IDictionary<BLBaseGUID, string>) new Dictionary<BLBaseGUID, string>(registrationStatusesRange.Count);
-      foreach (BLBaseGUID key in (IEnumerable<BLBaseGUID>) registrationStatusesRange)
+      IDictionary<BLBaseGUID, string> registrationStatusItems = new Dictionary<BLBaseGUID, string>(registrationStatusesRange.Count);
+      foreach (BLBaseGUID key in registrationStatusesRange)
         registrationStatusItems.Add(key, this.bean.RegistrationStatusDictionary[key]);
       return registrationStatusItems;
     }
@@ -79,9 +79,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
     private IDictionary<BLBaseGUID, string> CreateEmailRegistrationStatusItems(
       RegistrationSettingsFieldBean registrationSettingsFieldBean)
     {
-      ICollection<BLBaseGUID> confirmation = registrationSettingsFieldBean.RegistrationStatusesRangeForEmailConfirmation;
-      IDictionary<BLBaseGUID, string> registrationStatusItems = (IDictionary<BLBaseGUID, string>) new Dictionary<BLBaseGUID, string>(confirmation.Count);
-      foreach (BLBaseGUID key in (IEnumerable<BLBaseGUID>) confirmation)
+      ICollection<BLBaseGUID> registrationStatusesRange = registrationSettingsFieldBean.RegistrationStatusesRangeForEmailConfirmation;
+      IDictionary<BLBaseGUID, string> registrationStatusItems = new Dictionary<BLBaseGUID, string>(registrationStatusesRange.Count);
+      foreach (BLBaseGUID key in registrationStatusesRange)
         registrationStatusItems.Add(key, this.bean.RegistrationStatusDictionary[key]);
       return registrationStatusItems;
     }
@@ -92,12 +92,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
       ComboDictionaryItem<BLBaseGUID> registrationStatus = registrationSettingsFieldBean.RegistrationStatus;
       IDictionary<BLBaseGUID, string> profileStatusDictionary = this.bean.ProfileStatusDictionary;
       BLBaseGUID optional = this.bean.RegistrationFieldStatus.Optional;
-      IDictionary<BLBaseGUID, string> profileStatusItems = (IDictionary<BLBaseGUID, string>) new Dictionary<BLBaseGUID, string>();
-      foreach (BLBaseGUID key in (IEnumerable<BLBaseGUID>) registrationSettingsFieldBean.ProfileStatusesRange)
+      IDictionary<BLBaseGUID, string> profileStatusItems = new Dictionary<BLBaseGUID, string>();
+      foreach (BLBaseGUID key in registrationSettingsFieldBean.ProfileStatusesRange)
       {
         // Optional is left out when the row's registration status equals requiredItem. A field
         // required at signup therefore cannot be offered as optional on the profile.
-        if (!key.Equals((object) optional) || !registrationStatus.Equals((object) this.requiredItem))
+        if (!key.Equals(optional) || !registrationStatus.Equals(this.requiredItem))
           profileStatusItems.Add(key, profileStatusDictionary[key]);
       }
       return profileStatusItems;
@@ -107,22 +107,22 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
       RegistrationSettingsFieldBean registrationSettingsFieldBean)
     {
       IDictionary<BLBaseGUID, string> profileStatusDictionary = this.bean.ProfileStatusDictionary;
-      IDictionary<BLBaseGUID, string> dictionary;
+      IDictionary<BLBaseGUID, string> profileStatusItems;
       // With confirmation off, the email field's profile status can only be NotEditable. A missing
       // NotEditable id throws instead of leaving an empty list.
       if (this.enableEmailConfirmation)
       {
         ICollection<BLBaseGUID> profileStatusesRange = registrationSettingsFieldBean.ProfileStatusesRangeForEmailConfirmation;
-        dictionary = (IDictionary<BLBaseGUID, string>) new Dictionary<BLBaseGUID, string>(profileStatusesRange.Count);
-        foreach (BLBaseGUID key in (IEnumerable<BLBaseGUID>) profileStatusesRange)
-          dictionary.Add(key, profileStatusDictionary[key]);
+        profileStatusItems = new Dictionary<BLBaseGUID, string>(profileStatusesRange.Count);
+        foreach (BLBaseGUID key in profileStatusesRange)
+          profileStatusItems.Add(key, profileStatusDictionary[key]);
       }
       else
       {
         BLBaseGUID notEditable = this.bean.RegistrationFieldStatus.NotEditable;
         if (!profileStatusDictionary.ContainsKey(notEditable))
           throw new TorsatraException("profileStatusDictionary doesn't contain notEditableStatusId");
-        dictionary = (IDictionary<BLBaseGUID, string>) new Dictionary<BLBaseGUID, string>()
+        profileStatusItems = new Dictionary<BLBaseGUID, string>()
         {
           {
             notEditable,
@@ -130,7 +130,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
           }
         };
       }
-      return dictionary;
+      return profileStatusItems;
     }
 
     /// <summary>
@@ -146,8 +146,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
       // Typing is disabled, so the value can only be one of the listed items.
       editor.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
       editor.Sorted = true;
-      ((RepositoryItem) editor).ReadOnly = readOnly;
-      ((RepositoryItem) editor).EditValueChanged += (EventHandler) ((sender, args) => ((BaseView) this.gridView).PostEditor());
+      editor.ReadOnly = readOnly;
+      editor.EditValueChanged += (sender, args) => ((BaseView) this.gridView).PostEditor();
       ComboHelper.AddComboDictionaryItems<BLBaseGUID, string>(statusItems, editor);
       return editor;
     }
@@ -179,7 +179,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
           ? this.CreateEmailProfileStatusItems(row) 
           : this.CreateProfileStatusItems(row);
       }
-      e.RepositoryItem = (RepositoryItem) this.CreateEditor(statusItems, row.IsReadOnly);
+      e.RepositoryItem = this.CreateEditor(statusItems, row.IsReadOnly);
     }
 
     /// <summary>
@@ -189,7 +189,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
     /// </summary>
     private void gridView_CellValueChanging(object sender, CellValueChangedEventArgs e)
     {
-      if (e.Column != this.registrationGridColumn || !e.Value.Equals((object) this.requiredItem))
+      if (e.Column != this.registrationGridColumn || !e.Value.Equals(this.requiredItem))
         return;
       int rowHandle = e.RowHandle;
       ComboDictionaryItem<BLBaseGUID> rowCellValue = (ComboDictionaryItem<BLBaseGUID>) ((ColumnView) this.gridView).GetRowCellValue(rowHandle, this.profileGridColumn);
@@ -197,7 +197,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
       BLRegistrationFieldStatus registrationFieldStatus = this.bean.RegistrationFieldStatus;
       if (!rowCellValue.Key.Equals(registrationFieldStatus.Optional) || !profileStatusesRange.Contains(this.requiredItem.Key))
         return;
-      ((ColumnView) this.gridView).SetRowCellValue(rowHandle, this.profileGridColumn, (object) this.requiredItem);
+      ((ColumnView) this.gridView).SetRowCellValue(rowHandle, this.profileGridColumn, this.requiredItem);
     }
 
     /// <summary>
@@ -215,8 +215,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.RegistrationS
       // again.
       if (emailActivation)
       {
-        ((ColumnView) this.gridView).SetRowCellValue(emailRow, this.registrationGridColumn, (object) this.requiredItem);
-        ((ColumnView) this.gridView).SetRowCellValue(emailRow, this.profileGridColumn, (object) this.notEditableItem);
+        ((ColumnView) this.gridView).SetRowCellValue(emailRow, this.registrationGridColumn, this.requiredItem);
+        ((ColumnView) this.gridView).SetRowCellValue(emailRow, this.profileGridColumn, this.notEditableItem);
       }
       ((ColumnView) this.gridView).RefreshRow(emailRow);
     }

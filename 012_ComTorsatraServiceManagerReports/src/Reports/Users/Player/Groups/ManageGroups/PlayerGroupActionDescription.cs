@@ -53,7 +53,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
             {
                 case PlayerGroupActionType.SendNotification:
                 {
-                    var sendNotificationPlayerGroupTriggerAction = (BLNotificationPlayerGroupTriggerAction) (object) PlayerGroupTriggerAction;
+                    var sendNotificationPlayerGroupTriggerAction = (BLNotificationPlayerGroupTriggerAction) PlayerGroupTriggerAction;
                     // Single throws when the template is missing from EmailTemplates or appears
                     // more than once.
                     var templateName = playerGroupData.EmailTemplates.Single(item => item.Key.Equals(sendNotificationPlayerGroupTriggerAction.EmailTemplateGuid)).Value;
@@ -62,7 +62,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
                 }
                 case PlayerGroupActionType.ChangePlayerStatus:
                 {
-                    var changePlayerStatusPlayerGroupTriggerAction = (BLSetStatusPlayerGroupTriggerAction) (object) PlayerGroupTriggerAction;
+                    var changePlayerStatusPlayerGroupTriggerAction = (BLSetStatusPlayerGroupTriggerAction) PlayerGroupTriggerAction;
                     // The indexer throws KeyNotFoundException when the status is not in
                     // PlayerStatuses.
                     var statusName = playerGroupData.PlayerStatuses[changePlayerStatusPlayerGroupTriggerAction.PlayerStatus];
@@ -71,7 +71,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
                 }
                 case PlayerGroupActionType.GiveBonus:
                 {
-                    var giveBonusPlayerGroupTriggerAction = (BLGiveBonusPlayerGroupTriggerAction) (object) PlayerGroupTriggerAction;
+                    var giveBonusPlayerGroupTriggerAction = (BLGiveBonusPlayerGroupTriggerAction) PlayerGroupTriggerAction;
                     var bonusSettingDescription =
                         new BonusSettingDescription(giveBonusPlayerGroupTriggerAction.BonusesSetting,
                             playerGroupData.BonusSettingsData);
@@ -81,7 +81,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
                 case PlayerGroupActionType.IncludeToGroup:
                 case PlayerGroupActionType.ExcludeFromGroup:
                 {
-                    var changePlayerGroupsAction = (BLPlayerGroupPlayerGroupTriggerAction) (object) PlayerGroupTriggerAction;
+                    var changePlayerGroupsAction = (BLPlayerGroupPlayerGroupTriggerAction) PlayerGroupTriggerAction;
                     // A deleted target group is wrapped in the <s></s> strike-through tags.
                     var isDeleted = changePlayerGroupsAction.Group.Status == PlayerGroupStatus.Deleted;
                     if (isDeleted)
@@ -99,7 +99,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
                 }
                 case PlayerGroupActionType.ResetCpCounters:
                 {
-                    var resetCpCountersAction = (BLResetCpCountersPlayerGroupTriggerAction) (object) PlayerGroupTriggerAction;
+                    var resetCpCountersAction = (BLResetCpCountersPlayerGroupTriggerAction) PlayerGroupTriggerAction;
                     stringBuilder.AppendLine($"Reset current CP counters to {resetCpCountersAction.Amount}");
                     break;
                 }

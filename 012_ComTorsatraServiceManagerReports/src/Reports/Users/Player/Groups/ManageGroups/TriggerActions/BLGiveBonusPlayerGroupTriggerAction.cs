@@ -47,7 +47,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
         protected override bool Equals(BLPlayerGroupTriggerAction action)
         {
             // The base Equals has already matched the exact type, so this cast cannot fail.
-            return ((BLGiveBonusPlayerGroupTriggerAction)(object)action).BonusesSetting.Equals(BonusesSetting);
+            return ((BLGiveBonusPlayerGroupTriggerAction)action).BonusesSetting.Equals(BonusesSetting);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
         {
             // Compares through BLBaseGUID.Equals. The base Equals has already matched the type and
             // the condition.
-            return ((BLNotificationPlayerGroupTriggerAction)(object)action).emailTemplateGuid.Equals(emailTemplateGuid);
+            return ((BLNotificationPlayerGroupTriggerAction)action).emailTemplateGuid.Equals(emailTemplateGuid);
         }
     }
 }

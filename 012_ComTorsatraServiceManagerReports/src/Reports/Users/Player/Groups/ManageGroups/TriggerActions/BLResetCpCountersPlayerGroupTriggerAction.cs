@@ -43,7 +43,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
 
         protected override bool Equals(BLPlayerGroupTriggerAction action)
         {
-            var resetCpCountersAction = (BLResetCpCountersPlayerGroupTriggerAction)(object)action;
+            var resetCpCountersAction = (BLResetCpCountersPlayerGroupTriggerAction)action;
             return Amount == resetCpCountersAction.Amount;
         }
     }

@@ -52,7 +52,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Manage
         {
             // Compares through BLBaseGUID.Equals after the base Equals has matched the type and
             // the condition.
-            return ((BLSetStatusPlayerGroupTriggerAction)(object)action).playerStatus.Equals(playerStatus);
+            return ((BLSetStatusPlayerGroupTriggerAction)action).playerStatus.Equals(playerStatus);
         }
     }
 }

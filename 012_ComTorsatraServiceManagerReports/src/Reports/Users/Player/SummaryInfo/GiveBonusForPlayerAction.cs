@@ -22,13 +22,13 @@ internal class GiveBonusForPlayerAction : SingleSelectionAction
     /// </summary>
     protected override bool CheckState(BLBase selectedObject)
     {
-        return UserHelper.IsPlayerEnabled((BLPlayerSummaryInfo)(object)selectedObject);
+        return UserHelper.IsPlayerEnabled((BLPlayerSummaryInfo)selectedObject);
     }
 
     protected override void Execute(BLBase selectedObject)
     {
-        BLPlayerSummaryInfo obj = (BLPlayerSummaryInfo)(object)selectedObject;
-        BLPlayer[] players = new BLPlayer[1] { obj.Player };
+        BLPlayerSummaryInfo summaryInfo = (BLPlayerSummaryInfo)selectedObject;
+        BLPlayer[] players = new BLPlayer[1] { summaryInfo.Player };
         IServer server = selectedObject.Server;
         GiveBonusAction.Execute(players, server);
     }

@@ -15,10 +15,10 @@ internal class MarkPlayerAsTrustedForPlayerAction : SingleSelectionAction
 
     protected override bool CheckState(BLBase selectedObject)
     {
-        BLPlayerSummaryInfo souce = (BLPlayerSummaryInfo)(object)selectedObject;
+        BLPlayerSummaryInfo player = (BLPlayerSummaryInfo)selectedObject;
         // Same rule as the multi-selection version: the player must be enabled and not already
         // trusted.
-        return !souce.IsTrust && UserHelper.IsPlayerEnabled(souce);
+        return !player.IsTrust && UserHelper.IsPlayerEnabled(player);
     }
 
     protected override void Execute(BLBase selectedObject)

@@ -15,9 +15,9 @@ internal class MarkPlayerAsUntrustedForPlayerAction : SingleSelectionAction
 
     protected override bool CheckState(BLBase selectedObject)
     {
-        BLPlayerSummaryInfo souce = (BLPlayerSummaryInfo)(object)selectedObject;
+        BLPlayerSummaryInfo player = (BLPlayerSummaryInfo)selectedObject;
         // Offered only when this player is enabled and currently trusted.
-        return souce.IsTrust && UserHelper.IsPlayerEnabled(souce);
+        return player.IsTrust && UserHelper.IsPlayerEnabled(player);
     }
 
     protected override void Execute(BLBase selectedObject)

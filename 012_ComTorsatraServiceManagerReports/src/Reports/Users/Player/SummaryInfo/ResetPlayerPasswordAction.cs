@@ -17,12 +17,12 @@ internal class ResetPlayerPasswordAction : SingleSelectionAction
     protected override bool CheckState(BLBase selectedObject)
     {
         // Offered only for an enabled player. The selection must be a BLPlayerSummaryInfo.
-        return UserHelper.IsPlayerEnabled((BLPlayerSummaryInfo)(object)selectedObject);
+        return UserHelper.IsPlayerEnabled((BLPlayerSummaryInfo)selectedObject);
     }
 
     protected override void Execute(BLBase selectedObject)
     {
-        BLPlayerSummaryInfo summaryInfo = (BLPlayerSummaryInfo)(object)selectedObject;
+        BLPlayerSummaryInfo summaryInfo = (BLPlayerSummaryInfo)selectedObject;
         // summaryInfo.Player must be set, because its Account is read here.
         ResetUserPasswordActionLogic.ForPlayer(summaryInfo.Guid, summaryInfo.Player.Account, summaryInfo.FullName, summaryInfo.Server).Call();
     }

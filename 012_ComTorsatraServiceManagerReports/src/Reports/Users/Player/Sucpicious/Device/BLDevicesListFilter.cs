@@ -178,10 +178,10 @@ internal class BLDevicesListFilter : BLReportBaseFilter, IGUIDListFilter
 	/// </summary>
 	protected override TBaseFilter InitFilter(TBaseFilter baseFilter)
 	{
-		TPlayerLoginDeviceListFilter tPlayerLoginDeviceListFilter = (TPlayerLoginDeviceListFilter)(object)baseFilter;
+		TPlayerLoginDeviceListFilter tPlayerLoginDeviceListFilter = (TPlayerLoginDeviceListFilter)baseFilter;
 		tPlayerLoginDeviceListFilter.deviceId = TLConverter.PrepareGuid(deviceId);
 		tPlayerLoginDeviceListFilter.lastUsedDate = TLConverter.PrepareDateRange(lastUsedDate, false);
-		((TIdListFilter)tPlayerLoginDeviceListFilter).idList = TLConverter.PrepareGUIDArray(playerIds);
+		tPlayerLoginDeviceListFilter.idList = TLConverter.PrepareGUIDArray(playerIds);
 		tPlayerLoginDeviceListFilter.clientTypes = TLConverter.PrepareGUIDArray((IBaseMultiSelector<BLBaseGUID>)(object)clientTypes);
 		tPlayerLoginDeviceListFilter.operatingSystemTypes = TLConverter.PrepareGUIDArray(operatingSystemTypes);
 		// SetUploadFilterData writes into the object it is given, so login and shortId must exist

@@ -93,10 +93,10 @@ internal class BLPlayerIovationDevicesListFilter : BLReportBaseFilter, IGUIDList
 	/// </summary>
 	protected override TBaseFilter InitFilter(TBaseFilter baseFilter)
 	{
-		TPlayerIovationDeviceListFilter tPlayerIovationDeviceListFilter = (TPlayerIovationDeviceListFilter)(object)baseFilter;
+		TPlayerIovationDeviceListFilter tPlayerIovationDeviceListFilter = (TPlayerIovationDeviceListFilter)baseFilter;
 		tPlayerIovationDeviceListFilter.deviceId = deviceId;
 		tPlayerIovationDeviceListFilter.lastUsedDate = TLConverter.PrepareDateRange(lastUsedDate, false);
-		((TIdListFilter)tPlayerIovationDeviceListFilter).idList = TLConverter.PrepareGUIDArray(playerIds);
+		tPlayerIovationDeviceListFilter.idList = TLConverter.PrepareGUIDArray(playerIds);
 		return base.InitFilter(baseFilter);
 	}
 

@@ -22,7 +22,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Admin.AuditLog.Detai
 		{
 			// The raw response holds transport converters, not views. They are unwrapped below
 			// only when the call succeeded.
-			AsyncCallEventArgs response = await SimplifiedServiceCall.AsyncCallTask(MethodIdCM.GET_AUDIT_LOG_RECORD_DETAILS_VIEW, server, (object)recordId, typeof(AuditLogDetailsViewTransportConverter));
+			AsyncCallEventArgs response = await SimplifiedServiceCall.AsyncCallTask(MethodIdCM.GET_AUDIT_LOG_RECORD_DETAILS_VIEW, server, recordId, typeof(AuditLogDetailsViewTransportConverter));
 			// A failed or not-loaded response goes back unchanged, so the caller can check
 			// IsLoaded itself.
 			if (!response.IsLoaded)
@@ -31,7 +31,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Admin.AuditLog.Detai
 			}
 			// Keeps ChangedObjects and TotalRecords from the original response and swaps in only
 			// the unwrapped views.
-			return new AsyncCallEventArgs(response.Objects.Cast<AuditLogDetailsViewTransportConverter>().Select((item) => item.Value).ToList<AuditLogDetailsView>(), response.ChangedObjects, response.TotalRecords);
+			return new AsyncCallEventArgs(response.Objects.Cast<AuditLogDetailsViewTransportConverter>().Select((item) => item.Value).ToList(), response.ChangedObjects, response.TotalRecords);
 		}
 	}
 }

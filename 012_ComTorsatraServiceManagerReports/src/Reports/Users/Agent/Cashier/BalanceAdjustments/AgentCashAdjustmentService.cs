@@ -42,8 +42,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Balanc
             {
                 // Only the first returned balance is read. First throws if a loaded reply holds no
                 // objects.
-                BLAgentBalance collection = eventArgs.Objects.Cast<BLAgentBalance>().First();
-                amount = collection.Balance;
+                BLAgentBalance agentBalance = eventArgs.Objects.Cast<BLAgentBalance>().First();
+                amount = agentBalance.Balance;
             }
 
             // The amount stays null when loading failed, and the flag tells the caller so.

@@ -100,8 +100,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Cashou
         {
             if (eventArgs.IsLoaded)
             {
-                BLAgentBalance collection = eventArgs.Objects.Cast<BLAgentBalance>().First();
-                bean.AvailableCashBalance = collection.Balance;
+                BLAgentBalance agentBalance = eventArgs.Objects.Cast<BLAgentBalance>().First();
+                bean.AvailableCashBalance = agentBalance.Balance;
             }
 
             OnBalanceLoadingCompleted(eventArgs.IsLoaded);

@@ -27,8 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Admin.Common
 			// The transport must carry a non-null roles array. Here it sets the list capacity and
 			// is then walked in order.
 			roles = new List<BLAdminAccessRoleConfig>(adminPermissionsConfig.roles.Length);
-			TAdminAccessRoleConfig[] array = adminPermissionsConfig.roles;
-			foreach (TAdminAccessRoleConfig adminAccessRoleConfig in array)
+			foreach (TAdminAccessRoleConfig adminAccessRoleConfig in adminPermissionsConfig.roles)
 			{
 				BLAdminAccessRoleConfig item = new BLAdminAccessRoleConfig(adminAccessRoleConfig);
 				roles.Add(item);

@@ -24,8 +24,7 @@ internal class SetAliasAction : MultiSelectionReportAction
 
     private static IEnumerable<BLBase> GetEnabledPlayers(IEnumerable<BLBase> players)
     {
-        IEnumerable<BLPlayerSummaryInfo> source = players.Cast<BLPlayerSummaryInfo>();
-        return source.Where(UserHelper.IsPlayerEnabled);
+        return players.Cast<BLPlayerSummaryInfo>().Where(UserHelper.IsPlayerEnabled);
     }
 
     protected override void Execute(IList<BLBase> selectedObjects, IServer server)

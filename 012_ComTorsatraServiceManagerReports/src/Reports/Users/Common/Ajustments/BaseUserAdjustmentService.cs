@@ -48,16 +48,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Ajustments
 			// IsLoaded false.
 			if (callEventArgs.IsLoaded)
 			{
-				BLUserWallets bLUserWallets = callEventArgs.Objects.Cast<BLUserWallets>().First();
-				if (bLUserWallets.Wallets != null)
+				BLUserWallets userWallets = callEventArgs.Objects.Cast<BLUserWallets>().First();
+				if (userWallets.Wallets != null)
 				{
-					IReadOnlyDictionary<BLBaseGUID, BLWalletType> readOnlyDictionary = bLUserWallets.Wallets.ToDictionary((BLBaseGUID walletId) => walletId, (BLBaseGUID walletId) => sessionData.GetWalletType(walletId));
+					IReadOnlyDictionary<BLBaseGUID, BLWalletType> walletTypesById = userWallets.Wallets.ToDictionary((BLBaseGUID walletId) => walletId, (BLBaseGUID walletId) => sessionData.GetWalletType(walletId));
 					// Only an external preferred wallet is honoured, and it must be among the
 					// user's wallets; otherwise the first wallet listed is used.
-					if (sessionData.GetWalletType(bLUserWallets.PreferredWallet).WalletAttribute.HasFlag(WalletAttribute.External))
+					if (sessionData.GetWalletType(userWallets.PreferredWallet).WalletAttribute.HasFlag(WalletAttribute.External))
 					{
-						preferredWallet = bLUserWallets.PreferredWallet;
-						if (!readOnlyDictionary.ContainsKey(preferredWallet))
+						preferredWallet = userWallets.PreferredWallet;
+						if (!walletTypesById.ContainsKey(preferredWallet))
 						{
 							throw new TorsatraException($"user wallets don't contain preferred wallet: {preferredWallet}");
 						}
@@ -65,9 +65,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Ajustments
 					else
 					{
 						// First() throws if Wallets is an empty, non-null list.
-						preferredWallet = readOnlyDictionary.First().Key;
+						preferredWallet = walletTypesById.First().Key;
 					}
-					walletTypes = walletSelectorService.GetCategories(readOnlyDictionary.Values.ToList());
+					walletTypes = walletSelectorService.GetCategories(walletTypesById.Values.ToList());
 				}
 				else
 				{

@@ -175,11 +175,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Ajustments
 		/// Async void because it is an event handler; errors are caught here since they cannot
 		/// reach the caller.
 		/// </summary>
-		private async void OnSelectedWalletChanged(GuidItemViewModel obj)
+		private async void OnSelectedWalletChanged(GuidItemViewModel wallet)
 		{
 			try
 			{
-				await LoadUserBalance(obj.Key);
+				await LoadUserBalance(wallet.Key);
 			}
 			catch (Exception exception)
 			{
@@ -188,10 +188,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Ajustments
 		}
 		protected override IEnumerable<ValidationError> ValidateAmount()
 		{
-			IEnumerable<ValidationError> enumerable = base.ValidateAmount();
-			if (enumerable != null)
+			IEnumerable<ValidationError> errors = base.ValidateAmount();
+			if (errors != null)
 			{
-				return enumerable;
+				return errors;
 			}
 			// With a balance of 100 and an amount of -150 the result is -50, so the withdrawal is
 			// rejected.

@@ -61,12 +61,12 @@ internal class BLPlayerDevicesList : BLReportBase
 		UserAgent = TLConverter.PrepareString(transport.lastUserAgent);
 		LastUsed = TLConverterBase.GetDateTime(transport.lastUsedDate);
 		// Client and OS come as GUIDs and are turned into display text through dictionaries.
-		BLBaseGUID val = TLConverterBase.GetBaseGUID(transport.lastClientType);
-		Client = AllDictionaries.Instance.GetDictionary("DYID_SESSION_CLIENT", server)[val];
-		BLBaseGUID val2 = TLConverterBase.GetBaseGUID(transport.lastOperatingSystemType);
+		BLBaseGUID clientTypeId = TLConverterBase.GetBaseGUID(transport.lastClientType);
+		Client = AllDictionaries.Instance.GetDictionary("DYID_SESSION_CLIENT", server)[clientTypeId];
+		BLBaseGUID operatingSystemTypeId = TLConverterBase.GetBaseGUID(transport.lastOperatingSystemType);
 		// This is the same dictionary the filter's OS selector uses, so the choices offered and
 		// the names shown come from one list.
-		OperatingSystem = AllDictionaries.Instance.GetDictionary("DYID_OPERATING_SYSTEM_TYPE", server)[val2];
+		OperatingSystem = AllDictionaries.Instance.GetDictionary("DYID_OPERATING_SYSTEM_TYPE", server)[operatingSystemTypeId];
 	}
 
 	public override string GetCaption()

@@ -23,9 +23,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Admin.AuditLog.Detai
 		{
 			// A side missing from the transport stays null instead of producing an empty promo
 			// code.
-			BLPromoCode item = transport.newValues != null ? new BLPromoCode(transport.newValues, server) : null;
-			BLPromoCode item2 = transport.oldValues != null ? new BLPromoCode(transport.oldValues, server) : null;
-			Value = new PromoCodeAuditLogDetailsView(item, item2);
+			BLPromoCode newPromoCode = transport.newValues != null ? new BLPromoCode(transport.newValues, server) : null;
+			BLPromoCode oldPromoCode = transport.oldValues != null ? new BLPromoCode(transport.oldValues, server) : null;
+			Value = new PromoCodeAuditLogDetailsView(newPromoCode, oldPromoCode);
 		}
 	}
 }

@@ -180,8 +180,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Additional.Co
 			// Nothing is sent unless the user answers Yes.
 			if (MessageHelper.ShowQuestionMessage(Resources.Q_COMMENT_DELETE) == DialogResult.Yes)
 			{
-				BLPlayerComment bLPlayerComment = (BLPlayerComment)(selectedObject);
-				SimplifiedServiceCall.AsyncCall(MethodIdCM.DELETE_PLAYER_COMMENT, bLPlayerComment.Server, bLPlayerComment.Guid);
+				BLPlayerComment comment = (BLPlayerComment)(selectedObject);
+				SimplifiedServiceCall.AsyncCall(MethodIdCM.DELETE_PLAYER_COMMENT, comment.Server, comment.Guid);
 			}
 		}
 	}
@@ -203,13 +203,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Additional.Co
 		/// </summary>
 		protected override void Execute(BLBase selectedObject)
 		{
-			BLPlayerComment bLPlayerComment = (BLPlayerComment)(selectedObject);
-			if (bLPlayerComment.Admin == null)
+			BLPlayerComment comment = (BLPlayerComment)(selectedObject);
+			if (comment.Admin == null)
 			{
-				OpenObjectManager.Instance.OpenObject(bLPlayerComment, readOnly: true);
+				OpenObjectManager.Instance.OpenObject(comment, readOnly: true);
 				return;
 			}
-			BLPlayerCommentEditable playerComment = new BLPlayerCommentEditable(bLPlayerComment);
+			BLPlayerCommentEditable playerComment = new BLPlayerCommentEditable(comment);
 			base.Execute(playerComment);
 		}
 

@@ -28,8 +28,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
         /// </summary>
         protected override object[] GetSaveParameters(BLBase obj)
         {
-            BLRevenueFromCampaign bLRevenueFromCampaign = (BLRevenueFromCampaign)obj;
-            return new object[1] { bLRevenueFromCampaign.Campaign };
+            BLRevenueFromCampaign revenueFromCampaign = (BLRevenueFromCampaign)obj;
+            return new object[1] { revenueFromCampaign.Campaign };
         }
     }
 }

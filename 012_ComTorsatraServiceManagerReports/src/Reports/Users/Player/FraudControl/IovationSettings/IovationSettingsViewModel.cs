@@ -112,15 +112,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.
 
             // Each caching entry is converted through the result-type dictionary. A ResultType
             // with no entry in that dictionary fails in the indexer.
-            var enumerable = settings.CachingSettings.Select(СachingSettingsSelector);
-            CachingSettingsList = new ObservableCollection<CachingSettingsViewModel>(enumerable);
+            var cachingSettings = settings.CachingSettings.Select(CachingSettingsSelector);
+            CachingSettingsList = new ObservableCollection<CachingSettingsViewModel>(cachingSettings);
         }
 
         /// <summary>
         /// The minutes are cut down to a whole int, so an Expiration of 90.5 minutes shows as 90
         /// and is saved back as 90.
         /// </summary>
-        private CachingSettingsViewModel СachingSettingsSelector(IovationCachingSettings iovationCachingSettings)
+        private CachingSettingsViewModel CachingSettingsSelector(IovationCachingSettings iovationCachingSettings)
         {
             var name = AllDictionaries.Instance.GetDictionary("DYID_IOVATION_CHECK_RESULT_TYPE", settings.Server);
             return new CachingSettingsViewModel(iovationCachingSettings.Enabled, (int)iovationCachingSettings.Expiration.TotalMinutes, iovationCachingSettings.ResultType, name[iovationCachingSettings.ResultType]);

@@ -21,13 +21,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
       : base( cashoutLimitsRepository, sessionContext )
     {
       this.ResetCommand = new DelegateCommand(
-        ( Action ) ( () => this.Reset() ) );
+        () => this.Reset() );
     }
 
     public string PlayerLogin
     {
       get => this.playerLogin;
-      set => this.SetPropertyValue<string>(ref this.playerLogin, value, nameof (PlayerLogin));
+      set => this.SetPropertyValue(ref this.playerLogin, value, nameof (PlayerLogin));
     }
 
     protected override PlayerCashoutLimitsItemViewModel CreateItem() =>
@@ -41,14 +41,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     {
       if ( MessageDialog.Show( "Reset personal cashout limits for player " + this.PlayerLogin + " to default ones?",
                                "Reset", System.Windows.Forms.MessageBoxIcon.Question, true,
-                               ( ICollection<string> )new string[2]
+                               new string[2]
                                {
                                  "Reset",
                                  "Cancel"
-                               }, ( string ) null, true ) != "Reset" )
+                               }, null, true ) != "Reset" )
         return;
-      foreach ( PlayerCashoutLimitsItemViewModel items in this.Items )
-        items.Reset();
+      foreach ( PlayerCashoutLimitsItemViewModel item in this.Items )
+        item.Reset();
     }
 
     /// <summary>
@@ -57,28 +57,24 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     /// </summary>
     public async Task EditPersonalLimits( BLBaseGUID playerId, string playerLogin, BLBaseGUID selectedWalletType )
     {
-      BLBaseGUID blBaseGuid = playerId;
-      if ( ( object ) blBaseGuid == null )
+      if ( playerId == null )
         throw new ArgumentNullException( nameof (playerId) );
       // The id is kept because Save sends it to the server; Save has no other way to know which
       // player the items belong to.
-      this.playerId = blBaseGuid;
-      string str = playerLogin;
-      if ( str == null )
+      this.playerId = playerId;
+      if ( playerLogin == null )
         throw new ArgumentNullException( nameof (playerLogin) );
-      this.PlayerLogin = str;
+      this.PlayerLogin = playerLogin;
       // IsLoading is cleared only when the call reports IsLoaded, so after a failed load it stays
       // true.
       this.IsLoading = true;
       ListCallResult<( CashoutLimits limitsConfig, CashoutLimits limitsState )> playerCashoutLimits =
         await this.CashoutLimitsRepository.GetPersonalCashoutLimits( playerId );
-      if ( ( ( CallResult<IReadOnlyList<( CashoutLimits limitsConfig, CashoutLimits limitsState )>> )
-               playerCashoutLimits ).IsLoaded )
+      if ( playerCashoutLimits.IsLoaded )
       {
         foreach (
           ( CashoutLimits limitsConfig, CashoutLimits limitsState ) in
-          ( ( CallResult<IReadOnlyList<( CashoutLimits limitsConfig, CashoutLimits limitsState )>> )playerCashoutLimits )
-          .Value )
+          playerCashoutLimits.Value )
           this.AddItem( limitsConfig, selectedWalletType ).SetCashoutLimits( limitsConfig, limitsState );
         this.IsLoading = false;
       }
@@ -90,36 +86,25 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     /// </summary>
     protected override async Task Save()
     {
-      List<( CashoutLimits limitsConfig, BLBaseGUID paymentSystemId )> source =
-        this.Items.Select<PlayerCashoutLimitsItemViewModel, ( CashoutLimits limitsConfig, BLBaseGUID paymentSystemId )
-        >(
-          ( Func<PlayerCashoutLimitsItemViewModel, ( CashoutLimits limitsConfig, BLBaseGUID paymentSystemId )> ) (
-            itemViewModel => itemViewModel.SavePersonalLimits() ) ).ToList<( CashoutLimits, BLBaseGUID )>();
+      List<( CashoutLimits limitsConfig, BLBaseGUID paymentSystemId )> itemResults =
+        this.Items.Select( itemViewModel => itemViewModel.SavePersonalLimits() ).ToList();
       // Items that return null limits are left out of the limits list, so only changed or set
       // limits are sent.
-      IReadOnlyList<CashoutLimits> list = source.Select<( CashoutLimits, BLBaseGUID ), CashoutLimits>(
-                                                   ( Func<( CashoutLimits limitsConfig, BLBaseGUID paymentSystemId ),
-                                                     CashoutLimits> ) ( tuple => tuple.limitsConfig ) )
-                                                .Where<CashoutLimits>(
-                                                   ( Func<CashoutLimits, bool> ) ( cashoutLimits =>
-                                                     cashoutLimits != null ) ).ToList<CashoutLimits>();
-      IReadOnlyList<BLBaseGUID> guids = (IReadOnlyList<BLBaseGUID>) source.Select<( CashoutLimits, BLBaseGUID ),
-                                                   BLBaseGUID>(
-                                                   ( Func<( CashoutLimits limitsConfig, BLBaseGUID paymentSystemId ),
-                                                     BLBaseGUID> ) ( tuple => tuple.paymentSystemId ) )
-                                                 .Where<BLBaseGUID>(
-                                                   ( Func<BLBaseGUID, bool> ) ( id => ( object )id != null ) )
-                                                 .ToList<BLBaseGUID>();
+      IReadOnlyList<CashoutLimits> limits = itemResults.Select( tuple => tuple.limitsConfig )
+                                                .Where( cashoutLimits => cashoutLimits != null ).ToList();
+      IReadOnlyList<BLBaseGUID> guids = itemResults.Select( tuple => tuple.paymentSystemId )
+                                                 .Where( id => id != null )
+                                                 .ToList();
       // When no item yields limits or an id, no server call is made and the save is reported as
       // successful.
-      if ( list.Any<CashoutLimits>() || guids.Any<BLBaseGUID>() )
+      if ( limits.Any() || guids.Any() )
       {
-        AsyncCallEventArgs cashoutLimits =
+        AsyncCallEventArgs result =
           await this.CashoutLimitsRepository.SetPersonalCashoutLimits( new SetPersonalCashoutLimitsArgs(
                                                                          this.playerId, guids,
-                                                                         ( IReadOnlyList<CashoutLimits> )list ) );
+                                                                         limits ) );
         // OnSave gets the server outcome, so a failed call is reported as a failed save.
-        this.OnSave( cashoutLimits.IsLoaded );
+        this.OnSave( result.IsLoaded );
       }
       else
       {

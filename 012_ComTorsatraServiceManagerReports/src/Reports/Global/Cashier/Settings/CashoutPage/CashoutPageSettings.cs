@@ -13,7 +13,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     public CashoutPageSettings( BLBaseGUID id, string face, DataVerification registrationSettingsVerification )
       : base( id )
     {
-      if ( ( object )id == null )
+      if ( id == null )
         throw new ArgumentNullException( nameof( id ) );
       // An empty id is rejected just like a null one, so every instance refers to a real record.
       if ( id.IsEmpty )

@@ -25,16 +25,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     /// SessionData.PaymentSystems or the indexer lookup fails.
     /// </summary>
     public CashoutPageSettingsReport( TCashoutPageSettingsReportRow transport, IServer server )
-      : base( ( TBaseTransportObject )transport, server )
+      : base( transport, server )
     {
       this.Face = transport.face;
       // Joins the payment system names into one display string, for example "A, B"; an empty list
       // gives an empty string.
       this.PaymentSystems = string.Join( ", ", TLConverterBase.GetGUIDsList( transport.paymentSystems )
-                                                               .Select<BLBaseGUID, string>(
-                                                                  ( Func<BLBaseGUID,
-                                                                    string> ) ( id =>
-                                                                      SessionData.PaymentSystems[ id ].Name ) ) );
+                                                               .Select( id =>
+                                                                      SessionData.PaymentSystems[ id ].Name ) );
       this.RequireVerification = TransportConverter.Create( transport.dataVerification );
     }
 

@@ -30,11 +30,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
                                                    typeof( CashoutPageSettingsTransportConverter ) );
       return !callEventArgs.IsLoaded
                ? ListCallResult<CashoutPageSettings>.EmptyList
-               : new ListCallResult<CashoutPageSettings>( ( IReadOnlyList<CashoutPageSettings> )callEventArgs.Objects
+               : new ListCallResult<CashoutPageSettings>( callEventArgs.Objects
                   .Cast<CashoutPageSettingsTransportConverter>()
-                  .Select<CashoutPageSettingsTransportConverter, CashoutPageSettings>(
-                     ( Func<CashoutPageSettingsTransportConverter, CashoutPageSettings> ) (
-                       converter => converter.Value ) ).ToList<CashoutPageSettings>() );
+                  .Select( converter => converter.Value ).ToList() );
     }
 
     /// <summary>
@@ -46,11 +44,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
                                                    this.server,
                                                    new object[1]
                                                    {
-                                                     ( object )settings
-                                                     .Select<CashoutPageSettings, TCashoutPageSettings>(
-                                                        new System.Func<CashoutPageSettings, TCashoutPageSettings>(
-                                                          CashoutPageSettingsTransportConverter
-                                                            .ConvertToTransport ) ).ToArray<TCashoutPageSettings>()
+                                                     settings
+                                                     .Select( CashoutPageSettingsTransportConverter
+                                                            .ConvertToTransport ).ToArray()
                                                    } ) ).IsLoaded;
   }
 }

@@ -20,16 +20,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     {
       if ( !verification.Any )
         return "Disabled";
-      List<string> strList = new List<string>();
+      List<string> checks = new List<string>();
       if ( verification.Address )
-        strList.Add( "Address" );
+        checks.Add( "Address" );
       if ( verification.Email )
-        strList.Add( "Email" );
+        checks.Add( "Email" );
       if ( verification.Phone )
-        strList.Add( "Phone" );
+        checks.Add( "Phone" );
       if ( verification.Ssn )
-        strList.Add( "SSN" );
-      return string.Join( ", ", ( IEnumerable<string> )strList );
+        checks.Add( "SSN" );
+      return string.Join( ", ", checks );
     }
 
     private static Color? FormatColor( DataVerification verification )

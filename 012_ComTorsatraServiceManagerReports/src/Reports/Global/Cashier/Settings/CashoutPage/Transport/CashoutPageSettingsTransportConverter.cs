@@ -21,8 +21,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
       DataVerification dataVerification = TransportConverter.Create( transport.regSettingsDataVerification );
       this.Value = new CashoutPageSettings( blBaseGuid, transport.face, dataVerification )
       {
-        PaymentMethods = ( ICollection<PaymentSystemPaymentMethod> )CashoutPageSettingsTransportConverter.Create(
-                            ( IEnumerable<TPaymentSystemCashoutPagePaymentMethod> )transport.paymentMethods ).ToList<PaymentSystemPaymentMethod>(),
+        PaymentMethods = CashoutPageSettingsTransportConverter.Create(
+                            transport.paymentMethods ).ToList(),
         RequiredVerification = TransportConverter.Create( transport.dataVerification ),
         PromptToVerifyData = Page.TransportConverter.Create( transport.promptToVerifyData, true ),
         IsCommentVisible = transport.showComment,
@@ -42,11 +42,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
       IEnumerable<TPaymentSystemCashoutPagePaymentMethod> transport )
     {
       return transport != null
-               ? transport.Select<TPaymentSystemCashoutPagePaymentMethod, PaymentSystemPaymentMethod>(
-                    ( Func<TPaymentSystemCashoutPagePaymentMethod, PaymentSystemPaymentMethod> ) ( t =>
-                                                                                                     CashoutPageSettingsTransportConverter
-                                                                                                       .Create(
-                                                                                                          t ) ) )
+               ? transport.Select( t => CashoutPageSettingsTransportConverter.Create( t ) )
                : Enumerable.Empty<PaymentSystemPaymentMethod>();
     }
 
@@ -80,10 +76,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
         guid = ( TLConverter.PrepareGuid( settings.Id ) ),
         face = settings.Face,
         paymentMethods =
-          ( settings.PaymentMethods.Select<PaymentSystemPaymentMethod,
-                       TPaymentSystemCashoutPagePaymentMethod>(
-                          new System.Func<PaymentSystemPaymentMethod, TPaymentSystemCashoutPagePaymentMethod>(
-                             CashoutPageSettingsTransportConverter.ConvertToTransport ) ) ).ToArray(),
+          settings.PaymentMethods.Select( CashoutPageSettingsTransportConverter.ConvertToTransport ).ToArray(),
         dataVerification = TransportConverter.ConvertToTransport( settings.RequiredVerification ),
         showComment = settings.IsCommentVisible,
         promptToVerifyData = TLConverter.PrepareLocalizedStrings( settings.PromptToVerifyData.LocalizedTexts ),

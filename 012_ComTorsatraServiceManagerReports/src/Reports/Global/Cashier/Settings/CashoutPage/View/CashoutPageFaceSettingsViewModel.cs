@@ -64,7 +64,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     public bool IsCommentVisible
     {
       get => this.isCommentVisible;
-      set => this.SetPropertyValue<bool>( ref this.isCommentVisible, value, nameof( IsCommentVisible ) );
+      set => this.SetPropertyValue( ref this.isCommentVisible, value, nameof( IsCommentVisible ) );
     }
 
     public TextBlockViewModel IntroText { get; }
@@ -84,9 +84,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     {
       foreach ( BLPaymentSystemSettingsRow report in reports )
         this.PaymentMethodListViewModel.UpdatePaymentMethod( report, report.Cashouts != null
-                                                                     && Enumerable.Contains<string>(
-                                                                        ( IEnumerable<string> )
-                                                                        report.Cashouts, this.Face ) );
+                                                                     && report.Cashouts.Contains( this.Face ) );
     }
 
     /// <summary>
@@ -96,9 +94,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     public CashoutPageSettings GetCashoutPageSettings()
     {
       this.settings.PaymentMethods =
-        ( ICollection<PaymentSystemPaymentMethod> )
-        Enumerable.OfType<PaymentSystemPaymentMethod>(
-           ( IEnumerable )this.PaymentMethodListViewModel.GetPaymentMethods() ).ToList<PaymentSystemPaymentMethod>();
+        this.PaymentMethodListViewModel.GetPaymentMethods().OfType<PaymentSystemPaymentMethod>().ToList();
       // The argument order is address, email, phone, SSN, as in the DataVerification constructor,
       // not the order the fields were built in.
       this.settings.RequiredVerification = new DataVerification( this.AddressViewModel.IsRequired,

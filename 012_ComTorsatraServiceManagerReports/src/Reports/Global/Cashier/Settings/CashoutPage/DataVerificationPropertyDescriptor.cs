@@ -9,8 +9,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
   {
     public DataVerificationPropertyDescriptor()
     {
-      this.HasValueFormatter<string>( new System.Func<DataVerification, string>( DataVerificationPropertyDescriptor.FormatValue ), ( string )null );
-      this.HasColorFormatter( new System.Func<DataVerification, Color?>( DataVerificationPropertyDescriptor.FormatColor ), new Color?() );
+      this.HasValueFormatter( FormatValue );
+      this.HasColorFormatter( FormatColor );
     }
 
     /// <summary>

@@ -17,9 +17,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Ca
     /// </summary>
     public CashoutPageSettingsTransportConverter( TCashoutPageSettings transport, IServer server )
     {
-      BLBaseGUID blBaseGuid = TLConverterBase.GetBaseGUID( transport.guid );
+      BLBaseGUID id = TLConverterBase.GetBaseGUID( transport.guid );
       DataVerification dataVerification = TransportConverter.Create( transport.regSettingsDataVerification );
-      this.Value = new CashoutPageSettings( blBaseGuid, transport.face, dataVerification )
+      this.Value = new CashoutPageSettings( id, transport.face, dataVerification )
       {
         PaymentMethods = CashoutPageSettingsTransportConverter.Create(
                             transport.paymentMethods ).ToList(),

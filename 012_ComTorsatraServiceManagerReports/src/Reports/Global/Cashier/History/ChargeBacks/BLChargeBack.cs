@@ -33,7 +33,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cha
 			PlayerLogin = new UserExplorerLink(user, true);
 			UserType = TLConverter.GetTypesSelector<BLBaseGUID>("DYID_USER_TYPE", server, user.UserType, true);
 			BLUser initiator = TLConverter.GetUser(chargeback.initiator, server);
-			if ((object)initiator != null)
+			if (initiator != null)
 			{
 				InitiatorLogin = new UserExplorerLink(initiator, true);
 			}

@@ -24,13 +24,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Com
 		/// </summary>
 		protected override bool CheckState(Com.Torsatra.ServiceManager.BizLogic.BLBase selectedObject)
 		{
-			return (object)((Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Common.BLPaymentOperation)(object)selectedObject).PaymentMeansId != null;
+			return ((BLPaymentOperation)selectedObject).PaymentMeansId != null;
 		}
 
 		protected override void Execute(Com.Torsatra.ServiceManager.BizLogic.BLBase selectedObject)
 		{
-			Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Common.BLPaymentOperation operation =
-				(Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Common.BLPaymentOperation)(object)selectedObject;
+			BLPaymentOperation operation =
+				(BLPaymentOperation)selectedObject;
 			Com.Torsatra.ServiceManager.BizLogic.IServer server = operation.Server;
 			// The payment system's payment means type is passed on as the default type for the
 			// payment means being opened.

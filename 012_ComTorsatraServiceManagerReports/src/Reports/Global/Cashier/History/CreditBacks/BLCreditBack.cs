@@ -153,7 +153,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cre
 			WithdrawPlayerFee = TLConverter.GetMoney(withdrawal.chargedPlayerFee, allowNull: false);
 			// A withdrawal may have no initiator. InitiatorLogin then stays null.
 			BLUser initiator = TLConverter.GetUser(withdrawal.initiator, server);
-			if ((object)initiator != null)
+			if (initiator != null)
 			{
 				InitiatorLogin = new UserExplorerLink(initiator, true);
 			}

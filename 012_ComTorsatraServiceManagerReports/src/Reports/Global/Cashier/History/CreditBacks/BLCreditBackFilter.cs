@@ -246,7 +246,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cre
 		/// </summary>
 		protected override TBaseFilter InitFilter(TBaseFilter baseFilter)
 		{
-			TWithdrawalFilter filter = (TWithdrawalFilter)(object)baseFilter;
+			TWithdrawalFilter filter = (TWithdrawalFilter)baseFilter;
 			filter.userLogin = TLConverter.PrepareString(userLogin);
 			filter.initiators = ConvertInitiatorFilters(InitiatorFilters);
 			// Only statuses pass checkNone: false. The other selectors use the

@@ -14,13 +14,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cre
 		{
 			// Order amount and player cells are coloured by status. Details and comment are shown
 			// as memos.
-			WithProperty<CurrencyMoney>((BLCreditBack creditBack) => creditBack.OrderAmount)
+			WithProperty(creditBack => creditBack.OrderAmount)
 				.HasColorFormatter(FormatStatusColor);
-			WithProperty<string>((BLCreditBack creditBack) => creditBack.PlayerAccount)
+			WithProperty(creditBack => creditBack.PlayerAccount)
 				.HasColorFormatter(FormatStatusColor);
-			WithProperty<string>((BLCreditBack creditBack) => creditBack.WithdrawalDetails)
+			WithProperty(creditBack => creditBack.WithdrawalDetails)
 				.AsMemo();
-			WithProperty<string>((BLCreditBack creditBack) => creditBack.Comment)
+			WithProperty(creditBack => creditBack.Comment)
 				.AsMemo();
 		}
 
@@ -31,7 +31,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cre
 		private static Color? FormatStatusColor(BLCreditBack context)
 		{
 			// Assumes the selected status is a non-null BLBaseGUID.
-			BLBaseGUID selected = (BLBaseGUID)(object)context.Status.Selected;
+			BLBaseGUID selected = (BLBaseGUID)context.Status.Selected;
 			ServerConstants.BLPaymentOperationStatuses statuses = context.Constants.PaymentOperationStatuses;
 			if (selected.Equals(statuses.Failed))
 			{

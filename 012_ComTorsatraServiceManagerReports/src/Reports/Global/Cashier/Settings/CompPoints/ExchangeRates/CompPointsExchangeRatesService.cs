@@ -58,7 +58,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Co
 		/// <summary>
 		/// Throws when the dictionary has no entry for the type.
 		/// </summary>
-		public string GetExchangeType(BLBaseGUID exchangeType) => ((IDictionary<BLBaseGUID, string>)serverDictionaries.GetDictionary("DYID_COMP_POINTS_EXCHANGE_TYPE"))[exchangeType];
+		public string GetExchangeType(BLBaseGUID exchangeType) => serverDictionaries.GetDictionary("DYID_COMP_POINTS_EXCHANGE_TYPE")[exchangeType];
 
 		public IDictionary<BLBaseGUID, string> GetLimitPeriods() => serverDictionaries.GetDictionary("DYID_COMP_POINTS_EXCHANGE_LIMIT_PERIODS");
 

@@ -226,10 +226,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Cu
 
       // The default currency gets an untagged row. Its "* " prefix matches the footnote in
       // defaultCurrencyLabel.
-      var node1 = this.currenciesTreeList.AppendNode(new object[] { "* " + this.bean.DefaultCurrency.Name }, -1);
+      var defaultNode = this.currenciesTreeList.AppendNode(new object[] { "* " + this.bean.DefaultCurrency.Name }, -1);
       if (this.bean.SelectedSettings == null)
       {
-        this.currenciesTreeList.FocusedNode = node1;
+        this.currenciesTreeList.FocusedNode = defaultNode;
       }
 
       // Final focus goes to the row for StartSettings and overrides any focus set above. A null

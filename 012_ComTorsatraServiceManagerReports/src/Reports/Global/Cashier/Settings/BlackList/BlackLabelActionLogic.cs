@@ -29,7 +29,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Bl
       SimplifiedServiceCall.AsyncCall(MethodIdCM.CHANGE_BLACK_LABEL_STATE, this.server, new object[1]
       {
         blackLableSettingsEditable.CreateTransport()
-      }, typeof (BLBlackLableSettings), new EventHandler<AsyncCallEventArgs>(this.OnChange));
+      }, typeof (BLBlackLableSettings), this.OnChange);
     }
 
     private void OnChange(object sender, AsyncCallEventArgs eventArgs)

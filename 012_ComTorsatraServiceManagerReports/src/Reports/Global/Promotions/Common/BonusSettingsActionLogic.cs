@@ -14,27 +14,27 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
     internal class BonusSettingsActionLogic
     {
         private readonly BonusSettingsBean bean;
-        private readonly Com.Torsatra.ServiceManager.BizLogic.IServer server;
-        private System.Collections.Generic.IReadOnlyList<Com.Torsatra.ServiceManager.BizLogic.BLBaseGUID> availablePromoBonusTypes;
+        private readonly IServer server;
+        private IReadOnlyList<BLBaseGUID> availablePromoBonusTypes;
 
         /// <summary>
         /// Until a list is passed in or SetAvailablePromoBonusTypes is called,
         /// availablePromoBonusTypes stays null and is handed to the dialog as is.
         /// </summary>
-        public BonusSettingsActionLogic(BonusSettingsBean bean, Com.Torsatra.ServiceManager.BizLogic.IServer server)
+        public BonusSettingsActionLogic(BonusSettingsBean bean, IServer server)
         {
             this.server = server;
             this.bean = bean;
-            this.bean.Add = (Action<Control>) Add;
-            this.bean.Edit = (Action<BLBaseBonusSetting, Control>) ((bonusSetting, parentControl) => Edit(bonusSetting, parentControl));
-            this.bean.View = (Action<BLBaseBonusSetting, Control>) ((bonusSetting, parentControl) => View(bonusSetting, parentControl));
-            this.bean.AddBonus = (Action<IBonusSettingContainer>) AddBonus;
-            this.bean.EditBonus = (Action<IBonusSettingContainer>) EditBonus;
+            this.bean.Add = Add;
+            this.bean.Edit = (bonusSetting, parentControl) => Edit(bonusSetting, parentControl);
+            this.bean.View = (bonusSetting, parentControl) => View(bonusSetting, parentControl);
+            this.bean.AddBonus = AddBonus;
+            this.bean.EditBonus = EditBonus;
             // Bonus type constants come from the session cache for this server.
-            bean.BonusSettingTypes = Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache.Instance[server].Constants.BonusSettingTypes;
+            bean.BonusSettingTypes = SessionDataCache.Instance[server].Constants.BonusSettingTypes;
         }
 
-        public BonusSettingsActionLogic(BonusSettingsBean bean, System.Collections.Generic.IReadOnlyList<Com.Torsatra.ServiceManager.BizLogic.BLBaseGUID> availablePromoBonusTypes, Com.Torsatra.ServiceManager.BizLogic.IServer server) : this(bean, server)
+        public BonusSettingsActionLogic(BonusSettingsBean bean, IReadOnlyList<BLBaseGUID> availablePromoBonusTypes, IServer server) : this(bean, server)
         {
             this.availablePromoBonusTypes = availablePromoBonusTypes;
         }
@@ -42,7 +42,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
         /// <summary>
         /// Stores the list for dialogs opened later and lets the bean refresh what it shows.
         /// </summary>
-        public void SetAvailablePromoBonusTypes(System.Collections.Generic.IReadOnlyList<Com.Torsatra.ServiceManager.BizLogic.BLBaseGUID> availablePromoBonusTypes)
+        public void SetAvailablePromoBonusTypes(IReadOnlyList<BLBaseGUID> availablePromoBonusTypes)
         {
             this.availablePromoBonusTypes = availablePromoBonusTypes;
             bean.ShowAvailableSettings?.Invoke(availablePromoBonusTypes);

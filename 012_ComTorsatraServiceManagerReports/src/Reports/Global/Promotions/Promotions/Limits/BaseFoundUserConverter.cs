@@ -45,7 +45,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
 			findMultiUsersPresenter = new FindMultiUsersPresenter(findMultiUsersLimitControl.FindMultiUserView, FindMultiUsersService);
 			if (AllowedUsers != null && AllowedUsers.Any())
 			{
-				findMultiUsersPresenter.Select(AllowedUsers.Select((BLUser user) => new FoundUserRow(user)).ToList());
+				findMultiUsersPresenter.Select(AllowedUsers.Select(user => new FoundUserRow(user)).ToList());
 			}
 			return findMultiUsersLimitControl;
 		}

@@ -17,7 +17,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
 			{
 				// A new dictionary is built on every read, mapping each level id to that level's
 				// Name.
-				return bean.BonusSettingsData.CompPointLevels.ToDictionary((KeyValuePair<BLBaseGUID, BLPlayerLevelName> pair) => pair.Key, (KeyValuePair<BLBaseGUID, BLPlayerLevelName> pair) => pair.Value.Name);
+				return bean.BonusSettingsData.CompPointLevels.ToDictionary(pair => pair.Key, pair => pair.Value.Name);
 			}
 		}
 

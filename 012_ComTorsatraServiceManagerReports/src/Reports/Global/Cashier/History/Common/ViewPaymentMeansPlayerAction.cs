@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Common
 {
-	internal class ViewPaymentMeansPlayerAction : Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Common.ViewPaymentMeansAction
+	internal class ViewPaymentMeansPlayerAction : ViewPaymentMeansAction
 	{
 		/// <summary>
 		/// Reports the Player Explorer view and edit permissions. Everything else is inherited from

@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.Reports.Common.Currencies;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
@@ -71,7 +70,7 @@ internal abstract partial class BLBaseReportFilterView
         }
         // The face keys map to display names. The faces array is then matched against those keys,
         // and unknown faces are dropped.
-        return FormatDictionary(sessionData.FacesDictionary.ToDictionary((KeyValuePair<string, BLFace> pair) => pair.Key, (KeyValuePair<string, BLFace> pair) => pair.Value.Name), faces, isAll);
+        return FormatDictionary(sessionData.FacesDictionary.ToDictionary(pair => pair.Key, pair => pair.Value.Name), faces, isAll);
     }
 
     protected static string? FormatBool(string trueText, string falseText, bool? id)
@@ -105,7 +104,7 @@ internal abstract partial class BLBaseReportFilterView
         BLBaseGUID baseGUID = TLConverterBase.GetBaseGUID(tWalletId);
         // An empty wallet GUID is treated the same as an absent one, so no wallet text is
         // produced.
-        if (((object)baseGUID).Equals((object)BLBaseGUID.EmptyGuid))
+        if (baseGUID.Equals(BLBaseGUID.EmptyGuid))
         {
             return null;
         }
@@ -213,7 +212,7 @@ internal abstract partial class BLBaseReportFilterView
 
     private static string? FormatRange<T>(BaseRange<T> range, IFormatProvider? formatProvider = null) where T : struct
     {
-        return FormatRange(((BasePair<T>)range).From, ((BasePair<T>)range).To, formatProvider);
+        return FormatRange(range.From, range.To, formatProvider);
     }
 
     private static Money? CreateMoney(decimal? value, BLBaseGUID walletId)
@@ -222,7 +221,7 @@ internal abstract partial class BLBaseReportFilterView
         {
             return null;
         }
-        return (Money?)new Money(value.Value, walletId, false);
+        return new Money(value.Value, walletId, false);
     }
 
     /// <summary>
@@ -237,8 +236,8 @@ internal abstract partial class BLBaseReportFilterView
             return null;
         }
         BLDecimalRange decimalRange = TLConverter.GetDecimalRange(tDecimalRange);
-        Money? from = CreateMoney(((BasePair<decimal>)decimalRange).From, walletId);
-        Money? to = CreateMoney(((BasePair<decimal>)decimalRange).To, walletId);
+        Money? from = CreateMoney(decimalRange.From, walletId);
+        Money? to = CreateMoney(decimalRange.To, walletId);
         return FormatRange(from, to, FormatProvider);
     }
 
@@ -315,7 +314,7 @@ internal abstract partial class BLBaseReportFilterView
         IReadOnlyList<BLBaseGUID> ids = TLConverterBase.GetGUIDsList(tIds);
         // Names come from the session wallet types, not from a server dictionary. The ids become
         // keys, so a repeated id in tIds would make ToDictionary throw.
-        return FormatDictionary(ids.ToDictionary((BLBaseGUID id) => id, (BLBaseGUID id) => sessionData.GetWalletType(id).Name), ids, isAll);
+        return FormatDictionary(ids.ToDictionary(id => id, id => sessionData.GetWalletType(id).Name), ids, isAll);
     }
 
     protected (bool IsAll, IReadOnlyList<string>? Items)? FormatDictionary(string dictionaryId, TGuid?[]? tIds, bool isAll)
@@ -349,7 +348,7 @@ internal abstract partial class BLBaseReportFilterView
         {
             return null;
         }
-        IReadOnlyList<string> items = ids.Where(dictionary.ContainsKey).Select((T id) => dictionary[id]).ToList();
+        IReadOnlyList<string> items = ids.Where(dictionary.ContainsKey).Select(id => dictionary[id]).ToList();
         return (isAll, items);
     }
 
@@ -357,7 +356,7 @@ internal abstract partial class BLBaseReportFilterView
     {
         // All groups are flattened into one lookup. If the same key appears in two groups,
         // ToDictionary throws.
-        return FormatDictionary<BLBaseGUID>(groups.SelectMany((BLIdentifiableValuesGroup valuesGroup) => valuesGroup.Values).ToDictionary((KeyValuePair<BLBaseGUID, string> pair) => pair.Key, (KeyValuePair<BLBaseGUID, string> pair) => pair.Value), ids, isAll);
+        return FormatDictionary(groups.SelectMany(valuesGroup => valuesGroup.Values).ToDictionary(pair => pair.Key, pair => pair.Value), ids, isAll);
     }
 
     protected (bool IsAll, IReadOnlyList<string>? Items)? FormatCountries(TGuid?[]? tIds, bool isAll)
@@ -394,7 +393,7 @@ internal abstract partial class BLBaseReportFilterView
         }
         // The check is on the games collection, not on tIds. Empty tIds are handled by the shared
         // overload, which returns null.
-        return FormatDictionary<string>(games.ToDictionary((KeyValuePair<string, BLBaseGame> pair) => pair.Key, (KeyValuePair<string, BLBaseGame> pair) => pair.Value.Caption), tIds, isAll);
+        return FormatDictionary(games.ToDictionary(pair => pair.Key, pair => pair.Value.Caption), tIds, isAll);
     }
 
     protected string FormatYearMonth(int year, TGuid? tMonthId)
@@ -421,7 +420,7 @@ internal abstract partial class BLBaseReportFilterView
         if (list.Any())
         {
             // Indexes CurrencyNames directly, so every code must have a name in the session data.
-            return (isAll, list.Select((CurrencyCode code) => sessionData.CurrencyNames[code]).ToList());
+            return (isAll, list.Select(code => sessionData.CurrencyNames[code]).ToList());
         }
         return null;
     }

@@ -41,24 +41,24 @@ internal abstract class EnableDisableEmailTemplateAction : MultiSelectionReportA
 	private ICollection<BLTemplate> GetSystemTemplates(ICollection<BLTemplate> templates)
 	{
 		// A null Enabled counts as false, so such a template counts as already disabled.
-		return templates.Where((BLTemplate template) => !template.UseFaces && !(template.Enabled.GetValueOrDefault() == enable)).ToList();
+		return templates.Where(template => !template.UseFaces && template.Enabled.GetValueOrDefault() != enable).ToList();
 	}
 
 	private static IReadOnlyList<string> GetEmailNotificationFaces(IReadOnlyList<string> faces, IServer server)
 	{
 		FeatureManager featureManager = FeatureManager.Instance;
 		Feature emailNotificationFeature = new Feature(FeatureKeys.EMAIL_NOTIFICATION);
-		return faces.Where((string face) => featureManager.HasFeature(emailNotificationFeature, server, face)).ToList();
+		return faces.Where(face => featureManager.HasFeature(emailNotificationFeature, server, face)).ToList();
 	}
 
 	private ICollection<BLTemplate> GetFacesTemplates(ICollection<BLTemplate> templates)
 	{
 		// First() throws on an empty selection, so callers must pass at least one template.
 		IServer server = templates.First().Server;
-		BLSessionData bLSessionData = SessionDataCache.Instance[server];
-		IReadOnlyList<string> faces = bLSessionData.FacesDictionary.Keys.ToList();
+		BLSessionData sessionData = SessionDataCache.Instance[server];
+		IReadOnlyList<string> faces = sessionData.FacesDictionary.Keys.ToList();
 		faces = GetEmailNotificationFaces(faces, server);
-		return templates.Where((BLTemplate template) => template.UseFaces && FacesEnabled(template, faces)).ToList();
+		return templates.Where(template => template.UseFaces && FacesEnabled(template, faces)).ToList();
 	}
 
 	private bool FacesEnabled(BLTemplate template, IReadOnlyList<string> allFaces)
@@ -75,7 +75,7 @@ internal abstract class EnableDisableEmailTemplateAction : MultiSelectionReportA
 		}
 		// Enabling applies unless the template is enabled on every notification face. A null list
 		// with no notification faces counts as already enabled.
-		return !allFaces.All((string face) => enabledOnFaces != null && enabledOnFaces.Contains(face));
+		return !allFaces.All(face => enabledOnFaces != null && enabledOnFaces.Contains(face));
 	}
 
 	protected override void Execute(IList<BLBase> selectedObjects, IServer server)
@@ -88,9 +88,9 @@ internal abstract class EnableDisableEmailTemplateAction : MultiSelectionReportA
 		// group needs a change, nothing is sent.
 		if (systemTemplates.Any())
 		{
-			ICollection<BLBaseGUID> templateGuids = systemTemplates.Select((BLTemplate template) => template.Guid).Cast<BLBaseGUID>().ToList();
-			BLSetEnabledEmailTemplatesArgs tArgs = new BLSetEnabledEmailTemplatesArgs(enable, templateGuids);
-			methods.Add(emailTemplateRepository.SetEnabledMailTemplates(tArgs));
+			ICollection<BLBaseGUID> templateGuids = systemTemplates.Select(template => template.Guid).Cast<BLBaseGUID>().ToList();
+			BLSetEnabledEmailTemplatesArgs enabledArgs = new BLSetEnabledEmailTemplatesArgs(enable, templateGuids);
+			methods.Add(emailTemplateRepository.SetEnabledMailTemplates(enabledArgs));
 		}
 		ICollection<BLTemplate> facesTemplates = GetFacesTemplates(templates);
 		if (facesTemplates.Any())
@@ -107,8 +107,8 @@ internal abstract class EnableDisableEmailTemplateAction : MultiSelectionReportA
 				}
 				else
 				{
-					BLSessionData bLSessionData = SessionDataCache.Instance[server];
-					source = bLSessionData.FacesDictionary.Keys.ToList();
+					BLSessionData sessionData = SessionDataCache.Instance[server];
+					source = sessionData.FacesDictionary.Keys.ToList();
 				}
 				source = GetEmailNotificationFaces(source, server);
 			}
@@ -117,13 +117,12 @@ internal abstract class EnableDisableEmailTemplateAction : MultiSelectionReportA
 				// An empty list clears the template from every face.
 				source = new List<string>();
 			}
-			BLSetMailTemplateFacesArgs tArgs2 = new BLSetMailTemplateFacesArgs(facesTemplates.Select((BLTemplate template) => template.Guid).Cast<BLBaseGUID>().ToList(), source);
-			methods.Add(emailTemplateRepository.SetMailTemplateFaces(tArgs2));
+			BLSetMailTemplateFacesArgs facesArgs = new BLSetMailTemplateFacesArgs(facesTemplates.Select(template => template.Guid).Cast<BLBaseGUID>().ToList(), source);
+			methods.Add(emailTemplateRepository.SetMailTemplateFaces(facesArgs));
 		}
 		if (methods.Any())
 		{
-			MethodsSerialCall methodsSerialCall = new MethodsSerialCall(server, null, methods);
-			methodsSerialCall.Call();
+			new MethodsSerialCall(server, null, methods).Call();
 		}
 	}
 }

@@ -56,18 +56,18 @@ internal class TemplateStatesSelector : GroupedComboItemsMultiSelector<string, s
 
 	private void Init(IEnumerable<BLFace> faces)
 	{
-		List<ComboDictionaryItem<string>> faceItems = faces.Select((BLFace face) => new ComboDictionaryItem<string>(face.Name, face.Description)).ToList();
+		List<ComboDictionaryItem<string>> faceItems = faces.Select(face => new ComboDictionaryItem<string>(face.Name, face.Description)).ToList();
 		Dictionary<string, IReadOnlyList<ComboDictionaryItem<string>>> groupedItems = new Dictionary<string, IReadOnlyList<ComboDictionaryItem<string>>>
 		{
 			{
-				"Enabled",
+				ENABLED,
 				new List<ComboDictionaryItem<string>>
 				{
-					new ComboDictionaryItem<string>("Enabled", "Enabled"),
-					new ComboDictionaryItem<string>("Disabled", "Disabled")
+					new ComboDictionaryItem<string>(ENABLED, ENABLED),
+					new ComboDictionaryItem<string>(DISABLED, DISABLED)
 				}
 			},
-			{ "Enabled on faces", faceItems }
+			{ ENABLED_ON_FACES, faceItems }
 		};
 		// Group keys must stay equal to the constants, because GetEnabledOnFaces looks the face
 		// group up by that same string.
@@ -76,9 +76,9 @@ internal class TemplateStatesSelector : GroupedComboItemsMultiSelector<string, s
 
 	private static IEnumerable<BLFace> GetFaces(IServer server)
 	{
-		BLSessionData bLSessionData = SessionDataCache.Instance[server];
-		BLFacesConfig facesConfig = bLSessionData.FaceConfig;
-		string defaultFaceName = bLSessionData.Options.DefaultFaceName;
+		BLSessionData sessionData = SessionDataCache.Instance[server];
+		BLFacesConfig facesConfig = sessionData.FaceConfig;
+		string defaultFaceName = sessionData.Options.DefaultFaceName;
 		BLAdminLogin admin = ((ServerConnect)server).Admin;
 		IDictionary<string, BLFace> facesDictionary = facesConfig.FacesDictionary;
 		// A faces admin only sees their own faces; every other admin sees every face in the
@@ -88,15 +88,15 @@ internal class TemplateStatesSelector : GroupedComboItemsMultiSelector<string, s
 		OrderByFirstItem<string> orderable = new OrderByFirstItem<string>(defaultFaceName);
 		// Keeps faces with the email notification feature and puts the default face first. Each
 		// kept name must exist in FacesDictionary, or the lookup throws KeyNotFoundException.
-		return faceNames.Where((string faceName) => FeatureManager.Instance.HasFeature(emailNotificationFeature, server, faceName)).OrderBy(orderable.Order).Select((string faceName) => facesDictionary[faceName]);
+		return faceNames.Where(faceName => FeatureManager.Instance.HasFeature(emailNotificationFeature, server, faceName)).OrderBy(orderable.Order).Select(faceName => facesDictionary[faceName]);
 	}
 
 	private IReadOnlyCollection<string> GetEnabledOnFaces(IReadOnlyCollection<string> selectedIds)
 	{
 		// Selected ids from both groups arrive in one list, so the face ids are kept by matching
 		// against the face group's keys.
-		List<string> allFaces = base.GroupedItems["Enabled on faces"].Select((ComboDictionaryItem<string> item) => item.Key).ToList();
-		return selectedIds.Where((string face) => allFaces.Contains(face)).ToList();
+		List<string> allFaces = base.GroupedItems[ENABLED_ON_FACES].Select(item => item.Key).ToList();
+		return selectedIds.Where(face => allFaces.Contains(face)).ToList();
 	}
 
 	public TemplateStatesSelection GetTemplateStatesSelection()
@@ -104,7 +104,7 @@ internal class TemplateStatesSelector : GroupedComboItemsMultiSelector<string, s
 		List<string> selectedIds = GetSelectedIds();
 		IReadOnlyCollection<string> enabledOnFaces = GetEnabledOnFaces(selectedIds);
 		// If nothing is selected, both flags are false and the face list is empty.
-		return new TemplateStatesSelection(selectedIds.Contains("Enabled"), selectedIds.Contains("Disabled"), enabledOnFaces);
+		return new TemplateStatesSelection(selectedIds.Contains(ENABLED), selectedIds.Contains(DISABLED), enabledOnFaces);
 	}
 
 	protected override GroupedComboItemsMultiSelector<string, string> Create()

@@ -10,7 +10,7 @@ internal class TemplateReportPropertiesDescriptor : ReportObjectPropertiesDescri
 	{
 		// Invalid templates get a tooltip and a red name; valid ones get null from both
 		// formatters, which leaves the default text and colour.
-		WithProperty((BLTemplate template) => template.Name).HasValueDescriptionFormatter(FormatNameDescription).HasColorFormatter(FormatNameColor);
+		WithProperty(template => template.Name).HasValueDescriptionFormatter(FormatNameDescription).HasColorFormatter(FormatNameColor);
 	}
 
 	private static string FormatNameDescription(BLTemplate context)

@@ -33,13 +33,13 @@ internal class TemplateTypesSelector : GroupedComboItemsMultiSelector<BLBaseGUID
 	private void Init(IReadOnlyList<BLIdentifiableValuesGroup> emailTemplateTypesFilterConfig)
 	{
 		// ToDictionary throws ArgumentException if two groups share a name.
-		Dictionary<string, IReadOnlyList<ComboDictionaryItem<BLBaseGUID>>> dictionary = emailTemplateTypesFilterConfig.ToDictionary((BLIdentifiableValuesGroup group) => group.Name, GetItems);
+		Dictionary<string, IReadOnlyList<ComboDictionaryItem<BLBaseGUID>>> dictionary = emailTemplateTypesFilterConfig.ToDictionary(group => group.Name, GetItems);
 		Init(dictionary, true);
 	}
 
 	private static IReadOnlyList<ComboDictionaryItem<BLBaseGUID>> GetItems(BLIdentifiableValuesGroup group)
 	{
-		return group.Values.Select((KeyValuePair<BLBaseGUID, string> pair) => new ComboDictionaryItem<BLBaseGUID>(pair.Key, pair.Value)).ToList();
+		return group.Values.Select(pair => new ComboDictionaryItem<BLBaseGUID>(pair.Key, pair.Value)).ToList();
 	}
 
 	protected override GroupedComboItemsMultiSelector<BLBaseGUID, string> Create()

@@ -45,7 +45,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.PlayerNotific
             // Template ID accepts at most 15 ASCII letters or digits.
             DevExpressControlHelper.SetTextEditMask(templateIdTextEdit, new ValidityData(@"[0-9a-zA-Z]{0,15}", 15));
             DevExpress.Xpf.Core.ThemeManager.SetThemeName(htmlEditorPopupView, DevExpress.Xpf.Core.ThemeManager.ActualApplicationThemeName);
-            htmlEditorPopupView.TextChanged += new Action<string>(this.OnHtmlPopupTextChanged);
+            htmlEditorPopupView.TextChanged += this.OnHtmlPopupTextChanged;
             htmlEditorPopupView.NullText = "Message";
             charsSmsLabelControl.Visible = false;
             // The three target check boxes share RadioGroupIndex 0, so checking the URL box makes

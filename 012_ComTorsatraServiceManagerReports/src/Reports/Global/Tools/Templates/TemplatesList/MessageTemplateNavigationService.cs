@@ -38,7 +38,7 @@ internal class MessageTemplateNavigationService
 	{
 		EmailTemplateActionLogic emailTemplateActionLogic = new EmailTemplateActionLogic(emailTemplateType, server);
 		// Delegate.Combine with a null action leaves the existing handlers as they are.
-		emailTemplateActionLogic.AfterSaving = (Action<bool, BLTemplate>)Delegate.Combine(emailTemplateActionLogic.AfterSaving, action);
+		emailTemplateActionLogic.AfterSaving += action;
 		emailTemplateActionLogic.Call();
 	}
 

@@ -40,17 +40,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.ImportOperati
       // prompts for a file.
       var blData = CollectionUtils.GetFirstElement<BLCsvData>(csvFileMethodCall.ReturnedObjects);
 
-      SaveFileDialog saveFileDialog1 = new()
+      SaveFileDialog saveFileDialog = new()
       {
         DefaultExt = "csv",
         AddExtension = true,
         Filter = "Comma delimited (*.csv)|*.csv|All files (*.*)|*.*"
       };
 
-      if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+      if (saveFileDialog.ShowDialog() == DialogResult.OK)
       {
         // Overwrites an existing file; the writer is not disposed if Write throws.
-        var writer = new StreamWriter(saveFileDialog1.FileName, false);
+        var writer = new StreamWriter(saveFileDialog.FileName, false);
         writer.Write(blData.Data);
         writer.Flush();
         writer.Close();

@@ -434,8 +434,8 @@ class PlayerNotificationPresenter
     {
         // Resend opens a cloned copy of this notification loaded through a new service, so it
         // saves as a new notification.
-        var service1 = new PlayerNotificationService(service.PlayerNotification.Guid, service.Server);
-        var form = new PlayerNotificationForm(OperationType.Clone, service1);
+        var cloneService = new PlayerNotificationService(service.PlayerNotification.Guid, service.Server);
+        var form = new PlayerNotificationForm(OperationType.Clone, cloneService);
         form.Show();
     }
 

@@ -292,8 +292,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
 						foreach (var textEditor in textEditors)
 						{
 							LanguageCode languageCode = textEditor.Key;
-							BLEmailTemplateValidationErrors bLEmailTemplateValidationErrors = emailTemplateValidationErrors.ContainsKey(languageCode) ? emailTemplateValidationErrors[languageCode] : null;
-							textEditor.Value.SetErrors(bLEmailTemplateValidationErrors);
+							BLEmailTemplateValidationErrors languageErrors = emailTemplateValidationErrors.ContainsKey(languageCode) ? emailTemplateValidationErrors[languageCode] : null;
+							textEditor.Value.SetErrors(languageErrors);
 						}
 					}
 					else
@@ -428,13 +428,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
 			ComboDictionaryItem<BLBaseGUID> newValue = (ComboDictionaryItem<BLBaseGUID>) e.NewValue;
 			BLBaseGUID key = newValue.Key;
 
-			BLEmailTemplateType nt1 = bean.EmailTemplateTypesConfig[key];
-			ICollection<string> newParams = nt1.Parameters;
+			BLEmailTemplateType newType = bean.EmailTemplateTypesConfig[key];
+			ICollection<string> newParams = newType.Parameters;
 
 			// SelectedType still holds the old type here, because EditValueChanging fires before
 			// the new value is applied.
-			BLEmailTemplateType ot1 = bean.EmailTemplateTypesConfig[SelectedType];
-			ICollection<string> oldParams = ot1.Parameters;
+			BLEmailTemplateType oldType = bean.EmailTemplateTypesConfig[SelectedType];
+			ICollection<string> oldParams = oldType.Parameters;
 
 			ICollection<string> diffParams = GetDiffParameters(newParams, oldParams);
 

@@ -267,20 +267,12 @@ internal class CashDropV2ViewModel :
     // Stores the baseline for IsPrizeDropNumberChanged before the property is set.
     this.initialPrizeDropNumber = settingParameters.PrizeDropsNumber;
     this.PrizeDropsNumber = settingParameters.PrizeDropsNumber;
-    int? nullable1 = settingParameters.RakedHands;
-    this.IsRakedHandsEnabled = nullable1.HasValue;
-    CashDropV2ViewModel cashDropV2ViewModel1 = this;
-    nullable1 = settingParameters.RakedHands;
+    this.IsRakedHandsEnabled = settingParameters.RakedHands.HasValue;
     // A missing RakedHands turns the qualifier off and shows 0. Save writes null again while the
     // qualifier is off.
-    int num = nullable1 ?? 0;
-    cashDropV2ViewModel1.RakedHands = num;
-    Money? generatedRake = settingParameters.GeneratedRake;
-    this.IsGeneratedRakeEnabled = generatedRake.HasValue;
-    CashDropV2ViewModel cashDropV2ViewModel2 = this;
-    generatedRake = settingParameters.GeneratedRake;
-    Decimal num1 = generatedRake.HasValue ? generatedRake.GetValueOrDefault().Value : 0M;
-    cashDropV2ViewModel2.GeneratedRake = num1;
+    this.RakedHands = settingParameters.RakedHands ?? 0;
+    this.IsGeneratedRakeEnabled = settingParameters.GeneratedRake.HasValue;
+    this.GeneratedRake = settingParameters.GeneratedRake?.Value ?? 0M;
     this.CloseAfterLastDropChecked = settingParameters.CloseAfterLastDrop;
     // The prize type has to be set first, because SetPrize goes to whichever editor that choice
     // selects.

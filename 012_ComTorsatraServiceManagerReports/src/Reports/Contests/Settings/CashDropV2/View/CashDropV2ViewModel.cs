@@ -59,31 +59,31 @@ internal class CashDropV2ViewModel :
     this.AccessRulesViewModel = accessRulesViewModel;
     // Both schedule messages lead to a re-check of PrizeDropsNumber, because the allowed drop
     // count depends on the period length.
-    messenger.Register<ScheduleChangedMessage>(this, new Action<ScheduleChangedMessage>(this.OnScheduleChanged));
-    messenger.Register<OnlyOnceScheduleChangedMessage>(this, new Action<OnlyOnceScheduleChangedMessage>(this.OnScheduleChanged));
+    messenger.Register<ScheduleChangedMessage>(this, this.OnScheduleChanged);
+    messenger.Register<OnlyOnceScheduleChangedMessage>(this, this.OnScheduleChanged);
     this.PrizeTypeList = new ObservableCollection<ItemViewModel<CashDropPrizeType>>()
     {
       new ItemViewModel<CashDropPrizeType>(CashDropPrizeType.Bonuses, "Bonuses", true, true),
       new ItemViewModel<CashDropPrizeType>(CashDropPrizeType.PrizePool, "Prize pool", true, true),
       new ItemViewModel<CashDropPrizeType>(CashDropPrizeType.Jackpot, "Jackpot", true, true)
     };
-    this.prizeViewModels = (IDictionary<CashDropPrizeType, CashDropPrizeViewModel>) new Dictionary<CashDropPrizeType, CashDropPrizeViewModel>()
+    this.prizeViewModels = new Dictionary<CashDropPrizeType, CashDropPrizeViewModel>()
     {
       {
         CashDropPrizeType.Bonuses,
-        (CashDropPrizeViewModel) new CashDropBonusViewModel()
+        new CashDropBonusViewModel()
       },
       {
         CashDropPrizeType.BonusesDifferByStakes,
-        (CashDropPrizeViewModel) new CashDropBonusByStakeViewModel()
+        new CashDropBonusByStakeViewModel()
       },
       {
         CashDropPrizeType.PrizePool,
-        (CashDropPrizeViewModel) new CashDropPrizePoolViewModel()
+        new CashDropPrizePoolViewModel()
       },
       {
         CashDropPrizeType.Jackpot,
-        (CashDropPrizeViewModel) new CashDropJackpotViewModel()
+        new CashDropJackpotViewModel()
       }
     };
     // Runs before any Init or SetParameters, so PrizeViewModel is never null afterwards. It starts
@@ -104,7 +104,7 @@ internal class CashDropV2ViewModel :
   public int PrizeDropsNumber
   {
     get => this.prizeDropsNumber;
-    set => this.SetPropertyValue<int>(ref this.prizeDropsNumber, value, nameof (PrizeDropsNumber));
+    set => this.SetPropertyValue(ref this.prizeDropsNumber, value, nameof (PrizeDropsNumber));
   }
 
   public bool IsRakedHandsEnabled
@@ -112,7 +112,7 @@ internal class CashDropV2ViewModel :
     get => this.isRakedHandsEnabled;
     set
     {
-      if (!this.SetPropertyValue<bool>(ref this.isRakedHandsEnabled, value, nameof (IsRakedHandsEnabled)))
+      if (!this.SetPropertyValue(ref this.isRakedHandsEnabled, value, nameof (IsRakedHandsEnabled)))
         return;
       // RakedHands is only checked while this qualifier is on, so toggling it has to re-run that
       // check.
@@ -123,7 +123,7 @@ internal class CashDropV2ViewModel :
   public int RakedHands
   {
     get => this.rakedHands;
-    set => this.SetPropertyValue<int>(ref this.rakedHands, value, nameof (RakedHands));
+    set => this.SetPropertyValue(ref this.rakedHands, value, nameof (RakedHands));
   }
 
   public bool IsGeneratedRakeEnabled
@@ -131,14 +131,14 @@ internal class CashDropV2ViewModel :
     get => this.isGeneratedRakeEnabled;
     set
     {
-      this.SetPropertyValue<bool>(ref this.isGeneratedRakeEnabled, value, nameof (IsGeneratedRakeEnabled));
+      this.SetPropertyValue(ref this.isGeneratedRakeEnabled, value, nameof (IsGeneratedRakeEnabled));
     }
   }
 
   public Decimal GeneratedRake
   {
     get => this.generatedRake;
-    set => this.SetPropertyValue<Decimal>(ref this.generatedRake, value, nameof (GeneratedRake));
+    set => this.SetPropertyValue(ref this.generatedRake, value, nameof (GeneratedRake));
   }
 
   public GamesFilterViewModel GamesFilterViewModel { get; }
@@ -152,7 +152,7 @@ internal class CashDropV2ViewModel :
     get => this.prizeType;
     set
     {
-      if (!this.SetPropertyValue<CashDropPrizeType>(ref this.prizeType, value, nameof (PrizeType)))
+      if (!this.SetPropertyValue(ref this.prizeType, value, nameof (PrizeType)))
         return;
       this.OnPrizeTypeChanged();
     }
@@ -163,7 +163,7 @@ internal class CashDropV2ViewModel :
     get => this.isDifferByStakes;
     set
     {
-      if (!this.SetPropertyValue<bool>(ref this.isDifferByStakes, value, nameof (IsDifferByStakes)))
+      if (!this.SetPropertyValue(ref this.isDifferByStakes, value, nameof (IsDifferByStakes)))
         return;
       this.OnIsDifferByStakesChanged();
     }
@@ -172,7 +172,7 @@ internal class CashDropV2ViewModel :
   public CashDropPrizeViewModel PrizeViewModel
   {
     get => this.prizeViewModel;
-    set => this.SetPropertyValue<CashDropPrizeViewModel>(ref this.prizeViewModel, value, nameof (PrizeViewModel));
+    set => this.SetPropertyValue(ref this.prizeViewModel, value, nameof (PrizeViewModel));
   }
 
   public bool CloseAfterLastDropChecked
@@ -180,7 +180,7 @@ internal class CashDropV2ViewModel :
     get => this.closeAfterLastDrop;
     set
     {
-      this.SetPropertyValue<bool>(ref this.closeAfterLastDrop, value, nameof (CloseAfterLastDropChecked));
+      this.SetPropertyValue(ref this.closeAfterLastDrop, value, nameof (CloseAfterLastDropChecked));
     }
   }
 
@@ -239,7 +239,7 @@ internal class CashDropV2ViewModel :
         this.IsDifferByStakes = true;
         break;
       default:
-        throw new ArgumentOutOfRangeException(nameof (prizeType), (object) prizeType, (string) null);
+        throw new ArgumentOutOfRangeException(nameof (prizeType), prizeType, null);
     }
   }
 
@@ -248,7 +248,7 @@ internal class CashDropV2ViewModel :
     base.Init(bean);
     // Every editor gets the bean, not just the selected one, so later switches show initialised
     // editors.
-    foreach (CashDropPrizeViewModel cashDropPrizeViewModel in (IEnumerable<CashDropPrizeViewModel>) this.prizeViewModels.Values)
+    foreach (CashDropPrizeViewModel cashDropPrizeViewModel in this.prizeViewModels.Values)
       cashDropPrizeViewModel.Init(bean);
   }
 
@@ -257,7 +257,7 @@ internal class CashDropV2ViewModel :
     base.SetDefault(bean);
     this.PrizeDropsNumber = 1;
     this.RakedHands = 1;
-    foreach (CashDropPrizeViewModel cashDropPrizeViewModel in (IEnumerable<CashDropPrizeViewModel>) this.prizeViewModels.Values)
+    foreach (CashDropPrizeViewModel cashDropPrizeViewModel in this.prizeViewModels.Values)
       cashDropPrizeViewModel.SetDefault(bean);
   }
 
@@ -290,14 +290,14 @@ internal class CashDropV2ViewModel :
   {
     CashDropV2ContestSettingParameters settingParameters = new CashDropV2ContestSettingParameters();
     settingParameters.PrizeDropsNumber = this.PrizeDropsNumber;
-    settingParameters.RakedHands = this.IsRakedHandsEnabled ? new int?(this.RakedHands) : new int?();
+    settingParameters.RakedHands = this.IsRakedHandsEnabled ? this.RakedHands : null;
     // A rake value is sent only while the qualifier is on. The value is wrapped as Money with a
     // null currency reference.
-    settingParameters.GeneratedRake = this.IsGeneratedRakeEnabled ? new Money?(new Money(this.GeneratedRake, (BLBaseGUID) null, false)) : new Money?();
+    settingParameters.GeneratedRake = this.IsGeneratedRakeEnabled ? new Money(this.GeneratedRake, null, false) : null;
     // Only the selected editor is saved. Values typed into other editors are dropped.
     settingParameters.PrizeSettings = this.PrizeViewModel.Save();
     settingParameters.CloseAfterLastDrop = this.CloseAfterLastDropChecked;
-    return (ContestSettingParameters) settingParameters;
+    return settingParameters;
   }
 
   private void OnScheduleChanged(ScheduleChangedMessage message)
@@ -338,14 +338,14 @@ internal class CashDropV2ViewModel :
     if (propertyName == "PrizeDropsNumber")
     {
       if (this.PrizeDropsNumber < 1)
-        yield return new ValidationError((object) "Value must be greater or equal to 1", false);
+        yield return new ValidationError("Value must be greater or equal to 1", false);
       // Each drop needs more than one minute of the period. For example, an hourly schedule
       // accepts at most 59 drops, because 60 drops need 60 minutes and 60 minutes is not shorter
       // than the hour.
-      if (this.schedulePeriod <= TimeSpan.FromMinutes((double) this.PrizeDropsNumber))
-        yield return new ValidationError((object) "This number of drops cannot be distributed during the period of activity.\nPlease reduce the number of drops.", false);
+      if (this.schedulePeriod <= TimeSpan.FromMinutes(this.PrizeDropsNumber))
+        yield return new ValidationError("This number of drops cannot be distributed during the period of activity.\nPlease reduce the number of drops.", false);
     }
     if (propertyName == "RakedHands" && this.IsRakedHandsEnabled && this.RakedHands < 1)
-      yield return new ValidationError((object) "Value must be greater or equal to 1", false);
+      yield return new ValidationError("Value must be greater or equal to 1", false);
   }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.SpecificCombination;
@@ -23,20 +22,20 @@ internal class BettingRoundViewModel : BaseViewModel
     get => this.bettingRounds;
     set
     {
-      this.SetPropertyValue<ObservableCollection<ItemViewModel<int>>>(ref this.bettingRounds, value, nameof (BettingRounds));
+      this.SetPropertyValue(ref this.bettingRounds, value, nameof (BettingRounds));
     }
   }
 
   public int? SelectedBettingRound
   {
     get => this.selectedBettingRound;
-    set => this.SetPropertyValue<int?>(ref this.selectedBettingRound, value, nameof (SelectedBettingRound));
+    set => this.SetPropertyValue(ref this.selectedBettingRound, value, nameof (SelectedBettingRound));
   }
 
   public bool IsBettingRounds
   {
     get => this.isBettingRounds;
-    set => this.SetPropertyValue<bool>(ref this.isBettingRounds, value, nameof (IsBettingRounds));
+    set => this.SetPropertyValue(ref this.isBettingRounds, value, nameof (IsBettingRounds));
   }
 
   public bool BettingRoundsEnabled
@@ -44,26 +43,26 @@ internal class BettingRoundViewModel : BaseViewModel
     get => this.bettingRoundsEnabled;
     set
     {
-      this.SetPropertyValue<bool>(ref this.bettingRoundsEnabled, value, nameof (BettingRoundsEnabled));
+      this.SetPropertyValue(ref this.bettingRoundsEnabled, value, nameof (BettingRoundsEnabled));
     }
   }
 
   public void GameTypeChanged(SclGameTypeConfig gameConfig)
   {
     // Rebuilds the list from the new game type. Any earlier selection is replaced.
-    this.BettingRounds = new ObservableCollection<ItemViewModel<int>>(gameConfig.SclBettingRounds.Select<SclBettingRound, ItemViewModel<int>>((Func<SclBettingRound, ItemViewModel<int>>) (bettingRound => new ItemViewModel<int>(bettingRound.Number, bettingRound.Name, true, true))).ToList<ItemViewModel<int>>());
-    if (this.BettingRounds.Any<ItemViewModel<int>>())
+    this.BettingRounds = new ObservableCollection<ItemViewModel<int>>(gameConfig.SclBettingRounds.Select(bettingRound => new ItemViewModel<int>(bettingRound.Number, bettingRound.Name, true, true)).ToList());
+    if (this.BettingRounds.Any())
     {
       this.BettingRoundsEnabled = true;
       // Defaults to the last round the game config lists.
-      this.SelectedBettingRound = new int?(this.BettingRounds.Last<ItemViewModel<int>>().Key);
+      this.SelectedBettingRound = this.BettingRounds.Last().Key;
     }
     else
     {
       this.BettingRoundsEnabled = false;
       // A game with no betting rounds forces the round condition off and clears the selection.
       this.IsBettingRounds = false;
-      this.SelectedBettingRound = new int?();
+      this.SelectedBettingRound = null;
     }
   }
 
@@ -79,6 +78,6 @@ internal class BettingRoundViewModel : BaseViewModel
   public void Save(IBettingRound combinationCards)
   {
     // Stores null while the condition is off, even when a round is still selected.
-    combinationCards.BettingRound = this.IsBettingRounds ? this.SelectedBettingRound : new int?();
+    combinationCards.BettingRound = this.IsBettingRounds ? this.SelectedBettingRound : null;
   }
 }

@@ -34,7 +34,7 @@ public class PocketCardsCombination
     if (string.IsNullOrWhiteSpace(pocketCard2))
       throw new ArgumentNullException(nameof (pocketCard2));
     // Paired and suited together are rejected. One of them alone, or neither, is accepted.
-    if (pocketCardsPaired & pocketCardsSuited)
+    if (pocketCardsPaired && pocketCardsSuited)
       throw new TorsatraException("pocketCardsPaired or pocketCardsSuited must be set");
     this.CombinationMustIncludePocketCards = true;
     this.PocketCard1 = pocketCard1;
@@ -47,8 +47,8 @@ public class PocketCardsCombination
   {
     // Clears every field, so no stale cards are left once the requirement is off.
     this.CombinationMustIncludePocketCards = false;
-    this.PocketCard1 = (string) null;
-    this.PocketCard2 = (string) null;
+    this.PocketCard1 = null;
+    this.PocketCard2 = null;
     this.PocketCardsPaired = false;
     this.PocketCardsSuited = false;
   }

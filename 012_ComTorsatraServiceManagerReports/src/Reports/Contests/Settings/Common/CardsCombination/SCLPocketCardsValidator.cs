@@ -23,6 +23,6 @@ internal class SCLPocketCardsValidator
     AsyncCallEventArgs callEventArgs = await this.contestSettingRepository.ValidateSclPocketCards(args);
     // A failed or unloaded call returns CallResult.Empty rather than false. A loaded call takes
     // the first returned object as the bool answer.
-    return callEventArgs.IsLoaded ? new CallResult<bool>(callEventArgs.Objects.Cast<bool>().First<bool>()) : CallResult<bool>.Empty;
+    return callEventArgs.IsLoaded ? new CallResult<bool>(callEventArgs.Objects.Cast<bool>().First()) : CallResult<bool>.Empty;
   }
 }

@@ -29,7 +29,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem
 			{
 				// Builds a new copy on each read, keyed by category caption, so changes to the
 				// result do not reach the filter.
-				return gameCategoriesDictionary.ToDictionary<KeyValuePair<string, List<GameItem<string>>>, object, IReadOnlyList<object>>((KeyValuePair<string, List<GameItem<string>>> pair) => pair.Key, (KeyValuePair<string, List<GameItem<string>>> pair) => pair.Value.Cast<object>().ToList());
+				return gameCategoriesDictionary.ToDictionary(pair => (object)pair.Key, pair => (IReadOnlyList<object>)pair.Value.Cast<object>().ToList());
 			}
 		}
 

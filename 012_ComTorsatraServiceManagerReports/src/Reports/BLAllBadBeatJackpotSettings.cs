@@ -39,7 +39,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports
             }
 
             /// <summary>
-            /// The casts through object throw InvalidCastException if the info holds other settings
+            /// The casts throw InvalidCastException if the info holds other settings
             /// or another type class.
             /// </summary>
             public BLAllBadBeatJackpotSettings(BLJackpotInfo jackpotInfo)
@@ -47,8 +47,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports
                 name = jackpotInfo.Name;
                 currentAmount = jackpotInfo.CurrentAmount;
                 InitialMinAmount = jackpotInfo.InitialAmount;
-                jackpotSettings = (BLBadBeatJackpotSettings) (object) jackpotInfo.JackpotSettings;
-                jackpotType = (BLBaseGUID) (object) jackpotInfo.JackpotType.Selected;
+                jackpotSettings = (BLBadBeatJackpotSettings) jackpotInfo.JackpotSettings;
+                jackpotType = (BLBaseGUID) jackpotInfo.JackpotType.Selected;
                 walletId = jackpotInfo.WalletId;
                 Guid = jackpotInfo.Guid;
             }

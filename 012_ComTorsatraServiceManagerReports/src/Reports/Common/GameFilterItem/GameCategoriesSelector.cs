@@ -102,7 +102,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem
 			{
 				GameMetaType gameMetaTypeId = base.Dictionary[selectedId].GameMetaTypeId;
 				// Remote system items leave the meta type at zero, so they are skipped here.
-				if (gameMetaTypeId != 0)
+				if (gameMetaTypeId != GameMetaType.None)
 				{
 					gameMetaTypeIds.Add(gameMetaTypeId);
 				}

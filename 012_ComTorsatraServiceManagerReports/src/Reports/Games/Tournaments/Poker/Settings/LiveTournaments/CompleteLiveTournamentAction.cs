@@ -20,14 +20,8 @@ internal class CompleteLiveTournamentAction : SingleSelectionAction
   protected override ActionState CheckActionState(BLBase selectedObject)
   {
     BLLivePokerTournament livePokerTournament = (BLLivePokerTournament) selectedObject;
-    bool? nullable = livePokerTournament.TournamentVisible;
-    if (livePokerTournament.TournamentId != null)
-    {
-      bool? flag = nullable;
-      bool flag1 = true;
-      if (flag.GetValueOrDefault() == flag1 & flag.HasValue)
-        return ActionState.Enabled;
-    }
+    if (livePokerTournament.TournamentId != null && livePokerTournament.TournamentVisible == true)
+      return ActionState.Enabled;
     return ActionState.Hidden;
   }
 
@@ -49,7 +43,7 @@ internal class CompleteLiveTournamentAction : SingleSelectionAction
     // completing cannot be undone.
     SimplifiedServiceCall.AsyncCall(MethodIdCM.COMPLETE_POKER_LIVE_TOURNAMENT, server, new object[1]
     {
-      (object) TLConverter.PrepareGuid(livePokerTournament.TournamentId)
+      TLConverter.PrepareGuid(livePokerTournament.TournamentId)
     });
   }
 }

@@ -62,14 +62,14 @@ internal class BLLivePokerTournament : BLReportBase
     this.TournamentVisible = tournamentVisible;
     // Captions are sorted by a comparer built from the session's default language, and the first
     // one wins. First() throws if settings carry no captions at all.
-    this.Name = TLConverter.GetLocalizedStrings(settings.captions).OrderBy<KeyValuePair<LanguageCode, string>, KeyValuePair<LanguageCode, string>>((Func<KeyValuePair<LanguageCode, string>, KeyValuePair<LanguageCode, string>>) (caption => caption), (IComparer<KeyValuePair<LanguageCode, string>>) new LocalizedTextComparer(this.SessionData.Options.DefaultLanguageCode)).First<KeyValuePair<LanguageCode, string>>().Value;
+    this.Name = TLConverter.GetLocalizedStrings(settings.captions).OrderBy(caption => caption, new LocalizedTextComparer(this.SessionData.Options.DefaultLanguageCode)).First().Value;
     BLWalletPocket walletPocket = this.Constants.WalletPocket;
-    PocketType? nullable = ((EnumConverter<PocketType, BLBaseGUID>) new PocketTypesEnumConverter(walletPocket)).CreateEnum(TLConverterBase.GetBaseGUID(settings.pocket));
+    PocketType? pocketType = ((EnumConverter<PocketType, BLBaseGUID>) new PocketTypesEnumConverter(walletPocket)).CreateEnum(TLConverterBase.GetBaseGUID(settings.pocket));
     // The dictionary indexer throws if the settings name a game the session config does not know.
     BLBaseGame blBaseGame = this.SessionData.GamesConfig.GamesDictionary[settings.gameName];
     this.WalletId = blBaseGame.Wallet;
     // The currency depends on both the pocket type and the game's wallet.
-    this.MoneyType = this.SessionData.GetPocketWalletCurrencyCode(nullable, this.WalletId);
+    this.MoneyType = this.SessionData.GetPocketWalletCurrencyCode(pocketType, this.WalletId);
     this.GameType = blBaseGame.Caption;
     this.TotalCost = TLConverter.GetMoney(settings.totalCost, walletPocket, false);
     // Null tags stay null. Otherwise a fresh array is copied, so the row does not share the
@@ -78,14 +78,14 @@ internal class BLLivePokerTournament : BLReportBase
     string[] array;
     if (tags == null)
     {
-      array = (string[]) null;
+      array = null;
     }
     else
     {
-      IEnumerable<string> source = ((IEnumerable<string>) tags).Select<string, string>((Func<string, string>) (s => s));
-      array = source != null ? source.ToArray<string>() : (string[]) null;
+      IEnumerable<string> source = tags.Select(s => s);
+      array = source != null ? source.ToArray() : null;
     }
-    this.Tags = new BLStrings((IReadOnlyList<string>) array);
+    this.Tags = new BLStrings(array);
     this.SeriesName = settings.seriesName;
     this.StartDate = TLConverterBase.GetDateTime(settings.liveTournamentStartDate);
     this.SeriesId = TLConverterBase.GetBaseGUID(settings.seriesId);
@@ -107,7 +107,7 @@ internal class BLLivePokerTournament : BLReportBase
     // status dictionary.
     this.Status = tournament == null ? TLConverter.GetTypesSelector("DYID_TOURNAMENT_SETTINGS_STATUS", server, settings.status) : TLConverter.GetTypesSelector("DYID_TOURNAMENT_STATUS", server, tournament.status);
     this.TotalPlayers = tournament?.registered ?? 0;
-    this.TournamentId = tournament == null ? (BLGUID) null : new BLGUID(tournament.guid, server);
+    this.TournamentId = tournament == null ? null : new BLGUID(tournament.guid, server);
     this.LiveTournamentStatus = TLConverterBase.GetBaseGUID(tournament?.status);
     this.TourneyType = TLConverterBase.GetBaseGUID(tournament?.tourneyType);
   }
@@ -220,13 +220,13 @@ internal class BLLivePokerTournament : BLReportBase
     string[] array;
     if (tags == null)
     {
-      array = (string[]) null;
+      array = null;
     }
     else
     {
-      IEnumerable<string> source = ((IEnumerable<string>) tags).Select<string, string>((Func<string, string>) (s => s));
-      array = source != null ? source.ToArray<string>() : (string[]) null;
+      IEnumerable<string> source = tags.Select(s => s);
+      array = source != null ? source.ToArray() : null;
     }
-    this.Tags = new BLStrings((IReadOnlyList<string>) array);
+    this.Tags = new BLStrings(array);
   }
 }

@@ -45,12 +45,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
     /// <summary>
     /// Returns a fresh copy on each read, so callers cannot change the stored captions.
     /// </summary>
-    public IReadOnlyList<BLLocalizedString> Captions => (IReadOnlyList<BLLocalizedString>) this.captions.ToList<BLLocalizedString>();
+    public IReadOnlyList<BLLocalizedString> Captions => this.captions.ToList();
 
     /// <summary>
     /// Returns a fresh copy on each read, so callers cannot change the stored descriptions.
     /// </summary>
-    public IReadOnlyList<BLLocalizedString> Descriptions => (IReadOnlyList<BLLocalizedString>) this.descriptions.ToList<BLLocalizedString>();
+    public IReadOnlyList<BLLocalizedString> Descriptions => this.descriptions.ToList();
 
     public IReadOnlyList<string> Tags { get; set; }
 
@@ -160,20 +160,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
     {
       if (settingNames == null)
         throw new ArgumentNullException(nameof (settingNames));
-      List<BLLocalizedString> list1 = settingNames.Select<TournamentSettingName, BLLocalizedString>((Func<TournamentSettingName, BLLocalizedString>) (setting => new BLLocalizedString(setting.LanguageCode)
+      List<BLLocalizedString> newCaptions = settingNames.Select(setting => new BLLocalizedString(setting.LanguageCode)
       {
         Text = setting.Name
-      })).ToList<BLLocalizedString>();
-      List<BLLocalizedString> list2 = settingNames.Select<TournamentSettingName, BLLocalizedString>((Func<TournamentSettingName, BLLocalizedString>) (setting => new BLLocalizedString(setting.LanguageCode)
+      }).ToList();
+      List<BLLocalizedString> newDescriptions = settingNames.Select(setting => new BLLocalizedString(setting.LanguageCode)
       {
         Text = setting.Description
-      })).ToList<BLLocalizedString>();
+      }).ToList();
       // Both lists are filled only after both projections succeed, and each is replaced rather
       // than appended to.
       this.captions.Clear();
-      this.captions.AddRange((IEnumerable<BLLocalizedString>) list1);
+      this.captions.AddRange(newCaptions);
       this.descriptions.Clear();
-      this.descriptions.AddRange((IEnumerable<BLLocalizedString>) list2);
+      this.descriptions.AddRange(newDescriptions);
     }
   }
 }

@@ -76,10 +76,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
     /// </summary>
     PokerWindfallSettingsBean CreateWindfallBean()
     {
-      GUIDDictionary dictionary1 = this.serverDictionaries.GetDictionary("DYID_TOURNAMENT_CHAT_ACCESSIBILITY");
+      GUIDDictionary chatAccessibility = this.serverDictionaries.GetDictionary("DYID_TOURNAMENT_CHAT_ACCESSIBILITY");
       PokerWindfallSettingsBean windfallBean = new PokerWindfallSettingsBean()
       {
-        ChatAccessibility = CollectionUtils.SortByValues<BLBaseGUID, string>((IDictionary<BLBaseGUID, string>) dictionary1),
+        ChatAccessibility = CollectionUtils.SortByValues<BLBaseGUID, string>((IDictionary<BLBaseGUID, string>) chatAccessibility),
         AccessRulesFeatureEnabled = this.featureManagerService.AccessRulesFeatureEnabled,
         TournamentMoneyFeatureEnabled = this.featureManagerService.TournamentMoneyFeatureEnabled,
         DealMakingFeatureEnabled = this.featureManagerService.DealMakingFeatureEnabled,
@@ -89,7 +89,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
         BountyJackpotFeatureEnabled = this.featureManagerService.BountyJackpotFeatureEnabled,
         Wallets = this.gamesFinder.GetWalletsDictionary(),
         SelectedWalletId = this.sessionData.DefaultWalletType.Guid,
-        SelectedPocketType = new PocketType?(PocketType.Cash),
+        SelectedPocketType = PocketType.Cash,
         PayoutStructureTypes = this.constants.PayoutStructureTypes,
         WalletPockets = this.constants.WalletPocket,
         PayoutStructureTypesDictionary = this.serverDictionaries.GetDictionary("DYID_PAYOUT_STRUCTURE_TYPE"),
@@ -99,29 +99,29 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
         AvailableTournamentTypes = new List<TournamentType>() {
           TournamentType.Poker
         },
-        FormatProvider = (IFormatProvider) this.sessionData.ServerFormatProvider,
+        FormatProvider = this.sessionData.ServerFormatProvider,
         TournamentStatuses = this.serverDictionaries.GetDictionary("DYID_TOURNAMENT_SETTINGS_STATUS"),
         EditJackpotEnabled = PermissionsUtils.Check("Edit jackpot", this.server),
         ClubGameTypes = this.sessionData.Constants.ClubGameTypes,
-        CompPointsShortName = this.sessionData.GetWalletTypes(WalletAttribute.Points).FirstOrDefault<KeyValuePair<BLBaseGUID, BLWalletType>>().Value?.ShortName,
+        CompPointsShortName = this.sessionData.GetWalletTypes(WalletAttribute.Points).FirstOrDefault().Value?.ShortName,
         PokerGameTypes = this.constants.PokerGameTypes,
         WebDocPageUrl = new WebDocPageUrl(this.server.Url)
       };
       // Repeats the same value when comp points are on, so it has no effect on the result.
       if (this.featureManagerService.CompPointsFeatureEnabled)
-        windfallBean.CompPointsShortName = this.sessionData.GetWalletTypes(WalletAttribute.Points).First<KeyValuePair<BLBaseGUID, BLWalletType>>().Value.ShortName;
+        windfallBean.CompPointsShortName = this.sessionData.GetWalletTypes(WalletAttribute.Points).First().Value.ShortName;
       // Pocket categories are built only from the wallets offered here.
-      windfallBean.PocketWalletCategories = new PocketWalletCategories((IReadOnlyList<BLBaseGUID>) windfallBean.Wallets.Keys.ToList<BLBaseGUID>(), this.server, false);
+      windfallBean.PocketWalletCategories = new PocketWalletCategories(windfallBean.Wallets.Keys.ToList(), this.server, false);
       BlindPositionGameService positionGameService = new BlindPositionGameService(this.server);
       windfallBean.BlindPositionGameNames = positionGameService.BlindPositionGameNames;
       windfallBean.BlindPositionNames = positionGameService.BlindPositionNames;
       windfallBean.BlindPositionTypes = positionGameService.BlindPositionTypes;
       // Chinese poker is offered only when the feature is on and at least one Chinese poker game
       // exists. Without this, the type could be picked with no game to run it.
-      bool flag = this.gamesService.GetAllGames().Any<BLBaseGame>((Func<BLBaseGame, bool>) (game => game.GameMetaType == GameMetaType.ChinesePoker));
+      bool hasChinesePokerGame = this.gamesService.GetAllGames().Any(game => game.GameMetaType == GameMetaType.ChinesePoker);
       // Uses a non-short-circuit &, but both sides were already computed, so the result is the
       // same.
-      if (this.featureManagerService.ChinesePokerFeatureEnabled & flag)
+      if (this.featureManagerService.ChinesePokerFeatureEnabled & hasChinesePokerGame)
       {
         windfallBean.AvailableTournamentTypes.Add(TournamentType.Chinese);
         // Set only together with the Chinese type; otherwise it stays null.
@@ -158,11 +158,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
     {
       // One levels-structure service for each type the window may offer, Poker and Chinese, even
       // when Chinese is hidden.
-      return (IDictionary<TournamentType, PokerLevelsStructureNavigationService>) new TournamentType[2]
+      return new TournamentType[2]
       {
         TournamentType.Poker,
         TournamentType.Chinese
-      }.ToDictionary<TournamentType, TournamentType, PokerLevelsStructureNavigationService>((Func<TournamentType, TournamentType>) (tournamentType => tournamentType), (Func<TournamentType, PokerLevelsStructureNavigationService>) (tournamentType => new PokerLevelsStructureNavigationService(this.server, tournamentType)));
+      }.ToDictionary(tournamentType => tournamentType, tournamentType => new PokerLevelsStructureNavigationService(this.server, tournamentType));
     }
 
     PlayerAccessRuleNavigationService GetPlayerAccessRuleNavigationService()

@@ -120,9 +120,8 @@ internal class BLPokerWindfallSettingsFilter : BLBaseTournamentSettingsFilter
         // in the transport's form, not as the selector's own state objects.
         twindfallTournamentSettingsFilter.attributes = TLConverter.PrepareAttributeStates(tournamentAttribute.States);
         twindfallTournamentSettingsFilter.gameNames = GamesSelector.GetGameNames(wallets.GetSelectedIds()).ToArray();
-        TWindfallTournamentSettingsFilter twindfallTournamentSettingsFilter2 = twindfallTournamentSettingsFilter;
-        InitFilter(twindfallTournamentSettingsFilter2);
-        return twindfallTournamentSettingsFilter2;
+        InitFilter(twindfallTournamentSettingsFilter);
+        return twindfallTournamentSettingsFilter;
     }
 
     /// <summary>
@@ -131,14 +130,12 @@ internal class BLPokerWindfallSettingsFilter : BLBaseTournamentSettingsFilter
     /// </summary>
     public override string[] GetOrderProperties()
     {
-        string text = "GameType";
-        string text2 = "WindfallSettingId";
         return new string[]
         {
-            text2,
+            "WindfallSettingId",
             "Caption",
             "BountyJpName",
-            text,
+            "GameType",
             "Wallets",
             "BuyInCost",
             "BuyInPrizeFee",

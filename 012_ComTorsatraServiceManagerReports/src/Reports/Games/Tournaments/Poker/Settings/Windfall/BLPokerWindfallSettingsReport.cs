@@ -60,33 +60,25 @@ internal class BLPokerWindfallSettingsReport : BLBaseTournamentSettingReport
     /// </summary>
     public override string[] GetOrderProperties()
     {
-        string text = "Name";
-        string text2 = "Game";
-        string text3 = "BuyInCostDetails";
-        string text4 = "PayoutTableName";
-        string text5 = "Seats";
-        string text6 = "Played";
-        string text7 = "JackpotAmount";
-        string text8 = "WindfallSettingId";
         return new string[]
         {
-            text8,
-            text,
+            "WindfallSettingId",
+            "Name",
             "BountyJpName",
             "Status",
             "Attributes",
             "Tags",
             "CurrencyCode",
             "TournamentJackpot",
-            text2,
-            text3,
-            text4,
+            "Game",
+            "BuyInCostDetails",
+            "PayoutTableName",
             "LevelLength",
-            text5,
+            "Seats",
             "ChipsPerPlayer",
             "AccessRuleName",
-            text6,
-            text7,
+            "Played",
+            "JackpotAmount",
             "TotalIn",
             "TotalOut"
         };

@@ -21,24 +21,24 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
     /// </summary>
     private static string ConvertStringToRTF(string value)
     {
-      return "{\\rtf1\\ansi\\ansicpg1251\\deff0\\deflang1049{\\fonttbl{\\f0\\fnil\\fcharset204 Microsoft Sans Serif;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs17 " + value + "\\par }";
+      return BEGIN_RTF + value + "\\par }";
     }
 
     private static string ConvertActionsToRTFstring(
       IEnumerable<BLRummyAction> actions)
     {
-      string str1 = string.Empty;
+      string rtfText = string.Empty;
       foreach (BLRummyAction action in actions)
       {
         // Important actions are wrapped in bold on/off markers. TextFromRTF removes these exact
         // sequences, so the spacing around them must stay as it is.
         if (action.Important)
-          str1 = str1 + "\\b " + action.Name + " \\b0 ";
+          rtfText = rtfText + "\\b " + action.Name + " \\b0 ";
         else
-          str1 += action.Name;
-        str1 += "\\par ";
+          rtfText += action.Name;
+        rtfText += "\\par ";
       }
-      return "{\\rtf1\\ansi\\ansicpg1251\\deff0\\deflang1049{\\fonttbl{\\f0\\fnil\\fcharset204 Microsoft Sans Serif;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs17 " + str1 + "}";
+      return BEGIN_RTF + rtfText + END_RTF;
     }
 
     /// <summary>
@@ -48,7 +48,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
     /// </summary>
     public static string TextFromRTF(string rtf)
     {
-      return rtf.Remove(0, "{\\rtf1\\ansi\\ansicpg1251\\deff0\\deflang1049{\\fonttbl{\\f0\\fnil\\fcharset204 Microsoft Sans Serif;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs17 ".Length).Replace("\\b ", "").Replace(" \\b0 ", "").Replace("\\par ", " ").Replace("}", "");
+      return rtf.Remove(0, BEGIN_RTF.Length).Replace("\\b ", "").Replace(" \\b0 ", "").Replace("\\par ", " ").Replace("}", "");
     }
 
     /// <summary>
@@ -63,37 +63,37 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
       string roundResultFieldName)
     {
       DataSet dataSet = new DataSet("HandDetails");
-      DataTable table1 = new DataTable(mainTableName);
-      DataColumn column1 = new DataColumn("mainRoundCol", typeof (string));
-      column1.Unique = true;
-      column1.Caption = "Round #";
-      table1.Columns.Add(column1);
-      DataColumn column2 = new DataColumn("startDateCol");
-      column2.Caption = "Start Date";
-      table1.Columns.Add(column2);
-      DataColumn column3 = new DataColumn("endDateCol");
-      column3.Caption = "End Date";
-      table1.Columns.Add(column3);
-      DataColumn column4 = new DataColumn(roundResultFieldName);
-      column4.Caption = "";
-      table1.Columns.Add(column4);
-      DataTable table2 = new DataTable(actionTableName);
-      DataColumn column5 = new DataColumn(hideColumnName, typeof (string));
-      table2.Columns.Add(column5);
-      DataColumn column6 = new DataColumn("titleCol");
-      column6.Caption = "";
-      table2.Columns.Add(column6);
+      DataTable mainTable = new DataTable(mainTableName);
+      DataColumn roundColumn = new DataColumn("mainRoundCol", typeof (string));
+      roundColumn.Unique = true;
+      roundColumn.Caption = "Round #";
+      mainTable.Columns.Add(roundColumn);
+      DataColumn startDateColumn = new DataColumn("startDateCol");
+      startDateColumn.Caption = "Start Date";
+      mainTable.Columns.Add(startDateColumn);
+      DataColumn endDateColumn = new DataColumn("endDateCol");
+      endDateColumn.Caption = "End Date";
+      mainTable.Columns.Add(endDateColumn);
+      DataColumn roundResultColumn = new DataColumn(roundResultFieldName);
+      roundResultColumn.Caption = "";
+      mainTable.Columns.Add(roundResultColumn);
+      DataTable actionTable = new DataTable(actionTableName);
+      DataColumn hideColumn = new DataColumn(hideColumnName, typeof (string));
+      actionTable.Columns.Add(hideColumn);
+      DataColumn titleColumn = new DataColumn("titleCol");
+      titleColumn.Caption = "";
+      actionTable.Columns.Add(titleColumn);
       foreach (string player in players)
       {
-        DataColumn column7 = new DataColumn(player);
-        column7.Caption = player;
-        table1.Columns.Add(column7);
-        DataColumn column8 = new DataColumn(player);
-        column8.Caption = player;
-        table2.Columns.Add(column8);
+        DataColumn mainPlayerColumn = new DataColumn(player);
+        mainPlayerColumn.Caption = player;
+        mainTable.Columns.Add(mainPlayerColumn);
+        DataColumn actionPlayerColumn = new DataColumn(player);
+        actionPlayerColumn.Caption = player;
+        actionTable.Columns.Add(actionPlayerColumn);
       }
-      dataSet.Tables.Add(table1);
-      dataSet.Tables.Add(table2);
+      dataSet.Tables.Add(mainTable);
+      dataSet.Tables.Add(actionTable);
       // The relation links each round row to its turn rows through the round number, so the turn
       // rows must use the same numbers, as strings, as the main table.
       dataSet.Relations.Add("Actions", dataSet.Tables[mainTableName].Columns["mainRoundCol"], dataSet.Tables["Actions"].Columns[hideColumnName]);
@@ -111,33 +111,33 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
       string actionTableName,
       string roundResultFieldName)
     {
-      DataTable table1 = ds.Tables[mainTableName];
-      DataTable table2 = ds.Tables[actionTableName];
+      DataTable mainTable = ds.Tables[mainTableName];
+      DataTable actionTable = ds.Tables[actionTableName];
       Dictionary<string, int> dictionary = new Dictionary<string, int>();
       foreach (BLRummyRound round in rounds)
       {
-        DataRow row = table1.NewRow();
-        row["mainRoundCol"] = (object) round.Number;
-        row["startDateCol"] = (object) round.StartDate;
-        row["endDateCol"] = (object) round.EndDate;
-        string str = string.Empty;
+        DataRow row = mainTable.NewRow();
+        row["mainRoundCol"] = round.Number;
+        row["startDateCol"] = round.StartDate;
+        row["endDateCol"] = round.EndDate;
+        string roundResultText = string.Empty;
         // The round result cell holds the round result first, then each player's own result, one
         // per line.
         if (!StringUtils.IsTrimmedEmptyString(round.RoundResult))
-          str = round.RoundResult + "\n";
+          roundResultText = round.RoundResult + "\n";
         try
         {
           foreach (BLRummyPlayerRound player in round.Players)
           {
             // Each cell reads "change (total)", for example "-5 (20)".
-            row[player.Nickname] = (object) (player.PointsChange.ToString() + " (" + player.TotalPoints.ToString() + ")");
+            row[player.Nickname] = player.PointsChange.ToString() + " (" + player.TotalPoints.ToString() + ")";
             if (!dictionary.ContainsKey(player.Nickname))
               dictionary.Add(player.Nickname, 0);
             dictionary[player.Nickname] += player.TotalPoints;
             if (!StringUtils.IsTrimmedEmptyString(player.PlayerRoundResult))
-              str = str + player.PlayerRoundResult + "\n";
+              roundResultText = roundResultText + player.PlayerRoundResult + "\n";
           }
-          row[roundResultFieldName] = (object) str;
+          row[roundResultFieldName] = roundResultText;
         }
         catch (Exception ex)
         {
@@ -147,16 +147,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
         {
           // The row is added even if a player column fails, so the round still appears with
           // whatever was filled before the error.
-          table1.Rows.Add(row);
+          mainTable.Rows.Add(row);
         }
       }
       // The closing row adds up TotalPoints for each player over all rounds. Totals of 10 and 25
       // give "35". Its label must not clash with a round number in the unique column.
-      DataRow row1 = table1.NewRow();
-      row1["mainRoundCol"] = (object) "Win amount";
+      DataRow winAmountRow = mainTable.NewRow();
+      winAmountRow["mainRoundCol"] = "Win amount";
       foreach (KeyValuePair<string, int> keyValuePair in dictionary)
-        row1[keyValuePair.Key] = (object) keyValuePair.Value.ToString();
-      table1.Rows.Add(row1);
+        winAmountRow[keyValuePair.Key] = keyValuePair.Value.ToString();
+      mainTable.Rows.Add(winAmountRow);
       // Turn rows are built only after every round row exists, so the relation can always find a
       // parent round.
       foreach (BLRummyRound round in rounds)
@@ -165,37 +165,37 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
         // holds 7 rows: Remaining Cards at 0, 2, 4, Actions at 1, 3, 5, and Final Remaining Cards
         // at 6. The first player's turn count sets the size.
         DataRow[] rowArray = new DataRow[round.Players[0].Turns.Count * 2 + 1];
-        DataRow row2 = rowArray[rowArray.Length - 1] = table2.NewRow();
-        row2["titleCol"] = (object) DetailedTableHandHistoryHelper.ConvertStringToRTF("Final Remaining Cards");
-        row2["actionRoundCol"] = (object) round.Number;
+        DataRow finalCardsRow = rowArray[rowArray.Length - 1] = actionTable.NewRow();
+        finalCardsRow["titleCol"] = DetailedTableHandHistoryHelper.ConvertStringToRTF("Final Remaining Cards");
+        finalCardsRow["actionRoundCol"] = round.Number;
         foreach (BLRummyPlayerRound player in round.Players)
         {
           for (int index = 0; index < player.Turns.Count; ++index)
           {
-            DataRow row3 = rowArray[index * 2];
-            DataRow row4 = rowArray[index * 2 + 1];
+            DataRow remainingCardsRow = rowArray[index * 2];
+            DataRow actionsRow = rowArray[index * 2 + 1];
             // Only the first player creates the turn rows. The players after it write their
             // columns into the same rows.
-            if ((object) player == (object) round.Players[0])
+            if (player == round.Players[0])
             {
-              row3 = table2.NewRow();
-              row3["titleCol"] = (object) DetailedTableHandHistoryHelper.ConvertStringToRTF("Remaining Cards");
-              row4 = table2.NewRow();
-              row4["titleCol"] = (object) DetailedTableHandHistoryHelper.ConvertStringToRTF("Actions");
-              row3["actionRoundCol"] = row4["actionRoundCol"] = (object) round.Number;
+              remainingCardsRow = actionTable.NewRow();
+              remainingCardsRow["titleCol"] = DetailedTableHandHistoryHelper.ConvertStringToRTF("Remaining Cards");
+              actionsRow = actionTable.NewRow();
+              actionsRow["titleCol"] = DetailedTableHandHistoryHelper.ConvertStringToRTF("Actions");
+              remainingCardsRow["actionRoundCol"] = actionsRow["actionRoundCol"] = round.Number;
             }
             BLRummyPlayerTurn turn = player.Turns[index];
-            row3[player.Nickname] = (object) DetailedTableHandHistoryHelper.ConvertStringToRTF(turn.RemainingCards);
-            row4[player.Nickname] = (object) DetailedTableHandHistoryHelper.ConvertActionsToRTFstring(turn.Actions);
-            rowArray[index * 2] = row3;
-            rowArray[index * 2 + 1] = row4;
+            remainingCardsRow[player.Nickname] = DetailedTableHandHistoryHelper.ConvertStringToRTF(turn.RemainingCards);
+            actionsRow[player.Nickname] = DetailedTableHandHistoryHelper.ConvertActionsToRTFstring(turn.Actions);
+            rowArray[index * 2] = remainingCardsRow;
+            rowArray[index * 2 + 1] = actionsRow;
           }
-          row2[player.Nickname] = (object) DetailedTableHandHistoryHelper.ConvertStringToRTF(player.FinalRemainingCards);
+          finalCardsRow[player.Nickname] = DetailedTableHandHistoryHelper.ConvertStringToRTF(player.FinalRemainingCards);
         }
         // Rows are added in array order, so the final cards row comes last even though it was
         // created first.
-        foreach (DataRow row5 in rowArray)
-          table2.Rows.Add(row5);
+        foreach (DataRow actionRow in rowArray)
+          actionTable.Rows.Add(actionRow);
       }
     }
 
@@ -206,11 +206,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
       string hideColumnName,
       string roundResultFieldName)
     {
-      DataSet structure = DetailedTableHandHistoryHelper.CreateDataSetStructure((IEnumerable<string>) players, mainTableName, "Actions", hideColumnName, roundResultFieldName);
+      DataSet structure = DetailedTableHandHistoryHelper.CreateDataSetStructure(players, mainTableName, "Actions", hideColumnName, roundResultFieldName);
       // With null or empty rounds the DataSet has its columns but no rows, not even the win amount
       // row.
       if (rounds != null && rounds.Count > 0)
-        DetailedTableHandHistoryHelper.FillDataSetStructure(structure, (IEnumerable<BLRummyRound>) rounds, mainTableName, "Actions", roundResultFieldName);
+        DetailedTableHandHistoryHelper.FillDataSetStructure(structure, rounds, mainTableName, "Actions", roundResultFieldName);
       return structure;
     }
   }

@@ -172,20 +172,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
 		/// </summary>
 		public int CompareTo(TournamentActionAmount other)
 		{
-			(ISummableValue, ISummableValue)[] array = new (ISummableValue, ISummableValue)[4]
+			(ISummableValue, ISummableValue)[] amountPairs = new (ISummableValue, ISummableValue)[4]
 			{
 				(cashAmount, other.cashAmount),
 				(bonusAmount, other.bonusAmount),
 				(tournamentMoneyAmount, other.tournamentMoneyAmount),
 				(tournamentTicketAmount, other.tournamentTicketAmount)
 			};
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < amountPairs.Length; i++)
 			{
-				var (value, value2) = array[i];
-				int num = ((IComparable)value).CompareTo(value2);
-				if (num != 0)
+				var (amount, otherAmount) = amountPairs[i];
+				int comparison = ((IComparable)amount).CompareTo(otherAmount);
+				if (comparison != 0)
 				{
-					return num;
+					return comparison;
 				}
 			}
 			return wasPrizeTicket.CompareTo(other.wasPrizeTicket);

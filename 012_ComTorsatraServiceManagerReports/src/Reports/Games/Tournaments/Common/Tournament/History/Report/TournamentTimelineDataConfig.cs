@@ -41,23 +41,23 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
 
 		public void UpdateTimelineGroup(TimelineGroup timelineGroup, BLBase obj)
 		{
-			BLBaseTournamentHistory bLBaseTournamentHistory = (BLBaseTournamentHistory)(object)obj;
-			timelineGroup.Id = new BLBaseGUID(bLBaseTournamentHistory.SettingsId);
+			BLBaseTournamentHistory tournamentHistory = (BLBaseTournamentHistory)obj;
+			timelineGroup.Id = new BLBaseGUID(tournamentHistory.SettingsId);
 			timelineGroup.ParentId = null;
-			timelineGroup.Caption = bLBaseTournamentHistory.Name;
+			timelineGroup.Caption = tournamentHistory.Name;
 		}
 
 		public void UpdateTimelineItem(TimelineItem timelineItem, BLBase obj)
 		{
-			BLBaseTournamentHistory bLBaseTournamentHistory = (BLBaseTournamentHistory)(object)obj;
-			timelineItem.Id = bLBaseTournamentHistory;
-			timelineItem.GroupId = new BLBaseGUID(bLBaseTournamentHistory.SettingsId);
-			timelineItem.Start = bLBaseTournamentHistory.StartDate;
-			timelineItem.End = bLBaseTournamentHistory.FinishDate;
-			timelineItem.Caption = $"{bLBaseTournamentHistory.RegisteredPlayers} players";
-			string statusInfo = $"<b>{bLBaseTournamentHistory.StatusName}</b>";
-			timelineItem.Description = $"{statusInfo}\nRegistered: {bLBaseTournamentHistory.RegisteredPlayers}";
-			timelineItem.LabelId = GetLabelId(bLBaseTournamentHistory.Status);
+			BLBaseTournamentHistory tournamentHistory = (BLBaseTournamentHistory)obj;
+			timelineItem.Id = tournamentHistory;
+			timelineItem.GroupId = new BLBaseGUID(tournamentHistory.SettingsId);
+			timelineItem.Start = tournamentHistory.StartDate;
+			timelineItem.End = tournamentHistory.FinishDate;
+			timelineItem.Caption = $"{tournamentHistory.RegisteredPlayers} players";
+			string statusInfo = $"<b>{tournamentHistory.StatusName}</b>";
+			timelineItem.Description = $"{statusInfo}\nRegistered: {tournamentHistory.RegisteredPlayers}";
+			timelineItem.LabelId = GetLabelId(tournamentHistory.Status);
 		}
 
 		public string LinkName => "NameLink";

@@ -108,11 +108,11 @@ internal abstract class BLBaseRegularTournamentHistoryFilter : BLBaseSitNGoHisto
     {
         // Subclasses must supply a TPokerTournamentPlayerHistory-compatible filter object, or this
         // cast throws.
-        TPokerTournamentHistoryFilter obj = (TPokerTournamentHistoryFilter)(object)baseFilter;
-        obj.scheduleType = TLConverter.PrepareSelected(scheduleType);
+        TPokerTournamentHistoryFilter historyFilter = (TPokerTournamentHistoryFilter)(object)baseFilter;
+        historyFilter.scheduleType = TLConverter.PrepareSelected(scheduleType);
         // Tournament attributes are sent as three-state values per attribute, taken from the
         // multi-selector's states.
-        obj.attributes = TLConverter.PrepareAttributeStates(tournamentAttribute.States);
+        historyFilter.attributes = TLConverter.PrepareAttributeStates(tournamentAttribute.States);
 
         // The regular-tournament fields are set first, and the base then fills the shared
         // sit-and-go fields on the same object.

@@ -1077,9 +1077,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             }
         }
 
-        private TPocketMoney GetPocketMoney(decimal value1, BLBaseGUID value2, PocketType? pocket)
+        private TPocketMoney GetPocketMoney(decimal amount, BLBaseGUID walletId, PocketType? pocket)
         {
-            return new Money(value1, value2, pocket, false).PreparePocketMoney(constants.WalletPocket);
+            return new Money(amount, walletId, pocket, false).PreparePocketMoney(constants.WalletPocket);
         }
 
         /// <summary>
@@ -1089,90 +1089,90 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         /// </summary>
         protected override TAbstractTournamentSettings ConverToTransport()
         {
-            TAbstractTournamentSettings obj = CreateTournamentSetting();
+            TAbstractTournamentSettings transport = CreateTournamentSetting();
 
-            obj.accessRule = AccessRule.PrepareGuid();
-            obj.hideIfPlayerDoesntPassRule = HideIfPlayerDoesntPassRule;
-            obj.reconnectionAccessRule = ReconnectionAccessRuleId.PrepareGuid();
-            obj.password = Password.PrepareString();
-            obj.passwordType = PasswordType.PrepareGuid();
-            obj.passwords = Passwords.PrepareStringArray();
-            obj.captions = Captions.Select(localizedString => localizedString.CreateTransport()).ToArray();
-            obj.tags = Tags?.ToArray();
-            obj.buyIn = GetPocketMoney(BuyIn, WalletId, PocketType);
-            obj.fee = GetPocketMoney(Fee, WalletId, PocketType);
+            transport.accessRule = AccessRule.PrepareGuid();
+            transport.hideIfPlayerDoesntPassRule = HideIfPlayerDoesntPassRule;
+            transport.reconnectionAccessRule = ReconnectionAccessRuleId.PrepareGuid();
+            transport.password = Password.PrepareString();
+            transport.passwordType = PasswordType.PrepareGuid();
+            transport.passwords = Passwords.PrepareStringArray();
+            transport.captions = Captions.Select(localizedString => localizedString.CreateTransport()).ToArray();
+            transport.tags = Tags?.ToArray();
+            transport.buyIn = GetPocketMoney(BuyIn, WalletId, PocketType);
+            transport.fee = GetPocketMoney(Fee, WalletId, PocketType);
             // No bounty is sent as a Money built without an amount in the same wallet and pocket,
             // rather than as null.
-            obj.knockoutBounty = KnockoutBounty != null
+            transport.knockoutBounty = KnockoutBounty != null
                 ? GetPocketMoney((decimal) KnockoutBounty, WalletId, PocketType)
                 : new Money(WalletId, PocketType).PreparePocketMoney(constants.WalletPocket);
-            obj.knockoutType = KnockoutType.PrepareGuid();
+            transport.knockoutType = KnockoutType.PrepareGuid();
             // The total is derived from the TotalCost property, so it always matches the buy-in
             // parts sent above.
-            obj.totalCost = GetPocketMoney(TotalCost, WalletId, PocketType);
+            transport.totalCost = GetPocketMoney(TotalCost, WalletId, PocketType);
 
-            obj.knockoutPercent = KnockoutPercent;
+            transport.knockoutPercent = KnockoutPercent;
 
             // TicketsSettings fills its own transport fields on the same object.
-            TicketsSettings.UpdateTransport(obj, constants);
+            TicketsSettings.UpdateTransport(transport, constants);
 
-            obj.descriptions = Descriptions.Select(localizedString => localizedString.CreateTransport()).ToArray();
-            obj.guarantedPrize = GetPocketMoney(GuaranteedPrize, WalletId, PocketType);
-            obj.liveTournamentPrizePool = GetPocketMoney(LiveTournamentPrizePool, WalletId, PocketType);
-            obj.enableNow = EnableNow;
-            obj.tourneyType = new TourneyTypeEnumConverter(constants.TourneyTypes).CreateId(TourneyType).PrepareGuid();
-            obj.gameName = GameName;
-            obj.pocket = PocketType != null
+            transport.descriptions = Descriptions.Select(localizedString => localizedString.CreateTransport()).ToArray();
+            transport.guarantedPrize = GetPocketMoney(GuaranteedPrize, WalletId, PocketType);
+            transport.liveTournamentPrizePool = GetPocketMoney(LiveTournamentPrizePool, WalletId, PocketType);
+            transport.enableNow = EnableNow;
+            transport.tourneyType = new TourneyTypeEnumConverter(constants.TourneyTypes).CreateId(TourneyType).PrepareGuid();
+            transport.gameName = GameName;
+            transport.pocket = PocketType != null
                 ? new PocketTypesEnumConverter(constants.WalletPocket).CreateId((PocketType) PocketType).PrepareGuid()
                 : null;
 
             if (Status != null)
             {
                 var statusConverter = new TourneySettingStatusEnumConverter(constants.TourneySettingsStatuses);
-                obj.status = statusConverter.CreateId((TourneySettingStatus) Status).PrepareGuid();
+                transport.status = statusConverter.CreateId((TourneySettingStatus) Status).PrepareGuid();
             }
 
             // A sit-and-go sends no schedule, registration or announce periods. The other kinds
             // send no minPlayers here; it is written in the non-Live branch further down.
             if (TourneyType == TourneyTypes.SitAndGo)
             {
-                obj.minPlayers = MinPlayers;
+                transport.minPlayers = MinPlayers;
                 // Without late registration the tournament fills exactly MinPlayers seats, so the
                 // maximum equals the minimum.
-                obj.maxPlayers = EnableLateRegistration ? MaxPlayers : MinPlayers;
+                transport.maxPlayers = EnableLateRegistration ? MaxPlayers : MinPlayers;
             }
             else
             {
-                obj.maxPlayers = MaxPlayers;
-                obj.registrationPeriod = RegistrationPeriod.PrepareMilliseconds();
-                obj.announcePeriod = AnnouncePeriod.PrepareMilliseconds();
-                obj.announceForFirstTournament = AnnounceForFirst;
-                obj.shedule = Schedule.CreateTransport();
+                transport.maxPlayers = MaxPlayers;
+                transport.registrationPeriod = RegistrationPeriod.PrepareMilliseconds();
+                transport.announcePeriod = AnnouncePeriod.PrepareMilliseconds();
+                transport.announceForFirstTournament = AnnounceForFirst;
+                transport.shedule = Schedule.CreateTransport();
             }
-            obj.seatingPeriod = SeatingPeriod.PrepareMilliseconds();
-            obj.completePeriod = CompletePeriod.PrepareMilliseconds();
+            transport.seatingPeriod = SeatingPeriod.PrepareMilliseconds();
+            transport.completePeriod = CompletePeriod.PrepareMilliseconds();
 
-            obj.payoutId = PayoutTableId.PrepareGuid();
-            obj.buyinToMove = GetPocketMoney(BuyInToMove, WalletId, PocketType);
+            transport.payoutId = PayoutTableId.PrepareGuid();
+            transport.buyinToMove = GetPocketMoney(BuyInToMove, WalletId, PocketType);
 
             var prizePoolUsageConverter = new TournamentPrizePoolUsageTypeEnumConverter(constants.TournamentPrizePoolUsages);
-            obj.prizePoolUsage = prizePoolUsageConverter.CreateId(PrizePoolUsage).PrepareGuid();
+            transport.prizePoolUsage = prizePoolUsageConverter.CreateId(PrizePoolUsage).PrepareGuid();
 
-            obj.allowCash = AllowCash;
-            obj.allowTournamentMoney = AllowTournamentMoney;
-            obj.allowTournamentTickets = AllowTournamentTickets;
-            obj.allowCompPoints = AllowCompPoints;
+            transport.allowCash = AllowCash;
+            transport.allowTournamentMoney = AllowTournamentMoney;
+            transport.allowTournamentTickets = AllowTournamentTickets;
+            transport.allowCompPoints = AllowCompPoints;
 
-            obj.pauseOnFinalTable = PauseOnFinalTable;
+            transport.pauseOnFinalTable = PauseOnFinalTable;
             // The pause message is sent only when pausing is on.
             if (PauseOnFinalTable)
             {
-                obj.descriptionForPauseOnFinalTable = DescriptionForPauseOnFinalTable.PrepareString();
+                transport.descriptionForPauseOnFinalTable = DescriptionForPauseOnFinalTable.PrepareString();
             }
 
             if (TourneyType == TourneyTypes.SitAndGo)
             {
-                obj.sngSettings = new TSngSettings
+                transport.sngSettings = new TSngSettings
                 {
                     minRegistering = MinRegistering,
                     maxRegistering = MaxRegistering
@@ -1180,105 +1180,105 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             }
             if (ResultNotificationType != null)
             {
-                obj.resultNotificationType = ResultNotificationType.PrepareGuid();
-                obj.resultNotificationPlaces = ResultNotificationPlaces;
-                obj.resultNotificationTemplateId = ResultNotificationTemplateId.PrepareGuid();
+                transport.resultNotificationType = ResultNotificationType.PrepareGuid();
+                transport.resultNotificationPlaces = ResultNotificationPlaces;
+                transport.resultNotificationTemplateId = ResultNotificationTemplateId.PrepareGuid();
             }
 
-            obj.remindParticipants = RemindParticipants;
+            transport.remindParticipants = RemindParticipants;
             if (RemindParticipants)
             {
-                obj.remindParticipantsPeriod = RemindParticipantsPeriod.PrepareMilliseconds();
+                transport.remindParticipantsPeriod = RemindParticipantsPeriod.PrepareMilliseconds();
             }
 
-            obj.entryType = EntryType.PrepareGuid();
-            obj.entryCount = EntryCount;
-            obj.numberInSeries = NumberInSeries;
+            transport.entryType = EntryType.PrepareGuid();
+            transport.entryCount = EntryCount;
+            transport.numberInSeries = NumberInSeries;
 
-            obj.chatAccessibility = ChatAccessibility.PrepareGuid();
+            transport.chatAccessibility = ChatAccessibility.PrepareGuid();
 
-            obj.rebuyChips = new Chips(RebuyChips).CreateTransport();
+            transport.rebuyChips = new Chips(RebuyChips).CreateTransport();
             // The prize part and the fee are added back into the full price the server expects.
-            obj.rebuyCost = GetPocketMoney(RebuyPrizeFee + RebuyFee, WalletId, PocketType);
-            obj.rebuyFee = GetPocketMoney(RebuyFee, WalletId, PocketType);
-            obj.rebuyCount = RebuyCount;
+            transport.rebuyCost = GetPocketMoney(RebuyPrizeFee + RebuyFee, WalletId, PocketType);
+            transport.rebuyFee = GetPocketMoney(RebuyFee, WalletId, PocketType);
+            transport.rebuyCount = RebuyCount;
 
-            obj.addonChips = new Chips(AddonChips).CreateTransport();
-            obj.addonCost = GetPocketMoney(AddonPrizeFee + AddonFee, WalletId, PocketType);
-            obj.addonFee = GetPocketMoney(AddonFee, WalletId, PocketType);
+            transport.addonChips = new Chips(AddonChips).CreateTransport();
+            transport.addonCost = GetPocketMoney(AddonPrizeFee + AddonFee, WalletId, PocketType);
+            transport.addonFee = GetPocketMoney(AddonFee, WalletId, PocketType);
 
-            obj.rebuyTypes = GetRebuyTypes().PrepareGUIDArray();
-            obj.denyRebuysInPrizes = DenyRebuysInPrizes;
-            obj.rebuyForAllIn = RebuyForAllIn;
+            transport.rebuyTypes = GetRebuyTypes().PrepareGUIDArray();
+            transport.denyRebuysInPrizes = DenyRebuysInPrizes;
+            transport.rebuyForAllIn = RebuyForAllIn;
 
-            obj.levelLength = LevelLength.PrepareMilliseconds();
-            obj.breakLength = BreakLength.PrepareMilliseconds();
-            obj.breakScheduleType = BreakScheduleType.PrepareGuid();
-            obj.levelsBeforeBreak = LevelsBeforeBreak;
-            obj.breakPeriod = BreakPeriod.PrepareGuid();
-            obj.seats = Seats;
-            obj.chipsPerPlayer = new Chips(ChipsPerPlayer).CreateTransport();
+            transport.levelLength = LevelLength.PrepareMilliseconds();
+            transport.breakLength = BreakLength.PrepareMilliseconds();
+            transport.breakScheduleType = BreakScheduleType.PrepareGuid();
+            transport.levelsBeforeBreak = LevelsBeforeBreak;
+            transport.breakPeriod = BreakPeriod.PrepareGuid();
+            transport.seats = Seats;
+            transport.chipsPerPlayer = new Chips(ChipsPerPlayer).CreateTransport();
 
-            obj.lrProtection = LateRegistrationProtection;
-            obj.lateRegistrationChipsPerPlayer = LateRegistrationChipsPerPlayer != null
+            transport.lrProtection = LateRegistrationProtection;
+            transport.lateRegistrationChipsPerPlayer = LateRegistrationChipsPerPlayer != null
                 ? new Chips((decimal) LateRegistrationChipsPerPlayer).CreateTransport()
                 : null;
-            obj.shareType = ShareType.PrepareGuid();
-            obj.rebuyLevels = RebuyLevels;
-            obj.rebuyTimeOutMillis = RebuyTimeOut.PrepareMilliseconds();
-            obj.timeLimited = TimeLimited;
-            obj.timeLimitedLevels = TimeLimitedLevels;
-            obj.timeLimitedFinishedMessage = TimeLimitedFinishedMessage;
-            obj.dealMakingSettings = DealMakingSettings.CreateTransport();
+            transport.shareType = ShareType.PrepareGuid();
+            transport.rebuyLevels = RebuyLevels;
+            transport.rebuyTimeOutMillis = RebuyTimeOut.PrepareMilliseconds();
+            transport.timeLimited = TimeLimited;
+            transport.timeLimitedLevels = TimeLimitedLevels;
+            transport.timeLimitedFinishedMessage = TimeLimitedFinishedMessage;
+            transport.dealMakingSettings = DealMakingSettings.CreateTransport();
 
             // Live tournaments always send late registration as None. They also omit the minimum
             // players, timeouts, time banks and olympic system fields.
             if (TourneyType == TourneyTypes.Live)
             {
-                obj.lateRegistrationType = constants.LateRegistrationType.None.PrepareGuid();
+                transport.lateRegistrationType = constants.LateRegistrationType.None.PrepareGuid();
             }
             else
             {
                 if (EnableLateRegistration)
                 {
-                    obj.lateRegistrationCounter = LateRegistrationCounter;
-                    obj.lateRegistrationType = LateRegistrationType.PrepareGuid();
+                    transport.lateRegistrationCounter = LateRegistrationCounter;
+                    transport.lateRegistrationType = LateRegistrationType.PrepareGuid();
                 }
                 else
                 {
-                    obj.lateRegistrationType = constants.LateRegistrationType.None.PrepareGuid();
+                    transport.lateRegistrationType = constants.LateRegistrationType.None.PrepareGuid();
                 }
 
-                obj.minPlayers = MinPlayers;
-                obj.actionTimeOut = ActionTimeOut.PrepareMilliseconds();
-                obj.playerTimeBank = PlayerTimeBank.PrepareMilliseconds();
-                obj.additionalTimeBank = AdditionalTimeBank.PrepareMilliseconds();
-                obj.olympicSystem = OlympicSystem;
-                obj.playersFromTable = PlayersFromTable;
+                transport.minPlayers = MinPlayers;
+                transport.actionTimeOut = ActionTimeOut.PrepareMilliseconds();
+                transport.playerTimeBank = PlayerTimeBank.PrepareMilliseconds();
+                transport.additionalTimeBank = AdditionalTimeBank.PrepareMilliseconds();
+                transport.olympicSystem = OlympicSystem;
+                transport.playersFromTable = PlayersFromTable;
             }
 
-            obj.anonymous = Anonymous;
+            transport.anonymous = Anonymous;
 
             // The reveal options mean something only for anonymous tournaments, so they are sent
             // only then.
             if (Anonymous)
             {
-                obj.revealNicknamesOnFinalTable = RevealNicknamesOnFinalTable;
-                obj.revealNicknamesWhenPlaceIsTaken = RevealNicknamesWhenPlaceIsTaken;
+                transport.revealNicknamesOnFinalTable = RevealNicknamesOnFinalTable;
+                transport.revealNicknamesWhenPlaceIsTaken = RevealNicknamesWhenPlaceIsTaken;
             }
 
-            obj.shootout = Shootout;
-            obj.flipout = Flipout;
+            transport.shootout = Shootout;
+            transport.flipout = Flipout;
 
-            obj.allInOrFold = AllInOrFold;
-            obj.blindPosition = BlindPosition.PrepareGuid();
+            transport.allInOrFold = AllInOrFold;
+            transport.blindPosition = BlindPosition.PrepareGuid();
 
-            obj.teenPattiGameParams = TeenPattiGameParams.CreateTransport();
+            transport.teenPattiGameParams = TeenPattiGameParams.CreateTransport();
 
-            obj.bountyJpId = BountyJackpotId.PrepareGuid();
-            obj.bountyJpFee = GetPocketMoney(BountyJackpotFee, WalletId, PocketType);
+            transport.bountyJpId = BountyJackpotId.PrepareGuid();
+            transport.bountyJpFee = GetPocketMoney(BountyJackpotFee, WalletId, PocketType);
 
-            return obj;
+            return transport;
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.Remot
         {
             IServer server = selectedObject.Server;
             // The selected object must be a RemoteSystemReport, otherwise the cast throws.
-            RemoteSystemReport remoteSystem = (RemoteSystemReport) (object) selectedObject;
+            RemoteSystemReport remoteSystem = (RemoteSystemReport) selectedObject;
             GameSettingsViewModelFactory gameSettingsViewModelFactory = new(server);
             GameSettingsWindow gameSettingsWindow = new(gameSettingsViewModelFactory.CreateExternalViewModel(remoteSystem.Guid));
             gameSettingsWindow.Show();

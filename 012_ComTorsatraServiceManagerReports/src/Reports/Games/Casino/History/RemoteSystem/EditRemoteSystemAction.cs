@@ -18,7 +18,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.Remot
 
         protected override void Execute(BLBase selectedObject)
         {
-            RemoteSystemReport remoteSystem = (RemoteSystemReport) (object) selectedObject;
+            RemoteSystemReport remoteSystem = (RemoteSystemReport) selectedObject;
 
             // Without the edit permission the user still gets a view of the system instead of
             // nothing.

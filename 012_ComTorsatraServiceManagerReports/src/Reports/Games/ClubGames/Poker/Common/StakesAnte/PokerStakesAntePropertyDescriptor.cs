@@ -40,7 +40,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Comm
         if (stakes.From.HasValue)
           stringBuilder.Append(stakes);
         else
-          stringBuilder.Append(string.Format("[{0:n}]", (object) stakes.To));
+          stringBuilder.Append(string.Format("[{0:n}]", stakes.To));
       }
       decimal ante = stakesAnte.Ante;
       if (ante != Decimal.Zero)
@@ -50,7 +50,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Comm
         if (stringBuilder.Length != 0)
           stringBuilder.Append(" - ");
         // Teen Patti brackets the ante the same way an open-ended stake is bracketed.
-        stringBuilder.Append(stakesAnte.IsTeenPatti ? string.Format("[{0:n}]", (object) ante) : ante.ToString("n"));
+        stringBuilder.Append(stakesAnte.IsTeenPatti ? string.Format("[{0:n}]", ante) : ante.ToString("n"));
       }
       // This is empty when there is no point score, stakes are skipped, and the ante is zero.
       return stringBuilder.ToString();

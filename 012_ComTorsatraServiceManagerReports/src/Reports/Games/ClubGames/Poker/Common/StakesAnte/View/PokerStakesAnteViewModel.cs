@@ -68,14 +68,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Comm
       {
         // Zero counts as empty for this field.
         if (this.LowStake == Decimal.Zero)
-          yield return new ValidationError((object) ("Low Stake" + Resources.CANT_BE_EMPTY));
+          yield return new ValidationError("Low Stake" + Resources.CANT_BE_EMPTY);
         // Equal stakes pass. Only a high stake strictly below the low stake is an error.
         if (this.HighStake < this.LowStake)
-          yield return new ValidationError((object) Resources.LOW_STAKE_MUST_BE_LESS_HIGH_STAKE);
+          yield return new ValidationError(Resources.LOW_STAKE_MUST_BE_LESS_HIGH_STAKE);
       }
       // HighStake only checks for zero. Its ordering against LowStake is reported under LowStake.
       if (propertyName == nameof (HighStake) && this.HighStake == Decimal.Zero)
-        yield return new ValidationError((object) ("High Stake" + Resources.CANT_BE_EMPTY));
+        yield return new ValidationError("High Stake" + Resources.CANT_BE_EMPTY);
     }
   }
 }

@@ -81,11 +81,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 			this.contestParticipantRepository = contestParticipantRepository;
 			this.importOperationsNavigationService = importOperationsNavigationService;
 			this.FindContestParticipantViewModel = findContestParticipantViewModel;
-			this.OpenImportOperationsCommand = (System.Windows.Input.ICommand) new DelegateCommand(new System.Action(this.OpenImportOperations));
+			this.OpenImportOperationsCommand = new DelegateCommand(this.OpenImportOperations);
 			// Selection and clearing in the finder arrive as messenger messages rather than direct
 			// calls, so the finder and this dialog stay decoupled.
-			messenger.Register<FoundItemSelectedMessage<ContestParticipantCandidateViewModel>>((object) this, new System.Action<FoundItemSelectedMessage<ContestParticipantCandidateViewModel>>(this.OnFoundItemSelected));
-			messenger.Register<FoundItemClearedMessage>((object) this, new System.Action<FoundItemClearedMessage>(this.OnFoundItemCleared));
+			messenger.Register<FoundItemSelectedMessage<ContestParticipantCandidateViewModel>>(this, this.OnFoundItemSelected);
+			messenger.Register<FoundItemClearedMessage>(this, this.OnFoundItemCleared);
 		}
 
 		private void OpenImportOperations() => this.importOperationsNavigationService.Show();

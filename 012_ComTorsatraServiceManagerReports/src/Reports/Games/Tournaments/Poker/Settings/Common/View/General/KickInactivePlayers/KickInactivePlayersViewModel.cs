@@ -20,8 +20,8 @@ internal class KickInactivePlayersViewModel : BasePokerTournamentSettingOptionVi
     : base(TounamentSettingOptionType.KickInactivePlayers)
   {
     // Each buy-in change re-evaluates whether the option can be enabled at all.
-    messenger.Register<BuyInFeeChangedMessage>((object) this, new Action<BuyInFeeChangedMessage>(this.OnBuyInChanged));
-    messenger.Register<PokeGameChangedMessage>((object) this, new Action<PokeGameChangedMessage>(this.OnGameChangedMessage));
+    messenger.Register<BuyInFeeChangedMessage>(this, this.OnBuyInChanged);
+    messenger.Register<PokeGameChangedMessage>(this, this.OnGameChangedMessage);
   }
 
   /// <summary>

@@ -10,7 +10,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
       // Only BLRummyHand objects are accepted. The detail view is opened against the server the
       // hand came from.
       BLRummyHand rummyHand = (BLRummyHand) selectedObject;
-      new DetailedHandHistoryForRummyActionLogic(rummyHand, (IServer) rummyHand.Server).Call();
+      new DetailedHandHistoryForRummyActionLogic(rummyHand, rummyHand.Server).Call();
     }
   }
 }

@@ -1,4 +1,3 @@
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
@@ -18,8 +17,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
     protected override void Execute(BLBase selectedObject, IController controller)
     {
       BLPlayerRummyHand firstSelectedObject = (BLPlayerRummyHand) controller.FirstSelectedObject;
-      IReadOnlyList<BLPlayerRummyHand> list = ((IEnumerable) controller.CurrentReportContext.GetObjectsFromView()).Cast<BLPlayerRummyHand>().ToList<BLPlayerRummyHand>();
-      new DetailedHandHistoryForRummyActionLogic(firstSelectedObject, list).Call();
+      IReadOnlyList<BLPlayerRummyHand> handsInView = controller.CurrentReportContext.GetObjectsFromView().Cast<BLPlayerRummyHand>().ToList();
+      new DetailedHandHistoryForRummyActionLogic(firstSelectedObject, handsInView).Call();
     }
   }
 }

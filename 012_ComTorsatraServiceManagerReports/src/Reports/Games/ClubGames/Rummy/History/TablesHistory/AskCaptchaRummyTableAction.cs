@@ -19,7 +19,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
     {
       BLPlayerRummyTable playerRummyTable = (BLPlayerRummyTable) selectedObject;
       // The request targets this session's Guid on the server the row was loaded from.
-      AskCaptchaTableActionLogic.Call((BLBaseGUID) playerRummyTable.Guid, (IServer) playerRummyTable.Server, false);
+      AskCaptchaTableActionLogic.Call(playerRummyTable.Guid, playerRummyTable.Server, false);
     }
   }
 }

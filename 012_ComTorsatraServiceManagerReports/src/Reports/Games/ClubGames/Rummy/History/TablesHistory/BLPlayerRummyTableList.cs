@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
@@ -16,7 +15,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
     {
       return new object[2]
       {
-        (object) TLConverter.PrepareGUIDArray((ICollection<BLBaseGUID>) ((IEnumerable<object>) this.ContextIdObjects).Cast<BLBaseGUID>().ToList<BLBaseGUID>()),
+        TLConverter.PrepareGUIDArray(this.ContextIdObjects.Cast<BLBaseGUID>().ToList()),
         this.FilterLoad
       };
     }

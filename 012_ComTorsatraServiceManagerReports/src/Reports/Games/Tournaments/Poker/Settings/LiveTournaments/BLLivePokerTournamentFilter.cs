@@ -66,7 +66,7 @@ internal class BLLivePokerTournamentFilter : BLReportBaseFilter
       totalCost = TLConverter.PrepareDecimalRange(this.totalCost),
       statuses = TLConverter.PrepareGUIDArray(this.statuses),
       settingsCaption = TLConverter.PrepareString(this.caption),
-      gameNames = this.games.GetGameNames(this.wallets.GetSelectedIds()).ToArray<string>(),
+      gameNames = this.games.GetGameNames(this.wallets.GetSelectedIds()).ToArray(),
       registeredPlayers = TLConverter.PrepareLongRange(this.totalPlayers),
       settingsId = TLConverter.PrepareGuid(this.settingsId),
       startDate = TLConverter.PrepareDateRange(this.startDate, true),
@@ -75,8 +75,8 @@ internal class BLLivePokerTournamentFilter : BLReportBaseFilter
       seriesId = TLConverter.PrepareGuid(this.seriesId)
     };
     // Base filter fields are filled after the report-specific fields.
-    this.InitFilter((TBaseFilter) tpokerTournamentFilter);
-    return (object) tpokerTournamentFilter;
+    this.InitFilter(tpokerTournamentFilter);
+    return tpokerTournamentFilter;
   }
 
   [FilterCategory]

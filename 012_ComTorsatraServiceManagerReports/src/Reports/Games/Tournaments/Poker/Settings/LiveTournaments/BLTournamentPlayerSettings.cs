@@ -19,16 +19,16 @@ internal class BLTournamentPlayerSettings : BLBaseSMObject
   private Money knockoutPrize;
   private int knockoutCount;
 
-  protected BLTournamentPlayerSettings(TTournamentPlayer obj, IServer server)
-    : base((TBaseTransportObject) obj, server)
+  protected BLTournamentPlayerSettings(TTournamentPlayer transport, IServer server)
+    : base((TBaseTransportObject) transport, server)
   {
     BLWalletPocket walletPocket = SessionDataCache.Instance[server].Constants.WalletPocket;
     // A place of -1 means the player has no place, and that is shown as empty.
-    this.place = obj.place.from == -1 ? new int?() : obj.place.from;
-    this.user = TLConverter.GetUser(obj.user, server);
-    this.prize = TLConverter.GetMoney(obj.prize, walletPocket, false);
-    this.knockoutCount = obj.knockoutCount;
-    this.knockoutPrize = TLConverter.GetMoney(obj.knockoutBounty, walletPocket, false);
+    this.place = transport.place.from == -1 ? null : transport.place.from;
+    this.user = TLConverter.GetUser(transport.user, server);
+    this.prize = TLConverter.GetMoney(transport.prize, walletPocket, false);
+    this.knockoutCount = transport.knockoutCount;
+    this.knockoutPrize = TLConverter.GetMoney(transport.knockoutBounty, walletPocket, false);
   }
 
   public int? Place
@@ -63,7 +63,7 @@ internal class BLTournamentPlayerSettings : BLBaseSMObject
   {
     get
     {
-      return new UserExplorerLink(this.user, object.Equals((object) this.user.UserType, (object) SessionDataCache.Instance[this.Server].Constants.UserTypes.Player));
+      return new UserExplorerLink(this.user, object.Equals(this.user.UserType, SessionDataCache.Instance[this.Server].Constants.UserTypes.Player));
     }
   }
 }

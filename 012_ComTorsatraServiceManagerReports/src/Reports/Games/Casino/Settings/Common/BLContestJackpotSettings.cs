@@ -36,6 +36,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
     /// <summary>
     /// Returns an empty transport, so none of the values read above are sent back.
     /// </summary>
-    public override TAbstractJackpotSettings CreateTransport() => (TAbstractJackpotSettings) new TContestJackpotSettings();
+    public override TAbstractJackpotSettings CreateTransport() => new TContestJackpotSettings();
   }
 }

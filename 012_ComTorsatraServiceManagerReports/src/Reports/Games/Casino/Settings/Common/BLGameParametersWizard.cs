@@ -12,7 +12,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
     private readonly BLAdditionalGameSettings additionalGameSettings;
 
     public BLGameParametersWizard(TGameParametersWizard transport, IServer server)
-      : base((TAbstractGameParametersWizard) transport, server)
+      : base(transport, server)
     {
       // The extra settings may come back null; writing the transport checks for that.
       this.additionalGameSettings = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.GetAdditionalGameSettings(transport.additionalGameTableSettings);
@@ -24,12 +24,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
     {
       TGameParametersWizard abstractTransport = new TGameParametersWizard();
       // The base fields are filled before the extra settings are set on the same object.
-      this.InitTransport((TAbstractGameParametersWizard) abstractTransport);
+      this.InitTransport(abstractTransport);
       // The extra settings field is left unset when there are none, instead of sending an empty
       // value.
       if (this.additionalGameSettings != null)
         abstractTransport.additionalGameTableSettings = this.additionalGameSettings.CreateTransport();
-      return (TAbstractGameParametersWizard) abstractTransport;
+      return abstractTransport;
     }
   }
 }

@@ -62,7 +62,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
       currentOdds = this.currentOdds,
       gameId = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareGuid(this.gameId),
       maxDeviancePercent = this.maxDeviancePercent,
-      targetOdds = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareBizObjectListToTransportArray<TTargetOdds, BLTargetOdds>((ICollection<BLTargetOdds>) this.targetOdds),
+      targetOdds = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareBizObjectListToTransportArray<TTargetOdds, BLTargetOdds>(this.targetOdds),
       totalRevenue = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareMoney(new Com.Torsatra.ServiceManager.Reports.Common.Money?(this.totalRevenue))
     };
 

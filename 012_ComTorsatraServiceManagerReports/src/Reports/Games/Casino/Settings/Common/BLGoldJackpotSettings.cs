@@ -54,7 +54,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
     /// <summary>
     /// This returns the live list, so changes through it reach the transport.
     /// </summary>
-    public ICollection<BLGoldJackpotGameTypeSettings> GameTypeSettings => (ICollection<BLGoldJackpotGameTypeSettings>) this.gameTypeSettings;
+    public ICollection<BLGoldJackpotGameTypeSettings> GameTypeSettings => this.gameTypeSettings;
 
     public Com.Torsatra.ServiceManager.Reports.Common.Money InitialAmount
     {
@@ -74,15 +74,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
       set => this.targetAmount = value;
     }
 
-    public override TAbstractJackpotSettings CreateTransport() => (TAbstractJackpotSettings) new TGoldJackpotSettings()
+    public override TAbstractJackpotSettings CreateTransport() => new TGoldJackpotSettings()
     {
       // Creator and date are sent back only as they were read; they are not part of the outgoing
       // settings.
-      enable = new bool?(this.enable),
+      enable = this.enable,
       initialAmount = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareMoney(new Com.Torsatra.ServiceManager.Reports.Common.Money?(this.initialAmount)),
       percent = this.percent,
       targetAmount = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareMoney(new Com.Torsatra.ServiceManager.Reports.Common.Money?(this.targetAmount)),
-      gameTypeSettings = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareBizObjectListToTransportArray<TGoldJackpotGameTypeSetting, BLGoldJackpotGameTypeSettings>((ICollection<BLGoldJackpotGameTypeSettings>) this.gameTypeSettings)
+      gameTypeSettings = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareBizObjectListToTransportArray<TGoldJackpotGameTypeSetting, BLGoldJackpotGameTypeSettings>(this.gameTypeSettings)
     };
   }
 }

@@ -155,7 +155,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
       set
       {
         // The decimals are boxed, so object.Equals compares them by value.
-        this.SetChanged((object) this.singleIncreaseByBots, (object) value);
+        this.SetChanged(this.singleIncreaseByBots, value);
         this.singleIncreaseByBots = value;
       }
     }
@@ -215,10 +215,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
       // The fraction is multiplied back by 100, as the server expects. A round trip of 25
       // sends 25.
       rinstance.percent = this.percent * 100.0;
-      rinstance.simulated = new bool?(this.simulated);
+      rinstance.simulated = this.simulated;
       rinstance.simulatedAmount = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareMoney(new Com.Torsatra.ServiceManager.Reports.Common.Money?(this.simulatedAmount));
       rinstance.singleIncreaseByBots = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareDecimal(new decimal?(this.singleIncreaseByBots));
-      rinstance.botPeriodSeconds = new int?(this.botPeriodSeconds);
+      rinstance.botPeriodSeconds = this.botPeriodSeconds;
       rinstance.owner = this.gameOwner.CreateTransport();
       rinstance.number = this.number;
       rinstance.lowerBoundForBotToHitJackpot = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareMoney(new Com.Torsatra.ServiceManager.Reports.Common.Money?(this.lowerBoundForBotToHitJackpot));

@@ -32,7 +32,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
     /// <summary>
     /// A read-only view; new entries must go through AddJackpot.
     /// </summary>
-    public ICollection<BLJackpotSettings> Jackpots => (ICollection<BLJackpotSettings>) this.jackpots.AsReadOnly();
+    public ICollection<BLJackpotSettings> Jackpots => this.jackpots.AsReadOnly();
 
     public void AddJackpot(BLJackpotSettings jackpot) => this.jackpots.Add(jackpot);
 
@@ -50,11 +50,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
       if (!CollectionUtils.IsEmpty(this.jackpots))
       {
         // Jackpots whose Changed flag is false are left out of the outgoing list.
-        var source = this.jackpots.FindAll(new Predicate<BLJackpotSettings>(BLJackpots.FindChangedJackpots));
+        var source = this.jackpots.FindAll(BLJackpots.FindChangedJackpots);
         // With no changed jackpots, the jackpots array stays null instead of empty; the percent is
         // still sent.
         if (!CollectionUtils.IsEmpty(source))
-          rinstance.jackpots = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareBizObjectListToTransportArray<TJackpot, BLJackpotSettings>((ICollection<BLJackpotSettings>) source);
+          rinstance.jackpots = Com.Torsatra.ServiceManager.Reports.Common.TLConverter.PrepareBizObjectListToTransportArray<TJackpot, BLJackpotSettings>(source);
       }
       rinstance.jackpotsPercent = this.jackpotsPercent;
       return rinstance;

@@ -15,10 +15,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
   {
     public PlayerNotesGamerExplorerLinkPropertyDescriptor()
     {
-      this.HasValueDescriptionFormatter(new Func<PlayerNotesGamerExplorerLink, string>(PlayerNotesGamerExplorerLinkPropertyDescriptor.FormatDescription));
+      this.HasValueDescriptionFormatter(PlayerNotesGamerExplorerLinkPropertyDescriptor.FormatDescription);
       // The description is HTML, so its text parts are HTML-encoded by the shared formatter.
       this.AsValueDescriptionHtml();
-      this.HasIconFormatter(new Func<PlayerNotesGamerExplorerLink, Image>(PlayerNotesGamerExplorerLinkPropertyDescriptor.FormatIcon));
+      this.HasIconFormatter(PlayerNotesGamerExplorerLinkPropertyDescriptor.FormatIcon);
       // The note icon is drawn to the right of the link.
       this.AsRightIcon();
     }

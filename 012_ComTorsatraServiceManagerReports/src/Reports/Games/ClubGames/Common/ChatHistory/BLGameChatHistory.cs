@@ -26,13 +26,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Cha
 
                     // This instance is used only for the sender check; the list gets a second,
                     // separately parsed copy.
-                    var bLChatMessage = new BLChatMessage(transportMessage, server);
+                    var chatMessage = new BLChatMessage(transportMessage, server);
                     messages.Add(new BLChatMessage(transportMessage, server));
 
                     // Senders are unique by exact, case-sensitive match; dealer lines never count
                     // as senders.
-                    if (bLChatMessage.Dealer == false && !senders.Contains(bLChatMessage.Sender))
-                        senders.Add(bLChatMessage.Sender);
+                    if (chatMessage.Dealer == false && !senders.Contains(chatMessage.Sender))
+                        senders.Add(chatMessage.Sender);
                 } 
             }
         }

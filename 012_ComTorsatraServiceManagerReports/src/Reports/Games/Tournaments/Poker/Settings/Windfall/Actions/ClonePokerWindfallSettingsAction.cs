@@ -25,7 +25,7 @@ internal class ClonePokerWindfallSettingsAction : SingleSelectionAction
     /// </summary>
     protected override void Execute(BLBase selectedObject)
     {
-        BLPokerWindfallSettingsReport bLPokerWindfallSettingsReport = (BLPokerWindfallSettingsReport)selectedObject;
-        new PokerWindfallSettingsActionLogic(bLPokerWindfallSettingsReport.Server).Clone(bLPokerWindfallSettingsReport.Guid);
+        BLPokerWindfallSettingsReport settingsReport = (BLPokerWindfallSettingsReport)selectedObject;
+        new PokerWindfallSettingsActionLogic(settingsReport.Server).Clone(settingsReport.Guid);
     }
 }

@@ -24,17 +24,17 @@ internal class RegisterPokerWindfallPlayerAction : SingleSelectionAction
     /// </summary>
     protected override bool CheckState(BLBase selectedObject)
     {
-        BLBaseTournamentSettingReport bLBaseTournamentSettingReport = (BLBaseTournamentSettingReport)selectedObject;
+        BLBaseTournamentSettingReport settingReport = (BLBaseTournamentSettingReport)selectedObject;
         var tourneySettingsStatuses = SessionDataCache.Instance[selectedObject.Server].Constants.TourneySettingsStatuses;
-        return bLBaseTournamentSettingReport.Status.Selected.Equals(tourneySettingsStatuses.Opened);
+        return settingReport.Status.Selected.Equals(tourneySettingsStatuses.Opened);
     }
     protected override void Execute(BLBase selectedObject)
     {
-        BLBaseTournamentSettingReport bLBaseTournamentSettingReport = (BLBaseTournamentSettingReport)selectedObject;
-        IServer server = bLBaseTournamentSettingReport.Server;
-        new RegisterPokerWindfallPlayerActionLogic(bLBaseTournamentSettingReport.Guid, 
-            bLBaseTournamentSettingReport.TourneyType, 
-            bLBaseTournamentSettingReport.WalletId, 
+        BLBaseTournamentSettingReport settingReport = (BLBaseTournamentSettingReport)selectedObject;
+        IServer server = settingReport.Server;
+        new RegisterPokerWindfallPlayerActionLogic(settingReport.Guid, 
+            settingReport.TourneyType, 
+            settingReport.WalletId, 
             server).Call();
     }
 }

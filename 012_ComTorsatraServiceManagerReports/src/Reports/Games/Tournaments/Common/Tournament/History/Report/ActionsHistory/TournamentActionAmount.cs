@@ -44,9 +44,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
 
 		public TournamentActionAmount(TTournamentAction transport, IServer server)
 		{
-			BLSessionData bLSessionData = SessionDataCache.Instance[server];
-			formatProvider = bLSessionData.ServerFormatProvider;
-			constants = bLSessionData.Constants;
+			BLSessionData sessionData = SessionDataCache.Instance[server];
+			formatProvider = sessionData.ServerFormatProvider;
+			constants = sessionData.Constants;
 			values = new List<ISummableValue>();
 			// Every part is kept as an absolute value, so debits and credits show and sort the
 			// same way.
@@ -89,8 +89,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
 			if (dictionary.Values.All((Money money) => money.Value == 0m))
 			{
 				BLBaseGUID ticket = constants.TournamentRegistrationTypes.Ticket;
-				BLBaseGUID bLBaseGUID = TLConverterBase.GetBaseGUID(transport.registrationType);
-				if (ticket.Equals(bLBaseGUID))
+				BLBaseGUID registrationType = TLConverterBase.GetBaseGUID(transport.registrationType);
+				if (ticket.Equals(registrationType))
 				{
 					values.Add(new SummableValue(SummableValueType.Ticket, 1));
 					return FormatMoney(tournamentTicketAmount, "by ticket");

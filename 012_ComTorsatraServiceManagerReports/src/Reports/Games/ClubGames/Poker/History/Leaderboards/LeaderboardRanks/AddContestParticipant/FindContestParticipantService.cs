@@ -28,19 +28,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 				// A successful response is expected to carry exactly one
 				// ContestParticipantCandidates object, which holds the page of items and the
 				// overall total.
-				ContestParticipantCandidates candidates = eventArgs.Objects.Cast<ContestParticipantCandidates>().First<ContestParticipantCandidates>();
+				ContestParticipantCandidates candidates = eventArgs.Objects.Cast<ContestParticipantCandidates>().First();
 				System.Collections.Generic.IReadOnlyList<ContestParticipantCandidate> items = candidates.Candidates;
-				System.Action<bool, int, System.Collections.Generic.IReadOnlyList<ContestParticipantCandidate>> onFound = this.OnFound;
 				// Listeners get the loaded page, with the int argument always 0 here.
-				if (onFound != null)
-					onFound(true, 0, items);
+				this.OnFound?.Invoke(true, 0, items);
 				return new FindObjects<ContestParticipantCandidate>(items, candidates.TotalCount);
 			}
-			System.Action<bool, int, System.Collections.Generic.IReadOnlyList<ContestParticipantCandidate>> onFound1 = this.OnFound;
 			// On failure listeners get false and a null list, and the caller gets an empty result
 			// rather than an exception.
-			if (onFound1 != null)
-				onFound1(false, 0, (System.Collections.Generic.IReadOnlyList<ContestParticipantCandidate>) null);
+			this.OnFound?.Invoke(false, 0, null);
 			return new FindObjects<ContestParticipantCandidate>();
 		}
 	}

@@ -52,7 +52,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         private async void Call(OperationType operationType, BLBaseGUID jackpotInfoId, BLBaseGUID gameType, BLBaseGUID walletId)
         {
             bean.OperationType = operationType;
-            bean.Save = new Action(Save);
+            bean.Save = Save;
 
             // The minimum-combination configs are fetched before the form exists; ToDictionary
             // throws if two configs share a GameType.

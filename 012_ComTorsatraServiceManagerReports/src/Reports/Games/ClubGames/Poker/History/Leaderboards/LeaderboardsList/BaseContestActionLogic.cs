@@ -33,8 +33,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 				ContestType = leaderboardType,
 				FormatProvider = blSessionData.ServerFormatProvider,
 				PaytableBean = new ContestPaytableTemplatesBean(),
-				OpenContestSetting = new System.Action(this.OpenLeaderboardSettings),
-				Save = new System.Action(this.Save)
+				OpenContestSetting = this.OpenLeaderboardSettings,
+				Save = this.Save
 			};
 		}
 
@@ -61,7 +61,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 			if (!eventArgs.IsLoaded)
 				return;
 
-			this.bean.ContestReport = eventArgs.Objects.Cast<ContestReport>().First<ContestReport>();
+			this.bean.ContestReport = eventArgs.Objects.Cast<ContestReport>().First();
 
 			if (this.bean.OnContestLoaded != null)
 				this.bean.OnContestLoaded();
@@ -87,7 +87,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 
 			// Single makes the load fail loudly if the response does not hold exactly one
 			// paytable.
-			this.bean.CashDropPaytable = result.Objects.Cast<CashDropPaytable>().Single<CashDropPaytable>();
+			this.bean.CashDropPaytable = result.Objects.Cast<CashDropPaytable>().Single();
 			
 			if (this.bean.OnCashDropPaytableLoaded != null)
 				this.bean.OnCashDropPaytableLoaded();

@@ -23,10 +23,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 		{
 			// The paytable template id is sent only when prizes are paid now; otherwise null goes
 			// out so no paytable is applied.
-			CloseContestArgs closeLeaderboardArgs = new CloseContestArgs(this.leaderboardId, this.bean.CloseContest, this.bean.PayPrizesNow, this.bean.PayPrizesNow ? this.bean.PaytableBean.PaytableTemplateId : (BLBaseGUID) null, this.bean.HideContest);
+			CloseContestArgs closeLeaderboardArgs = new CloseContestArgs(this.leaderboardId, this.bean.CloseContest, this.bean.PayPrizesNow, this.bean.PayPrizesNow ? this.bean.PaytableBean.PaytableTemplateId : null, this.bean.HideContest);
 			SimplifiedServiceCall.AsyncCall(MethodIdCM.CLOSE_CONTEST, server, new object[1]
 			{
-				(object) closeLeaderboardArgs.CreateTransport()
+				closeLeaderboardArgs.CreateTransport()
 			}, typeof (ContestReport), new System.EventHandler<AsyncCallEventArgs>(this.SaveCompleted));
 		}
 	}

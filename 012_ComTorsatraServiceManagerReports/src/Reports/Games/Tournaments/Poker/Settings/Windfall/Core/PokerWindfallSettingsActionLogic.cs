@@ -225,7 +225,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
     bool IsEditable(PokerWindfallSetting tournamentSetting)
     {
       ServerConstants.BLTourneySettingsStatuses tourneySettingsStatuses = this.constants.TourneySettingsStatuses;
-      return tournamentSetting.Status.Equals((object) tourneySettingsStatuses.Virgin) || tournamentSetting.Status.Equals((object) tourneySettingsStatuses.Closed);
+      return tournamentSetting.Status.Equals(tourneySettingsStatuses.Virgin) || tournamentSetting.Status.Equals(tourneySettingsStatuses.Closed);
     }
   }
 }

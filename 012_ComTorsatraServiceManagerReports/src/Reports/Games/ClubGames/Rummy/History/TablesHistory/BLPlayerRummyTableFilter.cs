@@ -54,7 +54,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
       base.InitFilter(baseFilter);
       TRummyTableFilter rummyTableFilter = (TRummyTableFilter) baseFilter;
       rummyTableFilter.captchaResults = TLConverter.PrepareGUIDArray(this.captchaResult);
-      return (TBaseFilter) rummyTableFilter;
+      return rummyTableFilter;
     }
 
     /// <summary>

@@ -85,13 +85,13 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             // BLBase or the call throws.
             if (args.CallFromTree)
             {
-                var obj = args.Controller.GetRootObject();
-                var obj1 = obj as BLBase;
-                if (obj1 != null)
+                var rootObject = args.Controller.GetRootObject();
+                var blRootObject = rootObject as BLBase;
+                if (blRootObject != null)
                 {
-                    return new[] { obj1 };
+                    return new[] { blRootObject };
                 }
-                throw new TorsatraException("MultiSelectionReportAction unsupported type " + obj.GetType());
+                throw new TorsatraException("MultiSelectionReportAction unsupported type " + rootObject.GetType());
             }
             return args.Controller.SelectedObjects;
         }

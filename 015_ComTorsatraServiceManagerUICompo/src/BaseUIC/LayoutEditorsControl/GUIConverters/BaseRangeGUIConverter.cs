@@ -38,8 +38,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.
                 // A clone is returned, so the pair held here is not modified by reading it.
                 var res = (IPair)value.Clone();
 
-                res.From = (object)fromConverter.Value;
-                res.To = (object)toConverter.Value;
+                res.From = fromConverter.Value;
+                res.To = toConverter.Value;
 
                 return res;
             }

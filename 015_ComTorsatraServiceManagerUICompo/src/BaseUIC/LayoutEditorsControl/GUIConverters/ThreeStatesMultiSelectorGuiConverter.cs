@@ -40,8 +40,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.
             // key missing from States throws.
             foreach (var node in multiStateCheckboxListControl.Nodes)
             {
-                var filterConfigurationTreeNode = (object) node.Tag;
-                multiStateCheckboxListControl.SetValue(node, value.States[filterConfigurationTreeNode]);
+                multiStateCheckboxListControl.SetValue(node, value.States[node.Tag]);
             }
 
             control.EditValue = value.ToString();
@@ -54,7 +53,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.
             {
                 // Every node is written, so States afterwards holds exactly the keys shown in the
                 // list.
-                elements.Add((object) node.Tag, multiStateCheckboxListControl.GetValue(node));
+                elements.Add(node.Tag, multiStateCheckboxListControl.GetValue(node));
             }
 
             value.States = elements;

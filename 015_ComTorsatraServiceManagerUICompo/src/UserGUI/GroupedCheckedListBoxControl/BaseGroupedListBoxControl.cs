@@ -441,7 +441,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.GroupedCheckedListBox
             var searchText = this.SearchText;
             var searchLen = searchText.Length;
 
-            var str = (string)e.CellText;
+            var str = e.CellText;
             var len = str.Length;
             var textEditViewInfo = (TextEditViewInfo)e.EditViewInfo;
             var appearance = e.Appearance;
@@ -502,7 +502,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.GroupedCheckedListBox
             var fmt = appearance.GetStringFormat();
             var font = appearance.Font;
             var cache = e.Cache;
-            var str = (string)e.CellText;
+            var str = e.CellText;
 
             if (node.ParentNode != null)
             {

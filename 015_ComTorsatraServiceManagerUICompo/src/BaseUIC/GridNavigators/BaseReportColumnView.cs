@@ -210,11 +210,11 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators
                 return;
             }
 
-            var col = reportData.ObjectPropertiesDescriptor?.ColorFormatter;
-            if (col != null)
+            var colorFormatter = reportData.ObjectPropertiesDescriptor?.ColorFormatter;
+            if (colorFormatter != null)
             {
-                var o = viewModel.GetObject(rowHandle);
-                Color? color = col.Format(o);
+                var rowObject = viewModel.GetObject(rowHandle);
+                Color? color = colorFormatter.Format(rowObject);
                 if (color.HasValue)
                 {
                     appearance.ForeColor = color.Value;
@@ -499,31 +499,29 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators
         /// </summary>
         private void SetColumnFormat(FormatInfo formatInfo, AppearanceObject appearance, PropDescWrapper desc, IPropertyDescriptor propertyDescriptor)
         {
-            var t = desc.GetInnerProperty();
+            var innerType = desc.GetInnerProperty();
 
             var customFormatter = (IValuePropertyFormatter<object>)propertyDescriptor?.ValueFormatter != null;
 
-            if (typeof(IMoney).IsAssignableFrom(t))
+            if (typeof(IMoney).IsAssignableFrom(innerType))
             {
                 // Money formatting needs the report's format provider, so this throws when the
                 // provider is missing.
                 CheckFormatProvider();
-                var apperance = appearance;
-                apperance.TextOptions.HAlignment = HorzAlignment.Far;
-                apperance.Options.UseTextOptions = true;
+                appearance.TextOptions.HAlignment = HorzAlignment.Far;
+                appearance.Options.UseTextOptions = true;
                 if (!customFormatter)
                 {
                     formatInfo.FormatType = FormatType.Custom;
                     formatInfo.Format = reportData.FormatProvider;
                 }
             }
-            else if (t == typeof(NumericLinkValue))
+            else if (innerType == typeof(NumericLinkValue))
             {
-                AppearanceObject apperance = appearance;
-                apperance.Options.UseTextOptions = true;
-                apperance.TextOptions.HAlignment = HorzAlignment.Far;
+                appearance.Options.UseTextOptions = true;
+                appearance.TextOptions.HAlignment = HorzAlignment.Far;
             }
-            else if (t == typeof(TimeSpan))
+            else if (innerType == typeof(TimeSpan))
             {
                 if (!customFormatter)
                 {
@@ -537,7 +535,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators
                 // branches are not tried.
                 if (!desc.DisplayFormat.Equals(string.Empty))
                 {
-                    formatInfo.FormatType = t == typeof(DateTime) ? FormatType.DateTime : FormatType.Numeric;
+                    formatInfo.FormatType = innerType == typeof(DateTime) ? FormatType.DateTime : FormatType.Numeric;
                     formatInfo.FormatString = desc.DisplayFormat;
                 }
             }
@@ -563,10 +561,10 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators
                         break;
                 }
             }
-            else if (TypeHelper.IsNumeric(t))
+            else if (TypeHelper.IsNumeric(innerType))
             {
                 formatInfo.FormatType = FormatType.Numeric;
-                formatInfo.FormatString = TypeHelper.IsInteger(t) ? "N0" : "N";
+                formatInfo.FormatString = TypeHelper.IsInteger(innerType) ? "N0" : "N";
             }
             else
             {

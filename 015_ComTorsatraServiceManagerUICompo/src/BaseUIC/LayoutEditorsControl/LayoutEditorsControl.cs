@@ -662,8 +662,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl
             // matching, unique name suffixes.
             var index = layoutControl.Items.Count;
             control.Name = string.Format("control{0}", index);
-            string displayName = propertyDescriptor?.GetDisplayText(Server) ?? propDesc.DisplayName;
-            var caption = displayName;
+            string caption = propertyDescriptor?.GetDisplayText(Server) ?? propDesc.DisplayName;
 
             var layoutControlItem = new LayoutControlItem { Control = control, TextVisible = true, Text = caption, Name = string.Format("layoutControlItem{0}", index) };
             layoutControlItem.OptionsToolTip.ToolTip = description;

@@ -78,10 +78,10 @@ namespace Com.Torsatra.ServiceManager.Helpers
                     {
                         System.IO.Directory.CreateDirectory(folder);
                     }
-                    var f = new System.IO.FileStream(fileName, System.IO.FileMode.Create);
+                    var fileStream = new System.IO.FileStream(fileName, System.IO.FileMode.Create);
                     var contents = System.Text.Encoding.Default.GetBytes(messageBody);
-                    f.Write(contents, 0, contents.Length);
-                    f.Close();
+                    fileStream.Write(contents, 0, contents.Length);
+                    fileStream.Close();
                 }
             }
             catch (System.Exception)

@@ -221,10 +221,10 @@ namespace Com.Torsatra.ServiceManager.General
             if (this.parameters != null)
             {
                 this.srvExInfo += "\r\nParameters:\r\n";
-                int x = 1;
+                int paramNumber = 1;
                 foreach (object obj in this.parameters)
                 {
-                    this.srvExInfo += "Param " + (x++) + ": " + GetDump(obj) + END_OF_LINE;
+                    this.srvExInfo += "Param " + (paramNumber++) + ": " + GetDump(obj) + END_OF_LINE;
                 }
             }
 

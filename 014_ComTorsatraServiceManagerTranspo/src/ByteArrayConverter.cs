@@ -14,8 +14,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer {
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            var v = Convert.ToBase64String((byte[]) value);
-            serializer.Serialize(writer, v);
+            serializer.Serialize(writer, Convert.ToBase64String((byte[]) value));
         }
 
 

@@ -100,8 +100,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 
 		private static Task<AsyncCallEventArgs> Call(CasinoServiceMethodCall methodCall)
 		{
-			var p = new CasinoServiceMethodCallTaskWrapper(methodCall);
-			return p.Call();
+			return new CasinoServiceMethodCallTaskWrapper(methodCall).Call();
 		}
 
 		/// <summary>

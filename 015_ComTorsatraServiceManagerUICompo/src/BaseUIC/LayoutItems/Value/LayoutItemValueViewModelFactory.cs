@@ -75,20 +75,17 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutItems.Value
 
 		protected static bool IsNumeric(Type type)
 		{
-			var res = numericTypes.Contains(type);
-			return res;
+			return numericTypes.Contains(type);
 		}
 
 		protected static bool IsString(Type type)
 		{
-			var res = stringTypes.Contains(type);
-			return res;
+			return stringTypes.Contains(type);
 		}
 
 		protected static Type GetUnderlyingType(Type type)
 		{
-			var nullableType = TypeHelper.GetUnderlyingType(type);
-			return nullableType;
+			return TypeHelper.GetUnderlyingType(type);
 		}
 
 		protected static IReadOnlyList<RollingPeriodType> GetRollingPeriodTypes(DescWrapper propDesc)
@@ -97,9 +94,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutItems.Value
 			// factories.
 			if (!propDesc.HasAttribute<RollingPeriodTypesAttribute>()) return null;
 
-			var attributeType = propDesc.GetAttribute<RollingPeriodTypesAttribute>();
-			var rollingPeriodTypes = attributeType.RollingPeriodTypes;
-			return rollingPeriodTypes;
+			return propDesc.GetAttribute<RollingPeriodTypesAttribute>().RollingPeriodTypes;
 		}
 
 
@@ -271,8 +266,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutItems.Value
 		private static Type MakeGenericPairInnerType(object value)
 		{
 			// The inner type is made nullable so that an empty From or To can be held as null.
-			var genericInnerType = TypeHelper.MakeGenericNullableType(((IPair)value).GetInnerType());
-			return genericInnerType;
+			return TypeHelper.MakeGenericNullableType(((IPair)value).GetInnerType());
 		}
 
 		protected static DateTimeGuiConverterOptions GetDateTimeGuiConverterOptions(DescWrapper propDesc)

@@ -88,8 +88,7 @@ namespace Com.Torsatra.ServiceManager.Utils
 
         public static Type MakeGenericNullableType(Type type)
         {
-            var typeKeyResolvers = typeof(Nullable<>).MakeGenericType(new[] { type });
-            return typeKeyResolvers;
+            return typeof(Nullable<>).MakeGenericType(new[] { type });
         }
 
         public static bool IsAssignableFromGeneric(this Type genericType, Type givenType)

@@ -172,7 +172,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
             errors.Add("BAD_BEAT_JACKPOT_IS_DISABLED",
                 "Table group \"#tableGroupName#\" cannot be opened, because linked jackpot \"#jackpotName#\" is inactive.");
 
-            /* #30188 Player Restriction: Game greater than $x Limit */
+            /* Player Restriction: Game greater than $x Limit */
             errors.Add("GAME_RESTRICTION_LIMIT_EXCEEDED", "Player has exceed the {0}");
 
             errors.Add("INVALID_TOURNAMENT_SCHEDULE", "Schedule is incorrect. Please recheck schedule parameters.");

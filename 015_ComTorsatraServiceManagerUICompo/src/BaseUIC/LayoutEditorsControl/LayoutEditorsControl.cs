@@ -625,7 +625,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl
             {
                 if (control is BaseEdit && validityData != null)
                 {
-                    // Fix #3164, "Size constrained editors".
+                    // Size constrained editors.
                     // The preferred width is the length of the validityData string or 5, whichever is greater.
                     var preferredWidth = validityData.Length;
                     // Only card view constrains width by mask length; a mask length of 0 leaves

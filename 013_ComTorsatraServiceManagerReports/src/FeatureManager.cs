@@ -98,8 +98,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
                         var serverFeatures = serversFeaturesDictionary[server];
                         if (serverFeatures.ContainsKey(featureKey))
                         {
-                            var feature1 = serverFeatures[featureKey];
-                            string[] featureFaces = feature1.Faces;
+                            string[] featureFaces = serverFeatures[featureKey].Faces;
                             // Null Faces means the feature is open to every face and every admin.
                             if (featureFaces == null)
                             {

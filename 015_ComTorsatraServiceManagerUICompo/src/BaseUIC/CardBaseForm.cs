@@ -109,17 +109,17 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
 			{
 				MessageHelper.ProcessError(ex);
 			}
-			catch (InvalidUserInputDataException ex2)
+			catch (InvalidUserInputDataException ex)
 			{
-				MessageHelper.ShowErrorMessage(ex2.Message);
+				MessageHelper.ShowErrorMessage(ex.Message);
 			}
-			catch (ServerNameAlreadyExistException ex4)
+			catch (ServerNameAlreadyExistException ex)
 			{
-				MessageHelper.ShowErrorMessage(ex4.Message);
+				MessageHelper.ShowErrorMessage(ex.Message);
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				MessageHelper.ProcessGUIError(ex3);
+				MessageHelper.ProcessGUIError(ex);
 			}
 		}
 

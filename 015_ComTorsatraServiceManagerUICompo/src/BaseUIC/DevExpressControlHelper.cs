@@ -373,13 +373,13 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC
             var hasIndeterminate = false;
             foreach (var child in parentNode.Nodes)
             {
-                var node1 = (TreeListNode)child;
+                var childNode = (TreeListNode)child;
                 // An Indeterminate child is not counted as checked, but it keeps the parent Indeterminate.
-                if (node1.CheckState == CheckState.Checked)
+                if (childNode.CheckState == CheckState.Checked)
                 {
                     checkedCount++;
                 }
-                else if (node1.CheckState == CheckState.Indeterminate)
+                else if (childNode.CheckState == CheckState.Indeterminate)
                 {
                     hasIndeterminate = true;
                 }

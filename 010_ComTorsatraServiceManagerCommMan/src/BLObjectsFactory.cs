@@ -108,7 +108,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         {
             // Transports with objState 4 are wrapped in a container instead of being built as the
             // business type.
-            if (transport is TIdentifiableTransportObject transportObject && transportObject.objState == 4)
+            if (transport is TIdentifiableTransportObject transportObject && transportObject.objState == (int)ObjectStatus.ChangedProperties)
             {
                 return new ChangedPropertyContainer(bizType, transportObject, server);
             }

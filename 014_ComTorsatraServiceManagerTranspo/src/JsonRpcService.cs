@@ -108,12 +108,12 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
         /// </summary>
         public static void CheckParameters(Type serviceType, string methodName, object[] objects)
         {
-            var objTypes = serviceType.GetMethods()
+            var candidateMethods = serviceType.GetMethods()
                                       .Where(m => m.Name == methodName).ToList();
 
             var parameterTypes = objects.Select(o => o != null ? o.GetType() : null).ToList();
 
-            if (objTypes == null || !objTypes.Any())
+            if (candidateMethods == null || !candidateMethods.Any())
             {
                 throw new MethodArgumentException("Cannot find method: " + CreateMethodSignature(methodName, parameterTypes));
             }
@@ -123,7 +123,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
             var message = $"Cannot resolve method {CreateMethodSignature(methodName, parameterTypes)}. \r\nCandidates are: \r\n";
 
             // Stops at the first match. On failure the message therefore lists every candidate.
-            foreach (var methodInfo in objTypes)
+            foreach (var methodInfo in candidateMethods)
             {
                 message += GetMethodSignature(methodInfo);
                 correctAlternativeFound = IsCorrectAlternative(methodInfo, parameterTypes);

@@ -46,17 +46,20 @@ namespace Com.Torsatra.ServiceManager.Utils
 
         /// <summary>
         /// Swaps a separator that does not match the culture, so "1.5" parses in a comma culture
-        /// too. Group separators are swapped as well.
+        /// too. One that stands beside the culture's own separator, or more than once, groups
+        /// digits and is kept, so "1,234.5" stays 1234.5 in a point culture.
         /// </summary>
         private static string CorrectDecimalSeparator(string str)
         {
             string separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 
-            if (separator == COMMA_SEPARATOR && str.Contains(POINT_SEPARATOR))
+            if (separator == COMMA_SEPARATOR && str.Contains(POINT_SEPARATOR) && !str.Contains(COMMA_SEPARATOR)
+                && str.IndexOf(POINT_SEPARATOR) == str.LastIndexOf(POINT_SEPARATOR))
             {
                 str = str.Replace(POINT_SEPARATOR, COMMA_SEPARATOR);
             }
-            else if (separator == POINT_SEPARATOR && str.Contains(COMMA_SEPARATOR))
+            else if (separator == POINT_SEPARATOR && str.Contains(COMMA_SEPARATOR) && !str.Contains(POINT_SEPARATOR)
+                && str.IndexOf(COMMA_SEPARATOR) == str.LastIndexOf(COMMA_SEPARATOR))
             {
                 str = str.Replace(COMMA_SEPARATOR, POINT_SEPARATOR);
             }

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
@@ -48,6 +50,26 @@ namespace Com.Torsatra.ServiceManager.Tests
                 // A nullable number cleared by the user is null, not zero.
                 edit.MaskBox.Text = "";
                 Assert.Null(converter.Value);
+            }
+        }
+
+        [Fact]
+        public void NumericEditorKeepsTheGroupSeparatorsOfATypedNumber()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                IGUIConverter converter = new NumericGUIConverter(new ValidityData("[0-9,.]*", 12), typeof(double), true);
+                using (Show(converter))
+                {
+                    ((TextEdit)converter.Control).MaskBox.Text = "1,234.5";
+                    Assert.Equal(1234.5, converter.Value);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 

@@ -149,8 +149,8 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             foreach (var server in servers)
             {
                 var methodCallSession = CreateMethodCallSession(server);
-                methodCallSession.StartSession();
                 currentSessions.Add(methodCallSession);
+                methodCallSession.StartSession();
             }
             // Waits until every per-server session has removed itself through OnEnd or OnFailed.
             // If a session never ends, this loop never exits.

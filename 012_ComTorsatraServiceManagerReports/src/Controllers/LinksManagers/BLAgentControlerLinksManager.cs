@@ -182,12 +182,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Controllers.LinksManagers
             {
                 var distanceCardFilter = (BLPrepaidCardFilter)DistanceCardBatchesRN.Filter;
 
-                // The series number is always overwritten, but the statuses are only touched when
-                // a list is given.
+                // The series number and the statuses are always overwritten, so neither carries
+                // over from an earlier link.
                 distanceCardFilter.SeriesNumber = cardSeries.CardSeries;
-                // Null means no status restriction is applied here, and the status selection the
-                // filter already holds is kept.
-                if (!(cardsStatuses is null))
+                // Null means no status restriction, so every status is selected.
+                if (cardsStatuses is null)
+                {
+                    distanceCardFilter.Status.SelectAll(true);
+                }
+                else
                 {
                     distanceCardFilter.Status.SelectItems(cardsStatuses);
                 }

@@ -1126,6 +1126,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Controllers.LinksManagers
             filter.SeriesNumber = obj.CardSeries;
             if (cardsStatuses != null)
                 filter.Status.SelectItems(cardsStatuses);
+            else
+                filter.Status.SelectAll(true);
             controller.DoGoTo(serverNode, filter);
         }
 
@@ -1137,7 +1139,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Controllers.LinksManagers
         private void GoToActivePrepaidCardsList(IReadOnlyList<BLBase> objectsList)
         {
 			// Each variant differs only in the card statuses it preselects. A null list in the
-			// "all cards" case leaves the status filter untouched.
+			// "all cards" case selects every status.
 			GoToPrepaidCardsList(objectsList, new[]{Constants.PrepaidCardStatuses.Active});
 		}
 

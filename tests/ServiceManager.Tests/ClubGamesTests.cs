@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
@@ -51,9 +52,26 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.Equal(2, Assert.Single(Ranges(structure)).From);
         }
 
+        [Fact]
+        public void CopyingATagsDefaultAppearanceCopiesItsColourWithItsWeight()
+        {
+            var tag = Create("Common.GameClientsAppearance.Tags.View.TagAppearanceViewModel");
+            var defaultTag = Create("Common.GameClientsAppearance.Tags.View.TagAppearanceViewModel");
+            Set(defaultTag, "Color", Color.Red);
+            Set(defaultTag, "Weight", "bold");
+
+            Call(tag, "CopyState", defaultTag);
+
+            Assert.Equal(new object[] { Color.Red, "bold" }, new[] { Get(tag, "Color"), Get(tag, "Weight") });
+        }
+
         private static object Create(string type, params object[] args) =>
             Activator.CreateInstance(typeof(BizObjectFactoryInitializer).Assembly.GetType(ClubGames + type, true),
                 BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);
+
+        private static object Get(object target, string property) => target.GetType().GetProperty(property).GetValue(target);
+
+        private static void Set(object target, string property, object value) => target.GetType().GetProperty(property).SetValue(target, value);
 
         private static object Call(object target, string method, params object[] args) =>
             target.GetType().GetMethod(method, Array.ConvertAll(args, arg => arg.GetType())).Invoke(target, args);

@@ -13,11 +13,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Common.Gam
         }
 
         /// <summary>
-        /// Copies only Weight and does not call the base, so colour settings are not copied by this
-        /// override.
+        /// Copies the colour through the base class and then Weight. The source must be this same
+        /// type.
         /// </summary>
         public override void CopyState(AppearanceViewModel viewModel)
         {
+            base.CopyState(viewModel);
             var sourceTag = (TagAppearanceViewModel)viewModel;
             Weight = sourceTag.Weight;
         }

@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
+using System.Runtime.Serialization;
+using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.BaseUI.Formatters;
+using Com.Torsatra.ServiceManager.BaseUI.Property;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
@@ -65,9 +69,23 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.Equal(new object[] { Color.Red, "bold" }, new[] { Get(tag, "Color"), Get(tag, "Weight") });
         }
 
+        [Fact]
+        public void AnArchivedSessionWithAPaidJackpotShowsItsHandCountAfterTheJackpotMark()
+        {
+            var session = FormatterServices.GetUninitializedObject(Type("Poker.History.PokerGameSessions.PokerGameSessionReport"));
+            session.GetType().BaseType.GetField("<JackpotPaid>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(session, true);
+            var descriptor = (ObjectPropertiesDescriptor)Create("Poker.History.PokerGameSessions.PokerSessionReportPropertiesDescriptor");
+            Call(descriptor, "Configure");
+            var hands = (IValuePropertyFormatter<object>)Get(descriptor.GetPropertyDescriptor("Hands"), "ValueFormatter");
+
+            // Archived: 12 hands, offered with no link.
+            Assert.Equal("<color=black><b>JP</b></color> 12", hands.Format(new NumericLinkValue(12, false), session));
+        }
+
+        private static Type Type(string name) => typeof(BizObjectFactoryInitializer).Assembly.GetType(ClubGames + name, true);
+
         private static object Create(string type, params object[] args) =>
-            Activator.CreateInstance(typeof(BizObjectFactoryInitializer).Assembly.GetType(ClubGames + type, true),
-                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);
+            Activator.CreateInstance(Type(type), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);
 
         private static object Get(object target, string property) => target.GetType().GetProperty(property).GetValue(target);
 

@@ -51,13 +51,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
             jpMark = string.Format("<color={0}>{1}</color>", "black", jpMark);
 
             var stringBuilder = new StringBuilder(jpMark);
-            // With a paid jackpot and no link, only the JP mark is shown and the count is dropped.
-            // With a link, the count is underlined after the mark.
+            // With a paid jackpot the count follows the mark, underlined when it is a link.
             if (linkValue.Showlink)
             {
                 stringBuilder.Append(" ");
                 stringBuilder.AppendFormat("<u>{0}</u>", formattedValue);
             }
+            else
+                stringBuilder.AppendFormat(" {0}", formattedValue);
 
             return stringBuilder.ToString();
         }

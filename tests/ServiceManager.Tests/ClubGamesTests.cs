@@ -1,15 +1,22 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BaseUI.Formatters;
 using Com.Torsatra.ServiceManager.BaseUI.Property;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.UIComponents.WPF;
+using StandIn.Server;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
@@ -82,6 +89,20 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.Equal("<color=black><b>JP</b></color> 12", hands.Format(new NumericLinkValue(12, false), session));
         }
 
+        [Fact]
+        public void PlayLimitsThatCannotBeLoadedCannotBeSavedAsAnEmptyList()
+        {
+            var server = Server(out _);
+            AllDictionaries.Instance.GetDictionary("DYID_PLAY_LIMITS_GAME_META_TYPE", server).Add(new BLBaseGUID(0, 1), "Poker");
+            // Nothing answers at the server's address, so the play limits call fails.
+            var editor = (AsyncSaveViewModel)Create("Poker.Settings.PlayLimits.View.ManagePlayLimitViewModel", null,
+                Create("Poker.Settings.PlayLimits.PlayLimitService", server));
+
+            ((Task)Call(editor, "Load")).Wait();
+
+            Assert.False(editor.SaveEnabled);
+        }
+
         private static Type Type(string name) => typeof(BizObjectFactoryInitializer).Assembly.GetType(ClubGames + name, true);
 
         private static object Create(string type, params object[] args) =>
@@ -93,6 +114,25 @@ namespace Com.Torsatra.ServiceManager.Tests
 
         private static object Call(object target, string method, params object[] args) =>
             target.GetType().GetMethod(method, Array.ConvertAll(args, arg => arg.GetType())).Invoke(target, args);
+
+        /// <summary>The session data the stand-in serves, with no games, cached as a login caches it, for a server where nothing answers.</summary>
+        private static IServer Server(out BLSessionData sessionData)
+        {
+            var server = new ServerConnect { ServerName = "Club games", Url = "http://127.0.0.1:1/club-games" };
+            var served = ServerData.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.json")).sessionData;
+            // The poker settings read the game types and games, which the stand-in leaves out: here there are no games.
+            served.constants.gameMetaTypes = new TGameMetaTypes { poker = 1, chinesePoker = 2, casino = 3, rummy = 4, remote = 5 };
+            served.constants.gameTypes = new TGameTypes();
+            served.constants.pokerGameTypes = new TPokerGameTypes();
+            served.gameConfig = new TGamesConfig
+            {
+                gameMetaTypes = new TGameMetaType[0], games = new TAbstractGame[0], gameTypes = new TGameType[0], remoteSystemGames = new TRemoteSystemGames[0]
+            };
+            sessionData = (BLSessionData)Activator.CreateInstance(typeof(BLSessionData), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { served, server }, null);
+            var cache = typeof(BLSessionData).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache");
+            cache.GetMethod("AddSessionData").Invoke(cache.GetProperty("Instance").GetValue(null), new object[] { server, sessionData });
+            return server;
+        }
 
         private static ICollection<BaseRange<int>> Ranges(object structure) => (ICollection<BaseRange<int>>)Call(structure, "GetRanges");
     }

@@ -56,11 +56,11 @@ internal class PlayLimitService
         return data;
     }
 
-    public async Task<IReadOnlyCollection<PlayLimit>> LoadPlayLimits()
+    public async Task<ListCallResult<PlayLimit>> LoadPlayLimits()
     {
         var result = await repository.GetPlayLimits();
         
-        return result.Objects.Cast<PlayLimit>().ToList();
+        return result.IsLoaded ? new ListCallResult<PlayLimit>(result.Objects.Cast<PlayLimit>().ToList()) : ListCallResult<PlayLimit>.EmptyList;
     }
 
     public async Task<AsyncCallEventArgs> SavePlayLimits(IReadOnlyList<PlayLimit> limits, IReadOnlyList<BLBaseGUID> deletedIds)

@@ -92,7 +92,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
       data = await service.LoadData();
       GameTypeList = ComboUtils.GetGuidItemViewModels(data.GameTypeNames);
       var limits = await service.LoadPlayLimits();
-      PlayLimitList = new ObservableCollection<PlayLimitViewModel>(limits.Select(CreatePlayLimit));
+      PlayLimitList = new ObservableCollection<PlayLimitViewModel>((limits.Value ?? []).Select(CreatePlayLimit));
       if (playLimitIdToSelect != null)
       {
         SelectedPlayLimit = PlayLimitList.FirstOrDefault(playLimit => playLimit.Id.Equals(playLimitIdToSelect));
@@ -108,6 +108,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         SelectedPlayLimit = PlayLimitList.FirstOrDefault();
       }
       IsLoading = false;
+      // Limits that failed to load are not shown as an empty list that can be saved.
+      SaveEnabled = limits.IsLoaded;
     }
 
     /// <summary>

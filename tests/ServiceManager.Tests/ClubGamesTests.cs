@@ -12,10 +12,13 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.Reports.Common.Games;
+using Com.Torsatra.ServiceManager.Reports.Common.Languages;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
+using DevExpress.Mvvm;
 using StandIn.Server;
 using Xunit;
 
@@ -101,6 +104,33 @@ namespace Com.Torsatra.ServiceManager.Tests
             ((Task)Call(editor, "Load")).Wait();
 
             Assert.False(editor.SaveEnabled);
+        }
+
+        [Fact]
+        public void AnAnteUncheckedBeforeSavingIsNotStored()
+        {
+            var server = Server(out var sessionData);
+            var messenger = new Messenger();
+            var ante = Create("Poker.Settings.View.AdditionalOptions.Ante.AnteAdditionalViewModel", messenger);
+            var games = Create("Poker.Settings.View.Game.GameService", server, Create("Poker.Settings.TableGroups.TableGroupFeatureManagerService", server),
+                new Dictionary<string, BLBaseGame>(), sessionData.Constants.PokerGameTypes, sessionData.Constants.ClubGameTypes);
+            var parameters = Create("Poker.Settings.View.Game.PokerTableGameParametersViewModel", messenger,
+                Create("ChinesePoker.Common.PokerTableGameSpeedViewModel"), Activator.CreateInstance(typeof(BLSessionData).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.Games.BlindPositionGameService", true), server), ante,
+                Create("Poker.Settings.View.AdditionalOptions.Restraddle.RestraddleAdditionalViewModel", messenger),
+                Create("Poker.Settings.View.AdditionalOptions.RunItTwice.RunItTwiceAdditionalViewModel", messenger,
+                    Create("Poker.Settings.View.AdditionalOptions.AdditionalOptionsTooltipBuilder", new Dictionary<BLBaseGUID, string>()), new List<BLBaseGUID>()),
+                Create("Poker.Settings.View.AdditionalOptions.Straddle.StraddleAdditionalViewModel", messenger),
+                Create("Poker.Settings.View.AdditionalOptions.Flipout.FlipoutViewModel", messenger),
+                Create("Poker.Settings.View.AdditionalOptions.AllInOrFold.AllInOrFoldViewModel", messenger),
+                Create("Poker.Settings.View.AdditionalOptions.BombPot.BombPotViewModel", messenger), games);
+            Set(ante, "OptionChecked", true);
+            Set(ante, "Ante", 5m);
+            Set(ante, "OptionChecked", false);
+            var saved = Create("Poker.Settings.TableGroups.PokerTableGroupSetting", new Dictionary<LanguageCode, string> { { LanguageCode.English, "Tables" } });
+
+            Call(parameters, "Save", saved);
+
+            Assert.Equal(0m, Get(saved, "Ante"));
         }
 
         private static Type Type(string name) => typeof(BizObjectFactoryInitializer).Assembly.GetType(ClubGames + name, true);

@@ -581,7 +581,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
                 pokerTableSetting.Stake = new BLDecimalRange(LowStakes, HighStake);
             }
 
-            pokerTableSetting.Ante = anteViewModel.Ante;
+            pokerTableSetting.Ante = anteViewModel.OptionChecked ? anteViewModel.Ante : decimal.Zero;
             pokerTableSetting.BombPotSettings = bombPotViewModel.GetBombPotSettings();
             pokerTableSetting.AnteForAllMixedGames = anteViewModel.OptionChecked && anteViewModel.AnteForAllMixedGames;
 

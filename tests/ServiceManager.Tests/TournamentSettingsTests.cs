@@ -54,6 +54,22 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.True(saved.custom && saved.leftTo1stPlace);
         }
 
+        [Fact]
+        public void LoweringTheTimeLimitedLevelsBelowTheLateRegistrationLevelShowsTheDurationError()
+        {
+            var messenger = new DevExpress.Mvvm.Messenger();
+            var lateRegistration = (UIComponents.WPF.BaseValidateViewModel)Create("Common.Tournament.Settings.View.General.LateRegistration.LateRegistrationViewModel", messenger);
+            // Late registration until level 5 (the Level type shows the counter).
+            Set(lateRegistration, "OptionChecked", true);
+            Set(lateRegistration, "LateRegistrationCounterVisible", true);
+            Set(lateRegistration, "LateRegistrationCounter", 5);
+            Assert.False(lateRegistration.HasErrors);
+
+            messenger.Send(Create("Common.Tournament.Settings.View.General.TimeLimited.TimeLimitedLevelsChangedMessage", 3, true));
+
+            Assert.True(lateRegistration.HasErrors);
+        }
+
         /// <summary>A server with the session data the stand-in serves, cached as a login caches it.</summary>
         private static IServer Server()
         {
@@ -70,6 +86,8 @@ namespace Com.Torsatra.ServiceManager.Tests
                 BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);
 
         private static object Get(object target, string property) => target.GetType().GetProperty(property).GetValue(target);
+
+        private static void Set(object target, string property, object value) => target.GetType().GetProperty(property).SetValue(target, value);
 
         private static object Call(object target, string method, params object[] args) => target.GetType().GetMethod(method).Invoke(target, args);
     }

@@ -270,6 +270,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             // Time-limited levels only constrain the counter while that option is checked; null
             // turns the limit off.
             timeLimitedLevels = message.OptionChecked ? message.TimeLimitedLevels : (int?) null;
+            Validate(nameof(LateRegistrationCounter));
         }
 
         #endregion

@@ -3,7 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
+using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
@@ -68,6 +70,25 @@ namespace Com.Torsatra.ServiceManager.Tests
             messenger.Send(Create("Common.Tournament.Settings.View.General.TimeLimited.TimeLimitedLevelsChangedMessage", 3, true));
 
             Assert.True(lateRegistration.HasErrors);
+        }
+
+        [Fact]
+        public void ATimeLimitedTicketsForSurvivingTournamentWithoutTheHouseOptionSendsItsPrizePoolToTheTargetTournament()
+        {
+            // A setting saved with the house option ticked (PrizePoolUsage House, the zero value).
+            var setting = FormatterServices.GetUninitializedObject(
+                typeof(BLSessionData).Assembly.GetType(Tournaments + "ChinesePoker.Settings.Common.BLChinesePokerTournamentSetting", true));
+            // Built without its text dialog service, a WPF type that Mono cannot load (so reflection cannot pass null for it).
+            var ctor = typeof(BLSessionData).Assembly.GetType(Tournaments + "Common.Tournament.Settings.View.General.TimeLimited.TimeLimitedViewModel", true).GetConstructors()[0];
+            var timeLimited = Expression.Lambda<Func<object>>(Expression.New(ctor, Expression.Constant(new DevExpress.Mvvm.Messenger(), typeof(DevExpress.Mvvm.IMessenger)),
+                Expression.Default(ctor.GetParameters()[1].ParameterType))).Compile()();
+            Call(timeLimited, "SetTournamentSetting", setting);
+            Set(timeLimited, "BuyinsMovedToHouseVisible", true);
+            Set(timeLimited, "OptionChecked", true);
+
+            Call(timeLimited, "Save");
+
+            Assert.Equal("TargetTournament", Get(setting, "PrizePoolUsage").ToString());
         }
 
         /// <summary>A server with the session data the stand-in serves, cached as a login caches it.</summary>

@@ -148,7 +148,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             // keep their stored value.
             if (BuyinsMovedToHouseVisible)
             {
-                this.tournamentSetting.PrizePoolUsage = BuyInsMovedToHouse ? TournamentPrizePoolUsageType.House : TournamentPrizePoolUsageType.Self;
+                this.tournamentSetting.PrizePoolUsage = BuyInsMovedToHouse ? TournamentPrizePoolUsageType.House : TournamentPrizePoolUsageType.TargetTournament;
             }
         }
 

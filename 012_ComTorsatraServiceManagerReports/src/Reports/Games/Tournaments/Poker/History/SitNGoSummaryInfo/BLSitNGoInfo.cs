@@ -15,14 +15,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         #region Construct/Destruct
 
         /// <summary>
-        /// Both constructors wrap the transport's history in a sit'n'go history object before
-        /// handing it to the base, so the summary and its history share one source.
+        /// Both constructors wrap the transport's history and object state in a sit'n'go history
+        /// object before handing it to the base, so the summary and its history share one source.
         /// </summary>
-        protected BLSitNGoInfo(TChinesePokerTournamentInfo transport, IServer server) : base(new BLSitNGoHistory(transport.history, server), transport, server)
+        protected BLSitNGoInfo(TChinesePokerTournamentInfo transport, IServer server) : base(new BLSitNGoHistory(transport, server), transport, server)
         {
         }
 
-        protected BLSitNGoInfo(TPokerTournamentInfo transport, IServer server) : base(new BLSitNGoHistory(transport.history, server), transport, server)
+        protected BLSitNGoInfo(TPokerTournamentInfo transport, IServer server) : base(new BLSitNGoHistory(transport, server), transport, server)
         {
         }
         #endregion

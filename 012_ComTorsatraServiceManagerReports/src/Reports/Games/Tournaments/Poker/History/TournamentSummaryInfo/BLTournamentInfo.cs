@@ -23,16 +23,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 		}
 
 		/// <summary>
-		/// The summary wraps a history object built from the same transport's history, so history
-		/// fields and summary fields stay in step.
+		/// The summary wraps a history object built from the same transport's history and object
+		/// state, so history fields and summary fields stay in step.
 		/// </summary>
 		protected BLTournamentInfo(TChinesePokerTournamentInfo transport, IServer server)
-			: base(new BLTournamentHistory(transport.history, server), transport, server)
+			: base(new BLTournamentHistory(transport, server), transport, server)
 		{
 		}
 
 		protected BLTournamentInfo(TPokerTournamentInfo transport, IServer server)
-			: base(new BLTournamentHistory(transport.history, server), transport, server)
+			: base(new BLTournamentHistory(transport, server), transport, server)
 		{
 		}
 

@@ -32,11 +32,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Common.FindHand
             return new FindHandViewModel(repository, handHistoryService, rummyActionLogic, playerId, playerLogin, null, null);
         }
 
-        public static FindHandViewModel FindInTournament(BLBaseGUID tournamentId, string tournamentName, FindHandRepository repository, DetailedHandHistoryService handHistoryService)
+        public static FindHandViewModel FindInTournament(BLBaseGUID tournamentId, string tournamentName, FindHandRepository repository, DetailedHandHistoryService handHistoryService, DetailedHandHistoryForRummyActionLogic rummyActionLogic)
         {
-            // No rummy logic is passed here, so a rummy hand found in a tournament would reach a
-            // null rummyActionLogic.
-            return new FindHandViewModel(repository, handHistoryService, null,null, null, tournamentId, tournamentName);
+            return new FindHandViewModel(repository, handHistoryService, rummyActionLogic,null, null, tournamentId, tournamentName);
         }
 
         FindHandViewModel(FindHandRepository repository, DetailedHandHistoryService handHistoryService, DetailedHandHistoryForRummyActionLogic rummyActionLogic, BLBaseGUID playerId, string playerLogin, BLBaseGUID tournamentId, string tournamentName)

@@ -27,8 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Common.FindHand
 			var server = blPlayerSummaryInfo.Server;
 			var findHandRepository = new FindHandRepository(server);
 			var loadDetailedHandHistoryLogic = new DetailedHandHistoryService(server);
-			// The player search also gets the rummy history logic, which the tournament search
-			// never passes.
+			// The player search also gets the rummy history logic, for rummy hands among the hits.
 			var loadDetailedHandHistoryForRummyActionLogic = new DetailedHandHistoryForRummyActionLogic(server);
 			// The player's Guid scopes the search and the account is passed as the label.
 			var findHandViewModel = FindHandViewModel.FindForPlayer(blPlayerSummaryInfo.Guid, blPlayerSummaryInfo.Player.Account, findHandRepository,

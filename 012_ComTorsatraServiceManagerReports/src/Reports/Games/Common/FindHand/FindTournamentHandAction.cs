@@ -1,5 +1,6 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.History.HandsHistory;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Common.FindHand
@@ -37,8 +38,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Common.FindHand
 			var server = tournamentHistory.Server;
 			var findHandRepository = new FindHandRepository(server);
 			var loadDetailedHandHistoryLogic = new DetailedHandHistoryService(server);
+			var loadDetailedHandHistoryForRummyActionLogic = new DetailedHandHistoryForRummyActionLogic(server);
 			var findHandViewModel = FindHandViewModel.FindInTournament(tournamentHistory.Guid, tournamentHistory.Name, findHandRepository,
-				loadDetailedHandHistoryLogic);
+				loadDetailedHandHistoryLogic, loadDetailedHandHistoryForRummyActionLogic);
 			var findHandWindow = new FindHandWindow(findHandViewModel);
 			findHandWindow.Show();
 		}

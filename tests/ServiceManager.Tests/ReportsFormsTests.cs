@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Languages;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
@@ -11,6 +13,7 @@ using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using DevExpress.XtraEditors;
+using StandIn.Server;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
@@ -81,6 +84,44 @@ namespace Com.Torsatra.ServiceManager.Tests
 
                 Assert.False(form.Visible);
                 Assert.False(saved);
+            }
+        }
+
+        [Fact]
+        public void TheCaptchaHistoryListsTheLoadedChecksNewestFirst()
+        {
+            var server = new ServerConnect { ServerName = "Captcha", Url = "http://127.0.0.1/captcha" };
+            var served = ServerData.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.json")).sessionData;
+            served.constants.captchaResults = new TCaptchaResults { FAILED = 1, IN_PROGRESS = 2, PASSED = 3 };
+            served.constants.playerStatus = new TPlayerStatus { ACTIVE = 1, DELETED = 2, FAILED = 3, LOCKED = 4, PENDING = 5, RESTRICTED = 6 };
+            var sessionData = Activator.CreateInstance(typeof(BLSessionData), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { served, server }, null);
+            var cache = typeof(BLSessionData).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache");
+            cache.GetMethod("AddSessionData").Invoke(cache.GetProperty("Instance").GetValue(null), new[] { server, sessionData });
+            var one = new BLBaseGUID(0, 1).GetGuid();
+            TCaptchaHistoryRow Row(int id, int hour) => new TCaptchaHistoryRow
+            {
+                guid = new BLBaseGUID(0, id).GetGuid(), captchaResult = new BLBaseGUID(0, 3).GetGuid(), question = "7+5", answer = "12",
+                startDate = new DateTime(2024, 5, 1, hour, 0, 0), events = new TCaptchaProgressEvent[0]
+            };
+            var history = Create("Global.Captcha.History.BLCaptchaHistory", new TCaptchaHistory
+            {
+                clientType = one, operatingSystemType = one, gameSessionGuid = new BLBaseGUID(0, 7).GetGuid(),
+                player = new TPublicPlayerInfo { guid = new BLBaseGUID(0, 9).GetGuid(), login = "anna", status = one },
+                rows = new[] { Row(11, 9), Row(12, 10) }
+            }, server);
+
+            using (var form = (Form)Create("Global.Captcha.History.CaptchaHistoryForm"))
+            {
+                var presenter = Create("Global.Captcha.History.CaptchaHistoryPresenter",
+                    form, Create("Global.Captcha.History.CaptchaHistoryTableService", new BLBaseGUID(0, 7), server, null), null, false);
+                // The form's window, without the load that would ask the server for the history.
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                // As the service hands over the loaded history.
+                presenter.GetType().GetMethod("OnCaptchaHistoryLoaded", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(presenter, new[] { history });
+
+                var rows = ((ListBoxControl)Find(form, "listBoxControl")).Items;
+                Assert.Equal(2, rows.Count);
+                Assert.Equal(new DateTime(2024, 5, 1, 10, 0, 0), Get(rows[0], "StartDate"));
             }
         }
 

@@ -70,7 +70,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Captcha.History
 
             view.SetPlayerLogin(history.Player.Login);
             infoPresenter.SetCaptchaInfo(history);
-            view.SetRows(history.Rows.OrderByDescending(row => row.StartDate));
+            view.SetRows(history.Rows.OrderByDescending(row => row.StartDate).ToList());
             BLCaptchaHistoryRow selectedRow = history.Rows.FirstOrDefault(row => row.Guid.Equals(selectedCaptchaId));
             if (selectedRow != null)
             {

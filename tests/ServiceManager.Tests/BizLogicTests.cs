@@ -8,9 +8,13 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.DateRange;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using StandIn.Server;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
@@ -75,6 +79,31 @@ namespace Com.Torsatra.ServiceManager.Tests
 
             Assert.IsType(type, loaded);
             Assert.Equal("June imports", loaded.Name);
+        }
+
+        [Fact]
+        public void ASavedPrepaidCardFilterKeepsItsSeriesNumber()
+        {
+            var type = typeof(BizObjectFactoryInitializer).Assembly.GetType(
+                "Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsList.BLPrepaidCardFilter", true);
+            var server = new ServerConnect { ServerName = "Cards", Url = "http://127.0.0.1/cards" };
+            // As a login caches the session data and the start hands the dictionaries to the selectors.
+            var served = ServerData.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.json")).sessionData;
+            served.gameConfig = new TGamesConfig
+            {
+                gameMetaTypes = new TGameMetaType[0], games = new TAbstractGame[0], gameTypes = new TGameType[0], remoteSystemGames = new TRemoteSystemGames[0]
+            };
+            var cache = typeof(BLSessionData).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache");
+            cache.GetMethod("AddSessionData").Invoke(cache.GetProperty("Instance").GetValue(null), new[] { server,
+                Activator.CreateInstance(typeof(BLSessionData), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { served, server }, null) });
+            BaseDictionarySelector.SetDictionaryAccessor(AllDictionaries.Instance);
+            AllDictionaries.Instance.GetDictionary("DYID_PREPAID_CARD_STATUS", server).Add(new BLBaseGUID(0, 1), "Active");
+            var filter = (BLBaseFilter)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { server }, null);
+            type.GetProperty("SeriesNumber").SetValue(filter, "A7");
+
+            var loaded = BLBaseFilter.DeserializeFilter(BLBaseFilter.SerializeFilter(filter), server);
+
+            Assert.Equal("A7", type.GetProperty("SeriesNumber").GetValue(loaded));
         }
 
         [Fact]

@@ -26,11 +26,6 @@ internal class BLPrepaidCardFilter : BLPrepaidCardsBaseFilter
     [DictionarySelector ("DYID_PREPAID_CARD_STATUS", true)]
     private ListSelector? status;
     private string? owner;
-    /// <summary>
-    /// The series filter is not serialized, so a restored filter comes back with it null while the
-    /// other fields survive.
-    /// </summary>
-    [NonSerialized]
     private string? seriesNumber;
     protected BLPrepaidCardFilter (IServer server) : base (server) { }
 

@@ -14,7 +14,6 @@ using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using StandIn.Server;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
@@ -88,14 +87,12 @@ namespace Com.Torsatra.ServiceManager.Tests
                 "Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsList.BLPrepaidCardFilter", true);
             var server = new ServerConnect { ServerName = "Cards", Url = "http://127.0.0.1/cards" };
             // As a login caches the session data and the start hands the dictionaries to the selectors.
-            var served = ServerData.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.json")).sessionData;
+            var served = ServedSessionData.Load();
             served.gameConfig = new TGamesConfig
             {
                 gameMetaTypes = new TGameMetaType[0], games = new TAbstractGame[0], gameTypes = new TGameType[0], remoteSystemGames = new TRemoteSystemGames[0]
             };
-            var cache = typeof(BLSessionData).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache");
-            cache.GetMethod("AddSessionData").Invoke(cache.GetProperty("Instance").GetValue(null), new[] { server,
-                Activator.CreateInstance(typeof(BLSessionData), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { served, server }, null) });
+            ServedSessionData.Cache(server, served);
             BaseDictionarySelector.SetDictionaryAccessor(AllDictionaries.Instance);
             AllDictionaries.Instance.GetDictionary("DYID_PREPAID_CARD_STATUS", server).Add(new BLBaseGUID(0, 1), "Active");
             var filter = (BLBaseFilter)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { server }, null);

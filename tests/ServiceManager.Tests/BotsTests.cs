@@ -1,12 +1,10 @@
 using System;
 using System.Collections;
-using System.IO;
 using System.Reflection;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using StandIn.Server;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
@@ -28,11 +26,9 @@ namespace Com.Torsatra.ServiceManager.Tests
         public void ABotIsMarkedInListsButSentBackWithItsOwnNickname()
         {
             var server = new ServerConnect { ServerName = "Bots", Url = "http://127.0.0.1/bots" };
-            var served = ServerData.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.json")).sessionData;
+            var served = ServedSessionData.Load();
             served.constants.userTypes = new TUserTypes { bot = 5 };
-            var sessionData = Activator.CreateInstance(typeof(BLSessionData), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { served, server }, null);
-            var cache = typeof(BLSessionData).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache");
-            cache.GetMethod("AddSessionData").Invoke(cache.GetProperty("Instance").GetValue(null), new[] { server, sessionData });
+            ServedSessionData.Cache(server, served);
 
             var gamer = Create("Common.BLGamer", new TGamer { guid = new BLBaseGUID(1, 7).GetGuid(), nickname = "Rob", userType = new BLBaseGUID(0, 5).GetGuid() }, server);
 

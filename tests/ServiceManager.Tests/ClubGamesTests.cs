@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
@@ -19,7 +18,6 @@ using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using DevExpress.Mvvm;
-using StandIn.Server;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
@@ -149,7 +147,7 @@ namespace Com.Torsatra.ServiceManager.Tests
         private static IServer Server(out BLSessionData sessionData)
         {
             var server = new ServerConnect { ServerName = "Club games", Url = "http://127.0.0.1:1/club-games" };
-            var served = ServerData.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.json")).sessionData;
+            var served = ServedSessionData.Load();
             // The poker settings read the game types and games, which the stand-in leaves out: here there are no games.
             served.constants.gameMetaTypes = new TGameMetaTypes { poker = 1, chinesePoker = 2, casino = 3, rummy = 4, remote = 5 };
             served.constants.gameTypes = new TGameTypes();
@@ -158,9 +156,7 @@ namespace Com.Torsatra.ServiceManager.Tests
             {
                 gameMetaTypes = new TGameMetaType[0], games = new TAbstractGame[0], gameTypes = new TGameType[0], remoteSystemGames = new TRemoteSystemGames[0]
             };
-            sessionData = (BLSessionData)Activator.CreateInstance(typeof(BLSessionData), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { served, server }, null);
-            var cache = typeof(BLSessionData).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache");
-            cache.GetMethod("AddSessionData").Invoke(cache.GetProperty("Instance").GetValue(null), new object[] { server, sessionData });
+            sessionData = ServedSessionData.Cache(server, served);
             return server;
         }
 

@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Pseudonyms;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using StandIn.Server;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
@@ -56,11 +55,9 @@ namespace Com.Torsatra.ServiceManager.Tests
         private static IServer Server()
         {
             var server = new ServerConnect { ServerName = "Player settings", Url = "http://127.0.0.1/player-settings" };
-            var served = ServerData.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.json")).sessionData;
+            var served = ServedSessionData.Load();
             served.walletTypes = served.walletTypes.Concat(new[] { new TWalletType { guid = new TGuid { value = "0-40" }, name = "Comp points", currency = served.walletTypes[0].currency, points = true } }).ToArray();
-            var sessionData = Activator.CreateInstance(typeof(BLSessionData), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { served, server }, null);
-            var cache = typeof(BLSessionData).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache");
-            cache.GetMethod("AddSessionData").Invoke(cache.GetProperty("Instance").GetValue(null), new[] { server, sessionData });
+            ServedSessionData.Cache(server, served);
             return server;
         }
     }

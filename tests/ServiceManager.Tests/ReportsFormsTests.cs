@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -13,7 +12,6 @@ using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using DevExpress.XtraEditors;
-using StandIn.Server;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
@@ -91,12 +89,10 @@ namespace Com.Torsatra.ServiceManager.Tests
         public void TheCaptchaHistoryListsTheLoadedChecksNewestFirst()
         {
             var server = new ServerConnect { ServerName = "Captcha", Url = "http://127.0.0.1/captcha" };
-            var served = ServerData.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server-data.json")).sessionData;
+            var served = ServedSessionData.Load();
             served.constants.captchaResults = new TCaptchaResults { FAILED = 1, IN_PROGRESS = 2, PASSED = 3 };
             served.constants.playerStatus = new TPlayerStatus { ACTIVE = 1, DELETED = 2, FAILED = 3, LOCKED = 4, PENDING = 5, RESTRICTED = 6 };
-            var sessionData = Activator.CreateInstance(typeof(BLSessionData), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { served, server }, null);
-            var cache = typeof(BLSessionData).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache");
-            cache.GetMethod("AddSessionData").Invoke(cache.GetProperty("Instance").GetValue(null), new[] { server, sessionData });
+            ServedSessionData.Cache(server, served);
             var one = new BLBaseGUID(0, 1).GetGuid();
             TCaptchaHistoryRow Row(int id, int hour) => new TCaptchaHistoryRow
             {

@@ -12,13 +12,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
         /// </summary>
         [EnumDescription("PromoUsageType_NewUser", between: TransportType.NewUser)]
         NewUser,
-        [EnumDescription("PromoUsageType_ExistingUserAndDeposit", between: TransportType.ExistingUserNoDeposit)]
+        [EnumDescription("PromoUsageType_ExistingUserAndDeposit", between: TransportType.ExistingUserAndDeposit)]
         ExistingUserAndDeposit,
         /// <summary>
-        /// This entry reuses the ExistingUserAndDeposit resource key, and the two entries above map
-        /// to a differently named transport member.
+        /// This entry reuses the ExistingUserAndDeposit resource key, and maps to the transport's
+        /// ExistingUserNoDeposit member.
         /// </summary>
-        [EnumDescription("PromoUsageType_ExistingUserAndDeposit", between: TransportType.ExistingUserAndDeposit)]
+        [EnumDescription("PromoUsageType_ExistingUserAndDeposit", between: TransportType.ExistingUserNoDeposit)]
         ExistingUser,
     }
 }

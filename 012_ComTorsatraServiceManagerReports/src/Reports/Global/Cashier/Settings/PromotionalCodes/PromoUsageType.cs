@@ -15,10 +15,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
         [EnumDescription("PromoUsageType_ExistingUserAndDeposit", between: TransportType.ExistingUserAndDeposit)]
         ExistingUserAndDeposit,
         /// <summary>
-        /// This entry reuses the ExistingUserAndDeposit resource key, and maps to the transport's
-        /// ExistingUserNoDeposit member.
+        /// This entry maps to the transport's ExistingUserNoDeposit member.
         /// </summary>
-        [EnumDescription("PromoUsageType_ExistingUserAndDeposit", between: TransportType.ExistingUserNoDeposit)]
+        [EnumDescription("PromoUsageType_ExistingUser", between: TransportType.ExistingUserNoDeposit)]
         ExistingUser,
     }
 }

@@ -18,6 +18,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Com
 			}
 		}
 
+		protected virtual string EditPaymentMeansPermission => "Edit payment means (Server Explorer)";
+
 		/// <summary>
 		/// The action is enabled only for operations that have a linked payment means. The
 		/// selection is assumed to be a BLPaymentOperation.
@@ -38,7 +40,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Com
 			Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PaymentMeansRepository repository = new Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PaymentMeansRepository(server);
 			// Permission gates viewing. The payment means opens editable only if the edit
 			// permission also passes on this server.
-			bool canEdit = Com.Torsatra.ServiceManager.ReportsBase.Permissions.PermissionsUtils.Check("Edit payment means (Server Explorer)", server);
+			bool canEdit = Com.Torsatra.ServiceManager.ReportsBase.Permissions.PermissionsUtils.Check(EditPaymentMeansPermission, server);
 			Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.OpenPaymentMeansActionLogic action = new Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.OpenPaymentMeansActionLogic(repository, defaultPaymentMeansType, operation.PaymentMeansId, !canEdit, server);
 			action.Call();
 		}

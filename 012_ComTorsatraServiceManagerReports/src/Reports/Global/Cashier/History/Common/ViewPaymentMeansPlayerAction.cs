@@ -3,8 +3,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Com
 	internal class ViewPaymentMeansPlayerAction : ViewPaymentMeansAction
 	{
 		/// <summary>
-		/// Reports the Player Explorer view and edit permissions. Everything else is inherited from
-		/// ViewPaymentMeansAction.
+		/// Reports the Player Explorer view and edit permissions. Everything else but the edit check
+		/// is inherited from ViewPaymentMeansAction.
 		/// </summary>
 		public override Com.Torsatra.ServiceManager.ReportsBase.Permissions.PermissionsInfo GetPermissions()
 		{
@@ -14,5 +14,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Com
 				"Edit payment means (Player Explorer)"
 			});
 		}
+
+		protected override string EditPaymentMeansPermission => "Edit payment means (Player Explorer)";
 	}
 }

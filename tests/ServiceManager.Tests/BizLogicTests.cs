@@ -174,6 +174,18 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.Equal("internalLink", Save(Read(null)).name);
         }
 
+        [Fact]
+        public void PromoCodeLimitsLoadedWithAnOldPlayersFilterSaveIt()
+        {
+            var sexType = new TGuid { value = "0000000000000000000000000000002a" };
+            var limits = Reports("Global.Cashier.Settings.PromotionalCodes.BLPromoCodeLimits",
+                new TPromoCodeLimits { oldPlayersFilter = new TPromoCodeLimitsOldPlayersFilter { allowedSexTypes = new[] { sexType } } }, null);
+
+            var saved = (TPromoCodeLimits)limits.GetType().GetMethod("CreateTransport").Invoke(limits, null);
+
+            Assert.Equal(sexType.GetBaseGUID(), saved.oldPlayersFilter.allowedSexTypes[0].GetBaseGUID());
+        }
+
         private static object Reports(string type, params object[] args) =>
             Activator.CreateInstance(typeof(BizObjectFactoryInitializer).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Reports." + type, true),
                 BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);

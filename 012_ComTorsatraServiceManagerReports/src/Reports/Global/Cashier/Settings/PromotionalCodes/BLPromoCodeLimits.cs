@@ -90,6 +90,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
                 maxUsageNumber = MaxUsageNumber,
                 maxUsageNumberPerUser = MaxUsageNumberPerUser,
                 minDepositAmount = TLConverter.PrepareCurrencyMoneysArray(MinDepositAmount),
+                oldPlayersFilter = OldPlayersFilter?.CreateTransport(),
                 playersFilterId = TLConverter.PrepareGuid(PlayersFilterId),
             };
             // The period fields are written only when Max is set; otherwise the transport leaves

@@ -1,4 +1,5 @@
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -8,8 +9,8 @@ using System.Linq;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PromotionalCodes.Transport
 {
     /// <summary>
-    /// Turns a transferred old-player filter into the business-layer filter; each list is copied
-    /// only when it has entries, so an empty or missing list leaves that criterion unset.
+    /// Turns a transferred old-player filter into the business-layer filter and back; each list is
+    /// copied only when it has entries, so an empty or missing list leaves that criterion unset.
     /// </summary>
     internal static class PromoCodeLimitsOldPlayersFilterTransportConverter
     {
@@ -52,6 +53,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Builds the transport back from the filter; an empty list is sent as null.
+        /// </summary>
+        public static TPromoCodeLimitsOldPlayersFilter CreateTransport(this PromoCodeLimitsOldPlayersFilter filter)
+        {
+            return new TPromoCodeLimitsOldPlayersFilter
+            {
+                allowedSexTypes = filter.AllowedSexTypes.PrepareGuidArray(),
+                allowedUsers = filter.AllowedUsers.Any() ? filter.AllowedUsers.Select(user => user.CreateTransport()).ToArray() : null,
+                requiredCpLevel = filter.RequiredLevel.PrepareGuidArray(),
+                requiredPlayerGroup = filter.RequiredPlayerGroup.Any() ? filter.RequiredPlayerGroup.Select(group => group.CreateTransport()).ToArray() : null
+            };
         }
     }
 }

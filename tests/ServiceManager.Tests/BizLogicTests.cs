@@ -12,7 +12,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
-using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
 
@@ -86,14 +85,7 @@ namespace Com.Torsatra.ServiceManager.Tests
             var type = typeof(BizObjectFactoryInitializer).Assembly.GetType(
                 "Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsList.BLPrepaidCardFilter", true);
             var server = new ServerConnect { ServerName = "Cards", Url = "http://127.0.0.1/cards" };
-            // As a login caches the session data and the start hands the dictionaries to the selectors.
-            var served = ServedSessionData.Load();
-            served.gameConfig = new TGamesConfig
-            {
-                gameMetaTypes = new TGameMetaType[0], games = new TAbstractGame[0], gameTypes = new TGameType[0], remoteSystemGames = new TRemoteSystemGames[0]
-            };
-            ServedSessionData.Cache(server, served);
-            BaseDictionarySelector.SetDictionaryAccessor(AllDictionaries.Instance);
+            ServedSessionData.CacheWithoutGames(server);
             AllDictionaries.Instance.GetDictionary("DYID_PREPAID_CARD_STATUS", server).Add(new BLBaseGUID(0, 1), "Active");
             var filter = (BLBaseFilter)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { server }, null);
             type.GetProperty("SeriesNumber").SetValue(filter, "A7");

@@ -3,7 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Input;
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.Bounty;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -21,6 +24,22 @@ namespace Com.Torsatra.ServiceManager.Tests
             var jackpot = (ITransportable<TJackpot>)Activator.CreateInstance(
                 typeof(BizObjectFactoryInitializer).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common.BLJackpotSettings", true),
                 BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { loaded, null }, null);
+
+            Assert.Equal(25, jackpot.CreateTransport().percent);
+        }
+
+        [Fact]
+        public void AJackpotEditedFromTheJackpotListIsSavedWithItsPercent()
+        {
+            var server = new ServerConnect { ServerName = "Jackpots", Url = "http://127.0.0.1/jackpots" };
+            ServedSessionData.CacheWithoutGames(server);
+            AllDictionaries.Instance.GetDictionary("DYID_JACKPOT_TYPE", server).Add(new BLBaseGUID(0, 1), "Casino");
+            var listed = new TJackpot { guid = new TGuid { value = "0-2a" }, percent = 25, owner = new TGameOwner(), jackpotType = new TGuid { value = "0-1" }, moneyType = new TGuid { value = "0-1" } };
+            var assembly = typeof(BizObjectFactoryInitializer).Assembly;
+            var info = Activator.CreateInstance(assembly.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.BLJackpotInfo", true),
+                BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { listed, server }, null);
+            var jackpot = (ITransportable<TJackpot>)Activator.CreateInstance(
+                assembly.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common.BLJackpotSettings", true), info);
 
             Assert.Equal(25, jackpot.CreateTransport().percent);
         }

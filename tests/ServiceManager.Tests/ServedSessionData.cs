@@ -3,6 +3,8 @@ using System.IO;
 using System.Reflection;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using StandIn.Server;
 
@@ -20,6 +22,18 @@ namespace Com.Torsatra.ServiceManager.Tests
             var cache = typeof(BLSessionData).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache");
             cache.GetMethod("AddSessionData").Invoke(cache.GetProperty("Instance").GetValue(null), new object[] { server, sessionData });
             return sessionData;
+        }
+
+        /// <summary>The served session data with no games, cached for a server, and the dictionaries handed to the selectors, as the start does.</summary>
+        public static BLSessionData CacheWithoutGames(IServer server)
+        {
+            var served = Load();
+            served.gameConfig = new TGamesConfig
+            {
+                gameMetaTypes = new TGameMetaType[0], games = new TAbstractGame[0], gameTypes = new TGameType[0], remoteSystemGames = new TRemoteSystemGames[0]
+            };
+            BaseDictionarySelector.SetDictionaryAccessor(AllDictionaries.Instance);
+            return Cache(server, served);
         }
     }
 }

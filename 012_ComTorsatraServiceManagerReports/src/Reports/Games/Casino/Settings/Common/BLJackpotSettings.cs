@@ -36,6 +36,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
       this.currentAmount = jackpotInfo.CurrentAmount;
       this.initialAmount = jackpotInfo.InitialAmount;
       this.name = jackpotInfo.Name;
+      // The list row keeps the percent as the server sent it, multiplied by 100.
+      this.percent = jackpotInfo.Percent / 100.0;
       this.simulated = jackpotInfo.Simulated;
       this.simulatedAmount = jackpotInfo.SimulatedAmount;
       this.singleIncreaseByBots = jackpotInfo.SingleIncreaseByBots.GetValueOrDefault();

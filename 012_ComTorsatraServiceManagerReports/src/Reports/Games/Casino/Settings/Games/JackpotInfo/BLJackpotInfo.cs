@@ -27,6 +27,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
 
         private readonly string name;
 
+        private readonly double percent;
+
         private readonly int number;
 
         private readonly Money lowerBoundForBotToHitJackpot;
@@ -108,6 +110,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
                 gameOwner = new BLGameOwner(transport.owner, server);
 
             name = transport.name;
+            percent = transport.percent;
             number = transport.number;
             upperBoundForBotToHitJackpot = TLConverter.GetMoney(transport.upperBoundForBotToHitJackpot, false);
             lowerBoundForBotToHitJackpot = TLConverter.GetMoney(transport.lowerBoundForBotToHitJackpot, false);
@@ -226,6 +229,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         public Money UpperBoundForBotToHitJackpot => upperBoundForBotToHitJackpot;
 
         public int Number => number;
+
+        public double Percent => percent;
 
         public BLAbstractJackpotSettings JackpotSettings => jackpotSettings;
         /// <summary>

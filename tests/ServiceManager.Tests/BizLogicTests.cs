@@ -6,12 +6,14 @@ using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.DateRange;
+using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
 
@@ -176,6 +178,29 @@ namespace Com.Torsatra.ServiceManager.Tests
             var saved = (TPromoCodeLimits)limits.GetType().GetMethod("CreateTransport").Invoke(limits, null);
 
             Assert.Equal(sexType.GetBaseGUID(), saved.oldPlayersFilter.allowedSexTypes[0].GetBaseGUID());
+        }
+
+        [Fact]
+        public void AGameRoomIsSavedWithTheSettingsItUses()
+        {
+            var server = new ServerConnect { ServerName = "Rooms", Url = "http://127.0.0.1/rooms" };
+            var served = ServedSessionData.Load();
+            var casino = new BLBaseGUID(0, 3).GetGuid();
+            served.constants.gameMetaTypes = new TGameMetaTypes { poker = 1, chinesePoker = 2, casino = 3, rummy = 4, remote = 5 };
+            served.constants.userTypes = new TUserTypes { bot = 5 };
+            served.gameConfig = new TGamesConfig
+            {
+                gameMetaTypes = new[] { new TGameMetaType { guid = casino, name = "Casino" } },
+                games = new TAbstractGame[] { new TCasinoGame { guid = new BLBaseGUID(0, 7).GetGuid(), gameMetaType = casino, gameType = casino, name = "roulette", caption = "Roulette" } },
+                gameTypes = new[] { new TGameType { guid = casino, caption = "Roulette" } }, remoteSystemGames = new TRemoteSystemGames[0]
+            };
+            ServedSessionData.Cache(server, served);
+            BaseDictionarySelector.SetDictionaryAccessor(AllDictionaries.Instance);
+            AllDictionaries.Instance.GetDictionary("DYID_USED_GAME_PARAMETERS", server).Add(new BLBaseGUID(0, 2), "Room's own");
+            var room = (ITransportable<TGameRoom>)Reports("Games.Casino.Settings.Rooms.BLGameRoom",
+                new TGameRoom { name = "Red", gameName = "roulette", creator = new TGamer { nickname = "anna" }, gameReferenceType = new BLBaseGUID(0, 2).GetGuid() }, server);
+
+            Assert.Equal(new BLBaseGUID(0, 2).GetGuid().value, room.CreateTransport().gameReferenceType?.value);
         }
 
         private static object Reports(string type, params object[] args) =>

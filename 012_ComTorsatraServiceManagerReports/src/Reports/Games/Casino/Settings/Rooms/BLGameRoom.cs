@@ -93,6 +93,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Room
                     gainLossAmount = TLConverter.PrepareMoney(gainLossAmount),
                     machinesCount = machinesCount,
                     gameName = game.Name,
+                    gameReferenceType = TLConverter.PrepareSelected(gameReferenceType),
                     name = TLConverter.PrepareString(name),
                     payoutPercent = payoutPercent / 100.0,
                     realPayoutPercent = TLConverter.PrepareDecimal(realPayoutPercent),

@@ -131,6 +131,38 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.Equal(0m, Get(saved, "Ante"));
         }
 
+        [Fact]
+        public void AClanTableOffersNoGamesWhileTheGameTemplatesDoNotLoad()
+        {
+            var server = new ServerConnect { ServerName = "Clan tables", Url = "http://127.0.0.1:1/clan-tables" };
+            var served = ServedSessionData.Load();
+            var poker = new BLBaseGUID(0, 1).GetGuid();
+            served.constants.gameMetaTypes = new TGameMetaTypes { poker = 1, chinesePoker = 2, casino = 3, rummy = 4, remote = 5 };
+            served.constants.gameTypes = new TGameTypes();
+            served.constants.pokerGameTypes = new TPokerGameTypes();
+            served.constants.userAccessAreas = new TUserAccessAreas();
+            served.constants.userTypes = new TUserTypes();
+            served.constants.gameFilterCategory = new TGameGroupCategories();
+            served.gameConfig = new TGamesConfig
+            {
+                gameMetaTypes = new[] { new TGameMetaType { guid = poker, name = "Poker" } },
+                games = new TAbstractGame[] { new TPokerGame { guid = new BLBaseGUID(0, 7).GetGuid(), gameMetaType = poker, gameType = poker, wallet = new BLBaseGUID(0, 1).GetGuid(), name = "holdem", caption = "Hold'em" } },
+                gameTypes = new[] { new TGameType { guid = poker, caption = "Hold'em" } }, remoteSystemGames = new TRemoteSystemGames[0]
+            };
+            ServedSessionData.Cache(server, served);
+            // Logged in as an admin with no permissions.
+            typeof(ServerConnect).GetProperty("Admin").SetValue(server, Activator.CreateInstance(typeof(BLAdminLogin), BindingFlags.Instance | BindingFlags.NonPublic, null,
+                new object[] { new TAdminLogin { permissions = new string[0] }, server }, null));
+            var service = Activator.CreateInstance(typeof(BizObjectFactoryInitializer).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Tables.Settings.ClanTableService", true),
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { new BLBaseGUID(0, 9), "main", server }, null);
+
+            // Nothing answers at the server's address, so the game templates call fails.
+            var games = (Task)Call(service, "LoadGames");
+            games.Wait();
+
+            Assert.Null(Get(games.GetType().GetProperty("Result").GetValue(games), "FirstItem"));
+        }
+
         private static Type Type(string name) => typeof(BizObjectFactoryInitializer).Assembly.GetType(ClubGames + name, true);
 
         private static object Create(string type, params object[] args) =>

@@ -35,9 +35,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Tables.Settin
         private readonly BLBaseGUID walletId;
 
         /// <summary>
-        /// Keyed by template GameId; stays null until LoadGames has run with a loaded result.
+        /// Keyed by template GameId; stays empty until LoadGames has run with a loaded result.
         /// </summary>
-        private IReadOnlyDictionary<BLBaseGUID, ClanGameTemplate> templateByGame;
+        private IReadOnlyDictionary<BLBaseGUID, ClanGameTemplate> templateByGame = new Dictionary<BLBaseGUID, ClanGameTemplate>();
 
         public ClanTableService(BLBaseGUID clanId, string clanFace, IServer server)
         {
@@ -72,7 +72,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Tables.Settin
         public async Task<GamesSingleSelector> LoadGames()
         {
             // If the call does not load, the previous map is kept, and on a first call it stays
-            // null, so GameHasTemplate below would throw.
+            // empty, so no game is offered.
             ListCallResult<ClanGameTemplate> callResult = await templateRepository.GetEnabledGameTemplates();
             if (callResult.IsLoaded)
             {

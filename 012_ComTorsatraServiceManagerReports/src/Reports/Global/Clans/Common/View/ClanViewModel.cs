@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.User;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.User.View;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.UploadImageControl;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
@@ -114,6 +115,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Clans.Common.View
             // Setting the face fires OnFaceChanged, which clears the player search, so any
             // director picked before this point is lost.
             FacesViewModel.SelectedKey = dto.Face;
+            if (dto.Director != null)
+            {
+                FindPlayerViewModel.Select(new FoundUserRow(dto.Director));
+            }
             IsGamesEnabled = dto.IsGamesEnabled;
             Description = dto.Description;
         }

@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
@@ -118,6 +120,32 @@ namespace Com.Torsatra.ServiceManager.Tests
                 var rows = ((ListBoxControl)Find(form, "listBoxControl")).Items;
                 Assert.Equal(2, rows.Count);
                 Assert.Equal(new DateTime(2024, 5, 1, 10, 0, 0), Get(rows[0], "StartDate"));
+            }
+        }
+
+        [Fact]
+        public void PickingAnAccessRuleLetsThePosPaymentsSettingBeSaved()
+        {
+            var navigation = FormatterServices.GetUninitializedObject(typeof(BizObjectFactoryInitializer).Assembly
+                .GetType(Reports + "Users.Common.Rules.PlayerAccessRuleNavigationService", true));
+            var rules = Create("Users.Common.Rules.AccessRuleSingleSelectionViewModel", navigation, null);
+            var items = (IList)Activator.CreateInstance(rules.GetType().GetProperty("Items").PropertyType);
+            items.Add(Create("Users.Common.Rules.AccessRuleItemViewModel", new BLBaseGUID(0, 5), "VIP players", false));
+            Set(rules, "Items", items);
+            var bean = Create("Users.Agent.Settings.POS.POSPaymentsSettingsBean");
+            Set(bean, "AgentName", "north");
+            Set(bean, "AccessRuleViewModel", rules);
+
+            using (var form = (Form)Create("Users.Agent.PersonalInfo.POSPaymentsSettingsForm", bean))
+            {
+                form.Show();
+                // The access-rule option, with no rule chosen yet.
+                ((RadioGroup)Find(form, "radioGroup")).SelectedIndex = 1;
+                Assert.False(Find(form, "saveButton").Enabled);
+
+                ((ComboBoxEdit)Find(form, "comboBoxEdit")).SelectedIndex = 0;
+
+                Assert.True(Find(form, "saveButton").Enabled);
             }
         }
 

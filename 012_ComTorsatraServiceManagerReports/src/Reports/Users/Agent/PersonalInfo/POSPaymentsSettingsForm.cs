@@ -31,6 +31,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.PersonalInfo
 
             // "(none)" is the text shown when no access rule is selected.
             accessRulesListControl.SetDataContext<AccessRuleItemViewModel>(bean.AccessRuleViewModel, "(none)");
+            accessRulesListControl.OnSelectedItemChanged = () => AccessRuleChanged(bean.AccessRuleViewModel.SelectedKey);
         }
 
         /// <summary>

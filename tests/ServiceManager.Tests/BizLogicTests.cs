@@ -13,6 +13,7 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
@@ -201,6 +202,31 @@ namespace Com.Torsatra.ServiceManager.Tests
                 new TGameRoom { name = "Red", gameName = "roulette", creator = new TGamer { nickname = "anna" }, gameReferenceType = new BLBaseGUID(0, 2).GetGuid() }, server);
 
             Assert.Equal(new BLBaseGUID(0, 2).GetGuid().value, room.CreateTransport().gameReferenceType?.value);
+        }
+
+        [Fact]
+        public void ANewRuleOfAnAreaTheFilterLeavesOutIsNotAddedToTheRulesList()
+        {
+            var server = new ServerConnect { ServerName = "Rules", Url = "http://127.0.0.1/rules" };
+            ServedSessionData.Cache(server, ServedSessionData.Load());
+            BaseDictionarySelector.SetDictionaryAccessor(AllDictionaries.Instance);
+            var areas = AllDictionaries.Instance.GetDictionary("DYID_USER_ACCESS_AREA", server);
+            areas.Add(new BLBaseGUID(0, 1), "Tables");
+            areas.Add(new BLBaseGUID(0, 2), "Tournaments");
+            // The filter shows the table rules only.
+            var shown = new ListSelector("DYID_USER_ACCESS_AREA", server);
+            shown.SelectItems(new BLBaseGUID(0, 1));
+            var filter = Reports("Users.Player.Settings.Access.BLPlayerAccessRulesFilter");
+            filter.GetType().GetProperty("AccessAreas").SetValue(filter, shown);
+            var list = new BLAccessRulesList { FilterLoad = (BLBaseFilter)filter };
+            list.SetContextIdObject(server);
+            var rule = Reports("Users.Common.Rules.BLAccessRules", new TUserAccessRule
+            {
+                guid = new BLBaseGUID(0, 7).GetGuid(), name = "Night tournaments", accessArea = new BLBaseGUID(0, 2).GetGuid()
+            }, server);
+
+            Assert.False((bool)typeof(BLAccessRulesList).GetMethod("IsSuitableNewObject", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(list, new[] { rule, null }));
         }
 
         private static object Reports(string type, params object[] args) =>

@@ -14,9 +14,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules
         {
             BLAccessRulesFilter filter = (BLAccessRulesFilter)FilterLoad;
             BLAccessRules rule = (BLAccessRules)obj;
-            // The rule's area must be among the filter's areas and its server among the list's
-            // target servers.
-            return filter.AccessAreas.Dictionary.Contains(rule.AccessArea.Selected) && GetTargetServers().Contains(obj.Server);
+            // The rule's area must be among the filter's selected areas (all of them when none is
+            // selected, as the filter sends) and its server among the list's target servers.
+            return (filter.AccessAreas.GetSelectedIds().Count > 0
+                       ? filter.AccessAreas.GetSelectedIds().Contains(rule.AccessArea.Selected)
+                       : filter.AccessAreas.Dictionary.Contains(rule.AccessArea.Selected)) && GetTargetServers().Contains(obj.Server);
         }
     }
 }

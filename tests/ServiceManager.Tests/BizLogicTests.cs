@@ -229,6 +229,17 @@ namespace Com.Torsatra.ServiceManager.Tests
                 .Invoke(list, new[] { rule, null }));
         }
 
+        [Fact]
+        public void PlayerRevenuePaymentsAskOnlyForThePlayersOfTheirContext()
+        {
+            var filter = (BLBaseFilter)Reports("Users.Player.Referring.RevenuePayments.BLPlayerRevenuePaymentFilter");
+            filter.GetType().GetProperty("Ids").SetValue(filter, new BLGUIDList(new BLBaseGUID(0, 42)));
+
+            var transport = (TPlayerRevenuePaymentFilter)filter.GetTransport();
+
+            Assert.Equal(new BLBaseGUID(0, 42), new BLBaseGUID(Assert.Single(transport.idList)));
+        }
+
         private static object Reports(string type, params object[] args) =>
             Activator.CreateInstance(typeof(BizObjectFactoryInitializer).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Reports." + type, true),
                 BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);

@@ -63,8 +63,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Referring.Rev
 		}
 
 		/// <summary>
-		/// The date, login and revenue range are converted first, and then InitFilter fills in the
-		/// fields shared by all filters.
+		/// The date, login, revenue range and player ids are converted first, and then InitFilter
+		/// fills in the fields shared by all filters.
 		/// </summary>
 		public override object GetTransport()
 		{
@@ -74,6 +74,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Referring.Rev
 			// when nothing is entered.
 			transport.login = TLConverter.PrepareString(this.PlayerLogin);
 			transport.totalRevenue = TLConverter.PrepareDecimalRange(this.TotalRevenue);
+			transport.idList = TLConverter.PrepareGUIDArray(this.playerIds);
 			this.InitFilter(transport);
 
 			return transport;

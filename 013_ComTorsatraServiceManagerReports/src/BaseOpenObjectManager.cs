@@ -65,6 +65,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
                 IGUIConvertersFactory factory = CreateGuiConvertersFactory();
                 cardForm = new CardForm(obj, readOnly, GetFormatProvider(obj.Server), factory);
                 cardForm.Show();
+                cardForm.OnClose += OnCardClose;
+                cardForm.OnSave += onCardSave;
             }
             else
             {
@@ -73,8 +75,6 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
                 cardForm.Activate();
             }
             CardManager.Instance.StoreCardWithObject(obj, cardForm);
-            cardForm.OnClose += OnCardClose;
-            cardForm.OnSave += onCardSave;
         }
 
         public void SaveObject(object obj)

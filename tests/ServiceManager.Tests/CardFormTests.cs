@@ -6,7 +6,9 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.UIComponents;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -74,6 +76,40 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.Equal("Roulette", table.Name);
             Assert.Equal(9, table.Seats);
             Assert.True(card.IsDisposed);
+        }
+
+        private class OpenObjects : BaseOpenObjectManager
+        {
+            protected override IGUIConvertersFactory CreateGuiConvertersFactory() => new Converters();
+
+            protected override IFormatProvider GetFormatProvider(IServer server) => CultureInfo.InvariantCulture;
+        }
+
+        private class Saver : ISaver
+        {
+            public int Saves;
+
+            public void Save(BLBase obj) => Saves++;
+        }
+
+        [Fact]
+        public void ATableOpenedTwiceIsSavedOnceWhenTheUserSavesItsCard()
+        {
+            ReflectionManager.SetObjectsPropertiesExtractorFactory((IObjectsPropertiesExtractorFactory)Activator.CreateInstance(
+                typeof(MainManager).Assembly.GetType("Com.Torsatra.ServiceManager.ReportsBase.ObjectsPropertiesExtractorFactory")));
+            var table = new Table(new ServerConnect { ServerName = "Main", Url = "http://127.0.0.1:9001" }) { Name = "Poker", Seats = 9 };
+            var saver = new Saver();
+            ActionManager.Instance.SaveAction.RegisterSaver(table, saver);
+            var manager = new OpenObjects();
+
+            // The second open brings the same card forward.
+            manager.OpenObject(table);
+            manager.OpenObject(table);
+            var card = CardManager.Instance.GetCardByObject(table);
+            ((TextEdit)Find(card, "control1")).MaskBox.Text = "8";
+            ((SimpleButton)Find(card, "saveButton")).PerformClick();
+
+            Assert.Equal(1, saver.Saves);
         }
 
         private static Control Find(Form card, string name) => card.Controls.Find(name, true).Single();

@@ -130,7 +130,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.CustomExport {
                             exportDatas[0] = new ExportData { Value = val };
                         }
                     }
-                    // Description and progress cells are appended after the converter's cells, and
+                    // Progress and description cells are appended after the converter's cells, and
                     // blank ones are dropped.
                     exportDatas.AddRange(GetFormatterExportData(propertyDescriptor, value, reportDataObject));
                     for (int offset = 0; offset < exportDatas.Count; offset++) {
@@ -154,8 +154,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.CustomExport {
         }
 
         private static IReadOnlyList<ExportData> GetFormatterExportData(IPropertyDescriptor propertyDescriptor, object objValue, object context) {
-            // Order matters: description first, progress second, matching the caption order.
-            var objectToExport = new List<object> { GetValueDescription(propertyDescriptor, objValue, context), propertyDescriptor?.GetProgress(objValue) };
+            // Order matters: progress first, description second, matching the caption order.
+            var objectToExport = new List<object> { propertyDescriptor?.GetProgress(objValue), GetValueDescription(propertyDescriptor, objValue, context) };
             return objectToExport
                 .Where(CheckFormattedValue)
                 .Select(value => new ExportData { Value = value })

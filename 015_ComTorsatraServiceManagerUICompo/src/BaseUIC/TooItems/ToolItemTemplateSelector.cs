@@ -29,11 +29,11 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.TooItems
             }
             if (item is OptionCheckToolItemViewModel)
             {
-                return CheckItemTemplate;
+                return OptionCheckItemTemplate;
             }
             if (item is CheckToolItemViewModel)
             {
-                return OptionCheckItemTemplate;
+                return CheckItemTemplate;
             }
             if (item is ActionToolItemViewModel)
             {

@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters;
+using Com.Torsatra.ServiceManager.UIComponents.UserGUI.GroupedCheckedListBoxControl;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI.RangeControls;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -100,6 +102,24 @@ namespace Com.Torsatra.ServiceManager.Tests
 
                 Assert.Null(range.To);
                 Assert.Equal(5m, range.From);
+            }
+        }
+
+        [Fact]
+        public void AFacesListSetToNoFacesOpensWithNothingTicked()
+        {
+            // As AllowedFacesConverter fills it for a promotion that has no allowed faces yet.
+            var faces = new GroupedCheckedComboBoxEdit();
+            using (var form = new Form { Controls = { faces } })
+            {
+                form.Show();
+                faces.AddItems(new Dictionary<string, IReadOnlyList<string>> { ["main"] = new[] { "red", "blue" } });
+                faces.SetSelectedItems<string>(null);
+
+                faces.ShowPopup();
+                faces.ClosePopup();
+
+                Assert.Empty(faces.GetSelectedItems<string>());
             }
         }
 

@@ -109,8 +109,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.GroupedCheckedListBox
                     {
                         object value = GetValue(node);
                         // An item whose value is null is always unchecked, and so is any item
-                        // whose value is not in the list. An empty list unchecks everything.
-                        CheckState checkState = value != null ? Convert(values.Contains(value)) : CheckState.Unchecked;
+                        // whose value is not in the list. A null or empty list unchecks everything.
+                        CheckState checkState = value != null ? Convert(values?.Contains(value) == true) : CheckState.Unchecked;
                         CheckNode(node, checkState);
                     }
                 }

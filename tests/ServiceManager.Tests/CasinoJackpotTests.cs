@@ -65,5 +65,19 @@ namespace Com.Torsatra.ServiceManager.Tests
             Assert.Equal(2, items.Count);
             Assert.Equal(new[] { first }, selected);
         }
+
+        [Fact]
+        public void BountyPrizesLoadedEmptyLeaveAnEmptyList()
+        {
+            var type = typeof(BizObjectFactoryInitializer).Assembly.GetType(
+                "Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.Bounty.View.PrizesViewModel", true);
+            var prizes = Activator.CreateInstance(type, true);
+            type.GetProperty("Prizes").SetValue(prizes, new List<BountyJackpotPrize> { new BountyJackpotPrize(10, 100) });
+
+            type.GetProperty("Prizes").SetValue(prizes, new List<BountyJackpotPrize>());
+
+            Assert.Empty((IList)type.GetProperty("Items").GetValue(prizes));
+            Assert.Empty((IList)type.GetProperty("SelectedItems").GetValue(prizes));
+        }
     }
 }

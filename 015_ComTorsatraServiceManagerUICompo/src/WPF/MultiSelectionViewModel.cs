@@ -96,7 +96,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
 
         /// <summary>
         /// Replaces the whole list. Each item takes this view model's IsReadOnly, and the first
-        /// item becomes selected.
+        /// item, if any, becomes selected.
         /// </summary>
         public void AddItems(IReadOnlyList<T> items)
         {
@@ -111,9 +111,10 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
                 Items.Add(item);
             }
 
-			// items must not be empty: First() throws here, after both collections have already
-			// been cleared.
-			SelectedItems.Add(Items.First());
+            if (Items.Any())
+            {
+                SelectedItems.Add(Items.First());
+            }
         }
 
         protected virtual void DeleteSelectedItems()

@@ -58,7 +58,7 @@ namespace Com.Torsatra.ServiceManager.Helpers
                 var logFilePath = Path.Combine(currentFolder, logInfo.FileName);
                 if (File.Exists(logFilePath))
                 {
-                    using (var logStream = File.OpenRead(logFilePath))
+                    using (var logStream = new FileStream(logFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         AddFileToZipArchive(Path.GetFileName(logFilePath), logStream, zipOutputStream);
                     }

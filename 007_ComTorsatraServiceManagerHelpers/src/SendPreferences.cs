@@ -100,7 +100,7 @@ namespace Com.Torsatra.ServiceManager.Helpers
                     foreach (string fileName in hashTable.Keys)
                     {
                         int lenght = (int)hashTable[fileName];
-                        using (var inFS = new FileStream(fileName, FileMode.Open))
+                        using (var inFS = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                         {
                             // For example, a 25,000,000-byte log is read from position 15,000,000,
                             // so its last 10,000,000 bytes are packed.

@@ -16,7 +16,8 @@ namespace Com.Torsatra.ServiceManager.Tests
     /// <summary>
     /// Started by the launcher, so that Application.CompanyName and ProductName are the launcher's:
     /// registers the logs as AppStartup does, logs an error and runs the main menu's "Send preferences
-    /// to support", printing and closing each dialog shown.
+    /// to support", printing and closing each dialog shown. With the argument "hold", the RPC log is
+    /// held open for writing through the send, as a logger that keeps its file open does.
     /// </summary>
     public static class SendPreferencesProbe
     {
@@ -25,6 +26,7 @@ namespace Com.Torsatra.ServiceManager.Tests
             LogRegistrator.Register();
             MessageHelper.LogError("Logged before the pack", null);
             MailConfig.Instance.To = "support@example.com";
+            using (args.Contains("hold") ? new FileStream(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", "rpc.log"), FileMode.Append, FileAccess.Write, FileShare.Read) : null)
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
@@ -44,14 +46,16 @@ namespace Com.Torsatra.ServiceManager.Tests
 
     public class SendPreferencesTests
     {
-        [Fact]
-        public void TheMenuMailsThePreferencesAndTheLogsTheProgramWrote()
+        [Theory]
+        [InlineData("")]
+        [InlineData("hold")]
+        public void TheMenuMailsThePreferencesAndTheLogsTheProgramWrote(string launcherArgs)
         {
             // A copy of the program on the launcher's shipped preference settings, with an application
             // data folder and a mail outbox of its own.
             string root = Path.Combine(Path.GetTempPath(), "sm-sendprefs-" + Guid.NewGuid().ToString("N"));
             string app = AutoUpdateManagerTests.NewApplicationFolder(root, typeof(SendPreferencesProbe), false);
-            var start = new ProcessStartInfo("mono", "CMClientLoader.exe") { WorkingDirectory = app, UseShellExecute = false, RedirectStandardOutput = true };
+            var start = new ProcessStartInfo("mono", "CMClientLoader.exe " + launcherArgs) { WorkingDirectory = app, UseShellExecute = false, RedirectStandardOutput = true };
             start.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(root, "config");
             start.EnvironmentVariables["MAPI_OUTBOX"] = Path.Combine(root, "outbox");
             try

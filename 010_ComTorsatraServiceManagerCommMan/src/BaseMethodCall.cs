@@ -104,7 +104,8 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             }
             catch (ThreadAbortException exception)
             {
-                errorList.Add(exception);
+                lock (errorList)
+                    errorList.Add(exception);
             }
             catch (ServerException exception)
             {
@@ -117,7 +118,8 @@ namespace Com.Torsatra.ServiceManager.CommManagers
                     ProcessErrorAsync(newEx, server);
                     throw newEx;
                 }
-                errorList.Add(exception);
+                lock (errorList)
+                    errorList.Add(exception);
                 ProcessErrorAsync(exception, server);
                 throw;
             }
@@ -149,12 +151,13 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             foreach (var server in servers)
             {
                 var methodCallSession = CreateMethodCallSession(server);
-                currentSessions.Add(methodCallSession);
+                lock (currentSessions)
+                    currentSessions.Add(methodCallSession);
                 methodCallSession.StartSession();
             }
             // Waits until every per-server session has removed itself through OnEnd or OnFailed.
             // If a session never ends, this loop never exits.
-            while (currentSessions.Any())
+            while (currentSessions.Count > 0)
             {
                 Thread.Sleep(250);
             }
@@ -181,7 +184,8 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 
         protected override void OnFailed(Exception exception)
         {
-            errorList.Add(exception);
+            lock (errorList)
+                errorList.Add(exception);
             RaiseCallFailed();
         }
 
@@ -194,7 +198,10 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         {
             // Iterates over a copy because sessions remove themselves from currentSessions as they
             // end.
-            foreach (var methodCallSession in currentSessions.ToList())
+            List<MethodCallSession> sessions;
+            lock (currentSessions)
+                sessions = currentSessions.ToList();
+            foreach (var methodCallSession in sessions)
             {
                 methodCallSession.Abort();
             }
@@ -202,11 +209,14 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 
         private void RemoveSession(MethodCallSession session)
         {
-            if (currentSessions.Contains(session) == false)
+            lock (currentSessions)
             {
-                return;
+                if (currentSessions.Contains(session) == false)
+                {
+                    return;
+                }
+                currentSessions.Remove(session);
             }
-            currentSessions.Remove(session);
         }
 
         private static Boolean IsLogicError(ServerException exception)
@@ -265,8 +275,9 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             protected override void OnFailed(Exception exception)
             {
                 // Writes to the owner's errorList from this thread while other sessions may do the
-                // same. The list is a plain List with no locking.
-                MethodCall.errorList.Add(exception);
+                // same, so the add takes the list's lock.
+                lock (MethodCall.errorList)
+                    MethodCall.errorList.Add(exception);
                 MethodCall.RemoveSession(this);
             }
         }

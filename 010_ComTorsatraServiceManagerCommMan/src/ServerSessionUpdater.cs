@@ -166,14 +166,17 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             }
             long timeOutMilliseconds = timeOutMinutes * 60L * 1000L;
 
-            if (sessionTimeoutTimers.ContainsKey(server))
+            lock (sessionTimeoutTimers)
             {
-                sessionTimeoutTimers[server].Change(timeOutMilliseconds, -1L);
-            }
-            else
-            {
-                var timer = new Timer(TimerTick, server, timeOutMilliseconds, -1L);
-                sessionTimeoutTimers.Add(server, timer);
+                if (sessionTimeoutTimers.ContainsKey(server))
+                {
+                    sessionTimeoutTimers[server].Change(timeOutMilliseconds, -1L);
+                }
+                else
+                {
+                    var timer = new Timer(TimerTick, server, timeOutMilliseconds, -1L);
+                    sessionTimeoutTimers.Add(server, timer);
+                }
             }
         }
 
@@ -188,10 +191,13 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         /// </summary>
         private void Logout(ServerConnect server)
         {
-            if (sessionTimeoutTimers.ContainsKey(server))
+            lock (sessionTimeoutTimers)
             {
-                sessionTimeoutTimers[server].Dispose();
-                sessionTimeoutTimers.Remove(server);
+                if (sessionTimeoutTimers.ContainsKey(server))
+                {
+                    sessionTimeoutTimers[server].Dispose();
+                    sessionTimeoutTimers.Remove(server);
+                }
             }
             OnLogout?.Invoke(server);
         }

@@ -9,8 +9,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public static class WebServiceProxyFactory
     {
         /// <summary>
-        /// The cache is never emptied and has no lock, so calls from several threads at once can
-        /// race.
+        /// The cache is never emptied; it is locked, as calls from several threads use it at once.
         /// </summary>
         private static readonly IDictionary<(ServiceType, string), IWebService> serviceCache
             = new Dictionary<(ServiceType, string), IWebService>();
@@ -22,10 +21,13 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
         {
             var key = (serviceType, url);
 
-            if (!serviceCache.ContainsKey(key))
-                serviceCache[key] = CreateServiceCore(serviceType, url);
+            lock (serviceCache)
+            {
+                if (!serviceCache.ContainsKey(key))
+                    serviceCache[key] = CreateServiceCore(serviceType, url);
 
-            return serviceCache[key];
+                return serviceCache[key];
+            }
         }
 
         /// <summary>

@@ -101,7 +101,10 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             {
                 throw new TorsatraException($"{UNKNOWN_SERVER_CALL_ERROR}\r\nServer : {server.ServerName}\r\nMethod : {methodName}\r\n", ex);
             }
-            AdaptResult(resultObject, server);
+            // The per-server sessions adapt their results on their own threads into the shared
+            // result lists, so one at a time.
+            lock (returnedObjects)
+                AdaptResult(resultObject, server);
         }
 
         protected virtual object ProcessRemoteInvocationException(ServerConnect server, RemoteInvocationException exception)

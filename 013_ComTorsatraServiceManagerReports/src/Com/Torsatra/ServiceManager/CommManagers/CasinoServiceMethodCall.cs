@@ -251,7 +251,9 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 			protected override void OnFailed(Exception exception)
 			{
 				base.OnFailed(exception);
-				((CasinoServiceMethodCall)MethodCall).SetProgress(null, null, Server);
+				// Under the lock that the other sessions take as they adapt their results.
+				lock (((CasinoServiceMethodCall)MethodCall).returnedObjects)
+					((CasinoServiceMethodCall)MethodCall).SetProgress(null, null, Server);
 			}
 		}
 

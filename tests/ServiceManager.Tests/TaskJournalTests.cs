@@ -37,7 +37,7 @@ namespace Com.Torsatra.ServiceManager.Tests
 
                 var journal = new TaskJournalCtrl();
                 TaskJournalManager.Instance.InitTaskJournalWindow(journal);
-                var call = new CasinoServiceMethodCall(new MethodId("getPlayers", ServiceType.Report), server);
+                var call = new CasinoServiceMethodCall(new MethodId("getActiveQueries", ServiceType.Report), server);
                 var started = new ManualResetEventSlim();
                 var failed = new ManualResetEventSlim();
                 call.CallStarted += c => started.Set();
@@ -47,7 +47,7 @@ namespace Com.Torsatra.ServiceManager.Tests
 
                 // Each tick of the main timer shows the new calls, then counts their running time.
                 MainManager.Instance.Tick();
-                Assert.Equal("Execution;getPlayers", Shown(journal, "popupContainerEdit"));
+                Assert.Equal("Execution;getActiveQueries", Shown(journal, "popupContainerEdit"));
                 Assert.Equal("Execution tasks: 1, faults: 0", Shown(journal, "label"));
 
                 TaskJournalManager.Instance.CancelTask(call.CallId);
@@ -60,7 +60,7 @@ namespace Com.Torsatra.ServiceManager.Tests
                     || call.ErrorList.Count == 2 && !call.ErrorList.All(e => e is ThreadAbortException), TimeSpan.FromSeconds(30)));
                 MainManager.Instance.Tick();
 
-                Assert.Equal("Fault;getPlayers", Shown(journal, "popupContainerEdit"));
+                Assert.Equal("Fault;getActiveQueries", Shown(journal, "popupContainerEdit"));
                 Assert.Equal("Execution tasks: 0, faults: 1", Shown(journal, "label"));
                 Assert.Contains(call.ErrorList, e => e is ThreadAbortException);
             }

@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.DisableC
             if (settings.StatusType != ContestSettingStatus.Enabled)
                 return false;
 
-            // Settings of the Error type are never offered for disabling.
+            // Settings of the Unknown type are never offered for disabling.
             return settings.ContestType != ContestType.Unknown;
         }
 

@@ -1,9 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BaseUI.Formatters;
 using Com.Torsatra.ServiceManager.BaseUI.Property;
@@ -161,6 +163,36 @@ namespace Com.Torsatra.ServiceManager.Tests
             games.Wait();
 
             Assert.Null(Get(games.GetType().GetProperty("Result").GetValue(games), "FirstItem"));
+        }
+
+        [Fact]
+        public void APrizeAddedToTwoSelectedPaytableRowsGoesToTheSecondRowToo()
+        {
+            const string Paytable = "Poker.History.Leaderboards.PaytableTemplates.";
+            var view = (Control)Create(Paytable + "PrizeForRangeControl");
+            using (var form = new Form { Controls = { view } })
+            {
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                var presenter = FormatterServices.GetUninitializedObject(Type(Paytable + "PrizeForPlacesPresenter"));
+                var records = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(Type(Paytable + "PrizeForRangeRecord")));
+                records.Add(Create(Paytable + "PrizeForRangeRecord", new BLIntRangeFilter(1, 1)));
+                records.Add(Create(Paytable + "PrizeForRangeRecord", new BLIntRangeFilter(2, 2)));
+                presenter.GetType().BaseType.GetField("records", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(presenter, records);
+                Call(view, "SetPresenter", presenter);
+                var settings = view.GetType().GetField("bonusSettingsControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                var bean = Activator.CreateInstance(typeof(BizObjectFactoryInitializer).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.BonusSettingsBean", true), true);
+                settings.GetType().GetMethod("Init").Invoke(settings, new[] { bean });
+                Call(view, "SetRecords", records);
+                var grid = (DataGridView)view.GetType().GetField("gridControl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                grid.Rows[0].Selected = grid.Rows[1].Selected = true;
+                var prize = FormatterServices.GetUninitializedObject(typeof(BizObjectFactoryInitializer).Assembly.GetType(
+                    "Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.PlayerGroup.BLIncludeToGroupBonusSetting", true));
+
+                // The toolbar path: the first row's prizes come from the prize editor, the others get the new prize here.
+                view.GetType().GetMethod("BonusSettingAdded").Invoke(view, new[] { prize });
+
+                Assert.Same(prize, Assert.Single((IEnumerable)Get(records[1], "Prizes")));
+            }
         }
 
         private static Type Type(string name) => typeof(BizObjectFactoryInitializer).Assembly.GetType(ClubGames + name, true);

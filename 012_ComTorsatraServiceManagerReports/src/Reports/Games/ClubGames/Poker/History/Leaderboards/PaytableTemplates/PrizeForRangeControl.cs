@@ -117,7 +117,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
             var selectedRows = ((GridView) gridView).GetSelectedRows();
             for (int i = 1; i < selectedRows.Length; i++)
             {
-                ((IList) gridView.GetRowCellValue(selectedRows[i], prizeGridColumn)).Add(bonusSetting);
+                ((PrizeForRangeRecord) gridView.GetRow(selectedRows[i])).AddPrize(bonusSetting);
             }
 
             BonusSettingChanged();

@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.EnableCo
             ContestSettingsReport contestSettings = (ContestSettingsReport) selectedObject;
 
             // A disabled setting can be enabled unless it is one-time and has already had
-            // contests, or is of the Error type.
+            // contests, or is of the Unknown type.
             return contestSettings.StatusType == ContestSettingStatus.Disabled
                    && (contestSettings.Schedule.Type != ContestSchedulePeriod.OnlyOnce || !contestSettings.HasContests)
                    && contestSettings.ContestType != ContestType.Unknown;

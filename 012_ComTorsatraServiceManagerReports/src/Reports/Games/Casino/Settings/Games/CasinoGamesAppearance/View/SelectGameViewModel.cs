@@ -23,7 +23,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             this.face = face;
             this.selectedGameIds = selectedGameIds;
 
-            // The banners tab restricts the tree to game type 8; other tabs show every type.
+            // A banner tab allows at most 8 selected games, counting those already on it; other tabs
+            // have no limit.
             var gameType = isBannersTab ? (int?)8 : null;
 
             GroupedGamesSelectViewModel = new CasinoGamesGroupedTreeMultiSelectViewModel(gameType);

@@ -16,6 +16,7 @@ using Com.Torsatra.ServiceManager.Reports.Registrators.Initializers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests
@@ -238,6 +239,20 @@ namespace Com.Torsatra.ServiceManager.Tests
             var transport = (TPlayerRevenuePaymentFilter)filter.GetTransport();
 
             Assert.Equal(new BLBaseGUID(0, 42), new BLBaseGUID(Assert.Single(transport.idList)));
+        }
+
+        [Fact]
+        public void NewsIsPublishedWithoutArchivingOnceThePastArchiveDateIsUnticked()
+        {
+            var dialog = (BaseValidateViewModel)Reports("Global.Tools.News.NewsMessages.PublishNewsQuestionViewModel",
+                Reports("Global.Tools.News.NewsRepository", new ServerConnect { ServerName = "News", Url = "http://127.0.0.1/news" }));
+            dialog.GetType().GetMethod("Init").Invoke(dialog, new object[] { new[] { new BLBaseGUID(0, 1) }, null, TimeSpan.Zero });
+            dialog.GetType().GetProperty("IsArchiveChecked").SetValue(dialog, true);
+            dialog.GetType().GetProperty("ArchiveDate").SetValue(dialog, DateTime.UtcNow.AddDays(-1));
+
+            dialog.GetType().GetProperty("IsArchiveChecked").SetValue(dialog, false);
+
+            Assert.True(dialog.Validate());
         }
 
         private static object Reports(string type, params object[] args) =>

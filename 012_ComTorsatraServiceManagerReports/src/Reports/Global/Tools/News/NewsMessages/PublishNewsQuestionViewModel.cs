@@ -105,7 +105,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.News.NewsMess
 
         protected override IEnumerable<ValidationError> ValidateProperty(string propertyName)
         {
-            if (propertyName == nameof(ArchiveDate))
+            if (propertyName == nameof(ArchiveDate) && IsArchiveChecked)
             {
                 // The date is compared with the current moment in the chosen offset. For example,
                 // with a +03:00 offset at 10:00 UTC, anything before 13:00 is rejected.
